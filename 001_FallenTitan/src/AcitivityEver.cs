@@ -1,0 +1,7 @@
+public enum AcitivityEver
+{
+    AE_EverActivity,
+    AE_DaliyActivity,
+    AE_WeeklyActivity,
+    AE_AddedActivity
+}

@@ -1,0 +1,6 @@
+public enum ActivityButton
+{
+    AB_enter,
+    AB_get,
+    AB_null
+}

@@ -1,0 +1,8 @@
+public enum ActivityType
+{
+    AT_OtherActivity,
+    AT_LimitActivity,
+    AT_UIActivity,
+    AT_HideActivity,
+    AT_WonderfulActivity
+}

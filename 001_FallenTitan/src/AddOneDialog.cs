@@ -1,0 +1,1 @@
+public delegate void AddOneDialog(int type, long gmId, int packId);

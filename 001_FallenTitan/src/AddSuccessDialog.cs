@@ -1,0 +1,1 @@
+public delegate void AddSuccessDialog(Achievement_Detail m_detail);

@@ -1,0 +1,9 @@
+public enum AdditionLevel
+{
+    enNoAdd,
+    enIron,
+    enCopper,
+    enSilver,
+    enGold,
+    enCrown
+}

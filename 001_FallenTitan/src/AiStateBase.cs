@@ -1,0 +1,124 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+
+public class AiStateBase : State
+{
+    private float m_Cd;
+    private float m_LastBeginTime;
+
+    protected Character m_Owner;
+    protected XmlElement m_DefualtAttri;
+
+    public AiStateBase(AiStateType type) : base((int)type) { }
+
+    /// <summary>
+    /// Applies the default attributes once, through refreshAttribute(null). The "cd" attribute is
+    /// read only here, so later refreshes never change the cooldown.
+    /// </summary>
+    public void init(Character owner, XmlElement data)
+    {
+        m_Owner = owner;
+        if (data != null)
+        {
+            m_DefualtAttri = data;
+            refreshAttribute(null);
+            if (data.HasAttribute("cd"))
+            {
+                m_Cd = Convert.ToSingle(data.GetAttribute("cd"));
+            }
+        }
+    }
+
+    public virtual void refreshAttribute(XmlElement tempData)
+    {
+        if (m_DefualtAttri == null && tempData == null)
+            return;
+    }
+
+	public override void update()
+	{
+	}
+
+	public override void end()
+	{
+	}
+
+    public override void begin()
+    {
+        m_LastBeginTime = UnityEngine.Time.time;
+    }
+
+    public virtual float cd
+    {
+        set { m_Cd = value; }
+        get { return m_Cd; }
+    }
+
+    public float lastBeginTime
+    {
+        get { return m_LastBeginTime; }
+    }
+}
+
+/// <summary>
+/// Refuses to enter a state while its cooldown runs. A negative cd disables the state entirely.
+/// </summary>
+internal class AiStateMachine : StateMachine
+{
+	public AiStateMachine()
+	{
+	}
+
+	public void init(XmlElement data, Character owner)
+	{
+		IEnumerator enumerator = ((XmlNode)data).GetEnumerator();
+		while (enumerator.MoveNext())
+		{
+			XmlElement xmlElement = enumerator.Current as XmlElement;
+			AiStateType type = (AiStateType)(int)Enum.Parse(typeof(AiStateType), xmlElement.GetAttribute("type"));
+			// If the same type appears twice, the first declaration wins.
+			if (base.getState((int)type) == null)
+			{
+				// The local player never gets skill states from this config.
+				if (type >= AiStateType.AST_SkillCommon && type <= AiStateType.AST_MachineSkill9 && owner is FallenTitan.FTPlayerLocal)
+				{
+					continue;
+				}
+				AiStateBase aiStateBase = AiStateFactory.createAiState(type);
+				if (aiStateBase != null)
+				{
+					aiStateBase.init(owner, xmlElement);
+					base.registerState(aiStateBase);
+				}
+			}
+		}
+		// NoAction is always registered, with no data, so its cd stays 0 and gotoState can always
+		// reach it.
+		AiStateBase aiStateBase2 = AiStateFactory.createAiState(AiStateType.AST_NoAction);
+		aiStateBase2.init(owner, null);
+		base.registerState(aiStateBase2);
+	}
+
+	public override bool gotoState(int type)
+	{
+		AiStateBase aiStateBase = base.getState(type) as AiStateBase;
+		float cd = aiStateBase.cd;
+		if (cd < 0f)
+		{
+			return false;
+		}
+		// A positive cd is the minimum time between begins. Example: cd 3 and last begin at 10s
+		// means it is refused until 13s.
+		if (cd != 0f)
+		{
+			float num = UnityEngine.Time.time - aiStateBase.lastBeginTime;
+			if (num < cd)
+			{
+				return false;
+			}
+		}
+		return base.gotoState(type);
+	}
+}

@@ -1,0 +1,23 @@
+public enum AngelResult
+{
+    EAngel_Success,
+    EAngel_TempGridFull,
+    EAngel_NeedGold,
+    EAngel_NeedSilver,
+    EAngel_PosError,
+    EAngel_BagFull,
+    EAngel_NotExist,
+    EAngel_PosEquip,
+    EAngel_CannotEat,
+    EAngel_BlessLocked,
+    EAngel_BlessUnLocked,
+    EAngel_InvalidPos,
+    EAngel_BlessBagFull,
+    EAngel_CantUnlock,
+    EAngel_NotEat,
+    EAngel_UnEquipable,
+    EAngel_ExistAttrBless,
+    EAngel_NeedDebris,
+    EAngel_VIPLevelLess,
+    EAngel_BlessFullLevel
+}

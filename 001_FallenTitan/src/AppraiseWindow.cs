@@ -1,0 +1,10 @@
+using UnityEngine;
+using ZalveFen;
+
+//评价窗口
+public class AppraiseWindow : GTWindow
+{
+    public AppraiseWindow ()
+    {
+    }
+}

@@ -1,0 +1,5 @@
+public enum ArenaVPState
+{
+    RewardArena_Minus = -1,
+    RewardArena_Add = 1
+}

@@ -1,0 +1,5 @@
+public enum AttackProcess
+{
+    initiativeAttack,
+    passiveAttack
+}

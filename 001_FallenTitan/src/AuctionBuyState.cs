@@ -1,0 +1,5 @@
+public enum AuctionBuyState
+{
+    AuctionBuy_Buy,
+    AuctionBuy_Sell
+}

@@ -1,0 +1,10 @@
+public enum AuctionSortType
+{
+    enSortByAddtime,
+    enSortByName,
+    enSortByCost,
+    enSortByProfession,
+    enSortByLevel,
+    enSortByKind,
+    enSortByCostAndAddTime
+}

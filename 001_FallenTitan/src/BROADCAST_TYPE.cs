@@ -1,0 +1,8 @@
+internal enum BROADCAST_TYPE
+{
+    TYPE_JOIN,
+    TYPE_LEAVE,
+    TYPE_CREATE,
+    TYPE_TAKEFB,
+    TYPE_FINISHFB
+}

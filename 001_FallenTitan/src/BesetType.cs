@@ -1,0 +1,8 @@
+public enum BesetType
+{
+    BesetOn,
+    UnloadGemStone,
+    UnloadEquip,
+    UnloadEquipMail,
+    UnloadGemStoneMail
+}

@@ -1,0 +1,6 @@
+public enum BindMethod
+{
+    enBindNever,
+    enEquipBind,
+    enPickBind
+}

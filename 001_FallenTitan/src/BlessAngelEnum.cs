@@ -1,0 +1,8 @@
+public enum BlessAngelEnum
+{
+    enYiLueTe,
+    enQiQi,
+    enSaiKeFeiLi,
+    enLuXinDa,
+    enSaiLaNvShen
+}

@@ -1,0 +1,6 @@
+public enum BuffAvailableType
+{
+    SingleBuffExist = 1,
+    HigherRankAvailable = 2,
+    AllBuffAvailablb = 3
+}

@@ -1,0 +1,9 @@
+public enum ChannelType
+{
+    Comprehensive,
+    Team,
+    Privates,
+    Society,
+    System,
+    Word
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Detail window with no extra behaviour beyond the base window.
+/// </summary>
+public class ClothDetailsWindow : GTWindow
+{
+    protected override void OnDestroy()
+    {
+        base.OnDestroy();
+    }
+}

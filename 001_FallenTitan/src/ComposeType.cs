@@ -1,0 +1,10 @@
+public enum ComposeType
+{
+    gold,
+    sourceStone,
+    patExpFood,
+    strongPaper,
+    safeStone,
+    equipDistillate,
+    reinforceStone
+}

@@ -1,0 +1,4 @@
+public interface Controller<T>
+{
+    void ReceiveCommnad(T dicBtn);
+}

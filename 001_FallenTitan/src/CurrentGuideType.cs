@@ -1,0 +1,7 @@
+public enum CurrentGuideType
+{
+    none,
+    pocketpot,
+    consumable,
+    gem
+}

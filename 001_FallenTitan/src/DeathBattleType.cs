@@ -1,0 +1,6 @@
+public enum DeathBattleType
+{
+    deathTowerBattle,
+    PVPTeamBattle,
+    duelChaosBattle
+}

@@ -1,0 +1,7 @@
+public enum DialogTipType
+{
+    Default,
+    BlackMarket_Refresh,
+    HonorShopRefresh,
+    UnionShopRefresh
+}

@@ -1,0 +1,6 @@
+public enum DirecTion
+{
+    left,
+    right,
+    count
+}

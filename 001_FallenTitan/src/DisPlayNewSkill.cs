@@ -1,0 +1,3 @@
+using UnityEngine;
+
+public delegate void DisPlayNewSkill(string name, bool is_show, Vector3 vec);

@@ -1,0 +1,1 @@
+public delegate void DisPlayPlayerFunction(string name, int roleId, int vip_lv);

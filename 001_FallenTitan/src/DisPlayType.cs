@@ -1,0 +1,6 @@
+public enum DisPlayType
+{
+    None,
+    Temporary,
+    Lasting
+}

@@ -1,0 +1,1 @@
+public delegate void DisplayMainEffect(string name, bool is_show);

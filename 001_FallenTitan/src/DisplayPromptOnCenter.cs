@@ -1,0 +1,1 @@
+public delegate void DisplayPromptOnCenter(string message, bool showbk);

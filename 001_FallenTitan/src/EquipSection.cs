@@ -1,0 +1,13 @@
+public enum EquipSection
+{
+    enEquipNormal,
+    enEquipAdvanced,
+    enEquipRare,
+    enEquipMagicSeal,
+    enEquipInherit,
+    enEquipPlane,
+    enEquipAdvancedPlane,
+    enEquipArtifact,
+    enEquipLordArtifact,
+    enEquipEpic
+}

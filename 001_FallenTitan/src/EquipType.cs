@@ -1,0 +1,6 @@
+public enum EquipType
+{
+    enEquipWeapon,
+    enEquipDefense,
+    enEquipGear
+}

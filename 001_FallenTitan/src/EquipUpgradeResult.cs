@@ -1,0 +1,7 @@
+public enum EquipUpgradeResult
+{
+    EUp_Success,
+    EUp_EquipNotExist,
+    EUp_MaxLevel,
+    EUp_Exception
+}

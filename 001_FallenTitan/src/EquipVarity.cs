@@ -1,0 +1,6 @@
+public enum EquipVarity
+{
+    Weapon,
+    Defend,
+    Ornament
+}

@@ -1,0 +1,9 @@
+internal enum ExtendReturn
+{
+	illegality,
+	succeed,
+	noGold,
+	noDiamond,
+	Extended,
+	noExtendCondition
+}

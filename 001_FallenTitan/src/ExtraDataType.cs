@@ -1,0 +1,5 @@
+public enum ExtraDataType
+{
+	enExtraSmithy,
+	enExtraAppend
+}

@@ -1,0 +1,56 @@
+using UnityEngine;
+
+using FallenTitan;
+using ZalveFen;
+
+public class FTWeaponCollider : MonoBehaviour
+{
+    public string Name
+    {
+        get { return this.m_Name; }
+    }
+
+    public Character owner;
+    private string m_Name = string.Empty;
+
+    public void init(string name)
+    {
+        this.m_Name = name;
+    }
+
+    void Update()
+    {
+    }
+
+    void OnTriggerStay(Collider other)
+    {
+        this.OnTriggerStay_(other);
+    }
+
+    void OnTriggerEnter(Collider other)
+    {
+    }
+
+    /// <summary>
+    /// Runs on every physics step while contact lasts, so both hit callbacks fire repeatedly and
+    /// any de-duplication is up to them. ch1 may be null for objects that are not characters.
+    /// </summary>
+    private void OnTriggerStay_(Collider other)
+    {
+        var ch1 = FTCharacterManager.GetManager().getCharacterByObj(other.gameObject);
+
+        // Skips the weapon touching its own owner.
+        if (this.owner == ch1) return;
+
+        if (this.owner != null)
+        {
+            this.owner.OnWeaponCollisionTo(ch1);
+        }
+
+        if (ch1 != null)
+        {
+             
+            ch1.OnWeaponCollisionBy(this.owner);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using ZalveFen.Net;
+
+/// <summary>
+/// 新技能解锁领悟
+/// </summary>
+public class FTWindowNewSkill:GTWindow
+{
+    
+    protected override void OnDestroy()
+    {
+        base.OnDestroy();
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+using PBMessage;
+/// <summary>
+/// Pet attribute gain window; only passes destruction to GTWindow.
+/// </summary>
+public class FTWindowPetAttributeUp : GTWindow 
+{
+		/// <summary>
+		/// 窗体销毁的时候调用
+		/// </summary>
+		protected override void OnDestroy ()
+		{
+	
+				base.OnDestroy ();
+		}
+}

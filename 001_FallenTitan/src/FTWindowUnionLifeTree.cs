@@ -1,0 +1,13 @@
+using ZalveFen;
+using UnityEngine;
+
+
+/// <summary>
+/// Has no behaviour of its own beyond GTWindow's teardown.
+/// </summary>
+public class FTWindowUnionLifeTree : GTWindow {
+	protected override void OnDestroy()
+	{
+		base.OnDestroy();
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty subclass; it behaves the same as GTWindow.
+/// </summary>
+public class FTWindowsPrompt : GTWindow {
+}

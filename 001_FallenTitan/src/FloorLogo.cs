@@ -1,0 +1,9 @@
+internal enum FloorLogo
+{
+	normalLock = 1,
+	normalOpen,
+	normalOpenLight,
+	bossLock,
+	bossOpen,
+	bossOpenLight
+}

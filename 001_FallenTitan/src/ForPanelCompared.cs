@@ -1,0 +1,911 @@
+using FallenTitan;
+using PBMessage;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Detail panel for one worn equipment piece: icon, name with forge level, refine and forge stats,
+/// base stats, set bonuses, durability and score. Durability arrives asynchronously through the
+/// model's "ReceiveDurableForSingle" callback.
+/// </summary>
+public class ForPanelCompared : MonoBehaviour
+{
+	private EquipExtras_Model eqmodel;
+
+	private long m_gmid;
+
+	private int m_equipvarity;
+
+	private uint m_typeid;
+
+	private bool _receivefordurable;
+
+	private int cur_single_durable;
+
+	private float now_y_position;
+
+	private static ForPanelCompared m_instance;
+
+	private SmithyManager sm;
+
+	private Equip_Extra_Info m_equipextra;
+
+	private Vector3 suitUILoc;
+
+	private Vector4 suitUIClipR;
+
+	private UIPanel suitUI;
+
+	private SpringPanel suitUISPPanel;
+
+	private static readonly float X_POSITION = -420f;
+
+	/// <summary>
+	/// MonoBehaviours are normally created by Unity, so this constructor mainly records the scene
+	/// instance for getinstance.
+	/// </summary>
+	private ForPanelCompared()
+	{
+		ForPanelCompared.m_instance = this;
+	}
+
+	/// <summary>
+	/// Returns the instance recorded at construction. Creating one with new gives an object not
+	/// attached to a GameObject.
+	/// </summary>
+	public static ForPanelCompared getinstance()
+	{
+		if (ForPanelCompared.m_instance == null)
+		{
+			ForPanelCompared.m_instance = new ForPanelCompared();
+		}
+		return ForPanelCompared.m_instance;
+	}
+
+	private static void OnPanelOutFinished(UITweener t)
+	{
+		t.gameObject.SetActive(false);
+	}
+
+	private void Start()
+	{
+		this.eqmodel = (EquipExtras_Model)ModelManager.GetModelManager().GetModelByName(Model_Type.Model_EquipExtras);
+		this.eqmodel.RegisterViewObject("GetEquipExtras", base.gameObject);
+		this.eqmodel.RegisterViewObject("ReceiveDurableForSingle", base.gameObject);
+		this.LoadDataFromDB();
+		UILabel component = base.transform.Find("detail/first/score/Label up").GetComponent<UILabel>();
+		component.text = Localization.Localize("outfitdetail stable 1");
+		this.m_equipextra = Equip_Extra_Info.getinstance();
+		Transform transform = base.transform.Find("detail/Panel show");
+		if (transform != null)
+		{
+			this.suitUI = transform.GetComponent<UIPanel>();
+			this.suitUISPPanel = transform.GetComponent<SpringPanel>();
+			this.suitUILoc = this.suitUI.transform.localPosition;
+			this.suitUIClipR = this.suitUI.clipRange;
+		}
+	}
+
+	private bool LoadDataFromDB()
+	{
+		bool result = LocalConifg.getInstance().open("game.db");
+		if (!result)
+		{
+			Helper.LogError("open database failed");
+		}
+		return result;
+	}
+
+	public void StartRead(long gmid, uint typeid)
+	{
+		this.m_gmid = gmid;
+		this.m_typeid = typeid;
+		base.StartCoroutine(this.LoadIconAndReadDB(gmid, typeid));
+	}
+
+	private IEnumerator LoadIconAndReadDB(long gmid, uint typeid)
+	{
+		Transform find_show = base.gameObject.transform.Find("detail/first/GameObject contain/show");
+		UITexture show_texture = find_show.GetComponent<UITexture>();
+		if (show_texture == null)
+		{
+			Helper.LogError("Can't get the contain's texture");
+		}
+		else
+		{
+			Local_Type_Object type_obj = Local_Type_Object.getInstance();
+			string icon_name = string.Join("/", new string[]
+			{
+				"icon",
+				type_obj.GetObj(this.m_typeid).m_objecticon
+			});
+			find_show.transform.localScale = new Vector3(75f, 75f, 1f);
+			TextureHolder holder = new TextureHolder();
+			yield return base.StartCoroutine(PakFileManager.getInstance().getTextureFromPak(icon_name, holder));
+			show_texture.mainTexture = holder.m_Texture;
+		}
+		this.ShowOutfitDetails();
+		yield break;
+	}
+
+	private void ShowOutfitDetails()
+	{
+		Transform transform = base.transform.Find("detail/Panel show");
+		UITable uITable = (transform != null) ? transform.GetComponent<UITable>() : null;
+		BagObject objectByGMID = PlayerBagManager.getInstance().getBagByType(BagType.BT_Dress).getObjectByGMID(this.m_gmid);
+		ForExtraDetails forExtraDetails = new ForExtraDetails();
+		forExtraDetails.roleid = FTPlayerLocal.roleInfo.m_RoleID;
+		forExtraDetails.gmid = this.m_gmid;
+		// Requests live durability from the server; the reply is handled by
+		// ReceiveDurableForSingle, which WaitForDurable polls.
+		this.eqmodel.notifyfunction("SendEquipSingleDurable", forExtraDetails);
+		Forge_Info forge_Info = Forge_Info.GetInstance();
+		localItem localItem;
+		LocalConifg.getInstance().getLocalItem("type_equip", this.m_typeid, out localItem);
+		Local_Type_Object local_Type_Object = Local_Type_Object.getInstance();
+		Type_Object type_Object = local_Type_Object.GetObj(this.m_typeid);
+		int forgeLevelByGmid = forge_Info.GetForgeLevelByGmid(this.m_gmid);
+		if (type_Object != null)
+		{
+			string obj = type_Object.s_color;
+			// The name is wrapped in NGUI color tags; "[-]" ends the color. The forge suffix is
+			// added only for levels above zero, e.g. "+3" in yellow.
+			string txt = obj + type_Object.m_name + "[-]" + ((forgeLevelByGmid <= 0) ? string.Empty : ("[fcf923]+" + forgeLevelByGmid + "[-] "));
+			this.SetInfo(txt, "detail/first/Label name");
+			Transform transform2 = base.transform.transform.Find("detail/first/GameObject contain/already");
+			if (transform2 != null)
+			{
+				transform2.gameObject.SetActive(true);
+				UILabel component = transform2.GetComponent<UILabel>();
+				component.text = Localization.Localize("outfitdetail already");
+			}
+		}
+		string text = string.Empty;
+		if (localItem != null && localItem.read())
+		{
+			int byColumnName = localItem.getByColumnName("maxdurability", 0);
+			this.SetInfo(byColumnName.ToString(), "detail/Panel show/list/Label durable");
+			string str = Localization.Localize(string.Join(" ", new string[]
+			{
+				"professional",
+				localItem.getByColumnName("profession", 0).ToString()
+			}));
+			// The profession label turns red when the piece does not fit the player's class.
+			if (!FTFunctionClass.WhetherProfessionSuit(this.m_typeid))
+			{
+				str = "[FF0202]" + str;
+			}
+			this.m_equipvarity = localItem.getByColumnName("equipvariety", 0);
+			Transform transform3 = base.transform.Find("detail/Panel show/refine");
+			if (transform3 != null)
+			{
+				Transform transform4 = transform3;
+				transform3 = base.transform.Find("detail/Panel show/refine/Label RefineLevel");
+				UILabel component2 = transform3.GetComponent<UILabel>();
+				transform3 = base.transform.Find("detail/Panel show/refine/left");
+				UILabel component3 = transform3.GetComponent<UILabel>();
+				Smithy_Infor smithyInforByGMID = SmithyManager.GetInstance().GetSmithyInforByGMID(this.m_gmid, true);
+				// The refine block is shown only when the refine level is above zero.
+				transform4.gameObject.SetActive((smithyInforByGMID.RefineInfo.Level <= 0) ? false : true);
+				component2.text = smithyInforByGMID.RefineInfo.Level + string.Empty;
+				Profession profession = Utility.GetProfession(FTPlayerLocal.roleInfo.m_profession);
+				List<float> equipProp = smithyInforByGMID.RefineInfo.GetEquipProp(this.m_typeid, profession);
+				List<EquipProperty> epList = smithyInforByGMID.RefineInfo.GetEpList();
+				List<float> equipReinforceProp = Smithy_LocalTable.GetEquipReinforceProp(this.m_typeid, epList, smithyInforByGMID.RefineInfo.GetReinforceLevel());
+				string text2 = string.Empty;
+				// Stats are laid out two per line: after an odd index a newline is added,
+				// otherwise a spacer. For example, four stats give "a  b\nc  d". The reinforce
+				// text built here is later shown as the forge description.
+				for (int i = 0; i < equipProp.Count; i++)
+				{
+					// equipReinforceProp and epList are indexed by equipProp's count, so they must
+					// hold at least as many entries as equipProp.
+					float num = equipReinforceProp[i];
+					EquipProperty equipProperty = epList[i];
+					text2 = text2 + equipProperty.property + "  " + equipProperty.GetRefineValueAdd();
+					text = text + equipProperty.property + "  " + num;
+					if (i < equipProp.Count - 1)
+					{
+						if (i % 2 != 0)
+						{
+							text2 += "\n";
+							text += "\n";
+						}
+						else
+						{
+							text2 += "     ";
+							text += "     ";
+						}
+					}
+				}
+				component3.text = text2;
+			}
+			Transform transform5 = base.transform.Find("detail/basic/left");
+			if (transform5 == null)
+			{
+				Helper.LogError("Error ! Can't find left ");
+				if (uITable != null)
+				{
+					uITable.repositionNow = true;
+				}
+				return;
+			}
+			transform5.gameObject.SetActive(true);
+			// Earlier clones are destroyed before rebuilding so that reopening the panel does not
+			// stack duplicate rows; the "left" template is kept because it is the clone source.
+			XShowForDestroy[] componentsInChildren = base.transform.Find("detail/basic").GetComponentsInChildren<XShowForDestroy>();
+			if (componentsInChildren != null)
+			{
+				XShowForDestroy[] array = componentsInChildren;
+				for (int j = 0; j < array.Length; j++)
+				{
+					XShowForDestroy xShowForDestroy = array[j];
+					// DestroyImmediate is used so the old rows are gone before new ones are
+					// created in the same frame.
+					if (xShowForDestroy.gameObject.name != "left")
+					{
+						UnityEngine.Object.DestroyImmediate(xShowForDestroy.gameObject);
+					}
+				}
+			}
+			int num2 = 0;
+			Transform parent = transform5.transform.parent;
+			float x = transform5.transform.localPosition.x;
+			// Columns from index 13 up to, but not including, the last column are read as base
+			// stat values; the loop depends on the type_equip column order. Only values above zero
+			// get a row.
+			for (int k = 13; k < localItem.ColumnCount - 1; k++)
+			{
+				int byIndex = localItem.getByIndex(k, 0);
+				if (byIndex > 0)
+				{
+					string value = localItem.getColumnNameByIndex(k).ToString();
+					// Only one attack stat is shown: mages see magattack, every other class sees
+					// phyattack. Every other stat is always shown.
+					if ((value == "phyattack" && FTPlayerLocal.Instance().profession != Profession.P_MAGE) || (value == "magattack" && FTPlayerLocal.Instance().profession == Profession.P_MAGE) || (value != "phyattack" && value != "magattack"))
+					{
+						num2++;
+						GameObject gameObject = UnityEngine.Object.Instantiate(transform5.gameObject) as GameObject;
+						gameObject.name = SmithyManager.GetInstance().GetFightAttributeByName(value).ToString();
+						// Rows are stacked 33 units apart below the template; for example, the
+						// third shown stat sits at template y minus 66.
+						this.CloneLabel(gameObject, new Vector3(x, (float)(transform5.transform.localPosition.y - (float)(33 * (num2 - 1))), 0f), parent);
+						UILabel component4 = gameObject.GetComponent<UILabel>();
+						component4.text = string.Join(string.Empty, new string[]
+						{
+							Localization.Localize(value),
+							" +",
+							byIndex.ToString()
+						});
+					}
+				}
+			}
+			// The "left" template is hidden again after cloning, so only the clones stay visible.
+			transform5.gameObject.SetActive(false);
+		}
+		// localItem is closed outside the null check, so getLocalItem must always return a reader
+		// here.
+		localItem.close();
+		Transform transform6 = base.transform.Find("detail/Panel show/suit");
+		// -1 means the piece belongs to no set, so the set section is hidden.
+		if (objectByGMID.GetSuitProperty != -1)
+		{
+			transform6.gameObject.SetActive(true);
+			this.ShowSuit();
+		}
+		else
+		{
+			transform6.gameObject.SetActive(false);
+		}
+		Transform transform7 = base.transform.Find("detail/Panel show/forge/left");
+		if (transform7 == null)
+		{
+			Helper.LogError("Error ! Can't find left ");
+			if (uITable != null)
+			{
+				uITable.repositionNow = true;
+			}
+			return;
+		}
+		transform7.gameObject.SetActive(true);
+		XShowForDestroy[] componentsInChildren2 = base.transform.Find("detail/Panel show/forge").GetComponentsInChildren<XShowForDestroy>();
+		if (componentsInChildren2 != null)
+		{
+			XShowForDestroy[] array2 = componentsInChildren2;
+			for (int l = 0; l < array2.Length; l++)
+			{
+				XShowForDestroy xShowForDestroy2 = array2[l];
+				if (xShowForDestroy2.gameObject.name != "left")
+				{
+					UnityEngine.Object.DestroyImmediate(xShowForDestroy2.gameObject);
+				}
+			}
+		}
+		int forgeLevelByGmid2 = forge_Info.GetForgeLevelByGmid(this.m_gmid);
+		Transform transform8 = base.transform.Find("detail/Panel show/forge");
+		transform8.gameObject.SetActive(false);
+		if (forgeLevelByGmid2 > 0)
+		{
+			transform8.gameObject.SetActive(true);
+			Transform transform9 = base.transform.Find("detail/Panel show/forge/Label_ForgeLevel");
+			if (transform9 != null)
+			{
+				UILabel component5 = transform9.GetComponent<UILabel>();
+				component5.text = forgeLevelByGmid2 + string.Empty;
+			}
+			transform9 = base.transform.Find("detail/Panel show/forge/Label_ForgeDes");
+			if (transform9 != null)
+			{
+				UILabel component6 = transform9.GetComponent<UILabel>();
+				component6.text = text + string.Empty;
+			}
+		}
+		Equip_Info equip_Info = new Equip_Info();
+		Transform transform10 = base.transform.Find("detail/first/score");
+		// Score and durability depend on extras already cached for this gmid. Without them the
+		// panel ends early, and the durability wait never starts.
+		this.m_equipextra.m_equip_extra.TryGetValue(objectByGMID.GMID, out equip_Info);
+		if (equip_Info == null)
+		{
+			Helper.LogError("PLease check out");
+			if (transform10 != null)
+			{
+				transform10.gameObject.SetActive(false);
+			}
+			if (uITable != null)
+			{
+				uITable.repositionNow = true;
+			}
+			return;
+		}
+		if (equip_Info != null)
+		{
+			Helper.Log(string.Concat(new object[]
+			{
+				"m_typeid",
+				this.m_typeid,
+				"gmid",
+				equip_Info.gmid,
+				"grade ",
+				equip_Info.grade
+			}));
+		}
+		// A grade of zero or below hides the score block.
+		if (equip_Info.grade == 0 || equip_Info.grade < 0)
+		{
+			if (transform10 != null)
+			{
+				transform10.gameObject.SetActive(false);
+			}
+		}
+		else
+		{
+			if (transform10 != null)
+			{
+				transform10.gameObject.SetActive(false);
+			}
+			Transform transform11 = base.transform.Find("detail/first/score/Label score");
+			if (transform11 != null)
+			{
+				UILabel component7 = transform11.GetComponent<UILabel>();
+				component7.text = equip_Info.grade.ToString();
+			}
+		}
+		// Started only after the whole layout is built, so the durability label it writes into
+		// already exists.
+		base.StartCoroutine(this.WaitForDurable());
+		if (uITable != null)
+		{
+			uITable.repositionNow = true;
+		}
+	}
+
+	private void LightenSuitPosi(Transform parent_obj, int posi)
+	{
+		Transform transform = parent_obj.transform.Find("lighten " + posi);
+		if (transform != null)
+		{
+			UISprite component = transform.GetComponent<UISprite>();
+			component.spriteName = "icon_1";
+		}
+	}
+
+	private Color ToColor(int color)
+	{
+		switch (color)
+		{
+		case 2:
+			return Utility.RGBToColor(32, 163, 226);
+		case 3:
+			return Utility.RGBToColor(181, 57, 252);
+		case 4:
+			return Utility.RGBToColor(255, 118, 195);
+		case 5:
+			return Utility.RGBToColor(254, 137, 12);
+		default:
+			return Color.white;
+		}
+	}
+
+	/// <summary>
+	/// Builds the set bonus list. Weapons use the weapon block with a single tier (1 of 1). Other
+	/// pieces use the defend block with tiers 2 to 8 and light each set slot worn in the dress bag.
+	/// </summary>
+	private void ShowSuit()
+	{
+		if (this.suitUISPPanel != null)
+		{
+			this.suitUISPPanel.enabled = false;
+		}
+		// Restores the scroll panel's saved position and clip range so each opening starts at the
+		// top; the spring is disabled first so it cannot move the panel back.
+		this.suitUI.transform.localPosition = this.suitUILoc;
+		this.suitUI.clipRange = this.suitUIClipR;
+		BagObject objectByGMID = PlayerBagManager.getInstance().getBagByType(BagType.BT_Dress).getObjectByGMID(this.m_gmid);
+		int num = 0;
+		int num2 = 0;
+		int num3 = 0;
+		Transform transform = base.gameObject.transform.Find("detail/Panel show/suit");
+		Transform transform2 = transform.transform.Find("defend");
+		Transform transform3 = transform.transform.Find("suitPartUI");
+		Transform transform4 = base.gameObject.transform.Find("detail/Panel show/weapon");
+		Transform transform5 = null;
+		if (this.m_equipvarity == Convert.ToInt32(EquipVarity.Weapon))
+		{
+			transform.gameObject.SetActive(false);
+			transform4.gameObject.SetActive(true);
+			num2 = 1;
+			num3 = 1;
+			transform5 = transform4.transform;
+		}
+		else
+		{
+			transform2.gameObject.SetActive(true);
+			transform3.gameObject.SetActive(true);
+			transform4.gameObject.SetActive(false);
+			transform5 = transform2.transform;
+			num2 = 8;
+			num3 = 2;
+			// Resets slot markers 1 to 8 to the unlit sprite before the worn pieces relight them.
+			for (int i = 1; i < 9; i++)
+			{
+				Transform transform6 = transform3.transform.Find("lighten " + i);
+				if (transform6 != null)
+				{
+					UISprite component = transform6.GetComponent<UISprite>();
+					component.spriteName = "label_11_1";
+				}
+			}
+		}
+		Bag bagByType = PlayerBagManager.getInstance().getBagByType(BagType.BT_Dress);
+		for (int j = 0; (long)j < (long)((ulong)bagByType.GridCount); j++)
+		{
+			BagObject gridByIndex = bagByType.getGridByIndex(j);
+			if (gridByIndex != null && gridByIndex.GetSuitProperty != -1 && gridByIndex.GetSuitProperty == objectByGMID.GetSuitProperty)
+			{
+				num++;
+				// The grid index j selects the "lighten j" marker, so bag slot order must match
+				// the marker names.
+				this.LightenSuitPosi(transform3, j);
+			}
+		}
+		Transform transform7 = transform4.transform.Find("Label suitname");
+		Transform transform8 = transform4.transform.Find("Sprite (icon_16)");
+		localItem localItem;
+		LocalConifg.getInstance().getLocalItem("type_equipsuit", (uint)objectByGMID.GetSuitProperty, out localItem);
+		if (localItem != null && localItem.read())
+		{
+			string byColumnName = localItem.getByColumnName("name", string.Empty);
+			if (transform5 != null)
+			{
+				Transform transform9 = transform5.transform.Find("Label suitname");
+				if (transform9 != null)
+				{
+					UILabel component2 = transform9.GetComponent<UILabel>();
+					if (num2 > 1)
+					{
+						component2.text = string.Concat(new object[]
+						{
+							"[FFA71C]",
+							byColumnName,
+							"[1EEC1D](",
+							num,
+							"/",
+							num2,
+							")"
+						});
+					}
+					else
+					{
+						if (transform8 != null)
+						{
+							transform8.gameObject.SetActive(true);
+						}
+						if (transform7 != null)
+						{
+							transform7.gameObject.SetActive(true);
+							UILabel component3 = transform7.GetComponent<UILabel>();
+							component3.text = "[FFA71C]" + Localization.Localize("outfitdetail stable 7");
+						}
+					}
+				}
+			}
+		}
+		localItem.close();
+		Transform transform10 = transform5.transform.Find("Label suitproperty");
+		Transform transform11 = transform5.transform.Find("Label NumDes");
+		UILabel uILabel = null;
+		if (transform11 != null)
+		{
+			uILabel = transform11.GetComponent<UILabel>();
+		}
+		transform10.gameObject.SetActive(true);
+		XShowForDestroy[] componentsInChildren = transform5.GetComponentsInChildren<XShowForDestroy>();
+		if (componentsInChildren != null)
+		{
+			XShowForDestroy[] array = componentsInChildren;
+			for (int k = 0; k < array.Length; k++)
+			{
+				XShowForDestroy xShowForDestroy = array[k];
+				if (xShowForDestroy.gameObject.name != "Label suitproperty")
+				{
+					UnityEngine.Object.DestroyImmediate(xShowForDestroy.gameObject);
+				}
+			}
+		}
+		Vector3 localPosition = transform10.transform.localPosition;
+		string value = "select * from type_equipsuitappend where equipsuitid = " + objectByGMID.GetSuitProperty + " and suitnumber = 2";
+		bool flag = LocalConifg.getInstance().getLocalItem(value, out localItem);
+		bool flag2 = false;
+		Transform transform12 = transform10;
+		// One row per tier from num3 to num2 inclusive. Each tier queries type_equipsuitappend for
+		// that set and piece count.
+		for (int l = num3; l < num2 + 1; l++)
+		{
+			string text = "(" + l + Localization.Localize("outfitdetail suit 1") + ")";
+			string text2 = string.Empty;
+			value = string.Concat(new object[]
+			{
+				"select * from type_equipsuitappend where equipsuitid = ",
+				objectByGMID.GetSuitProperty,
+				" and suitnumber = ",
+				l
+			});
+			flag = LocalConifg.getInstance().getLocalItem(value, out localItem);
+			float x = 0f;
+			int num4 = 0;
+			if (flag && localItem != null)
+			{
+				while (localItem.read())
+				{
+					string text3 = string.Empty;
+					int byColumnName2 = localItem.getByColumnName("propertyid", 0);
+					int byColumnName3 = localItem.getByColumnName("propertytype", 0);
+					int byColumnName4 = localItem.getByColumnName("profession", 0);
+					// A profession of -1 means the bonus applies to every class.
+					if (byColumnName4 == -1 || byColumnName4 == (int)FTPlayerLocal.Instance().profession)
+					{
+						flag2 = true;
+						// Mages show fight attributes 8, 11 and 13; other classes show 7, 10 and
+						// 12. Buff bonuses (propertytype 1) are shown for both.
+						if (FTPlayerLocal.Instance().profession == Profession.P_MAGE)
+						{
+							if (byColumnName3 == 1)
+							{
+								localItem localItem2;
+								LocalConifg.getInstance().getLocalItem("type_buff_client", (uint)byColumnName2, out localItem2);
+								if (localItem2 != null)
+								{
+									while (localItem2.read())
+									{
+										num4++;
+										string text4 = localItem2.getByColumnName("name", string.Empty);
+										// Removes the first line break from a buff name so it fits
+										// on one line. A break at index 0 is left as is, and text3
+										// stays empty.
+										if (text4.Contains("\n"))
+										{
+											int num5 = text4.IndexOf("\n");
+											if (num5 != 0)
+											{
+												text3 = text4.Substring(0, num5) + text4.Substring(num5 + 1);
+											}
+										}
+										else
+										{
+											text3 = localItem2.getByColumnName("name", string.Empty);
+										}
+									}
+								}
+							}
+							else if (byColumnName2 == 8 || byColumnName2 == 11 || byColumnName2 == 13)
+							{
+								num4++;
+								text3 = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
+							}
+						}
+						else if (byColumnName3 == 1)
+						{
+							localItem localItem3;
+							LocalConifg.getInstance().getLocalItem("type_buff_client", (uint)byColumnName2, "buffid", out localItem3);
+							if (localItem3 != null)
+							{
+								while (localItem3.read())
+								{
+									num4++;
+									string text5 = localItem3.getByColumnName("name", string.Empty);
+									if (text5.Contains("\n"))
+									{
+										int num6 = text5.IndexOf("\n");
+										if (num6 != 0)
+										{
+											text3 = text5.Substring(0, num6) + text5.Substring(num6 + 1);
+										}
+									}
+									else
+									{
+										text3 = localItem3.getByColumnName("name", string.Empty);
+									}
+								}
+							}
+						}
+						else if (byColumnName2 == 7 || byColumnName2 == 10 || byColumnName2 == 12)
+						{
+							num4++;
+							text3 = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
+						}
+						string text6 = string.Empty;
+						// Tiers whose count is at most the number of set pieces worn are shown
+						// green as active; the rest are grey.
+						if (l < num || l == num)
+						{
+							text6 = "[1EEC1D]";
+						}
+						else
+						{
+							text6 = "[959595]";
+						}
+						if (num4 == 1)
+						{
+							// The first entry of a tier gets no leading newline; later entries are
+							// joined with one.
+							text2 = text6 + text2 + text3;
+						}
+						else
+						{
+							text2 = string.Concat(new string[]
+							{
+								text6,
+								text2,
+								"\n",
+								text3
+							});
+						}
+						text = text6 + text;
+					}
+				}
+			}
+			// A tier row is created only when at least one entry matched the player's class. Each
+			// new row is placed below the previous one by that row's label height.
+			if (flag2)
+			{
+				float y = FTFunctionClass.ComputeLabelSize(transform12.gameObject).y;
+				x = localPosition.y - y;
+				localPosition = new Vector3(localPosition.x, x, localPosition.z);
+				transform12 = this.ShowSuitPropertyOneByOne(localPosition, transform10, l, text2);
+				if (transform11 != null)
+				{
+					if (this.m_equipvarity == Convert.ToInt32(EquipVarity.Weapon))
+					{
+						uILabel.gameObject.SetActive(true);
+						uILabel.text = text;
+					}
+					else
+					{
+						Vector3 positon = new Vector3(transform11.transform.localPosition.x, x, transform11.transform.localPosition.z);
+						this.ShowSuitNumOneByOne(positon, transform11, l, text);
+					}
+				}
+				flag2 = false;
+			}
+		}
+		localItem.close();
+		// The "Label suitproperty" template is hidden after the tier clones are made from it.
+		transform10.gameObject.SetActive(false);
+	}
+
+	private Transform ShowSuitNumOneByOne(Vector3 positon, Transform sample, int i, string show)
+	{
+		Transform parent = sample.transform.parent;
+		GameObject gameObject = UnityEngine.Object.Instantiate(sample.gameObject) as GameObject;
+		gameObject.name = "suitNum " + i;
+		this.CloneLabel(gameObject.gameObject, positon, parent);
+		UILabel component = gameObject.GetComponent<UILabel>();
+		component.text = show;
+		return gameObject.transform;
+	}
+
+	private Transform ShowSuitPropertyOneByOne(Vector3 positon, Transform sample, int i, string show)
+	{
+		Transform parent = sample.transform.parent;
+		GameObject gameObject = UnityEngine.Object.Instantiate(sample.gameObject) as GameObject;
+		gameObject.name = "suit " + i;
+		this.CloneLabel(gameObject.gameObject, positon, parent);
+		UILabel component = gameObject.GetComponent<UILabel>();
+		component.text = show;
+		return gameObject.transform;
+	}
+
+	public void SetInfo(string txt, string labelname)
+	{
+		Transform transform = base.gameObject.transform.Find(labelname);
+		if (transform == null)
+		{
+			return;
+		}
+		GameObject gameObject = transform.gameObject;
+		if (gameObject == null)
+		{
+			return;
+		}
+		UILabel component = gameObject.GetComponent<UILabel>();
+		if (component == null)
+		{
+			return;
+		}
+		component.text = txt;
+	}
+
+	public void close()
+	{
+		Wait.stopWait("send");
+		ShowProperyDialog.getInstance().close();
+	}
+
+	public void SendForEquipDetails()
+	{
+		// The loading indicator is placed at a quarter of the screen width and half its height.
+		Vector2 pos = new Vector2((float)(Screen.width / 4), (float)(Screen.height / 2));
+		object[] message = new object[]
+		{
+			FTPlayerLocal.roleInfo.m_RoleID,
+			this.m_gmid,
+			(int)this.m_typeid
+		};
+		Wait.showLoad("send", null, false, pos, false, null, -1f);
+		this.eqmodel.notifyfunction("RequestEquipExtras", message);
+	}
+
+	/// <summary>
+	/// Polls every 0.2 s for up to 100 tries, about 20 s, for the durability reply. It then shows
+	/// current/max and resets the flag so the next reply is not read as already arrived.
+	/// </summary>
+	private IEnumerator WaitForDurable()
+	{
+		int i = 0;
+		while (i < 100)
+		{
+			if (!this._receivefordurable)
+			{
+				yield return new WaitForSeconds(0.2f);
+			}
+			else
+			{
+				int single_max_durable = 0;
+				Helper.Log(this.cur_single_durable + " cur_single_durable ");
+				localItem equip_table;
+				LocalConifg.getInstance().getLocalItem("type_equip", this.m_typeid, out equip_table);
+				if (equip_table != null && equip_table.read())
+				{
+					single_max_durable = equip_table.getByColumnName("maxdurability", 0);
+				}
+				// close is called even when getLocalItem returns null.
+				equip_table.close();
+				Transform find_durable = base.gameObject.transform.Find("detail/Panel show/list/Label durable");
+				UILabel durable_label = find_durable.GetComponent<UILabel>();
+				durable_label.text = this.cur_single_durable + "/" + single_max_durable;
+				this._receivefordurable = false;
+				this.cur_single_durable = 0;
+				break;
+			}
+			i++;
+		}
+		yield break;
+	}
+
+	/// <summary>
+	/// Called by the model with the server's durability; WaitForDurable picks it up.
+	/// </summary>
+	private void ReceiveDurableForSingle(GM_Result result)
+	{
+		this._receivefordurable = true;
+		this.cur_single_durable = result.m_Result;
+	}
+
+	public void setTexture(UITexture m_ico, string texturename)
+	{
+		if (m_ico != null)
+		{
+			PakFileManager pakFileManager = PakFileManager.getInstance();
+			if (pakFileManager == null)
+			{
+				return;
+			}
+			m_ico.material = null;
+			m_ico.mainTexture = pakFileManager.getTextureFromPak("icon/" + texturename);
+			m_ico.shader = Shader.Find("Unlit/Transparent Colored");
+		}
+	}
+
+	/// <summary>
+	/// Clones a titled property row, colored by its section name, at y_position. Returns the
+	/// label's height so the caller can stack the next row.
+	/// </summary>
+	private float copythird(Transform find_parent, string name, float y_position, string the_value)
+	{
+		string text = string.Empty;
+		if (name == "fujia")
+		{
+			text = "[00F0FF]";
+		}
+		else if (name == "qinaghua")
+		{
+			text = "[FFF000]";
+		}
+		else if (name == "zhuijia")
+		{
+			text = "[00FF30]";
+		}
+		else if (name == "baoshi")
+		{
+			text = "[0098E8]";
+		}
+		else if (name == "fumo")
+		{
+			text = "[C832FF]";
+		}
+		else if (name == "miaoshu")
+		{
+			text = "[FFFFFF]";
+		}
+		else
+		{
+			text = "[EF7139]";
+		}
+		GameObject gameObject = UnityEngine.Object.Instantiate(find_parent.gameObject) as GameObject;
+		gameObject.name = name;
+		gameObject.transform.parent = find_parent.transform.parent;
+		gameObject.transform.localPosition = Vector3.zero;
+		gameObject.transform.localScale = Vector3.one;
+		gameObject.gameObject.SetActive(true);
+		Transform transform = gameObject.transform.Find("title");
+		transform.transform.localPosition = new Vector3(0f, y_position, 0f);
+		Transform transform2 = transform.transform.Find("Sprite property");
+		UISprite component = transform2.GetComponent<UISprite>();
+		component.spriteName = name;
+		Transform transform3 = gameObject.transform.Find("Label");
+		transform3.transform.localPosition = new Vector3(ForPanelCompared.X_POSITION, y_position, -5f);
+		UILabel component2 = transform3.GetComponent<UILabel>();
+		component2.text = text + the_value;
+		return FTFunctionClass.ComputeLabelSize(transform3).y;
+	}
+
+	private void CloneLabel(GameObject obj, Vector3 pos, Transform parent)
+	{
+		obj.transform.parent = parent;
+		obj.SetActive(true);
+		obj.transform.localPosition = pos;
+		// Clones are scaled to 18 units, which is this panel's label size.
+		obj.transform.localScale = new Vector3(18f, 18f, 1f);
+	}
+
+	/// <summary>
+	/// The extras reply only needs to end the loading wait that SendForEquipDetails started.
+	/// </summary>
+	private void GetEquipExtras(PBMessage.GM_ExDressableData data)
+	{
+		Wait.stopWait("send");
+	}
+}

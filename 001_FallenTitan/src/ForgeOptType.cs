@@ -1,0 +1,6 @@
+public enum ForgeOptType
+{
+	equip,
+	stone,
+	scroll
+}

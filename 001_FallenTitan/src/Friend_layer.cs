@@ -1,0 +1,9 @@
+public enum Friend_layer
+{
+	KakaoFriend,
+	MyFriend,
+	NearPlayer,
+	Blacklist,
+	SearchPlayer,
+	AddPlayerlist
+}

@@ -1,0 +1,6 @@
+internal class rs
+{
+    public rs()
+    {
+    }
+}

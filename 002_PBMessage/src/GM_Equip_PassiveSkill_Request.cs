@@ -1,0 +1,30 @@
+using System;
+using ProtoBuf;
+namespace PBMessage
+{
+    /// <summary>
+    /// Passive counterpart of the active equip request, with the same field numbers; the two
+    /// messages are told apart only by how they are routed, not by their content.
+    /// </summary>
+    [Serializable, ProtoContract(Name = @"GM_Equip_PassiveSkill_Request")]
+    public class GM_Equip_PassiveSkill_Request : IExtensible
+    {
+        private int _holepos;
+        [ProtoMember(1, IsRequired = true, Name = @"holepos", DataFormat = DataFormat.TwosComplement)]
+        public int holepos
+        {
+            get { return _holepos; }
+            set { _holepos = value; }
+        }
+        private int _skillid;
+        [ProtoMember(2, IsRequired = true, Name = @"skillid", DataFormat = DataFormat.TwosComplement)]
+        public int skillid
+        {
+            get { return _skillid; }
+            set { _skillid = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
