@@ -401,7 +401,7 @@ public class DragItem : MonoBehaviour
                 // call below.
                 yield return 0;
             }
-            ZalveFen.GTResourceManager.TextureHolder holder = new ZalveFen.GTResourceManager.TextureHolder();
+            TextureHolder holder = new TextureHolder();
             yield return StartCoroutine(pFileManger.getTextureFromPak(texturename, holder));
             m_ico.mainTexture = holder.m_Texture;
 

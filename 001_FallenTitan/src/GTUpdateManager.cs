@@ -187,7 +187,7 @@ public class GTUpdateManager : MonoBehaviour
 
     void Awake()
     {
-        FTSceneManager.screenScale = FTSceneManager.GetScreenScale();
+        FTSceneManager.screenScale = getScreenScale();
     }
 
     void Start()
