@@ -1,0 +1,109 @@
+// Stands in for the game engine's runtime API (UnityEngine): assets. Files under <data folder>/Resources are read;
+// an asset the data folder does not hold is a blank placeholder (missing art).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+    public static class Resources
+    {
+        static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+        static readonly string[] textExtensions = { ".txt", ".bytes", ".xml", ".json", ".csv", ".html", ".htm", ".yaml" };
+        static readonly string[] imageExtensions = { ".png", ".jpg", ".jpeg" };
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            string key = path + "|" + systemTypeInstance.FullName;
+            Object asset;
+            if (loaded.TryGetValue(key, out asset) && asset) return asset;
+            asset = LoadFile(path, systemTypeInstance) ?? Placeholder(path, systemTypeInstance);
+            if (asset != null) loaded[key] = asset;
+            return asset;
+        }
+
+        static Object LoadFile(string path, Type type)
+        {
+            string folder = Path.Combine(Player.DataFolder, "Resources");
+            foreach (string extension in textExtensions)
+            {
+                string file = Path.Combine(folder, path + extension);
+                if (File.Exists(file) && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
+            }
+            foreach (string extension in imageExtensions)
+            {
+                string file = Path.Combine(folder, path + extension);
+                if (File.Exists(file) && type.IsAssignableFrom(typeof(Texture2D)))
+                {
+                    Texture2D texture = new Texture2D(2, 2) { name = Path.GetFileName(path) };
+                    texture.LoadImage(File.ReadAllBytes(file));
+                    return texture;
+                }
+            }
+            return null;
+        }
+
+        // A blank asset of the asked type; game objects (and components, which live on one) are
+        // placeholders whose Find and GetComponent make what they are asked for.
+        static Object Placeholder(string path, Type type)
+        {
+            string name = Path.GetFileName(path);
+            if (type == typeof(Object) || type == typeof(GameObject)) return GameObject.NewAsset(name);
+            if (typeof(Component).IsAssignableFrom(type)) return GameObject.NewAsset(name).GetComponent(type);
+            if (type == typeof(TextAsset) || type.IsAbstract) return null;
+            if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };
+            if (type == typeof(Material)) return new Material((Shader)null) { name = name };
+            if (typeof(Object).IsAssignableFrom(type))
+            {
+                Object blank = (Object)Activator.CreateInstance(type, true);
+                blank.name = name;
+                return blank;
+            }
+            return null;
+        }
+
+        public static Object[] FindObjectsOfTypeAll(Type type)
+        {
+            List<Object> found = new List<Object>();
+            foreach (GameObject go in GameObject.all.ToArray())
+            {
+                if (type.IsInstanceOfType(go)) found.Add(go);
+                foreach (Component c in go.components)
+                    if (type.IsInstanceOfType(c)) found.Add(c);
+            }
+            foreach (Object asset in loaded.Values)
+                if (asset && type.IsInstanceOfType(asset) && !found.Contains(asset)) found.Add(asset);
+            return found.ToArray();
+        }
+
+        public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
+
+        public static void UnloadAsset(Object assetToUnload) { }
+    }
+
+    public class TextAsset : Object
+    {
+        readonly byte[] data;
+
+        public TextAsset() : this(new byte[0]) { }
+
+        internal TextAsset(byte[] data) { this.data = data; }
+
+        public byte[] bytes { get { return data; } }
+
+        public string text { get { return WWW.DecodeText(data); } }
+
+        public override string ToString() { return text; }
+    }
+
+    public sealed class Font : Object
+    {
+        public Material material { get; set; }
+        public bool dynamic { get { return true; } }
+    }
+}
