@@ -13,7 +13,7 @@ namespace UnityEngine
         public static bool isEditor { get { return false; } }
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static string version { get; set; } = "1.0";
-        public static string dataPath { get { return Player.DataFolder; } }
+        public static string dataPath { get { return FrameLoop.DataFolder; } }
         public static string persistentDataPath { get { return Folder("persistent"); } }
         public static string streamingAssetsPath { get { return Folder("StreamingAssets"); } }
         public static string temporaryCachePath { get { return Folder("cache"); } }
@@ -23,7 +23,7 @@ namespace UnityEngine
 
         static string Folder(string name)
         {
-            string path = Path.Combine(Player.DataFolder, name);
+            string path = Path.Combine(FrameLoop.DataFolder, name);
             Directory.CreateDirectory(path);
             return path;
         }
@@ -31,7 +31,7 @@ namespace UnityEngine
         // Opens nothing: the player has no browser; the call is logged.
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
 
-        public static void Quit() { Player.QuitRequested = true; }
+        public static void Quit() { FrameLoop.QuitRequested = true; }
     }
 
     public enum RuntimePlatform
@@ -106,7 +106,7 @@ namespace UnityEngine
     {
         static Dictionary<string, string> values;
 
-        static string FilePath { get { return Path.Combine(Player.DataFolder, "PlayerPrefs.txt"); } }
+        static string FilePath { get { return Path.Combine(FrameLoop.DataFolder, "PlayerPrefs.txt"); } }
 
         internal static void Reload() { values = null; }
 

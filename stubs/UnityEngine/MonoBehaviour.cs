@@ -94,17 +94,17 @@ namespace UnityEngine
             CancelInvoke();
         }
 
-        public void Invoke(string methodName, float time) { Player.invokes.Add(new Player.InvokeCall(this, methodName, Time.time + time, 0f)); }
+        public void Invoke(string methodName, float time) { FrameLoop.invokes.Add(new FrameLoop.InvokeCall(this, methodName, Time.time + time, 0f)); }
 
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
-            Player.invokes.Add(new Player.InvokeCall(this, methodName, Time.time + time, repeatRate));
+            FrameLoop.invokes.Add(new FrameLoop.InvokeCall(this, methodName, Time.time + time, repeatRate));
         }
 
-        public void CancelInvoke() { Player.invokes.RemoveAll(call => call.target == this); }
-        public void CancelInvoke(string methodName) { Player.invokes.RemoveAll(call => call.target == this && call.methodName == methodName); }
-        public bool IsInvoking() { return Player.invokes.Exists(call => call.target == this); }
-        public bool IsInvoking(string methodName) { return Player.invokes.Exists(call => call.target == this && call.methodName == methodName); }
+        public void CancelInvoke() { FrameLoop.invokes.RemoveAll(call => call.target == this); }
+        public void CancelInvoke(string methodName) { FrameLoop.invokes.RemoveAll(call => call.target == this && call.methodName == methodName); }
+        public bool IsInvoking() { return FrameLoop.invokes.Exists(call => call.target == this); }
+        public bool IsInvoking(string methodName) { return FrameLoop.invokes.Exists(call => call.target == this && call.methodName == methodName); }
 
         public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
 
@@ -133,7 +133,7 @@ namespace UnityEngine
                 return null;
             }
             Coroutine coroutine = new Coroutine(this, routine, methodName);
-            Player.coroutines.Add(coroutine);
+            FrameLoop.coroutines.Add(coroutine);
             coroutine.Step();
             return coroutine;
         }
@@ -145,7 +145,7 @@ namespace UnityEngine
 
         void Stop(Predicate<Coroutine> match)
         {
-            foreach (Coroutine c in Player.coroutines)
+            foreach (Coroutine c in FrameLoop.coroutines)
                 if (c.owner == (object)this && match(c)) c.done = true;
         }
     }

@@ -29,7 +29,7 @@ namespace UnityEngine
 
         static Object LoadFile(string path, Type type)
         {
-            string folder = Path.Combine(Player.DataFolder, "Resources");
+            string folder = Path.Combine(FrameLoop.DataFolder, "Resources");
             foreach (string extension in textExtensions)
             {
                 string file = Path.Combine(folder, path + extension);

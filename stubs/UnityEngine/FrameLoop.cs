@@ -5,7 +5,7 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public static class Player
+    public static class FrameLoop
     {
         internal sealed class InvokeCall
         {
@@ -162,8 +162,8 @@ namespace UnityEngine
     public static class Time
     {
         public static float time { get; private set; }
-        public static float deltaTime { get; private set; } = Player.FrameTime;
-        public static float unscaledDeltaTime { get; private set; } = Player.FrameTime;
+        public static float deltaTime { get; private set; } = FrameLoop.FrameTime;
+        public static float unscaledDeltaTime { get; private set; } = FrameLoop.FrameTime;
         public static float smoothDeltaTime { get { return deltaTime; } }
         public static float unscaledTime { get { return realtimeSinceStartup; } }
         public static float realtimeSinceStartup { get; private set; }
@@ -201,9 +201,9 @@ namespace UnityEngine
         public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
         public static void LogWarning(object message, Object context) { LogWarning(message); }
-        public static void LogError(object message) { Player.ErrorCount++; Console.Error.WriteLine("Error: " + message); }
+        public static void LogError(object message) { FrameLoop.ErrorCount++; Console.Error.WriteLine("Error: " + message); }
         public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogException(Exception exception) { Player.ErrorCount++; Console.Error.WriteLine(exception); }
+        public static void LogException(Exception exception) { FrameLoop.ErrorCount++; Console.Error.WriteLine(exception); }
         public static void LogException(Exception exception, Object context) { LogException(exception); }
         public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
