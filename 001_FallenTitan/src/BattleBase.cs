@@ -273,7 +273,7 @@ public class BattleBase {
          else
          {
              FTSceneManager sms = FTSceneManager.GetManager();
-             sms.StartCoroutine(FallenTitan.AudioManager.singleton().playBg("win.mp3", false));
+             sms.StartCoroutine(AudioManager.singleton().playBg("win.mp3", false));
              if (FTPlayerLocal.Instance().hasBodyState(BodyState.BS_Die))
              {
                  FTPlayerLocal.Instance().relive();

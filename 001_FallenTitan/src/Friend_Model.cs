@@ -11,7 +11,7 @@ public class Friend_Model : BaseModel
 {
     private FallenTitan.FTGameClient m_Client;
 
-    public Friend_Model() : base(BaseModel.Model_Type.Model_Friend)
+    public Friend_Model() : base(Model_Type.Model_Friend)
     {
     }   
 

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 public class LimitedActivity_Model : BaseModel
 {
     public LimitedActivity_Model()
-        : base(Model_Type.Model_Title)
+        : base(Model_Type.Model_LimitedActivity)
     {
 
     }

@@ -241,7 +241,7 @@ public class Main_Task : MonoBehaviour {
 			pvePara.roleid = (uint)FTPlayerLocal.roleInfo.m_RoleID;
 			if (fb_model == null)
 			{
-				fb_model = ModelManager.GetModelManager().GetModelByName(FallenTitan.Model_Type.Model_ChooseFB);
+				fb_model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_ChooseFB);
 			}
             if (fb_model != null)
             {

@@ -8,9 +8,9 @@ namespace ZalveFen
 {
     /// <summary>
     /// Loads the game's assets. An asset of the downloaded package is the bundle file
-    /// GetDataPath() + path + ".unity3d" (a plain text file there is read as it is); whatever the
-    /// package does not hold comes from the engine's Resources, under the path without its
-    /// extension. The results land in a holder, since the loads run as coroutines.
+    /// GetDataPath() + path + ".unity3d"; whatever the package does not hold comes from the
+    /// engine's Resources, under the path without its extension. The results land in a holder,
+    /// since the loads run as coroutines.
     /// </summary>
     public class GTResourceManager
     {
@@ -74,14 +74,29 @@ namespace ZalveFen
             {
                 foreach (string depend in depends)
                 {
-                    string dependFile = GetDataPath() + depend + ".unity3d";
-                    if (File.Exists(dependFile))
+                    BundleHolder dependBundle = new BundleHolder();
+                    yield return OpenBundle(dependBundle, depend);
+                    if (dependBundle.bundle != null)
                     {
-                        opened.Add(AssetBundle.CreateFromFile(dependFile));
+                        opened.Add(dependBundle.bundle);
                     }
                 }
             }
-            holder.obj = LoadAsset(path, type, cache);
+            BundleHolder main = new BundleHolder();
+            yield return OpenBundle(main, path);
+            if (main.bundle != null)
+            {
+                opened.Add(main.bundle);
+                holder.obj = main.bundle.mainAsset;
+                if (holder.obj == null)
+                {
+                    holder.obj = main.bundle.Load(Path.GetFileNameWithoutExtension(path), type);
+                }
+            }
+            else
+            {
+                holder.obj = Resources.Load(StripExtension(path), type);
+            }
             if (!cache)
             {
                 foreach (AssetBundle bundle in opened)
@@ -89,7 +104,29 @@ namespace ZalveFen
                     bundle.Unload(false);
                 }
             }
-            yield break;
+        }
+
+        private class BundleHolder
+        {
+            public AssetBundle bundle;
+        }
+
+        /// <summary>
+        /// Opens the package's bundle of the asset at path; none when the package does not hold it.
+        /// </summary>
+        private static IEnumerator OpenBundle(BundleHolder holder, string path)
+        {
+            string file = GetDataPath() + path + ".unity3d";
+            if (!File.Exists(file))
+            {
+                yield break;
+            }
+            WWW www = new WWW("file://" + file);
+            yield return www;
+            if (www.error == null)
+            {
+                holder.bundle = www.assetBundle;
+            }
         }
 
         public static IEnumerator CreateGameObjectAsyncFromAssetBundle(GameObjectHolder holder, string path, bool cache)
@@ -139,32 +176,6 @@ namespace ZalveFen
             {
                 s_QueueLoading = false;
             }
-        }
-
-        private static UnityEngine.Object LoadAsset(string path, Type type, bool cache)
-        {
-            string file = GetDataPath() + path;
-            if (File.Exists(file + ".unity3d"))
-            {
-                AssetBundle bundle = AssetBundle.CreateFromFile(file + ".unity3d");
-                UnityEngine.Object asset = bundle.mainAsset;
-                if (asset == null)
-                {
-                    asset = bundle.Load(Path.GetFileNameWithoutExtension(path), type);
-                }
-                if (!cache)
-                {
-                    bundle.Unload(false);
-                }
-                return asset;
-            }
-            if (type == typeof(TextAsset) && File.Exists(file))
-            {
-                TextAsset text = new TextAsset(File.ReadAllBytes(file));
-                text.name = Path.GetFileNameWithoutExtension(path);
-                return text;
-            }
-            return Resources.Load(StripExtension(path), type);
         }
 
         private static GameObject Instantiate(UnityEngine.Object prefab)

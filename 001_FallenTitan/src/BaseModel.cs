@@ -1,0 +1,220 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Base of the game's models: the data of one system, kept by ModelManager under its Model_Type.
+/// Views register an object under a function name and get that function (SendMessage) when the
+/// model calls updateView with it; views call into the model by name through notifyfunction. A
+/// model may declare Awake, Start, Update and OnDestroy (or OnDestory) as a behaviour would:
+/// ModelManager calls them. Coroutines and invokes run on the model's own object.
+/// </summary>
+public class BaseModel
+{
+    private class ViewObject
+    {
+        public string function;
+        public GameObject obj;
+    }
+
+    private const BindingFlags MethodFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+    protected Model_Type m_model_type;
+    private List<ViewObject> m_views = new List<ViewObject>();
+    private GameObject m_object;
+    private XieTongHolder m_runner;
+    private Dictionary<string, List<Coroutine>> m_invokes = new Dictionary<string, List<Coroutine>>();
+
+    public BaseModel(Model_Type model_type)
+    {
+        m_model_type = model_type;
+    }
+
+    public Model_Type modelType
+    {
+        get { return m_model_type; }
+    }
+
+    /// <summary>
+    /// The model's object in the scene, made on first use; it runs the model's coroutines.
+    /// </summary>
+    public GameObject gameObject
+    {
+        get
+        {
+            if (m_object == null)
+            {
+                m_object = new GameObject(GetType().Name);
+                m_runner = m_object.AddComponent<XieTongHolder>();
+            }
+            return m_object;
+        }
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void initNetwork()
+    {
+    }
+
+    public virtual void OnPlayerLogin()
+    {
+    }
+
+    public virtual void OnPlayerLogout()
+    {
+    }
+
+    public void RegisterViewObject(string function, GameObject obj)
+    {
+        if (obj == null || m_views.Exists(v => v.function == function && v.obj == obj))
+        {
+            return;
+        }
+        ViewObject view = new ViewObject();
+        view.function = function;
+        view.obj = obj;
+        m_views.Add(view);
+    }
+
+    public void UngisterViewObject(GameObject obj)
+    {
+        m_views.RemoveAll(v => v.obj == obj);
+    }
+
+    public void UngisterViewObject(string function, GameObject obj)
+    {
+        m_views.RemoveAll(v => v.function == function && v.obj == obj);
+    }
+
+    public void updateView(string function)
+    {
+        updateView(function, null);
+    }
+
+    /// <summary>
+    /// Sends function with arg to every object registered for it; objects destroyed since are
+    /// dropped.
+    /// </summary>
+    public void updateView(string function, object arg)
+    {
+        m_views.RemoveAll(v => v.obj == null);
+        foreach (ViewObject view in m_views.ToArray())
+        {
+            if (view.function == function && view.obj != null)
+            {
+                view.obj.SendMessage(function, arg, SendMessageOptions.DontRequireReceiver);
+            }
+        }
+    }
+
+    public void notifyfunction(string function)
+    {
+        notifyfunction(function, null);
+    }
+
+    /// <summary>
+    /// Calls the model's own method of that name, with arg when it takes one.
+    /// </summary>
+    public void notifyfunction(string function, object arg)
+    {
+        if (!CallMethod(function, arg))
+        {
+            Helper.LogError(GetType().Name + " has no function " + function);
+        }
+    }
+
+    /// <summary>
+    /// Calls the method of that name declared by the model's class or a base of it, if there is
+    /// one; true when there was.
+    /// </summary>
+    public bool CallMethod(string function, object arg)
+    {
+        MethodInfo method = FindMethod(function);
+        if (method == null)
+        {
+            return false;
+        }
+        object result = method.Invoke(this, method.GetParameters().Length == 0 ? null : new object[] { arg });
+        if (result is IEnumerator)
+        {
+            StartCoroutine((IEnumerator)result);
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// The method of that name, with no parameter or one, that the model's class declares (or
+    /// else the nearest base class).
+    /// </summary>
+    public MethodInfo FindMethod(string function)
+    {
+        for (Type type = GetType(); type != typeof(object); type = type.BaseType)
+        {
+            foreach (MethodInfo method in type.GetMethods(MethodFlags | BindingFlags.DeclaredOnly))
+            {
+                if (method.Name == function && method.GetParameters().Length <= 1)
+                {
+                    return method;
+                }
+            }
+        }
+        return null;
+    }
+
+    public Coroutine StartCoroutine(IEnumerator routine)
+    {
+        GameObject obj = gameObject;
+        return m_runner.StartCoroutine(routine);
+    }
+
+    public void Invoke(string function, float time)
+    {
+        List<Coroutine> list;
+        if (!m_invokes.TryGetValue(function, out list))
+        {
+            list = new List<Coroutine>();
+            m_invokes.Add(function, list);
+        }
+        list.Add(StartCoroutine(InvokeLater(function, time)));
+    }
+
+    public void CancelInvoke(string function)
+    {
+        List<Coroutine> list;
+        if (m_invokes.TryGetValue(function, out list))
+        {
+            foreach (Coroutine routine in list)
+            {
+                if (routine != null)
+                {
+                    m_runner.StopCoroutine(routine);
+                }
+            }
+            list.Clear();
+        }
+    }
+
+    private IEnumerator InvokeLater(string function, float time)
+    {
+        yield return new WaitForSeconds(time);
+        CallMethod(function, null);
+    }
+
+    /// <summary>
+    /// Ends the model: its OnDestroy (or OnDestory) runs and its object goes.
+    /// </summary>
+    public void Destroy()
+    {
+        CallMethod("OnDestroy", null);
+        CallMethod("OnDestory", null);
+        if (m_object != null)
+        {
+            UnityEngine.Object.Destroy(m_object);
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// A countdown shown on the label of its object, in whole seconds. OnReset starts it from the
+/// given seconds; at zero m_OnFiished is called once.
+/// </summary>
+public class GTTimer : MonoBehaviour
+{
+    public delegate void OnFinished();
+
+    public OnFinished m_OnFiished;
+
+    private float m_remain = 0f;
+    private bool m_running = false;
+
+    public void OnReset(float seconds)
+    {
+        m_remain = seconds;
+        m_running = true;
+        Show();
+    }
+
+    void Update()
+    {
+        if (!m_running)
+        {
+            return;
+        }
+        m_remain -= Time.deltaTime;
+        if (m_remain <= 0f)
+        {
+            m_remain = 0f;
+            m_running = false;
+        }
+        Show();
+        if (!m_running && m_OnFiished != null)
+        {
+            m_OnFiished();
+        }
+    }
+
+    private void Show()
+    {
+        UILabel label = GetComponent<UILabel>();
+        if (label != null)
+        {
+            label.text = Mathf.CeilToInt(m_remain).ToString();
+        }
+    }
+}
