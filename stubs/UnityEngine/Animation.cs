@@ -10,6 +10,21 @@ namespace UnityEngine
         public float length { get; set; } = 1f;
         public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
+        public AnimationEvent[] events { get { return eventList.ToArray(); } }
+
+        readonly List<AnimationEvent> eventList = new List<AnimationEvent>();
+
+        public void AddEvent(AnimationEvent evt) { eventList.Add(evt); }
+    }
+
+    public sealed class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public float time { get; set; }
+        public float floatParameter { get; set; }
+        public int intParameter { get; set; }
+        public string stringParameter { get; set; }
+        public Object objectReferenceParameter { get; set; }
     }
 
     public sealed class AnimationState
@@ -35,6 +50,7 @@ namespace UnityEngine
 
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
+        public AnimationCullingType cullingType { get; set; }
         public WrapMode wrapMode { get; set; }
         public bool isPlaying { get { return playing != null; } }
 
@@ -100,6 +116,12 @@ namespace UnityEngine
         Default = 0,
         ClampForever = 8,
         Clamp = 1
+    }
+
+    public enum AnimationCullingType
+    {
+        AlwaysAnimate,
+        BasedOnRenderers
     }
 
     public enum PlayMode

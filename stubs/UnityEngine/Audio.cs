@@ -42,6 +42,7 @@ namespace UnityEngine
         public float spotAngle { get; set; } = 30f;
         public LightShadows shadows { get; set; }
         public int cullingMask { get; set; } = -1;
+        public LightRenderMode renderMode { get; set; }
     }
 
     public enum LightType
@@ -50,6 +51,13 @@ namespace UnityEngine
         Directional,
         Point,
         Area
+    }
+
+    public enum LightRenderMode
+    {
+        Auto,
+        ForcePixel,
+        ForceVertex
     }
 
     public enum LightShadows

@@ -59,6 +59,14 @@ namespace UnityEngine
         // Whether its behaviours run: active, in the scene, not destroyed.
         internal bool Live { get { return !destroyed && activeInHierarchy && !transformValue.root.gameObject.asset; } }
 
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
+        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+        public Light light { get { return GetComponent<Light>(); } }
+
         public bool CompareTag(string tag) { return tagValue == tag; }
 
         public void SetActive(bool value)

@@ -1,4 +1,5 @@
 // Stands in for the game engine's runtime API (UnityEngine): rendering, kept as inert state.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -62,6 +63,31 @@ namespace UnityEngine
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
 
+        // Lays the textures out left to right in rows within maximumAtlasSize; gives each one's UV rect.
+        public Rect[] PackTextures(Texture2D[] textures, int padding, int maximumAtlasSize)
+        {
+            Rect[] rects = new Rect[textures.Length];
+            int x = 0, y = 0, rowHeight = 0, widest = 0;
+            foreach (Texture2D t in textures)
+            {
+                if (x > 0 && x + t.width > maximumAtlasSize) { x = 0; y += rowHeight + padding; rowHeight = 0; }
+                x += t.width + padding;
+                rowHeight = Math.Max(rowHeight, t.height);
+                widest = Math.Max(widest, x);
+            }
+            Resize(Math.Max(1, Math.Min(widest, maximumAtlasSize)), Math.Max(1, Math.Min(y + rowHeight, maximumAtlasSize)));
+            x = 0; y = 0; rowHeight = 0;
+            for (int i = 0; i < textures.Length; i++)
+            {
+                Texture2D t = textures[i];
+                if (x > 0 && x + t.width > maximumAtlasSize) { x = 0; y += rowHeight + padding; rowHeight = 0; }
+                rects[i] = new Rect((float)x / width, (float)y / height, (float)t.width / width, (float)t.height / height);
+                x += t.width + padding;
+                rowHeight = Math.Max(rowHeight, t.height);
+            }
+            return rects;
+        }
+
         bool InRange(int x, int y) { return x >= 0 && y >= 0 && x < width && y < height; }
     }
 
@@ -71,6 +97,7 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth) { }
 
         public int depth { get; set; }
+        public RenderTextureFormat format { get; set; }
         public static RenderTexture active { get; set; }
         public bool Create() { return true; }
         public void Release() { }
@@ -142,6 +169,8 @@ namespace UnityEngine
         public bool receiveShadows { get; set; }
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; }
+        public bool useLightProbes { get; set; }
+        public Vector4 lightmapTilingOffset { get; set; }
         public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material material
@@ -164,6 +193,7 @@ namespace UnityEngine
         public Mesh sharedMesh { get; set; }
         public Transform[] bones { get; set; } = new Transform[0];
         public Transform rootBone { get; set; }
+        public bool updateWhenOffscreen { get; set; }
     }
 
     public sealed class LineRenderer : Renderer
@@ -280,6 +310,7 @@ namespace UnityEngine
         public DepthTextureMode depthTextureMode { get; set; }
 
         public void Render() { }
+        public void ResetAspect() { }
 
         // Screen and viewport mapping for an orthographic camera (the widget kit's); perspective
         // cameras map through the same plane.

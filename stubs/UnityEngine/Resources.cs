@@ -101,6 +101,14 @@ namespace UnityEngine
         public override string ToString() { return text; }
     }
 
+    public enum FontStyle
+    {
+        Normal,
+        Bold,
+        Italic,
+        BoldAndItalic
+    }
+
     public sealed class Font : Object
     {
         public Material material { get; set; }
