@@ -103,6 +103,8 @@ namespace UnityEngine
             clone.name = source.name + "(Clone)";
             foreach (KeyValuePair<object, object> pair in map)
                 if (pair.Key is Component && !(pair.Key is Transform)) CopyFields((Component)pair.Key, (Component)pair.Value, map);
+            foreach (object copy in map.Values)
+                if (copy is GameObject) ((GameObject)copy).asset = false;
             if (parent != null) clone.transform.SetParent(parent, false);
             if (placed) { clone.transform.position = position; clone.transform.rotation = rotation; }
             clone.RefreshTree();
@@ -112,6 +114,7 @@ namespace UnityEngine
         static GameObject CloneTree(GameObject source, Dictionary<object, object> map)
         {
             GameObject go = new GameObject(source.name, false);
+            go.asset = true;
             go.placeholder = source.placeholder;
             go.layer = source.layer;
             go.tag = source.tag;
