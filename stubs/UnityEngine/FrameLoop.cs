@@ -1,4 +1,4 @@
-// Stands in for the game engine's player: the frame loop that drives the scene, for the start program and tests.
+// Stands in for the game engine's runtime API (UnityEngine): the player's frame loop that drives the scene, for the start program and tests.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -67,8 +67,21 @@ namespace UnityEngine
 
         // One frame in the engine's order: Start, FixedUpdate, Update, invokes, coroutines,
         // LateUpdate, end-of-frame coroutines, destroys.
+        // Runs frames until the condition holds or the given span of game time has passed; tells which.
+        public static bool RunUntil(Func<bool> condition, float seconds)
+        {
+            float end = Time.realtimeSinceStartup + seconds;
+            while (!condition())
+            {
+                if (Time.realtimeSinceStartup >= end - FrameTime * 0.5f || QuitRequested) return false;
+                Frame();
+            }
+            return true;
+        }
+
         public static void Frame()
         {
+            WWW.FinishPending();
             Time.Advance(FrameTime);
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject go in GameObject.all.ToArray())

@@ -1,5 +1,4 @@
-// Stands in for the game engine's runtime API (UnityEngine): assets. Files under <data folder>/Resources are read;
-// an asset the data folder does not hold is a blank placeholder (missing art).
+// Stands in for the game engine's runtime API (UnityEngine): assets read from the data folder, blank placeholders for missing art.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,6 +6,8 @@ using System.Text;
 
 namespace UnityEngine
 {
+    // Files under <data folder>/Resources are read; an asset the data folder does not hold is a
+    // blank placeholder.
     public static class Resources
     {
         static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();

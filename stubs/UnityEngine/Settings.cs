@@ -1,5 +1,4 @@
-// Stands in for the game engine's runtime API (UnityEngine): scene settings, layers, particles,
-// character controllers and the Android bridge, kept as inert state.
+// Stands in for the game engine's runtime API (UnityEngine): scene settings, layers, particles, character controllers and the Android bridge, kept as inert state.
 using System;
 using System.Collections.Generic;
 

@@ -12,6 +12,7 @@ namespace UnityEngine
     public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient();
+        static readonly List<Task> pending = new List<Task>();
 
         readonly Task<byte[]> download;
         string errorText;
@@ -27,6 +28,21 @@ namespace UnityEngine
         {
             this.url = url;
             download = Fetch(url, postData, headers);
+            lock (pending) pending.Add(download);
+        }
+
+        // The player treats file and loopback transfers as instant: each frame first lets the
+        // ones under way finish (up to a few seconds of real time), so runs do not depend on timing.
+        internal static void FinishPending()
+        {
+            Task[] tasks;
+            lock (pending)
+            {
+                tasks = pending.ToArray();
+                pending.Clear();
+            }
+            try { Task.WaitAll(tasks, 10000); }
+            catch (AggregateException) { }
         }
 
         public string url { get; private set; }
