@@ -98,6 +98,12 @@ namespace UnityEngine
         Return = 13,
         Escape = 27,
         Space = 32,
+        Delete = 127,
+        KeypadEnter = 271,
+        UpArrow = 273,
+        DownArrow = 274,
+        RightArrow = 275,
+        LeftArrow = 276,
         Menu = 319
     }
 

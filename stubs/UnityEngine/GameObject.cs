@@ -228,9 +228,11 @@ namespace UnityEngine
             return received;
         }
 
+        // Messages reach every behaviour of an active object, enabled or not; inactive objects get none.
         bool Deliver(string methodName, object value)
         {
             bool received = false;
+            if (!Live) return false;
             foreach (Component c in components.ToArray())
             {
                 MonoBehaviour b = c as MonoBehaviour;

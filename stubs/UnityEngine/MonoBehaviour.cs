@@ -78,8 +78,8 @@ namespace UnityEngine
             {
                 running = false;
                 CallMessage("OnDisable", null, false);
-                if (!gameObjectValue.Live) StopAllCoroutines();
             }
+            if (!gameObjectValue.Live) StopAllCoroutines();
         }
 
         internal void Shutdown()
