@@ -1,0 +1,83 @@
+// Stands in for NGUI's UICamera: the event camera, with the current touch, hovered and selected objects.
+using UnityEngine;
+
+public class UICamera : MonoBehaviour
+{
+	public class MouseOrTouch
+	{
+		public Vector2 pos;
+		public Vector2 delta;
+		public Vector2 totalDelta;
+		public Camera pressedCam;
+		public GameObject current;
+		public GameObject pressed;
+		public GameObject dragged;
+		public float clickTime = 0f;
+		public bool touchBegan = true;
+		public bool pressStarted = false;
+		public bool dragStarted = false;
+	}
+
+	static public Camera currentCamera = null;
+	static public int currentTouchID = -1;
+	static public MouseOrTouch currentTouch = new MouseOrTouch();
+	static public GameObject hoveredObject;
+	static public GameObject genericEventHandler;
+	static public Vector2 lastTouchPosition = Vector2.zero;
+	static GameObject mSel = null;
+
+	public int eventReceiverMask = -1;
+	public float rangeDistance = -1f;
+	public bool clipRaycasts = true;
+	public bool useMouse = true;
+	public bool useTouch = true;
+
+	public Camera cachedCamera { get { return GetComponent<Camera>(); } }
+
+	/// <summary>The object that has the focus; a change sends OnSelect(false) to the old and OnSelect(true) to the new.</summary>
+	static public GameObject selectedObject
+	{
+		get { return mSel; }
+		set
+		{
+			if (mSel == value) return;
+			if (mSel != null) Notify(mSel, "OnSelect", false);
+			mSel = value;
+			if (mSel != null) Notify(mSel, "OnSelect", true);
+		}
+	}
+
+	/// <summary>Sends the event to the object (and to the generic handler).</summary>
+	static public void Notify (GameObject go, string funcName, object obj)
+	{
+		if (go != null)
+		{
+			go.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+			if (genericEventHandler != null && genericEventHandler != go)
+			{
+				genericEventHandler.SendMessage(funcName, obj, SendMessageOptions.DontRequireReceiver);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A tap on the object as the camera reports it: the touch presses it, selects it, releases it
+	/// and clicks it, with currentTouch pointing at it meanwhile.
+	/// </summary>
+	static public void Click (GameObject go)
+	{
+		if (go == null) return;
+		currentTouchID = 0;
+		currentTouch.current = go;
+		currentTouch.pressed = go;
+		currentTouch.delta = Vector2.zero;
+		currentTouch.totalDelta = Vector2.zero;
+		hoveredObject = go;
+		Notify(go, "OnPress", true);
+		selectedObject = go;
+		Notify(go, "OnPress", false);
+		Notify(go, "OnClick", null);
+		currentTouch.pressed = null;
+		currentTouchID = -1;
+	}
+}
