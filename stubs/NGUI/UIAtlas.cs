@@ -24,9 +24,9 @@ public class UIAtlas : MonoBehaviour
 		TexCoords,
 	}
 
-	Material material;
-	List<Sprite> sprites = new List<Sprite>();
-	Coordinates mCoordinates = Coordinates.Pixels;
+	[SerializeField] Material material;
+	[SerializeField] List<Sprite> sprites = new List<Sprite>();
+	[SerializeField] Coordinates mCoordinates = Coordinates.Pixels;
 
 	public Material spriteMaterial { get { return material; } set { material = value; } }
 

@@ -4,12 +4,12 @@ using UnityEngine;
 
 public class UIFont : MonoBehaviour
 {
-	Material mMat;
-	int mSize = 16;
-	Font mDynamicFont;
-	int mDynamicFontSize = 16;
-	int mSpacingX = 0;
-	int mSpacingY = 0;
+	[SerializeField] Material mMat;
+	[SerializeField] int mSize = 16;
+	[SerializeField] Font mDynamicFont;
+	[SerializeField] int mDynamicFontSize = 16;
+	[SerializeField] int mSpacingX = 0;
+	[SerializeField] int mSpacingY = 0;
 
 	public Material material { get { return mMat; } set { mMat = value; } }
 

@@ -11,15 +11,15 @@ public class UILabel : UIWidget
 		Outline,
 	}
 
-	UIFont mFont;
-	string mText = "";
-	bool mEncoding = true;
-	int mLineWidth = 0;
-	int mMaxLineCount = 0;
-	bool mPassword = false;
-	bool mShowLastChar = false;
-	Effect mEffectStyle = Effect.None;
-	Color mEffectColor = Color.black;
+	[SerializeField] UIFont mFont;
+	[SerializeField] string mText = "";
+	[SerializeField] bool mEncoding = true;
+	[SerializeField] int mLineWidth = 0;
+	[SerializeField] int mMaxLineCount = 0;
+	[SerializeField] bool mPassword = false;
+	[SerializeField] bool mShowLastChar = false;
+	[SerializeField] Effect mEffectStyle = Effect.None;
+	[SerializeField] Color mEffectColor = Color.black;
 
 	public UIFont font { get { return mFont; } set { if (mFont != value) { mFont = value; MarkAsChanged(); } } }
 

@@ -3,10 +3,10 @@ using UnityEngine;
 
 public class UIPanel : MonoBehaviour
 {
-	float mAlpha = 1f;
-	UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
-	Vector4 mClipRange = Vector4.zero;
-	Vector2 mClipSoftness = new Vector2(40f, 40f);
+	[SerializeField] float mAlpha = 1f;
+	[SerializeField] UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
+	[SerializeField] Vector4 mClipRange = Vector4.zero;
+	[SerializeField] Vector2 mClipSoftness = new Vector2(40f, 40f);
 
 	public float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 

@@ -16,8 +16,8 @@ public class UIScrollBar : MonoBehaviour
 	public OnScrollBarChange onChange;
 	public OnDragFinished onDragFinished;
 
-	float mScroll = 0f;
-	float mSize = 1f;
+	[SerializeField] float mScroll = 0f;
+	[SerializeField] float mSize = 1f;
 
 	/// <summary>Scroll position from 0 to 1.</summary>
 	public float scrollValue

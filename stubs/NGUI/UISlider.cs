@@ -22,7 +22,7 @@ public class UISlider : MonoBehaviour
 	public OnValueChange onValueChange;
 	public int numberOfSteps = 0;
 
-	float rawValue = 1f;
+	[SerializeField] float rawValue = 1f;
 	Vector2 mSize = Vector2.zero;
 	bool mInitDone = false;
 

@@ -20,13 +20,13 @@ public class UISprite : UIWidget
 		Radial360,
 	}
 
-	UIAtlas mAtlas;
-	string mSpriteName;
-	Type mType = Type.Simple;
-	FillDirection mFillDirection = FillDirection.Radial360;
-	float mFillAmount = 1f;
-	bool mFillCenter = true;
-	bool mInvert = false;
+	[SerializeField] UIAtlas mAtlas;
+	[SerializeField] string mSpriteName;
+	[SerializeField] Type mType = Type.Simple;
+	[SerializeField] FillDirection mFillDirection = FillDirection.Radial360;
+	[SerializeField] float mFillAmount = 1f;
+	[SerializeField] bool mFillCenter = true;
+	[SerializeField] bool mInvert = false;
 
 	public UIAtlas atlas { get { return mAtlas; } set { if (mAtlas != value) { mAtlas = value; mChanged = true; } } }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class UITexture : UIWidget
 {
-	Shader mShader;
+	[SerializeField] Shader mShader;
 
 	public Shader shader
 	{

@@ -16,11 +16,11 @@ public abstract class UIWidget : MonoBehaviour
 		BottomRight,
 	}
 
-	Color mColor = Color.white;
-	Pivot mPivot = Pivot.Center;
-	int mDepth = 0;
-	protected Material mMat;
-	protected Texture mTex;
+	[SerializeField] Color mColor = Color.white;
+	[SerializeField] Pivot mPivot = Pivot.Center;
+	[SerializeField] int mDepth = 0;
+	[SerializeField] protected Material mMat;
+	[SerializeField] protected Texture mTex;
 	protected bool mChanged = true;
 	UIPanel mPanel;
 
