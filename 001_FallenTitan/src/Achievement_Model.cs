@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using ZalveFen;
 using FallenTitan;
 using PBMessage;
-using ProtoDll;
 
 
 /// <summary>

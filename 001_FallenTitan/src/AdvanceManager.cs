@@ -1,5 +1,4 @@
 using UnityEngine;
-using FT.Client;
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;

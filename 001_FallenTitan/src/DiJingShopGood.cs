@@ -1,4 +1,3 @@
-using manager;
 using ZalveFen;
 using FallenTitan;
 using PBMessage;

@@ -1,5 +1,4 @@
 using ZalveFen;
-using JsonFx.Json;
 using Protocol;
 using UnityEngine;
 

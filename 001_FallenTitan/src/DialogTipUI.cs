@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using ZalveFen;
-using Template;
 using FallenTitan;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;
 using ZalveFen;
-using Mono.Data.Sqlite;
 using FallenTitan;
 
 /// <summary>

@@ -6,7 +6,6 @@ using FallenTitan;
 using ZalveFen;
 using System.Collections.Generic;
 using System.Xml;
-using Pathfinding;
 
 // 一场战斗就是一个游戏场景,游戏场景有多个房间，房间就是游戏场景的孩子
 public class FTGameScene : FTComponent

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using FallenTitan;
 
 using ZalveFen;
-using Pathfinding;
 using Pathfinding.Serialization;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using FSMDefine;
-using FiniteStateMachine;
 
 /// <summary>
 /// NPC-dialogue camera: computes a view in front of or beside the clicked NPC and falls back to the

@@ -3,9 +3,7 @@ using System.Collections;
 using FallenTitan;
 using ZalveFen;
 using PBMessage;
-using UI;
 using UnityEngine;
-using Wss;
 
 public class FTSceneNewLogin : GTScene
 {

@@ -3,7 +3,6 @@ using ZalveFen;
 using FallenTitan;
 using PBMessage;
 using FTUtility;
-using Util;
 
 public class FTWindowNewRank : GTWindow {
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GAnimSystem;
 
 /// <summary>
 /// Guild battle scene; shows the auto-battle, PvP HP, pause, wait countdown, countdown and pet UI

@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using GNet;
-using GNet.Logger;
 using UnityEngine;
 using ZalveFen;
 using ZalveFen.Math3D;
 using ZalveFen.Calculation;
-using std;
 using System.Collections;
-using NetBuff;
 using ZalveFen.Renderer;
 
 /// <summary>

@@ -10,8 +10,6 @@ using System.Collections.Generic;
 using ZalveFen;
 using Ionic.Zip;
 
-using Mono.Data.Sqlite;
-using Network;
 
 public class GTUpdateManager : MonoBehaviour
 {

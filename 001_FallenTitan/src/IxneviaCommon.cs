@@ -1,12 +1,9 @@
 using System;
 using UnityEngine;
-using GAspect;
 using ZalveFen;
 using ZalveFen.GTCommandQueue;
 using ZalveFen.GTOperator;
 using ZalveFen.GTResourceManager;
-using NetBuff;
-using GNet.Logger;
 
 using Object = UnityEngine.Object;
 

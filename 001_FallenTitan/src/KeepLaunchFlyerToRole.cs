@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Collections.Generic;
 using UnityEngine;
-using Spine;
 using FallenTitan;
 using System;
 

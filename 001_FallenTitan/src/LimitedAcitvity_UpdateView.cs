@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using FallenTitan;
 using ZalveFen;
-using JsonFx.Json;
 public class LimitedAcitvity_UpdateView : MonoBehaviour
 {
     private Dictionary<LimitedActivity_Layer, Dictionary<int, LimitedActivity_Detail>> m_activity_data_list;

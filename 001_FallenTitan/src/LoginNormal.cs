@@ -2,9 +2,7 @@ using UnityEngine;
 using ZalveFen;
 using System.Collections;
 using System.Collections.Generic;
-using Assets;
 
-using Network;
 using PBMessage;
 using System;
 using System.Text;

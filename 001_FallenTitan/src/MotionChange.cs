@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Spine;
 using FallenTitan;
 using System.Xml;
 /// <summary>

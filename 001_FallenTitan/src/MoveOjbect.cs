@@ -1,5 +1,4 @@
 using System;
-using Ionic.Zip;
 using UnityEngine;
 
 //移动object；

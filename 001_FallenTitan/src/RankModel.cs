@@ -1,6 +1,5 @@
 using UnityEngine;
 using ZalveFen;
-using SocketCommunication;
 using PBMessage;
 using ProtoBuf;
 using Rank;

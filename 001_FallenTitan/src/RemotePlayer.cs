@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Xml;
 using FallenTitan;
-using FallenTitanClient;
 using ZalveFen;
 using PBMessage;
 using UnityEngine;

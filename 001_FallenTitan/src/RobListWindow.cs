@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using ZalveFen;
 using FallenTitan;
-using calmelinPlayerInput;
 
 /// <summary>
 /// Window listing raid opponents for one fragment. It fills in from model callbacks registered in

@@ -1,7 +1,6 @@
 using UnityEngine;
 using ZalveFen;
 using FallenTitan;
-using calmelinPlayerInput;
 /// <summary>
 /// Plays the battle animation, then shows the win or loss, the rewards and three flop cards. The
 /// result may arrive before or after the animation ends.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using ZalveFen;
 using FallenTitan;
-using calmelinPlayerInput;
 
 /// <summary>
 /// Shows one fragment, how many the player owns, and the recipe it belongs to. The raid button

@@ -1,5 +1,4 @@
 using FallenTitan;
-using FallenTitanClient;
 using UnityEngine;
 using ZalveFen;
 using System.Collections;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FallenTitan;
-using FallenTitanClient;
 using ZalveFen;
 using PBMessage;
 using UnityEngine;

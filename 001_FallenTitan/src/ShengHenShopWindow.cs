@@ -1,5 +1,4 @@
 using UnityEngine;
-using Template;
 using PBMessage;
 using System.Text;
 using FallenTitan;

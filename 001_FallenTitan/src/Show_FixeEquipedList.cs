@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using ZalveFen;
-using GF.Task;
 using PBMessage;
 using UnityEngine;
 using FallenTitan;

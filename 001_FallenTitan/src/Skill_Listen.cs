@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using FallenTitan;
-using Helpers;
 /* 战斗中技能操控*/ 
 public class Skill_Listen :MonoBehaviour {
 	private const int skill_count = 8;

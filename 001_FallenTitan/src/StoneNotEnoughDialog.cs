@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using FallenTitan;
 using ZalveFen;
-using CommonDefineNamespace;
 using UnityEngine;
 
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.Collections.Generic;
-using Mono.Data.Sqlite;
 
 using Debug = Helper;
 using FTFunctionClass = FallenTitan.FTFunctionClass;

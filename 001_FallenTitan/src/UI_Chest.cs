@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Text;
-using JsonFx.Json;
 using System.Collections.Generic;
 using FallenTitan;
 

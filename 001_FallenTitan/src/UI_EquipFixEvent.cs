@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ExitGames.Client.Photon;
 using PBMessage;
 using ZalveFen;
 using System;

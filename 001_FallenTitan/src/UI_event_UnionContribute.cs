@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using PBMessage;
 using FallenTitan;
-using PROTOCAL_ID;
 /// <summary>
 /// 帮会模块解锁管理
 /// </summary>

@@ -2,10 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Text;
 using System;
-using PROTOCAL_ID;
 using PBMessage;
 using ZalveFen;
-using FrameworkcsHotfix;
 using FallenTitan;
 /// <summary>
 /// 帮会生命树

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using PBMessage;
 using System;
-using Mono.Data.Sqlite;
 using FallenTitan;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using FallenTitan;
 using PBMessage;
-using JsonFx.Json;
 using UnityEngine;
 using ZalveFen;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Constants;
 using System.Collections.Generic;
 
 /// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using PBMessage;
 using FallenTitan;
-using JsonFx.Json;
 using ZalveFen;
 
 public class Ui_event_arena : MonoBehaviour {

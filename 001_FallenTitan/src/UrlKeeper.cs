@@ -4,7 +4,6 @@ using System.IO;
 using UnityEngine;
 using Pathfinding.Serialization.JsonFx;
 using ZalveFen;
-using GToken;
 /// <summary>
 /// Holds server addresses and feature switches; a local testip.txt overrides the account server ip
 /// and port.

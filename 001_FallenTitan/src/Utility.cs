@@ -5,8 +5,6 @@ using System.Text;
 using UnityEngine;
 using FallenTitan;
 using System.Linq;
-using ProtocolBufferQt.ErrorMessage;
-using ProtocolBufferQt.Enums;
 
 
 public class Utility

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Fantancy;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,5 @@
-using Games.GlobalDefine;
 using ProtoBuf;
-using Games.LogicObj;
 using UnityEngine;
-using Module.Log;
 
 public class choosefb_battle : BattleBase
 {

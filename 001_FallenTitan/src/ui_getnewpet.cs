@@ -1,7 +1,6 @@
 using UnityEngine;
 using ZalveFen;
 using PBMessage;
-using Mono.Data.Sqlite;
 using FallenTitan;
 
 public class ui_getnewpet : MonoBehaviour

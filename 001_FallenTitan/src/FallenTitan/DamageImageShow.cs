@@ -1,6 +1,5 @@
 using UnityEngine;
 using ZalveFen;
-using ASGame;
 
 namespace FallenTitan
 {

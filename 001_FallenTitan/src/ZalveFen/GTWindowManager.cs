@@ -1,7 +1,6 @@
 namespace ZalveFen
 {
     using FallenTitan.FTUIBuild;
-    using JsonFx.Json;
     using System;
     using System.Collections;
     using System.Collections.Generic;
