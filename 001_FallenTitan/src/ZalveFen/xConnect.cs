@@ -254,10 +254,12 @@ namespace ZalveFen
             m_ReceiveObject = new object();
 
             Thread receiveThread = new Thread(new ThreadStart(this.rectiveThreadFun));
+            receiveThread.IsBackground = true;
 
             receiveThread.Start();
 
             Thread SendThread = new Thread(new ThreadStart(this.SendPackThreadFun));
+            SendThread.IsBackground = true;
             SendThread.Start();
 
             return true;

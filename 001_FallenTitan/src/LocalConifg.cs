@@ -1,0 +1,107 @@
+using System.IO;
+using Mono.Data.Sqlite;
+
+/// <summary>
+/// The game's tables: game.db (SQLite) in the save path, where the update unpacks it. open keeps
+/// the file open for later calls; getLocalItem runs a query and hands its rows out as a localItem.
+/// </summary>
+public class LocalConifg
+{
+    private static LocalConifg p_Singleton = null;
+    private SqliteConnection m_Connection;
+    private string m_Path;
+
+    public static LocalConifg getInstance()
+    {
+        if (p_Singleton == null)
+        {
+            p_Singleton = new LocalConifg();
+        }
+        return p_Singleton;
+    }
+
+    public bool open(string name)
+    {
+        string path = ZalveFen.GTResourceManager.GetSavePath() + "/" + name;
+        if (m_Connection != null && m_Path == path)
+        {
+            return true;
+        }
+        close();
+        if (!File.Exists(path))
+        {
+            Helper.LogError("local table file not found: " + path);
+            return false;
+        }
+        try
+        {
+            m_Connection = new SqliteConnection("Data Source=" + path);
+            m_Connection.Open();
+            m_Path = path;
+            return true;
+        }
+        catch (System.Exception er)
+        {
+            Helper.LogError("open local table " + path + " error: " + er.Message);
+            m_Connection = null;
+            return false;
+        }
+    }
+
+    public void close()
+    {
+        if (m_Connection != null)
+        {
+            m_Connection.Close();
+            m_Connection = null;
+            m_Path = null;
+        }
+    }
+
+    public bool getLocalItem(string sql, out localItem item)
+    {
+        return getLocalItem(sql, null, 0, out item);
+    }
+
+    /// <summary>
+    /// The rows of table whose id column is id.
+    /// </summary>
+    public bool getLocalItem(string table, uint id, out localItem item)
+    {
+        return getLocalItem(table, id, "id", out item);
+    }
+
+    /// <summary>
+    /// The rows of table whose column is id.
+    /// </summary>
+    public bool getLocalItem(string table, uint id, string column, out localItem item)
+    {
+        return getLocalItem("select * from " + table + " where " + column + " = @id", "@id", id, out item);
+    }
+
+    private bool getLocalItem(string sql, string parameter, uint value, out localItem item)
+    {
+        item = null;
+        if (m_Connection == null)
+        {
+            Helper.LogError("local table is not open: " + sql);
+            return false;
+        }
+        try
+        {
+            SqliteCommand command = m_Connection.CreateCommand();
+            command.CommandText = sql;
+            if (parameter != null)
+            {
+                command.Parameters.AddWithValue(parameter, value);
+            }
+            item = new localItem(command.ExecuteReader());
+            return true;
+        }
+        catch (System.Exception er)
+        {
+            Helper.LogError("local table query error: " + sql + " " + er.Message);
+            return false;
+        }
+    }
+}
