@@ -162,7 +162,7 @@ public class ActiveModel : BaseModel
 		FTGameClient gc = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (gc != null)
 		{
-			gc.SendMessageEmpty((int)(GameMessage.GM_GET_FIRST_CHARGE_DATA));
+			gc.SendMessageEmpty((int)(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST));
 		}
 	}
 
@@ -184,7 +184,7 @@ public class ActiveModel : BaseModel
 		FTGameClient gc = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (gc != null)
 		{
-			gc.SendMessageEmpty((int)(GameMessage.GM_GET_FLASH_WEAPEN));
+			gc.SendMessageEmpty((int)(GameMessage.GM_GET_FLASH_WEAPEN_REQUEST));
 		}
 	}
 	protected bool bSendingGetWeaponReward = false;
@@ -502,7 +502,7 @@ public class ActiveModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf<GM_RequestUseCDKey>((int)GameMessage.GB_USE_KEY_REQUEST, pdata);
+			client.SendProtoBuf<GM_RequestUseCDKey>((int)GameMessage.GM_USE_KEY_REQUEST, pdata);
 		}
 	}
 
@@ -519,7 +519,7 @@ public class ActiveModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf<GM_OtherActivity>((int)GameMessage.SM_GB_DATA_REQUEST, pdata);
+			client.SendProtoBuf<GM_OtherActivity>((int)GameMessage.GM_GB_REQUEST_FROM_CLIENT, pdata);
 		}
 	}
 
@@ -540,7 +540,7 @@ public class ActiveModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf<GM_Reward>((int)GameMessage.SM_GB_REWARD_REQUEST, pdata);
+			client.SendProtoBuf<GM_Reward>((int)GameMessage.GM_GB_REWARD_FROM_CLIENT, pdata);
 		}
 	}
 
@@ -551,7 +551,7 @@ public class ActiveModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf<GM_Reward>((int)GameMessage.SM_GB_REWARD_REQUEST, pdata);
+			client.SendProtoBuf<GM_Reward>((int)GameMessage.GM_GB_REWARD_FROM_CLIENT, pdata);
 		}
 	}
 
@@ -686,7 +686,7 @@ public class ActiveModel : BaseModel
 		{
 			GM_OtherActivityClass pdata = new GM_OtherActivityClass();
 			pdata.activityclass = (int)request;
-			client.SendProtoBuf<GM_OtherActivityClass>((int)GameMessage.GM_GET_OTHER_ACTIVITY_REQUEST, pdata);
+			client.SendProtoBuf<GM_OtherActivityClass>((int)GameMessage.GM_GB_ACTIVITYS_REQUEST_FROM_CLIENT, pdata);
 		}
 	}
 
@@ -695,7 +695,7 @@ public class ActiveModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendMessageEmpty((int)(GameMessage.GM_GET_ONLINE_DATE));
+			client.SendMessageEmpty((int)(GameMessage.GM_GET_ONLINE_DATA));
 		}
 	}
 
@@ -713,7 +713,7 @@ public class ActiveModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendMessageEmpty((int)GameMessage.GM_GET_OTHER_ACTIVITY_HAS_GIFTBAG_REQUEST);
+			client.SendMessageEmpty((int)GameMessage.GM_GET_OTHER_ACTIVITY_HAS_GIFTBAG);
 		}
 	}
 

@@ -264,7 +264,7 @@ public class Boss_FBCompute : MonoBehaviour
 
         //GetComputeInfo
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((int)MessageType.C2G_BossFightComputeInfo);
+        client.SendMessageEmpty((int)GameMessage.GM_REQUEST_BOSSFIGHT_COMPUTEINFO);
     }
 
     void Timer()

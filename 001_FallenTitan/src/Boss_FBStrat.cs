@@ -150,7 +150,7 @@ public class Boss_FBStrat : MonoBehaviour
         LoadBossFBInfo();
 
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((int)MessageType.C2G_BossFightLevelUsedInfo);
+        client.SendMessageEmpty((int)GameMessage.GM_REQUEST_HARDLEVELINFO);
     }
 
     void LoadBossFBInfo()
@@ -163,7 +163,7 @@ public class Boss_FBStrat : MonoBehaviour
         msg.ranklevel = DiffIndex - 1;
         msg.rankliststart = StartPage;
         msg.ranklistcount = EndPageCount;
-        client.SendProtoBuf((int)MessageType.C2G_GetBossFightInfo, msg);
+        client.SendProtoBuf((int)GameMessage.GM_REQUEST_BOSSFIGHT_DATA, msg);
     }
 
     void WaitTimeOut(string reason)
@@ -249,7 +249,7 @@ public class Boss_FBStrat : MonoBehaviour
                 fwc2.PrepareFly();
 
                 FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-                client.SendMessageEmpty((int)MessageType.C2G_BossFightLevelUsedInfo);
+                client.SendMessageEmpty((int)GameMessage.GM_REQUEST_HARDLEVELINFO);
                 break;
             case (int)GM_BossFightReturn.ErrorType.GM_BossFightReturn_BossNotInTime:
                 message = Localization.Localize("Boss_FB_No_Start");
@@ -303,7 +303,7 @@ public class Boss_FBStrat : MonoBehaviour
                 GM_BossFightRequest msg = new GM_BossFightRequest();
                 FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
                 msg.level = DiffIndex - 1;
-                client.SendProtoBuf((int)MessageType.C2G_RequestBossFightAction, msg);
+                client.SendProtoBuf((int)GameMessage.GM_REQUEST_TAKEBOSSFIGHT, msg);
             }
             else
             {

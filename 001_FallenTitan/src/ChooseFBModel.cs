@@ -36,7 +36,7 @@ public class ChooseFBModel:BaseModel
             (int)GameMessage.GM_DELIVEFB_DATA_RETURN,
             (int)GameMessage.GM_FBSECTION_GETSTARREWARD_RETURN,
             (int)GameMessage.SM_FBSECTION_ADDREWARDINFO_RETURN,//副本附加奖励
-            (int)GameMessage.GM_FBSECTION_ADDREWARDINFO_RETURN,
+            (int)GameMessage.SM_FBSECTION_ADDREWARDINFO_RETURN,
             (int)GameMessage.GM_FBSECTION_ADDREWARD_OPEN_RETURN,
             (int)GameMessage.GM_DELIVEFB_RESTTAIME_RETURN,
     };
@@ -108,7 +108,7 @@ public class ChooseFBModel:BaseModel
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendMessageEmpty((int)GameMessage.SM_FBSECTION_OPEN);
+            logicClient.SendMessageEmpty((int)GameMessage.GM_FBSECTION_INFO_REQUEST);
         }
     }
 
@@ -118,7 +118,7 @@ public class ChooseFBModel:BaseModel
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendProtoBuf<GM_BattlePVE_Request>((int)GameMessage.GM_Battle_pve_request, pve);
+            logicClient.SendProtoBuf<GM_BattlePVE_Request>((int)GameMessage.GM_REQUEST_PVEBATTLE, pve);
             // The stage, difficulty and chapter are stored only when the request is sent. The
             // result handler depends on them.
             FBId = pve.PVESceneID;
@@ -132,7 +132,7 @@ public class ChooseFBModel:BaseModel
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendMessageEmpty((int)GameMessage.GM_DELIVEFB_DATA);
+            logicClient.SendMessageEmpty((int)GameMessage.GM_DELIVEFB_DATA_REQUEST);
         }
     }
     //客户端主动请求当前魔神刷新次数
@@ -141,7 +141,7 @@ public class ChooseFBModel:BaseModel
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendMessageEmpty((int)GameMessage.GM_DELIVEFB_RESTTAIME);
+            logicClient.SendMessageEmpty((int)GameMessage.GM_DELIVEFB_RESTTAIME_REQUEST);
         }
     }
 
@@ -152,7 +152,7 @@ public class ChooseFBModel:BaseModel
         if (logicClient != null)
         {
             // fb_lv is not changed here. It keeps the difficulty from the last RequestBattlePVE.
-            logicClient.SendProtoBuf<GM_BattlePVE_Request>((int)GameMessage.GM_OPEN_BOX_COPY, pve);
+            logicClient.SendProtoBuf<GM_BattlePVE_Request>((int)GameMessage.GM_INTO_GOLDFB_REQUEST, pve);
             FBId = pve.PVESceneID;
             chapterId = pve.chapterid;
         }
@@ -176,7 +176,7 @@ public class ChooseFBModel:BaseModel
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendMessageEmpty((int)GameMessage.GM_BUY_TIREDVALUE);
+            logicClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_BUY_TIREDVALUE);
         }
     }
     //主动获取当前的购买体力的次数
@@ -185,7 +185,7 @@ public class ChooseFBModel:BaseModel
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendMessageEmpty((int)GameMessage.GM_TIRED_VALUE_BUY_DATA);
+            logicClient.SendMessageEmpty((int)GameMessage.GM_TIRED_VALUE_BUY_DATA_REQUEST);
         }
     }
 

@@ -94,7 +94,7 @@ public class DiJing_Model :BaseModel
 	private void RequestOpenShop(){
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_TREASUREBOX_NEW_OPEN);
+			client.SendMessageEmpty((int)GameMessage.GM_TREASUREBOX_NEW_OPEN_REQUEST);
 		}
 	}
 
@@ -105,7 +105,7 @@ public class DiJing_Model :BaseModel
 			PBMessage.GM_TreasureBoxOpen pdata = new PBMessage.GM_TreasureBoxOpen();
 			pdata.treasureBoxType = shopId;
 			pdata.numberType = whichBox;
-			client.SendProtoBuf<PBMessage.GM_TreasureBoxOpen>((int)GameMessage.GM_TREASUREBOX_OPENTREASUREBOX, pdata);
+			client.SendProtoBuf<PBMessage.GM_TreasureBoxOpen>((int)GameMessage.GM_TREASUREBOX_OPENTREASUREBOX_REQUEST, pdata);
 		}
 	}
 

@@ -156,7 +156,7 @@ class EverydayRewardModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_DAYREWARD_LIST);
+            client.SendMessageEmpty((int)GameMessage.GM_DAYREWARD_LIST_REQUEST);
         }
     }
 
@@ -173,7 +173,7 @@ class EverydayRewardModel : BaseModel
             PBMessage.GM_Active ga = new PBMessage.GM_Active();
             ga.activeID = activeID;
             currentRewardId = activeID;
-            client.SendProtoBuf<PBMessage.GM_Active>((int)GameMessage.GM_DAYREWARD_ACHIEVE, ga);
+            client.SendProtoBuf<PBMessage.GM_Active>((int)GameMessage.GM_DAYREWARD_ACHIEVE_REQUEST, ga);
         }
     }
 
@@ -184,7 +184,7 @@ class EverydayRewardModel : BaseModel
         {
             PBMessage.GM_Active ga = new PBMessage.GM_Active();
             ga.activeID = activeID;
-            client.SendProtoBuf<PBMessage.GM_Active>((int)GameMessage.GM_DAYREWARD_DETAIL, ga);
+            client.SendProtoBuf<PBMessage.GM_Active>((int)GameMessage.GM_DAYREWARD_DETAIL_REQUEST, ga);
         }
     }
 
@@ -195,7 +195,7 @@ class EverydayRewardModel : BaseModel
         {
             PBMessage.GM_Active ga = new PBMessage.GM_Active ();
             ga.activeID = activeID;
-            client.SendProtoBuf<PBMessage.GM_Active>( (int)GameMessage.GM_DAYREWARD_JJDETAIL , ga );
+            client.SendProtoBuf<PBMessage.GM_Active>( (int)GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST , ga );
         }
     }
 
@@ -406,7 +406,7 @@ class EverydayRewardModel : BaseModel
         {
             GM_RoleIdRequest request = new GM_RoleIdRequest ();
             request.roleId = FTPlayerLocal.roleInfo.m_RoleID;
-            ftclient.SendProtoBuf<GM_RoleIdRequest> ((int)GameMessage.GM_DAYREWARD_NOTIFY, request);
+            ftclient.SendProtoBuf<GM_RoleIdRequest> ((int)GameMessage.GM_NOTIFY_DAYREWARD, request);
         }
     }
 

@@ -123,7 +123,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_ENTRY);
+			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_ENTRY_REQUEST);
 		}
 	}
 
@@ -132,7 +132,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_EXIT);
+			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_EXIT_REQUEST);
 		}
 	}
 
@@ -143,7 +143,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendProtoBuf<PBMessage.GM_CampWarInspireRequest_GM>((int)GameMessage.GM_FACTIONBATTLE_GUWU, need);
+			client.SendProtoBuf<PBMessage.GM_CampWarInspireRequest_GM>((int)GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, need);
 		}
 	}
 
@@ -152,7 +152,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_INTOFIGHT);
+			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST);
 		}
 	}
 
@@ -161,7 +161,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_CACELFIGHT_RETURN);
+			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST);
 		}
 	}
 
@@ -170,7 +170,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_AUTOMAKE);
+			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_AUTOMAKE_REQUEST);
 		}
 	}
 
@@ -179,7 +179,7 @@ public class FactionBattle_model : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		
 		if (client != null) {
-			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_CACELAUTOMAKE);
+			client.SendMessageEmpty((int)GameMessage.GM_FACTIONBATTLE_CACELAUTOMAKE_REQUEST);
 		}
 	}
 

@@ -177,7 +177,7 @@ public class ForgeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf<GM_Forge>((int)GameMessage.GM_EQUIP_FORGE, request);
+            client.SendProtoBuf<GM_Forge>((int)GameMessage.GM_EQUIP_FORGE_REQUEST, request);
         }
     }
 
@@ -186,7 +186,7 @@ public class ForgeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_EQUIP_ALL_FORGE);
+            client.SendMessageEmpty((int)GameMessage.GM_EQUIP_ALL_FORGE_REQUEST);
         }
     }
 
@@ -199,7 +199,7 @@ public class ForgeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf<GM_Forge_LookUp>((int)GameMessage.GM_EQUIP_FORGE_LOOKUP, mRequest);
+            client.SendProtoBuf<GM_Forge_LookUp>((int)GameMessage.GM_EQUIP_FORGE_LOOKUP_REQUEST, mRequest);
         }
     }
 

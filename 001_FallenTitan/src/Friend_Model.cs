@@ -32,7 +32,7 @@ public class Friend_Model : BaseModel
         (int)GameMessage.GM_FRIEND_FB_TO_CLIENT,
         (int)GameMessage.GM_GET_PLAYER_LIST_RETURN,
         (int)GameMessage.GM_ADD_LIST_FRIENDS_RETURN,
-        (int)GameMessage.GM_KAKAO_GETFIREND_RETURN,
+        (int)GameMessage.GM_KOREAFRIEND_RETURN,
     };     
 
     void Start()
@@ -104,7 +104,7 @@ public class Friend_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_FRIEND_DATA_TO_SERVER);       
+            m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT);       
         }
     }
 
@@ -113,7 +113,7 @@ public class Friend_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_NEARBY_DATA_TO_SERVER);        
+            m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_NEARBY_REQUEST_FROM_CLIENT);        
         }
     }
 
@@ -122,7 +122,7 @@ public class Friend_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_BLACKLIST_DATA_TO_SERVER);            
+            m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT);            
         }
     }
 
@@ -135,7 +135,7 @@ public class Friend_Model : BaseModel
         {
             // Most sends cast the command to Int16, but the list, search, and response sends use
             // int or a different overload. Command values must fit in 16 bits.
-            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_ADD_FRIEND_TO_SERVER, pdata);                        
+            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_ADD_FRIEND_REQUEST, pdata);                        
         }
     }
 
@@ -152,7 +152,7 @@ public class Friend_Model : BaseModel
         addfriendpack.add_f_flag = pdata.add_f_flag;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf((Int16)GameMessage.GM_ADD_FRIEND_RESPONSE, addfriendpack);
+            m_Client.SendProtoBuf((Int16)GameMessage.GM_ASK_ADD_FRIEND_REQUEST_ANSWER, addfriendpack);
         }
     }
 
@@ -163,7 +163,7 @@ public class Friend_Model : BaseModel
         pdata.request = player_id;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_DELETE_FRIEND_TO_SERVER, pdata);            
+            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_GET_DELETE_FRIEND_REQUEST_FROM_CLIENT, pdata);            
         }
     }
 
@@ -175,7 +175,7 @@ public class Friend_Model : BaseModel
         pdata.request = player_id;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_ADD_BLACKLIST_TO_SERVER, pdata);           
+            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_GET_ADD_BLACKLIST_REQUEST_FROM_CLIENT, pdata);           
         }
     }
 
@@ -187,7 +187,7 @@ public class Friend_Model : BaseModel
         pdata.request = player_id;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_DELETE_BLACKLIST_TO_SERVER, pdata);           
+            m_Client.SendProtoBuf<PBMessage.GM_Request>((Int16)GameMessage.GM_GS_GET_DELETE_BLACKLIST_REQUEST_FROM_CLIENT, pdata);           
         }
     }  
 
@@ -197,7 +197,7 @@ public class Friend_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendMessageEmpty((int)GameMessage.GM_GET_PLAYER_LIST);
+            m_Client.SendMessageEmpty((int)GameMessage.GM_GET_PLAYER_LIST_REQUEST);
         }
     }
 
@@ -217,7 +217,7 @@ public class Friend_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_AddPlayerList>((int)GameMessage.GM_ADD_LIST_FRIENDS, pdata);
+            m_Client.SendProtoBuf<PBMessage.GM_AddPlayerList>((int)GameMessage.GM_ADD_LIST_FRIENDS_REQUEST, pdata);
         }
     }
 
@@ -230,7 +230,7 @@ public class Friend_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_GetPlayerID>((int)GameMessage.GM_GET_PLAYER_ID_BY_NAME, recdata);
+            m_Client.SendProtoBuf<PBMessage.GM_GetPlayerID>((int)GameMessage.GM_GET_PLAYER_ID_BY_NAME_REQUEST, recdata);
         }
     }
 

@@ -195,7 +195,7 @@ public class GoodsUse_infomodel : BaseModel {
 		FTGameClient client = FTClientManager.GetManager ().GetClient (FTClientManager.ClientId.Logic);
 		if (client != null) 
 		{
-			client.SendProtoBuf<PBMessage.GM_RealUse>((int)GameMessage.GM_REAL_USE_SILVER,realuse);
+			client.SendProtoBuf<PBMessage.GM_RealUse>((int)GameMessage.GM_REAL_USE_SILVER_REQUEST,realuse);
 		}
 		else
 		{
@@ -245,7 +245,7 @@ public class GoodsUse_infomodel : BaseModel {
 		FTGameClient client = FTClientManager.GetManager ().GetClient (FTClientManager.ClientId.Logic);
 		if (client != null) 
 		{
-			client.SendProtoBuf<PBMessage.GM_UseNameChangeCard>((int)GameMessage.GM_USE_NAMECHANGECARD,useobj);
+			client.SendProtoBuf<PBMessage.GM_UseNameChangeCard>((int)GameMessage.GM_USE_NAMECHANGECARD_REQUEST,useobj);
 		}
 		else
 		{
@@ -288,7 +288,7 @@ public class GoodsUse_infomodel : BaseModel {
 		FTGameClient client = FTClientManager.GetManager ().GetClient (FTClientManager.ClientId.Logic);
 		if (client != null) 
 		{
-			client.SendProtoBuf<PBMessage.GM_UseRequest>((int)GameMessage.GM_OPEN_FASHION_BAG,data);
+			client.SendProtoBuf<PBMessage.GM_UseRequest>((int)GameMessage.GM_OPEN_FASHION_BAG_REQUEST,data);
 		}
 		else
 		{
@@ -356,7 +356,7 @@ public class GoodsUse_infomodel : BaseModel {
        FTGameClient client = FTClientManager.GetManager ().GetClient (FTClientManager.ClientId.Logic);
         if (client != null) 
         {
-            client.SendProtoBuf<PBMessage.GM_RealUse>((int)GameMessage.GM_OPEN_GIFTBAG, data);
+            client.SendProtoBuf<PBMessage.GM_RealUse>((int)GameMessage.GM_OPEN_GIFTBAG_REQUEST, data);
         }
         else
         {

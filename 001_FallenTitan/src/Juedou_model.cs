@@ -99,7 +99,7 @@ public class Juedou_model : BaseModel
     private void SendReportMsg()
     {
         FTGameClient m_gameClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        m_gameClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_QUNPI_MATCH);
+        m_gameClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_QUNPI_REPORT);
     }
     private void SendRelieveMsg()
     {

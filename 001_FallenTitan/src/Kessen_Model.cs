@@ -134,7 +134,7 @@ public class Kessen_Model : BaseModel
         m_client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_client != null)
         {
-            m_client.SendMessageEmpty((int)GameMessage.GM_CANCEL_MATCH);
+            m_client.SendMessageEmpty((int)GameMessage.GM_REQUEST_CANEL_PVPMATCH);
             // The view is told the match was cancelled as soon as the request is sent, without
             // waiting for a server reply.
             updateView("MarryBreakInfo", null);
@@ -399,7 +399,7 @@ public class Kessen_Model : BaseModel
         m_client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if(null != m_client)
         {
-            m_client.SendMessageEmpty((int)GameMessage.GM_TOPFIGHT_BACKFRAME);
+            m_client.SendMessageEmpty((int)GameMessage.GM_TOPFIGHT_BACKFRAME_REQUEST);
         }
     }
 

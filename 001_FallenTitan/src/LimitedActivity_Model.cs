@@ -201,7 +201,7 @@ public class LimitedActivity_Model : BaseModel
         request.request = FallenTitan.FTPlayerLocal.roleInfo.m_RoleID;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_Request>((int)GameMessage.GM_GET_LIMIT_ACTIVITY_LIST, request);
+            m_Client.SendProtoBuf<PBMessage.GM_Request>((int)GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, request);
         }
     }
     //请求参加活动
@@ -213,7 +213,7 @@ public class LimitedActivity_Model : BaseModel
         request.request = activityid;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_Request>((int)GameMessage.GM_ACTIVITY_JOIN, request);
+            m_Client.SendProtoBuf<PBMessage.GM_Request>((int)GameMessage.GM_LIMIT_ACTIVITY_REQUEST, request);
         }
     }
     #endregion 发送

@@ -163,7 +163,7 @@ public class LoginModel : BaseModel
         if (null != client)
         {
             m_timer.Restart();
-            client.SendProtoBuf<GM_VerifyVersion>((int)GameMessage.GM_VERSION_REQUEST, request);
+            client.SendProtoBuf<GM_VerifyVersion>((int)GameMessage.GM_VERIFY_VERSION, request);
         }
     }
 
@@ -176,7 +176,7 @@ public class LoginModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Login);
         if (null != client)
         {
-            client.SendProtoBuf<GM_AccountExistRequest>((int)GameMessage.GM_ACCOUNT_EXIST_REQUEST, request);
+            client.SendProtoBuf<GM_AccountExistRequest>((int)GameMessage.GM_ACCOUNT_REQUEST, request);
         }
     }
 
@@ -216,8 +216,8 @@ public class LoginModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Login);
         if (null != client)
         {
-            client.SendProtoBuf<GM_AccountRequest>((int)GameMessage.GM_ACCOUNT_VERIFY_REQUEST, request);
-            client.SendMessageEmpty((int)GameMessage.GM_SERVERONLOGINNOTICE_REQUEST);
+            client.SendProtoBuf<GM_AccountRequest>((int)GameMessage.GM_ACCOUNT_VERIFY, request);
+            client.SendMessageEmpty((int)GameMessage.GM_IS_SERVERONLOGINNOTICE_REQUEST);
         }
 
         if (UrlKeeper.bCollectData)
@@ -232,7 +232,7 @@ public class LoginModel : BaseModel
                 record.username = account_key;
                 record.userpassword = account_pwd;
                 record.userkey = info.m_account;
-                client.SendProtoBuf<GM_RecordAccountInfo>((int)GameMessage.GM_ACCOUNT_RECORD_REQUEST, record);
+                client.SendProtoBuf<GM_RecordAccountInfo>((int)GameMessage.GM_RECORDACCOUNTINFO_REQUEST, record);
             }
         }
     }
@@ -267,7 +267,7 @@ public class LoginModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Login);
         if (null != client)
         {
-            client.SendProtoBuf<GM_AccountCreate>((int)GameMessage.GM_ACCOUNT_CTEATE_REQUEST, request);
+            client.SendProtoBuf<GM_AccountCreate>((int)GameMessage.GM_ACCOUNT_CREATE, request);
         }
     }
 
@@ -305,7 +305,7 @@ public class LoginModel : BaseModel
         Helper.Log("send chooseArea" + request.m_AreaID + "client" + client);
         if (null != client)
         {
-            client.SendProtoBuf<GM_ChooseArea>(GM_ChooseArea.msgid, request);
+            client.SendProtoBuf<GM_ChooseArea>(GameMessage.GM_CHOOSE_AREA, request);
         }
     }
 
@@ -363,7 +363,7 @@ public class LoginModel : BaseModel
             {
                 GM_TestAccountRequest request = new GM_TestAccountRequest();
                 request.idfa = GameApplicationInformation.getInstance().getDeviceID();
-                client.SendProtoBuf<GM_TestAccountRequest>((int)GameMessage.GM_TESTACCOUNT_VERIFY_REQUEST, request);
+                client.SendProtoBuf<GM_TestAccountRequest>((int)GameMessage.GM_TEASTACCOUNT_REQUEST, request);
             }
         }
     }

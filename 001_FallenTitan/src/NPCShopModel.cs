@@ -85,7 +85,7 @@ public class NPCShop_Model : BaseModel
         t_Request.shoptype = m_npcshop_info.npcshop_type;
 		if(m_Client != null)
 		{
-            m_Client.SendProtoBuf<GM_NpcShopOLRequest>((int)GameMessage.GM_NO_NPC_OBJECTLIST_REQUEST, t_Request);
+            m_Client.SendProtoBuf<GM_NpcShopOLRequest>((int)GameMessage.GM_GET_NPC_OBJECTLIST_REQUEST_FROM_CLIENT, t_Request);
 		}
 	}
 
@@ -95,7 +95,7 @@ public class NPCShop_Model : BaseModel
 		m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if(m_Client != null)
 		{
-			m_Client.SendMessageEmpty((int)GameMessage.SM_GM_NEW_NPC_SELL_LIST_REQUEST);
+			m_Client.SendMessageEmpty((int)GameMessage.GM_GS_GET_NPC_SELL_LIST_REQUEST_FROM_CLIENT);
 		}
 	}
 
@@ -119,7 +119,7 @@ public class NPCShop_Model : BaseModel
         t_Request.subkind = redata.subkind;
 		if(m_Client != null)
 		{
-            m_Client.SendProtoBuf<PBMessage.GM_NpcShop_BuyObjectPack>((int)GameMessage.GM_NO_BUY_OR_SELL_OBJECT_REQUEST, t_Request);
+            m_Client.SendProtoBuf<PBMessage.GM_NpcShop_BuyObjectPack>((int)GameMessage.GM_GS_GET_NPC_BUY_REQUEST_FROM_CLIENT, t_Request);
 		}
 	}
 
@@ -138,7 +138,7 @@ public class NPCShop_Model : BaseModel
         t_Request.subkind = redata.subkind;
 		if(m_Client != null)
 		{
-            m_Client.SendProtoBuf<PBMessage.GM_NpcShop_SellObjectPack>((int)GameMessage.GM_GS_REQUEST_NPC_SELL_TO_GAMESERVER, t_Request);
+            m_Client.SendProtoBuf<PBMessage.GM_NpcShop_SellObjectPack>((int)GameMessage.GM_GS_GET_NPC_SELL_REQUEST_FROM_CLIENT, t_Request);
 		}
 	}
 
@@ -160,7 +160,7 @@ public class NPCShop_Model : BaseModel
                 {
                     tempsalepack.list.Add(datalist.list[i]);
                 }
-                m_Client.SendProtoBuf<PBMessage.GM_NpcShop_QuickSellPack>((int)GameMessage.GM_QUICK_SELL, datalist);
+                m_Client.SendProtoBuf<PBMessage.GM_NpcShop_QuickSellPack>((int)GameMessage.GM_QUICK_SELL_REQUEST, datalist);
             }
            
         }
@@ -174,7 +174,7 @@ public class NPCShop_Model : BaseModel
 		t_Request.roleId = FTPlayerLocal.roleInfo.m_RoleID;
 		if(m_Client != null)
 		{
-            m_Client.SendProtoBuf<PBMessage.GM_RoleIdRequest>((int)GameMessage.GM_REQUEST_TOTAL_DUR, t_Request);
+            m_Client.SendProtoBuf<PBMessage.GM_RoleIdRequest>((int)GameMessage.GM_REPAIR_ALL_REQUEST, t_Request);
 		}
 	}
 
@@ -186,7 +186,7 @@ public class NPCShop_Model : BaseModel
 		t_Request.roleId = FTPlayerLocal.roleInfo.m_RoleID;
 		if(m_Client != null)
 		{
-            m_Client.SendProtoBuf<PBMessage.GM_RoleIdRequest>((int)GameMessage.GM_REQUEST_REPAIR_EQUIP, t_Request);
+            m_Client.SendProtoBuf<PBMessage.GM_RoleIdRequest>((int)GameMessage.GM_ENSURE_REPAIR_ALL_REQUEST, t_Request);
 		}
     }
 
@@ -199,7 +199,7 @@ public class NPCShop_Model : BaseModel
         t_Request.roleId = FTPlayerLocal.roleInfo.m_RoleID;
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_RoleIdRequest>((int)GameMessage.GM_REQUEST_EQUIPLIST, t_Request);
+            m_Client.SendProtoBuf<PBMessage.GM_RoleIdRequest>((int)GameMessage.GM_REPAIR_SINGLE_REQUEST, t_Request);
         }
     }
     //请求单个修理选中的信息
@@ -213,7 +213,7 @@ public class NPCShop_Model : BaseModel
         m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (m_Client != null)
         {
-            m_Client.SendProtoBuf<PBMessage.GM_SingleList>((int)GameMessage.GM_REQUEST_EQUIP, singlelist);
+            m_Client.SendProtoBuf<PBMessage.GM_SingleList>((int)GameMessage.GM_ENSURE_REPAIR_SINGLE_REQUEST, singlelist);
         }
     }
 

@@ -75,7 +75,7 @@ public class Plate_info_model:BaseModel
         GM_RequestStartSwitchCard card = new GM_RequestStartSwitchCard();
         card.fbid = m_fbid;
         FTGameClient _client = (FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic));
-        _client.SendProtoBuf<GM_RequestStartSwitchCard>((uint)GameMessage.GM_FB_REQUEST_STARTSWITCH, card);
+        _client.SendProtoBuf<GM_RequestStartSwitchCard>((uint)GameMessage.GM_FB_REQUEST_START_SWITCHCARD, card);
     }
 
 

@@ -83,7 +83,7 @@ public class RankModel : BaseModel {
 		FTGameClient gameClient = FTClientManager.GetManager().GetClient (FTClientManager.ClientId.Logic);
 		if (gameClient != null) 
 		{
-			gameClient.SendMessageEmpty((int)GameMessage.GM_GANGRANK);
+			gameClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_GANGRANK);
 		}
 	}
 	
@@ -93,7 +93,7 @@ public class RankModel : BaseModel {
 		FTGameClient gameClient = FTClientManager.GetManager().GetClient (FTClientManager.ClientId.Logic);
 		if (gameClient != null) 
 		{
-			gameClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_EQUIP_FORGERANK);
+			gameClient.SendMessageEmpty((int)GameMessage.GM_EQUIP_FORGERANK_REQUEST);
 		}
 	}
 

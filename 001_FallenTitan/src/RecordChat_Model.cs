@@ -40,8 +40,8 @@ public class RecordChat_Model : BaseModel
         FTGameClient loginClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (loginClient != null)
         {
-            loginClient.RegisterMessageHandler((int)GameMessage.GM_REQUEST_AUDIOIP_RETURN, returnAudioIpResult);
-            loginClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_AUDIOIP);
+            loginClient.RegisterMessageHandler((int)GameMessage.GM_AUDIO_SERVERIP_RETURN, returnAudioIpResult);
+            loginClient.SendMessageEmpty((int)GameMessage.GM_AUDIO_SERVERIP_REQUEST);
         }
     }
     /// <summary>
@@ -136,7 +136,7 @@ public class RecordChat_Model : BaseModel
         FTGameClient recordClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.RecordChat);
         if (recordClient != null && ChannelManage.GetInterface().is_connect)
         {
-            recordClient.SendProtoBuf<GM_SendAudio>((int)GameMessage.GM_SEND_AUDIO, sendAudio);
+            recordClient.SendProtoBuf<GM_SendAudio>((int)GameMessage.GM_SEND_AUDIO_REQUEST, sendAudio);
         }
         else 
         {
@@ -150,7 +150,7 @@ public class RecordChat_Model : BaseModel
         FTGameClient recordClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.RecordChat);
         if (recordClient != null && ChannelManage.GetInterface().is_connect)
         {
-            recordClient.SendProtoBuf<GM_ReadAudio>((int)GameMessage.GM_READ_AUDIO, readAudio);
+            recordClient.SendProtoBuf<GM_ReadAudio>((int)GameMessage.GM_READ_AUDIO_REQUEST, readAudio);
         }
         else
         {
@@ -178,7 +178,7 @@ public class RecordChat_Model : BaseModel
         FTGameClient recordClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.RecordChat);
         if (recordClient != null)
         {
-            recordClient.SendMessage((int)GameMessage.GM_SEND_AUDIO_DATA, byteDate_merge); 
+            recordClient.SendMessage((int)GameMessage.GM_SEND_AUDIO_CONTENT_REQUEST, byteDate_merge); 
         }
     }
     private void OnRecvMessage(FTGameClient client, GTNetPacket packet)

@@ -202,14 +202,14 @@ public class ShopModle : BaseModel
         recode.type = id;
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
-            logicClient.SendProtoBuf<GM_ShopScoreRecordType>((int)GameMessage.GM_SEND_SCORERECORD, recode);
+            logicClient.SendProtoBuf<GM_ShopScoreRecordType>((int)GameMessage.GM_REQUEST_SCORERECORD, recode);
     }
     void RequestLimitShopState()
     {
         FTGameClient logicClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (logicClient != null)
         {
-            logicClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_HOTLIMITTIME);
+            logicClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_HOTLIMIT_TIME);
         }
     }
     /// <summary>

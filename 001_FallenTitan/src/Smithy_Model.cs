@@ -196,7 +196,7 @@ public class Smithy_Model : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((Int32)GameMessage.GM_EQUIP_OPEN);
+            client.SendMessageEmpty((Int32)GameMessage.GM_REQUEST_EQUIP_UPGRADEINFO);
         }
     }
 
@@ -206,7 +206,7 @@ public class Smithy_Model : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf<PBMessage.GM_EquipUpgrade>((Int32)GameMessage.GM_EQUIPUPGRADE, pdata);
+            client.SendProtoBuf<PBMessage.GM_EquipUpgrade>((Int32)GameMessage.GM_EQUIP_UPGRADE, pdata);
         }
     }
 
@@ -216,7 +216,7 @@ public class Smithy_Model : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((Int32)GameMessage.GM_IntensifyAttribute_Open_Request);
+            client.SendMessageEmpty((Int32)GameMessage.GM_IntensifyAttribute_Open);
         }
     }
 
@@ -230,7 +230,7 @@ public class Smithy_Model : BaseModel
             // The type is fixed at 0, the ordinary training path, as the existing comment notes.
             data.type = 0;               //pc方式强化
             data.attrIndex = index;      //强化属性的索引
-            client.SendProtoBuf<GM_IntensifyAttribute_Request>((Int32)GameMessage.GM_IntensifyAttribute_Reqeust, data);
+            client.SendProtoBuf<GM_IntensifyAttribute_Request>((Int32)GameMessage.GM_IntensifyAttribute, data);
         }
     }
 
@@ -242,7 +242,7 @@ public class Smithy_Model : BaseModel
         {
             GM_IntensifyAttribute_CDToZero_Request data = new GM_IntensifyAttribute_CDToZero_Request();
             data.attrIndex = index;      //强化属性的索引
-            client.SendProtoBuf<GM_IntensifyAttribute_CDToZero_Request>((Int32)GameMessage.GM_IntensifyAttribute_CDToZero_Request, data);
+            client.SendProtoBuf<GM_IntensifyAttribute_CDToZero_Request>((Int32)GameMessage.GM_IntensifyAttribute_CDToZero, data);
         }
     }
 
@@ -264,7 +264,7 @@ public class Smithy_Model : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_KREFINDATA);
+            client.SendMessageEmpty((int)GameMessage.GM_KREFINDATA_REQUEST);
         }
     }
     
@@ -276,7 +276,7 @@ public class Smithy_Model : BaseModel
         {
             GM_RefinTrueRequest data = new GM_RefinTrueRequest();
             data.m_Gmid = gmid;
-            client.SendProtoBuf<GM_RefinTrueRequest>((int)GameMessage.GM_KTRUEREFIN, data);
+            client.SendProtoBuf<GM_RefinTrueRequest>((int)GameMessage.GM_KTRUEREFIN_REQUEST, data);
         }
     }
 
@@ -289,7 +289,7 @@ public class Smithy_Model : BaseModel
             GM_RefinTrueMaxRequest data = new GM_RefinTrueMaxRequest();
             data.m_Gmid = gmid;
             data.m_type = operationType;
-            client.SendProtoBuf<GM_RefinTrueMaxRequest>((int)GameMessage.GM_KTRUEREFINMAX, data);
+            client.SendProtoBuf<GM_RefinTrueMaxRequest>((int)GameMessage.GM_KTRUEREFINMAX_REQUEST, data);
         }
     }
 
@@ -306,7 +306,7 @@ public class Smithy_Model : BaseModel
             {
                 data.m_Gmid.Add(gmidList[i]);
             }
-            client.SendProtoBuf<GM_DiscompndRequestk>((int)GameMessage.GM_KDISCOMPOND, data);
+            client.SendProtoBuf<GM_DiscompndRequestk>((int)GameMessage.GM_KDISCOMPOND_REQUEST, data);
         }
     }
 
@@ -334,7 +334,7 @@ public class Smithy_Model : BaseModel
             GM_ExchangeRequestk data = new GM_ExchangeRequestk();
             data.m_ChipId = (int)eg.typeId;
             data.m_Count = groupNum;
-            client.SendProtoBuf<GM_ExchangeRequestk>((int)GameMessage.GM_KEXHCANGE, data);
+            client.SendProtoBuf<GM_ExchangeRequestk>((int)GameMessage.GM_KEXHCANGE_REQUEST, data);
         }
     }
 
@@ -346,7 +346,7 @@ public class Smithy_Model : BaseModel
         {
             GM_CompndRequestk data = new GM_CompndRequestk();
             data.m_ChipId = (int)chipId;
-            client.SendProtoBuf<GM_CompndRequestk>((int)GameMessage.GM_KCOMPONDEQUIP, data);
+            client.SendProtoBuf<GM_CompndRequestk>((int)GameMessage.GM_KCOMPONDEQUIP_REQUEST, data);
         }
     }
 

@@ -158,7 +158,7 @@ public class SystemSet_Model : BaseModel
         {
             GM_RoleIdRequest package = new GM_RoleIdRequest();
             package.roleId = FTPlayerLocal.roleInfo.m_RoleID;
-            client.SendProtoBuf((int)GameMessage.GM_ALL_SYSTEM_SET, package);
+            client.SendProtoBuf((int)GameMessage.GM_ALL_SYSTEM_SET_REQUEST, package);
         }
     }
 
@@ -196,7 +196,7 @@ public class SystemSet_Model : BaseModel
             GM_SetSystem package = new GM_SetSystem();
             package.setOption = 6;
             package.setState = playerNum;
-            client.SendProtoBuf((int)GameMessage.GM_SET_SYSTEM, package);
+            client.SendProtoBuf((int)GameMessage.GM_SET_SYSTEM_REQUEST, package);
         }
     }
 
@@ -222,7 +222,7 @@ public class SystemSet_Model : BaseModel
             GM_SetSystem package = new GM_SetSystem();
             package.setOption = (int)obj[0];
             package.setState = (bool)obj[1] ? 0 : 1;
-            client.SendProtoBuf((int)GameMessage.GM_SET_SYSTEM, package);
+            client.SendProtoBuf((int)GameMessage.GM_SET_SYSTEM_REQUEST, package);
         }
     }
 
@@ -231,7 +231,7 @@ public class SystemSet_Model : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_LOGOUT_TO_ROLE_LIST);
+            client.SendMessageEmpty((int)GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST);
         }
     }
 
@@ -442,7 +442,7 @@ public class SystemSet_Model : BaseModel
         {
             GM_BookmarkRequest package = new GM_BookmarkRequest();
             package.roleId = FTPlayerLocal.roleInfo.m_RoleID;
-            client.SendProtoBuf((int)GameMessage.GM_BOOKMARK, package);
+            client.SendProtoBuf((int)GameMessage.GM_BOOKMARK_REQUEST, package);
         }
     }
 
@@ -453,7 +453,7 @@ public class SystemSet_Model : BaseModel
         {
             GM_BookmarkAdd package = new GM_BookmarkAdd();
             package.pagenum = page;
-            client.SendProtoBuf((int)GameMessage.GM_ADD_BOOKMARK, package);
+            client.SendProtoBuf((int)GameMessage.GM_ADD_BOOKMARK_REQUEST, package);
         }
     }
 
@@ -464,7 +464,7 @@ public class SystemSet_Model : BaseModel
         {
             GM_BookmarkRemove package = new GM_BookmarkRemove();
             package.pagenum = page;
-            client.SendProtoBuf((int)GameMessage.GM_REMOVE_BOOKMARK, package);
+            client.SendProtoBuf((int)GameMessage.GM_REMOVE_BOOKMARK_REQUEST, package);
         }
     }
 

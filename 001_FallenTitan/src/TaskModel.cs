@@ -146,7 +146,7 @@ public class TaskModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf(((int)GameMessage.GM_ROLE_ACCEPT_TASK), accept_task);
+			client.SendProtoBuf(((int)GameMessage.GM_ROLE_ACCEPT_TASK_REQUEST), accept_task);
 		}
 	}
 
@@ -204,7 +204,7 @@ public class TaskModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf((int)(GameMessage.GM_BATTLEPVE_REQUEST), message);
+			client.SendProtoBuf((int)(GameMessage.GM_REQUEST_PVEBATTLE), message);
 		}
 	}
 
@@ -216,7 +216,7 @@ public class TaskModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf((int)(GameMessage.GM_TASCGUIDE_LOG), task_guide_log);
+			client.SendProtoBuf((int)(GameMessage.GM_TASK_GUIDE_LOG), task_guide_log);
 		}
 	}
 
@@ -228,7 +228,7 @@ public class TaskModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendProtoBuf((int)(GameMessage.GM_TALKEVENT), msg);
+			client.SendProtoBuf((int)(GameMessage.GM_TALK_EVENT), msg);
 		}
 	}
 
@@ -240,7 +240,7 @@ public class TaskModel : BaseModel
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
-			client.SendMessageEmpty((int)GameMessage.GM_TASK_PROGRESS_CHANGE_LAG);
+			client.SendMessageEmpty((int)GameMessage.GM_TASK_CLICK_EVENT);
 		}
 	}
 

@@ -106,7 +106,7 @@ public class TeamSystem_Model : BaseModel
         if (bGetBaseData == false)
         {
             FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-            client.SendMessageEmpty((ushort)GameMessage.GM_COSTINVITENPC);
+            client.SendMessageEmpty((ushort)GameMessage.GM_COSTINVITENPC_REQUEST);
         }
     }
 
@@ -277,7 +277,7 @@ public class TeamSystem_Model : BaseModel
     private void SendRequestTiredInfoMsg()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((ushort)GameMessage.GM_REQUEST_TIREDVALUE);
+        client.SendMessageEmpty((ushort)GameMessage.GM_REQUEST_TIREDVALUE_INFO);
     }
 
     //send join room
@@ -287,7 +287,7 @@ public class TeamSystem_Model : BaseModel
         joinRoom.chapterid = (uint)ChapterId;
         joinRoom.hardlevel = (uint)HardLevel;
         joinRoom.fbid = (uint)FbId;
-        m_Client.SendProtoBuf<GM_JoinRoom>((ushort)GameMessage.GM_JOINROOM, joinRoom);
+        m_Client.SendProtoBuf<GM_JoinRoom>((ushort)GameMessage.GM_REQUEST_JOINROOM, joinRoom);
     }
 
     /// <summary>
@@ -321,7 +321,7 @@ public class TeamSystem_Model : BaseModel
 
         joinTeam.teamID = teamid;
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendProtoBuf<GM_JoinTeam>((ushort)GameMessage.GM_JOINTEAM, joinTeam);
+        client.SendProtoBuf<GM_JoinTeam>((ushort)GameMessage.GM_JOINTEAM_REQUEST, joinTeam);
 
     }
     public void SendJoinTeamRequestWhenInAlso(uint teamid)
@@ -341,7 +341,7 @@ public class TeamSystem_Model : BaseModel
         createTeam.fbtypeid = (uint)FbId;
 
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendProtoBuf<GM_CreateTeam>((ushort)CGMsg.CMSG_CreateTeam, createTeam);
+        client.SendProtoBuf<GM_CreateTeam>((ushort)GameMessage.GM_CREATETEAM_REQUEST, createTeam);
 
     }
     //send for start battle
@@ -349,14 +349,14 @@ public class TeamSystem_Model : BaseModel
     {
         ChooseFBModel.FBId = mFbId;
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((ushort)CGMsg.CMSG_Team_Battle);
+        client.SendMessageEmpty((ushort)GameMessage.GM_TEAMBATTLE_REQUEST);
     }
 
     //send leave room request
     public void SendLeaveRoomRequest()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((ushort)CGMsg.CMSG_LeaveRoom);
+        client.SendMessageEmpty((ushort)GameMessage.GM_REQUEST_LEAVEROOM);
     }
 
     //send team leave request
@@ -365,7 +365,7 @@ public class TeamSystem_Model : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((ushort)CGMsg.CMSG_LeaveTeam);
+            client.SendMessageEmpty((ushort)GameMessage.GM_LEAVETEAM_REQUEST);
         }
     }
 
@@ -378,7 +378,7 @@ public class TeamSystem_Model : BaseModel
         GM_RefuseJoinTeam refuse = new GM_RefuseJoinTeam();
         refuse.roleID = roleid;
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendProtoBuf<GM_RefuseJoinTeam>((ushort)GameMessage.GM_SEND_REFUSE_JOINTEAM, refuse);
+        client.SendProtoBuf<GM_RefuseJoinTeam>((ushort)GameMessage.GM_REFUSE_JOINTEAM, refuse);
     }
 
     /// <summary>
@@ -395,7 +395,7 @@ public class TeamSystem_Model : BaseModel
                 invide.roleID.Add((uint)p_roleid);
         }
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendProtoBuf<GM_InvidePlayerJoin>((ushort)CGMsg.CMSG_InvidePlayerJoin, invide);
+        client.SendProtoBuf<GM_InvidePlayerJoin>((ushort)GameMessage.GM_INVITEJOINTEAM, invide);
     }
 
     /// <summary>
@@ -407,7 +407,7 @@ public class TeamSystem_Model : BaseModel
         GM_KickOutPlayer kick = new GM_KickOutPlayer();
         kick.kickOutRoleID = roleid;
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendProtoBuf<GM_KickOutPlayer>((ushort)CGMsg.CMSG_KickOutPlayer, kick);
+        client.SendProtoBuf<GM_KickOutPlayer>((ushort)GameMessage.GM_KICKOUT_PLAYER_REQUEST, kick);
     }
     #endregion
 
@@ -905,7 +905,7 @@ public class TeamSystem_Model : BaseModel
     {
         ChooseFBModel.FBId = mFbId;
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((ushort)GameMessage.GM_TEAMSTARTCUTDOWN);
+        client.SendMessageEmpty((ushort)GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST);
     }
 
     /////<summary>后加的，队长点击 收到开始返回</summary>
@@ -930,7 +930,7 @@ public class TeamSystem_Model : BaseModel
     private void SendCancleStartToTeamWar()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((ushort)GameMessage.GM_TEAMCANCELCUTDOWN);
+        client.SendMessageEmpty((ushort)GameMessage.GM_TEAMCANCELCUTDOWN_REQUEST);
 
     }
 
@@ -1043,7 +1043,7 @@ public class TeamSystem_Model : BaseModel
     private void SendInvideNPCByCost()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        client.SendMessageEmpty((ushort)CGMsg.CMSG_COSTINVITENPC);
+        client.SendMessageEmpty((ushort)GameMessage.GM_COSTINVITENPC_REQUEST);
     }
     /// <summary>
     /// 队长点击 返回消息

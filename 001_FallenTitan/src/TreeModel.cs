@@ -112,7 +112,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_WISHPOND_OPEN);
+            client.SendMessageEmpty((int)GameMessage.GM_WISHPOND_OPEN_REQUEST);
         }
     }
 
@@ -122,7 +122,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_PLANT, request);
+            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_PLANT_REQUEST, request);
         }
     }
 
@@ -132,7 +132,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_HARVEST, request);
+            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_HARVEST_REQUEST, request);
         }
     }
 
@@ -142,7 +142,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_EXTEND, request);
+            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_EXTEND_REQUEST, request);
         }
     }
 
@@ -152,7 +152,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_SPEEDUP, request);
+            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, request);
         }
     }
 
@@ -162,7 +162,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_WISHPOND_SEED_OPEN_SHOP);
+            client.SendMessageEmpty((int)GameMessage.GM_WISHPOND_SEED_OPEN_SHOP_REQUEST);
         }
     }
 
@@ -172,7 +172,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_REFRESH_SEED, request);
+            client.SendProtoBuf((int)GameMessage.GM_WISHPOND_REFRESH_SEED_REQUEST, request);
         }
     }
 
@@ -182,7 +182,7 @@ public class TreeModel : BaseModel
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (client != null)
         {
-            client.SendMessageEmpty((int)GameMessage.GM_WISHPOND_BUYMAXSEED);
+            client.SendMessageEmpty((int)GameMessage.GM_WISHPOND_BUYMAXSEED_REQUEST);
         }
     }
 

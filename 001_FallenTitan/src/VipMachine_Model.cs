@@ -59,7 +59,7 @@ public class VipMachine_Model:BaseModel
 		m_Client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if(m_Client != null)
 		{
-			m_Client.SendMessageEmpty((int)GameMessage.GM_OPEN_VIPVENDOR);
+			m_Client.SendMessageEmpty((int)GameMessage.GM_OPEN_VIPVENDOR_REQUEST);
 		}
 	}
 	
@@ -74,7 +74,7 @@ public class VipMachine_Model:BaseModel
 		
 		if(m_Client != null)
 		{
-			m_Client.SendProtoBuf(((int)GameMessage.GM_USE_VIPVENDOR),request);
+			m_Client.SendProtoBuf(((int)GameMessage.GM_USE_VIPVENDOR_REQUEST),request);
 		}
 	}
 	#endregion

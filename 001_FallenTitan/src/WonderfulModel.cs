@@ -357,7 +357,7 @@ public class WonderfulModel : BaseModel
     {
         if (m_client != null)
         {
-            m_client.SendMessageEmpty((int)GameMessage.CS_WONDERFUL_LIST);
+            m_client.SendMessageEmpty((int)GameMessage.GM_WONDERFUL_LIST_REQUEST);
         }
     }
 
@@ -384,7 +384,7 @@ public class WonderfulModel : BaseModel
         {
             GM_WonderfulRequests temp = new GM_WonderfulRequests();
             temp.m_WonderfulId = activeID;
-            m_client.SendProtoBuf<GM_WonderfulRequests>((int)GameMessage.CS_WONDERFUL_REQUESTS, temp);
+            m_client.SendProtoBuf<GM_WonderfulRequests>((int)GameMessage.GM_WONDERFUL_DATA_REQUEST, temp);
         }
     }
     /*************************
@@ -409,7 +409,7 @@ public class WonderfulModel : BaseModel
             {
                 tempInfo.m_giftbagId = oneSortData.m_giftbagId;
             }
-            m_client.SendProtoBuf<GM_WonderfulAchieve>((int)GameMessage.CS_WONDERFUL_ACHIEVE, tempInfo);
+            m_client.SendProtoBuf<GM_WonderfulAchieve>((int)GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, tempInfo);
         }
     }
 
@@ -642,7 +642,7 @@ public class WonderfulModel : BaseModel
                 GM_WonderfulAchieve tempInfo = new GM_WonderfulAchieve();
                 tempInfo.m_WonderfulId = (int)RewardType.Wonderful_Sign;
                 tempInfo.m_giftbagId = dayNum;
-                m_client.SendProtoBuf<GM_WonderfulAchieve>((int)GameMessage.CS_WONDERFUL_ACHIEVE, tempInfo);
+                m_client.SendProtoBuf<GM_WonderfulAchieve>((int)GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, tempInfo);
             }
         }
         else
@@ -759,7 +759,7 @@ public class WonderfulModel : BaseModel
             GM_WonderfulBuyRequest tempInfo = new GM_WonderfulBuyRequest();
             tempInfo.m_wonderfulId = (int)RewardType.Wonderful_Hero;
             tempInfo.m_param = proID;
-            m_client.SendProtoBuf<GM_WonderfulBuyRequest>((int)GameMessage.CS_WONDERFUL_BUY, tempInfo);
+            m_client.SendProtoBuf<GM_WonderfulBuyRequest>((int)GameMessage.GM_WONDERFUL_BUY_REQUEST, tempInfo);
         }
     }
 
@@ -792,7 +792,7 @@ public class WonderfulModel : BaseModel
             GM_WonderfulAchieve tempInfo = new GM_WonderfulAchieve();
             tempInfo.m_WonderfulId = (int)RewardType.Wonderful_Hero;
             tempInfo.m_giftbagId = proID;
-            m_client.SendProtoBuf<GM_WonderfulAchieve>((int)GameMessage.CS_WONDERFUL_ACHIEVE, tempInfo);
+            m_client.SendProtoBuf<GM_WonderfulAchieve>((int)GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, tempInfo);
         }
     }
 

@@ -118,7 +118,7 @@ class bag_info_model : BaseModel
     {
         //读取请求热键信息
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        logic.SendMessageEmpty((int)GameMessage.GM_READ_HOTKEY);
+        logic.SendMessageEmpty((int)GameMessage.GM_CONSUM_HOTKEY_REQUEST);
     }
 
     private void OpenOutfitCloth(GTWindow wind)
@@ -212,7 +212,7 @@ class bag_info_model : BaseModel
         message.m_PackID = obj.m_packid;
         message.m_Grid = obj.m_grid;
 
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_DELOBJECT, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_DELOBJECT, message);
 
     }
     private void SendMoveMsg(MoveOjbect moveojbect)
@@ -231,7 +231,7 @@ class bag_info_model : BaseModel
         message.d_PackID = moveojbect.m_TargetPackid;
         message.d_Grid = moveojbect.m_TargetGrid;
 
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_MOVE, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_MOVE, message);
     }
 
     private void MoveToStorage(StorageObject storage)
@@ -244,7 +244,7 @@ class bag_info_model : BaseModel
         message.count = (int)storage.m_count;
 
 
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_STOREOBJECT, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_STOREOBJECT, message);
 
     }
 
@@ -258,7 +258,7 @@ class bag_info_model : BaseModel
         message.gmid = storage.m_gmid;
         message.count = (int)storage.m_count;
 
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_RESTOREOBJECT, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_RESTOREOBJECT, message);
     }
 
     private void SendGetBagInofList()
@@ -266,14 +266,14 @@ class bag_info_model : BaseModel
         //背包页列表请求
         GMPackageRequest message = new GMPackageRequest();
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_REQUEST, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_REQUEST, message);
     }
 
     void SendGetFashionHideFlag()
     {
         //读取时装隐藏状态请求
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        logic.SendMessageEmpty((int)MESSAGEID.ID_GM_REQUEST_FASHIONHIDE_FLAG);
+        logic.SendMessageEmpty((int)GameMessage.GM_REQUEST_FASHIONHIDE_FLAG);
     }
 
     void SendEquipScore()
@@ -282,7 +282,7 @@ class bag_info_model : BaseModel
         GM_EquipGradeRequest message = new GM_EquipGradeRequest();
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.roleid = FTPlayerLocal.roleInfo.m_RoleID;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_EQUIP_GRADE_REQUEST, message);
+        logic.SendProtoBuf((int)GameMessage.GM_EQUIP_GRADE_REQUEST, message);
     }
 
     void SendSplitMsg(packobject obj)
@@ -299,7 +299,7 @@ class bag_info_model : BaseModel
         message.m_GMID = obj.m_GMID;
         message.m_Count = obj.m_Count;
 
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_SPLIT, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_SPLIT, message);
     }
 
     private void SendDecomposeMsg(packobject obj)
@@ -314,7 +314,7 @@ class bag_info_model : BaseModel
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 
         message.gmid = obj.m_GMID;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_FASHION_DECOMPOSE, message);
+        logic.SendProtoBuf((int)GameMessage.GM_FASHION_DECOMPOSE, message);
     }
 
     void SendTidyMsg(packobject obj)
@@ -329,7 +329,7 @@ class bag_info_model : BaseModel
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 
         message.m_PackID = obj.m_packid;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_TIDY, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_TIDY, message);
     }
 
     void SendInstallEquipmentMsg(packobject obj)
@@ -345,7 +345,7 @@ class bag_info_model : BaseModel
         message.m_PackID = obj.m_packid;
         message.m_Grid = obj.m_grid;
         message.m_GMID = obj.m_GMID;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_EQUIP_REQUEST, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_EQUIP, message);
 
     }
 
@@ -360,7 +360,7 @@ class bag_info_model : BaseModel
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.m_GMID = obj.m_GMID;
         message.m_Place = obj.m_grid;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_STRIP_OBJECT, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_STRIP, message);
     }
 
     private void sendEquipMsg(int grid)
@@ -369,7 +369,7 @@ class bag_info_model : BaseModel
         GM_EquipFashion message = new GM_EquipFashion();
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.grid = grid;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_LVUP_EQUIP_REQUEST, message);
+        logic.SendProtoBuf((int)GameMessage.GM_LVUP_EQUIP_REQUEST, message);
     }
 
     private void sendUnequipMsg(int place)
@@ -378,7 +378,7 @@ class bag_info_model : BaseModel
         GM_UnEquipFashion message = new GM_UnEquipFashion();
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.place = place;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_FASHION_UNEQUIP, message);
+        logic.SendProtoBuf((int)GameMessage.GM_FASHION_UNEQUIP, message);
     }
 
     private void RequestUseItem(GM_UseRequest useRequest)
@@ -387,7 +387,7 @@ class bag_info_model : BaseModel
         FTGameClient gameClient = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (gameClient != null)
         {
-            gameClient.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_USE_ITEM_REQUEST, useRequest);
+            gameClient.SendProtoBuf((int)GameMessage.GM_USE_ITEM_REQUEST, useRequest);
         }
     }
 
@@ -398,7 +398,7 @@ class bag_info_model : BaseModel
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.PackID = obj.m_packid;
         message.Count = obj.m_Count;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_PACK_UNLOCK_GRID, message);
+        logic.SendProtoBuf((int)GameMessage.GM_PACK_UNLOCK_GRID, message);
     }
 
     void SendDynamic(uint typeid)
@@ -407,7 +407,7 @@ class bag_info_model : BaseModel
         GM_DynamicObjectTypeId message = new GM_DynamicObjectTypeId();
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.type_id = (int)typeid;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_GET_DYNAMIC_TYPEOBJECT, message);
+        logic.SendProtoBuf((int)GameMessage.GM_GET_DYNAMIC_TYPEOBJECT_REQUEST, message);
     }
 
     void SendEquipDetailsMsg(ForExtraDetails extradetails)
@@ -418,7 +418,7 @@ class bag_info_model : BaseModel
         message.ownerid = extradetails.roleid;
         message.gmid = extradetails.gmid;
         message.type = extradetails.typeid;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_QUERY_DRESSABLE_DATA, message);
+        logic.SendProtoBuf((int)GameMessage.GM_QUERY_DRESSABLE_DATA, message);
     }
 
     void SendRelieveSeal(int grid)
@@ -431,7 +431,7 @@ class bag_info_model : BaseModel
         // request is sent.
         message.packid = 10;
         SetIfSealOpen(true);
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_EQUIP_DESEAL_REQUEST, message);
+        logic.SendProtoBuf((int)GameMessage.GM_EQUIP_DESEAL, message);
     }
 
 
@@ -441,7 +441,7 @@ class bag_info_model : BaseModel
         GM_RequestModuleFightValue message = new GM_RequestModuleFightValue();
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         message.roleid = FTPlayerLocal.roleInfo.m_RoleID;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_REQUEST_MODULEFIGHTVALUE, message);
+        logic.SendProtoBuf((int)GameMessage.GM_REQUEST_MODULEFIGHTVALUE, message);
     }
 
     void SendSaleFashion(Calcuate cal)
@@ -452,7 +452,7 @@ class bag_info_model : BaseModel
         message.gmid = cal.gmid;
 
         LastTypeid = (uint)cal.typeid;
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_FASHION_SELL, message);
+        logic.SendProtoBuf((int)GameMessage.GM_FASHION_SELL, message);
     }
 
     private void SetIfOpenOutfit(bool open)
@@ -472,7 +472,7 @@ class bag_info_model : BaseModel
         GM_HideFashion message = new GM_HideFashion();
         message.hide = hide;// 0: show 1: hide
         FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-        logic.SendProtoBuf((int)PBMessage.MESSAGEID.ID_GM_FASHION_HIDE, message);
+        logic.SendProtoBuf((int)GameMessage.GM_FASHION_HIDE, message);
     }
 
     private void GetIfOpenOutfit()

@@ -1329,7 +1329,7 @@ namespace FallenTitan
                     player.vip_lvChange(pack);
                 }
             }
-            else if (packet.command == (int)GameMessage.GM_NOTIFY_ROLE_TOP_DUEL_LV_CHANGE)
+            else if (packet.command == (int)GameMessage.GM_NOTIFY_ROLE_TOPFIGHTDATA_CHANGE)
             {
                 GM_RoleTopFightDataChange pack = FTGameClient.DeserializeProtoBuf<GM_RoleTopFightDataChange>(packet);
                 CharacterKey key = new CharacterKey(pack.id, pack.type);

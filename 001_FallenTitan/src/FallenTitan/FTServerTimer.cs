@@ -279,7 +279,7 @@ namespace FallenTitan
             {
                 return;
             }
-            client.SendMessageEmpty((uint)GameMessage.GM_CHECKTIMEREQUEST);
+            client.SendMessageEmpty((uint)GameMessage.GM_CHECKTIME_REQUEST);
         }
 
         protected void processCheckServerDataTime(GTNetPacket packet)
