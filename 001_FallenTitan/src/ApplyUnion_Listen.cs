@@ -878,7 +878,7 @@ public class ApplyUnion_Listen :MonoBehaviour
 		LocalConifg.getInstance().getLocalItem(create_union_access,out item);
 		if(item != null){
 			if(item.read()){
-				createUnionVipLevel = item.getByColumnName("viplevel", FTData.Type.Int);
+				createUnionVipLevel = item.getByColumnName("viplevel", 0);
 			}
 			
 			// The item is closed whether or not a row was read.

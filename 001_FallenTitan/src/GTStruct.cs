@@ -53,7 +53,6 @@ public enum NetMotionState
 
 public delegate void MotionDelegate(RoleMotion motion);
 public delegate void MotionEventDelegate(RoleMotionType motion, float time);
-public delegate void NetWorkHandFun();
 
 public struct LogStruct
 {

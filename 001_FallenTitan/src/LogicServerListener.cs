@@ -3,7 +3,7 @@ using ZalveFen;
 using PBMessage;
 using UnityEngine;
 
-delegate void NetWorkHandFun();
+public delegate void NetWorkHandFun();
 
 /// <summary>
 /// Singleton watching the logic connection: a heartbeat watchdog, a timer that starts on disconnect

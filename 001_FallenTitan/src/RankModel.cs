@@ -1,6 +1,6 @@
 using UnityEngine;
 using ZalveFen;
-using SocketCommunication;
+using FallenTitan;
 using PBMessage;
 using ProtoBuf;
 using Rank;

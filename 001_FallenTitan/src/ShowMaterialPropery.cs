@@ -228,7 +228,7 @@ public class ShowMaterialPropery : UtilityDialog
     
 	private bool LoadDataFromDB() 
 	{
-		bool ret = FallenTitan.LocalConifg.getInstance().open("game.db");
+		bool ret = LocalConifg.getInstance().open("game.db");
 		if(!ret)
 		{
             Helper.LogError("open database failed");

@@ -41,34 +41,24 @@ public class localItem
         return m_Reader.GetName(index);
     }
 
-    public int getByColumnName(string name, int defaultValue)
+    public int getByColumnName(string name)
     {
-        return getByIndex(getIndex(name), defaultValue);
+        return getByColumnName(name, 0);
     }
 
-    public float getByColumnName(string name, float defaultValue)
+    public T getByColumnName<T>(string name, T defaultValue)
     {
-        return getByIndex(getIndex(name), defaultValue);
+        return (T)getValue(getIndex(name), defaultValue, typeof(T));
     }
 
     public string getByColumnName(string name, string defaultValue)
     {
-        return getByIndex(getIndex(name), defaultValue);
+        return (string)getValue(getIndex(name), defaultValue, typeof(string));
     }
 
     public int getByIndex(int index, int defaultValue)
     {
         return (int)getValue(index, defaultValue, typeof(int));
-    }
-
-    public float getByIndex(int index, float defaultValue)
-    {
-        return (float)getValue(index, defaultValue, typeof(float));
-    }
-
-    public string getByIndex(int index, string defaultValue)
-    {
-        return (string)getValue(index, defaultValue, typeof(string));
     }
 
     private int getIndex(string name)

@@ -103,7 +103,7 @@ public class shortage_model : BaseModel
 		if(_client != null)
 		{
 			// Both requests carry the same message and differ only in command id.
-			_client.SendProtoBuf<GM_QuickBuy_Request>((int)PBMessage.GameMessage.GM_QUICKBUY_PRICE_REQUEST, quick);
+			_client.SendProtoBuf<GM_QuickBuy_Request>((int)GameMessage.GM_QUICKBUY_PRICE_REQUEST, quick);
 		}
 
 	}
@@ -122,7 +122,7 @@ public class shortage_model : BaseModel
 		
 		if(_client != null)
 		{
-			_client.SendProtoBuf<GM_QuickBuy_Request>((int)PBMessage.GameMessage.GM_QUICKBUY_REQUEST, quick);
+			_client.SendProtoBuf<GM_QuickBuy_Request>((int)GameMessage.GM_QUICKBUY_REQUEST, quick);
 		}
 	}
 }

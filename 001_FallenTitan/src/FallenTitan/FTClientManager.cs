@@ -60,7 +60,7 @@ namespace FallenTitan
             if (client != null)
             {
                 m_Clients.Remove(id);
-                client.close();
+                client.Disconnect();
             }
         }
 

@@ -51,9 +51,13 @@ namespace FallenTitan
             return m_Connect.reconnect();
         }
 
-        public void close()
+        /// <summary>
+        /// Closes the connection without telling the listener, since its owner asked for it.
+        /// </summary>
+        public void Disconnect()
         {
             m_Connect.close();
+            m_Connect.needCallDisConnected = false;
         }
 
         public bool IsConnected()

@@ -79,6 +79,16 @@ namespace ZalveFen
             return m_Buffer;
         }
 
+        /// <summary>
+        /// A copy of the body.
+        /// </summary>
+        public byte[] getBody()
+        {
+            byte[] body = new byte[Size()];
+            Array.Copy(m_Buffer, PACK_HEAD_SIZE, body, 0, body.Length);
+            return body;
+        }
+
         public int command
         {
             get { return BitConverter.ToInt32(m_Buffer, PACK_MESSSAGEID_OFFSET); }
