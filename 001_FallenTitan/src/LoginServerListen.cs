@@ -1,4 +1,3 @@
-using System.Runtime.Remoting.Contexts;
 using FallenTitan;
 using System.Net.Sockets;
 
