@@ -11,7 +11,7 @@ namespace PBMessage {
 		/// number must never change.
 		/// </summary>
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GMTask")]
-		public class GMTask : global::ProtoBuf.IExtensible
+		public partial class GMTask : global::ProtoBuf.IExtensible
 		{
 			public GMTask() {}
 			

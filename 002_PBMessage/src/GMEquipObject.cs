@@ -1,0 +1,33 @@
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GMEquipObject")]
+	public class GMEquipObject : global::ProtoBuf.IExtensible
+	{
+		public GMEquipObject() {}
+
+		private int _m_PackID;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"m_PackID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int m_PackID
+		{
+			get { return _m_PackID; }
+			set { _m_PackID = value; }
+		}
+		private int _m_Grid;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"m_Grid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int m_Grid
+		{
+			get { return _m_Grid; }
+			set { _m_Grid = value; }
+		}
+		private long _m_GMID;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"m_GMID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long m_GMID
+		{
+			get { return _m_GMID; }
+			set { _m_GMID = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

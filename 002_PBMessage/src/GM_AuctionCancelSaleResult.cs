@@ -1,0 +1,26 @@
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_AuctionCancelSaleResult")]
+	public class GM_AuctionCancelSaleResult : global::ProtoBuf.IExtensible
+	{
+		public GM_AuctionCancelSaleResult() {}
+
+		private long _gmid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"gmid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long gmid
+		{
+			get { return _gmid; }
+			set { _gmid = value; }
+		}
+		private int _result;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
