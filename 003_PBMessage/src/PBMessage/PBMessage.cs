@@ -323,54 +323,6 @@ namespace PBMessage
 			=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
 	}
 
-    [global::ProtoBuf.ProtoContract(Name = @"GM_nTowerAllReward")]
-    public partial class GM_nTowerAllReward : global::ProtoBuf.IExtensible
-    {
-        /// <summary>
-        /// Although declared first, m_datas is field 2 and m_flag is field 1; the field numbers
-        /// decide what each entry means. The wire name is "datas", which differs from the property
-        /// name.
-        /// </summary>
-        [global::ProtoBuf.ProtoMember(2, Name = @"datas", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public System.Collections.Generic.List<GM_nTowerReward> m_datas { get; } = new System.Collections.Generic.List<GM_nTowerReward>();
-
-        private int _m_flag;
-        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"m_flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int m_flag
-        {
-            get { return _m_flag; }
-            set { _m_flag = value; }
-        }
-		private global::ProtoBuf.IExtension __pbn__extensionData;
-		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-			=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-	}
-
-    [global::ProtoBuf.ProtoContract(Name = @"GM_nTowerReward")]
-    public partial class GM_nTowerReward : global::ProtoBuf.IExtensible
-    {
-        /// <summary>
-        /// Both fields are required varints. A negative m_objid or m_objnum takes ten bytes.
-        /// </summary>
-        private int _m_objid;
-        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name = @"m_objid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int m_objid
-        {
-            get { return _m_objid; }
-            set { _m_objid = value; }
-        }
-        private int _m_objnum;
-        [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = @"m_objnum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int m_objnum
-        {
-            get { return _m_objnum; }
-            set { _m_objnum = value; }
-        }
-		private global::ProtoBuf.IExtension __pbn__extensionData;
-		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-			=> global::ProtoBuf.Extensible.GetExtensionObject(ref __pbn__extensionData, createIfMissing);
-	}
-
     [global::ProtoBuf.ProtoContract(Name = @"GM_ObjDrop")]
     public partial class GM_ObjDrop : global::ProtoBuf.IExtensible
     {
