@@ -19,7 +19,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             int tmp = obj.roleId;
             // The field header is the varint of (field << 3) | wire type. For field 1 with Varint
             // (0), that is 8, a single byte.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp, dest);
         }
         // This block runs exactly once. It only groups the optional fields between the required
@@ -33,7 +33,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 // explicit 0 and an unset value therefore cannot be told apart on the wire.
                 if (tmp != 0L)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     // The 64-bit varint takes between 1 and 10 bytes. Small positive ids stay
                     // short, for example 300 takes 2 bytes.
                     ProtoWriter.WriteInt64(tmp, dest);
@@ -61,7 +61,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 // varint bytes.
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -71,7 +71,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.level;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -81,7 +81,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.maxHp;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -91,7 +91,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.hp;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -101,7 +101,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.maxMp;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -111,7 +111,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.mp;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -121,7 +121,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.upgradeExp;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -131,7 +131,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 uint tmp = obj.exp;
                 if (tmp != (uint)0)
                 {
-                    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -144,7 +144,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                     // Field numbers jump from 11 to 16 here. From 16 up, the header varint needs
                     // two bytes: 16 << 3 = 128, which exceeds the one-byte limit of 127. Every
                     // field from here on pays two header bytes.
-                    ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -155,7 +155,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.fbTypeID;
                 // The field-42 header is 42 << 3 = 336, a two-byte varint. Header size stays at
                 // two bytes up to field 2047, whose header is 16376.
-                ProtoWriter.WriteFieldHeader(42, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(42, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp, dest);
             }
             // obj.camps
@@ -167,7 +167,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 // ten bytes.
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(43, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(43, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -177,7 +177,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.type;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(44, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(44, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -188,7 +188,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 // Only true is written. false is the reader's default and is left off the wire.
                 if (tmp == true)
                 {
-                    ProtoWriter.WriteFieldHeader(45, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(45, WireType.Variant, dest);
                     // true is encoded as the varint 1, one byte after the two-byte field-45
                     // header.
                     ProtoWriter.WriteBoolean(tmp, dest);
@@ -203,7 +203,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                     // Attribute fields start at 100, so every one of them uses a two-byte header.
                     // Together with a small positive value, each present attribute costs about 3
                     // bytes.
-                    ProtoWriter.WriteFieldHeader(100, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(100, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -213,7 +213,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.intellect;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(101, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(101, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -223,7 +223,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.stamina;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(102, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(102, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -233,7 +233,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.spirit;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(103, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(103, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -243,7 +243,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.phyattack;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(104, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(104, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -253,7 +253,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.magattack;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(105, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(105, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -263,7 +263,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.indattack;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(106, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(106, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -273,7 +273,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.phydefense;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(107, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(107, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -283,7 +283,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.magdefense;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(108, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(108, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -293,7 +293,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.phycritical;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(109, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(109, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -303,7 +303,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.magcritical;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(110, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(110, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -313,7 +313,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.hit;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(111, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(111, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -323,7 +323,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.dodge;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(112, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(112, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -333,7 +333,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.blocking;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(113, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(113, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -343,7 +343,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.attspeed;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(114, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(114, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -353,7 +353,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.castspeed;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(115, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(115, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -363,7 +363,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.copymovespeed;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(116, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(116, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -373,7 +373,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.townmovespeed;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(117, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(117, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -383,7 +383,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.magresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(118, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(118, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -393,7 +393,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.hprecover;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(119, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(119, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -403,7 +403,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.mprecover;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(120, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(120, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -413,7 +413,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.spasticity;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(121, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(121, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -423,7 +423,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.rigidity;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(122, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(122, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -433,7 +433,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.icereinforce;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(123, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(123, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -443,7 +443,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.iceresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(124, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(124, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -453,7 +453,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.firereinforce;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(125, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(125, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -463,7 +463,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.fireresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(126, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(126, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -473,7 +473,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.lightreinforce;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(127, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(127, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -485,7 +485,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 {
                     // Field 128 has the header 128 << 3 = 1024, which is still two bytes. Only
                     // fields of 2048 or above would move to a three-byte header.
-                    ProtoWriter.WriteFieldHeader(128, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(128, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -495,7 +495,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.darkreinforce;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(129, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(129, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -505,7 +505,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.darkresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(130, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(130, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -515,7 +515,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.carryweight;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(131, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(131, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -525,7 +525,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.superrigidity;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(132, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(132, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -535,7 +535,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.bleedresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(133, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(133, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -545,7 +545,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.intoxresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(134, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(134, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -555,7 +555,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.elecresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(135, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(135, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -565,7 +565,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.scorchresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(136, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(136, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -575,7 +575,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.frozenresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(137, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(137, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -585,7 +585,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.vertigoresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(138, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(138, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -595,7 +595,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.tieresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(139, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(139, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -605,7 +605,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.sleepresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(140, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(140, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -615,7 +615,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.petriresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(141, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(141, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -625,7 +625,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.sensresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(142, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(142, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -635,7 +635,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.slowresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(143, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(143, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -645,7 +645,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.chaosresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(144, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(144, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -655,7 +655,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.curseresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(145, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(145, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -665,7 +665,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.disarmresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(146, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(146, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -675,7 +675,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.sunderresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(147, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(147, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -685,7 +685,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.silentresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(148, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(148, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -695,7 +695,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.dreadresistance;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(149, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(149, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -705,7 +705,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.ignorephyattack;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(150, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(150, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -715,7 +715,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                 int tmp = obj.ignoremagattack;
                 if (tmp != 0)
                 {
-                    ProtoWriter.WriteFieldHeader(151, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(151, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -728,7 +728,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                     // Field numbers must stay unique and unchanged for readers to decode them.
                     // Reusing or renumbering any field here would make existing readers misread
                     // the value.
-                    ProtoWriter.WriteFieldHeader(152, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(152, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmp, dest);
                 }
             }

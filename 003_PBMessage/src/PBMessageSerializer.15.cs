@@ -20,7 +20,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val = obj.gridnum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // Int32 is written as a plain varint. It is not zigzag-encoded, so a negative value
             // costs 10 bytes. For example, 300 takes 2 bytes, while -1 takes 10.
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
@@ -88,7 +88,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -142,7 +142,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int64 val = obj.gmid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // gmid is a 64-bit varint. Values up to 127 fit in 1 byte, and a negative value always
             // takes 10 bytes.
             global::ProtoBuf.ProtoWriter.WriteInt64(val, writer);
@@ -151,7 +151,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             global::System.Int32 val1 = obj.pos;
             // pos is written as field 2, after gmid, so fields go out in ascending number order.
             // The reader does not depend on that order.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -211,7 +211,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -263,7 +263,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             // result is unsigned here, unlike the Int32 result fields of the bless messages, so a
             // negative value cannot be sent. The reader must use ReadUInt32 to match.
             global::System.UInt32 val = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -315,7 +315,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.UInt32 val = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -367,7 +367,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             // Only field number 2 is used here. Field 1 is never written, and a field 1 arriving
             // from a sender falls to the default branch as extension data.
             global::System.Int32 val1 = obj.pagenum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -422,7 +422,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val1 = obj.record_count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         }
         // A null or empty pagenum list writes nothing. Values are written unpacked, one header per
@@ -432,7 +432,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             global::System.Collections.Generic.List<System.Int32> seq = obj.pagenum;
             for (int i1 = 0; i1 < seq.Count; i1++)
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(seq[i1], writer);
             }
         }
@@ -493,7 +493,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
                         // the end of that block, not at the end of the whole message, and
                         // EndSubItem must follow so the reader resumes after the block.
                         global::ProtoBuf.SubItemToken token1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                         {
                             tmp32.Add(reader.ReadInt32());
                         }
@@ -529,7 +529,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val1 = obj.pagenum;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -582,7 +582,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val = obj.roleId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -642,7 +642,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             if (tmp1 != default(global::System.Int32))
             {
                 global::System.Int32 val = tmp1;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
         }
@@ -667,7 +667,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             if (tmp3 != default(global::System.Int32))
             {
                 global::System.Int32 val3 = tmp3;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val3, writer);
             }
         }
@@ -676,7 +676,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             if (tmp4 != default(global::System.Int32))
             {
                 global::System.Int32 val4 = tmp4;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val4, writer);
             }
         }
@@ -685,7 +685,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             if (tmp5 != default(global::System.Int32))
             {
                 global::System.Int32 val5 = tmp5;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val5, writer);
             }
         }
@@ -694,7 +694,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             if (tmp6 != default(global::System.Int32))
             {
                 global::System.Int32 val6 = tmp6;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val6, writer);
             }
         }
@@ -703,7 +703,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             if (tmp7 != default(global::System.Int32))
             {
                 global::System.Int32 val7 = tmp7;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val7, writer);
             }
         }
@@ -711,7 +711,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             // Field 8 is written even when it is 0, unlike the other scalar fields of this
             // message, so the receiver always finds an explicit result on the wire.
             global::System.Int32 val8 = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val8, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -858,7 +858,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -909,7 +909,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         {
             // level is always written as field 1, including 0.
             global::System.Int32 val = obj.level;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);
@@ -962,7 +962,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         {
             global::System.Int32 val = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, writer);

@@ -20,7 +20,7 @@ public sealed partial class PBMessageSerializer: TypeModel {
         List<PBMessage.GM_RewardInfo> rewardList;
         // Field 1 is written unconditionally, so a zero value still costs a header and a one-byte
         // varint. As with all int32 varints, a negative value takes ten bytes.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, __pbn__output);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, __pbn__output);
         ProtoWriter.WriteInt32(__pbn__this. firstchargedata, __pbn__output);
         // A null list and an empty list both write nothing, so a reader cannot tell them apart.
         if ( __pbn__this. oncechargedata != null)
@@ -32,7 +32,7 @@ public sealed partial class PBMessageSerializer: TypeModel {
                 // Repeated ints are written unpacked, with one header per element. For example,
                 // [5, 7] becomes two separate field-2 entries rather than one length-prefixed
                 // block.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, __pbn__output);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, __pbn__output);
                 ProtoWriter.WriteInt32(value, __pbn__output);
             }
         }
@@ -42,7 +42,7 @@ public sealed partial class PBMessageSerializer: TypeModel {
             foreach (int i in intList)
             {
                 value = i;
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, __pbn__output);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, __pbn__output);
                 ProtoWriter.WriteInt32(value, __pbn__output);
             }
         }
@@ -95,13 +95,13 @@ public sealed partial class PBMessageSerializer: TypeModel {
         }
         // Fields 8 to 10 are also written unconditionally, including zero values.
         int dailyChargeData = __pbn__this. dailychargedata;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, __pbn__output);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, __pbn__output);
         ProtoWriter.WriteInt32(dailyChargeData, __pbn__output);
         value = __pbn__this. dailychargecount;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, __pbn__output);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, __pbn__output);
         ProtoWriter.WriteInt32(value, __pbn__output);
         int totalChargeCount = __pbn__this. totalchargecount;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, __pbn__output);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, __pbn__output);
         ProtoWriter.WriteInt32(totalChargeCount, __pbn__output);
         string s0 = __pbn__this. firsttxt1;
         // Only null is skipped; an empty string is still written as a field-11 header with a zero
@@ -209,7 +209,7 @@ public sealed partial class PBMessageSerializer: TypeModel {
                     // reports when the block ends, and EndSubItem then checks that exactly the
                     // declared length was consumed.
                     SubItemToken __pbn__subItemToken = ProtoReader.StartSubItem(__pbn__input);
-                    while (ProtoReader.HasSubValue(WireType.Varint, __pbn__input))
+                    while (ProtoReader.HasSubValue(WireType.Variant, __pbn__input))
                     {
                         list.Add(__pbn__input.ReadInt32());
                     }
@@ -238,7 +238,7 @@ public sealed partial class PBMessageSerializer: TypeModel {
                 else
                 {
                     SubItemToken __pbn__subItemToken = ProtoReader.StartSubItem(__pbn__input);
-                    while (ProtoReader.HasSubValue(WireType.Varint, __pbn__input))
+                    while (ProtoReader.HasSubValue(WireType.Variant, __pbn__input))
                     {
                         list.Add(__pbn__input.ReadInt32());
                     }

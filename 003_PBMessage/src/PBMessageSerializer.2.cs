@@ -90,7 +90,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
         if (num != 0) {
             // The tag is (field << 3) | wire type. For field 1 as a varint that is (1 << 3) | 0 =
             // 0x08.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
         }
         string text = instance.m_rolename;
@@ -197,15 +197,15 @@ public sealed partial class PBMessageSerializer : TypeModel {
         }
         int num = instance.m_roleid;
         // An always-written zero still costs two bytes on the wire: 0x08 0x00.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A negative int32 written as a varint is sign-extended to 64 bits, so -1 takes ten bytes
         // after the tag.
         ProtoWriter.WriteInt32(num, dest);
         int num2 = instance.m_time;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         int num3 = instance.m_id;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -266,7 +266,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.DB_Wonderful), instance.GetType());
         }
         int num = instance.m_roleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -313,28 +313,28 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.DB_WonderfulHero), instance.GetType());
         }
         int num = instance.m_roleid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         int num2 = instance.m_projectid;
         if (num2 != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.m_cangear;
         if (num3 != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         int num4 = instance.m_achievegear;
         if (num4 != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
         // m_gmid is 64-bit and is written with WriteInt64. Case 5 of the matching Read uses
         // ReadInt64, and the two must stay the same width.
         long num5 = instance.m_gmid;
         if (num5 != 0L) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num5, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -416,7 +416,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.DB_WonderfulReturn), instance.GetType());
         }
         int num = instance.m_roleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         List<DB_Wonderfuls> list = instance.datas;
         if (list != null) {
@@ -494,17 +494,17 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.DB_Wonderfuls), instance.GetType());
         }
         int num = instance.m_WonderfulId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         int num2 = instance.m_state;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
         int num3 = instance.m_time;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
         // Field 4 is 64-bit on the wire, unlike fields 1 to 3.
         long num4 = instance.m_gmid;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt64(num4, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -577,26 +577,26 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.DB_WonderfulSign), instance.GetType());
         }
         int num = instance.m_roleid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         int num2 = instance.m_currentsign;
         if (num2 != 0) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num2, dest);
         }
         int num3 = instance.m_signstate;
         if (num3 != 0) {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num3, dest);
         }
         int num4 = instance.m_month;
         if (num4 != 0) {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num4, dest);
         }
         long num5 = instance.m_gmid;
         if (num5 != 0L) {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt64(num5, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -693,7 +693,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
         }
         // winteamtype is always written, so a zero value is still present on the wire.
         int num = instance.winteamtype;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -1135,12 +1135,12 @@ public sealed partial class PBMessageSerializer : TypeModel
 		long timet = @object.timet;
 		// The wire type must match the read side. Read uses ReadInt64 for both fields, which
 		// expects Varint, so changing the type here would break decoding.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		// A negative Int64 encoded as a varint takes ten bytes. For example, timet = -1 costs ten
 		// bytes plus the one-byte header.
 		ProtoWriter.WriteInt64(timet, dest);
 		long nowtick = @object.nowtick;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(nowtick, dest);
 		// The retained unknown fields are appended after the known ones. Fields that were
 		// collected by Read are written back out unchanged, so a relay does not strip data it does

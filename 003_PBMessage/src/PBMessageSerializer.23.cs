@@ -24,13 +24,13 @@ public sealed partial class PBMessageSerializer : TypeModel
                 // Each element gets its own header. For example, 300 encodes as the two bytes 0xAC
                 // 0x02 after the tag byte 0x08, while a negative value such as -1 always takes ten
                 // bytes.
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(en.Current, dest);
             }
         }
         int subject_type = instance.m_type;
         // Field 2 is written even when m_type is zero.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject_type, dest);
         // Unknown fields captured by Read are written last, after all known fields.
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -61,7 +61,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                         SubItemToken token = ProtoReader.StartSubItem(source);
                         // HasSubValue stays true until the packed block's declared length is used
                         // up, so an empty block adds nothing.
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             // Values are appended, so reading into an instance whose list already
                             // holds items extends that list rather than replacing it.
                             subject.Add(source.ReadInt64());
@@ -106,7 +106,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if(instance.GetType() != typeof(GM_Digtreasure_send_return)) ThrowUnexpectedSubtype(typeof(GM_Digtreasure_send_return), instance.GetType());
         // code is written even when it is 0, so field 1 is always present.
         int subject = instance.code;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -140,7 +140,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if(subject != null) {
             System.Collections.Generic.List<long>.Enumerator en = subject.GetEnumerator();
             while (en.MoveNext()) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(en.Current, dest);
             }
         }
@@ -161,7 +161,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                     // Uses the same packed-or-unpacked handling as field 1 of GM_Digtreasure_send.
                     if(source.WireType == WireType.String) {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source)) {
+                        while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                             subject.Add(source.ReadInt64());
                         }
                         ProtoReader.EndSubItem(token, source);
@@ -187,7 +187,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         // m_Result is written unconditionally, even when it is 0, unlike the two counts that
         // follow.
         int subject = instance.m_Result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject, dest);
         int refinCount = instance.m_RefinCount;
         // A zero count is not written and costs no bytes. On read, an absent field 2 leaves
@@ -195,14 +195,14 @@ public sealed partial class PBMessageSerializer : TypeModel
         // from a new object.
         if(refinCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(refinCount, dest);
         }
         int goldCount = instance.m_GoldCount;
         // Zero is omitted in the same way as m_RefinCount.
         if(goldCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(goldCount, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -248,7 +248,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         // teamID is unsigned, so values above int.MaxValue stay positive on the wire. The largest
         // value, 4294967295, takes five varint bytes.
         uint subject = instance.teamID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(subject, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -280,13 +280,13 @@ public sealed partial class PBMessageSerializer : TypeModel
         // being absent.
         if(instance.GetType() != typeof(GM_DressBase)) ThrowUnexpectedSubtype(typeof(GM_DressBase), instance.GetType());
         int subject = instance.seal;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject, dest);
         int subject2 = instance.bind;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject2, dest);
         int subject3 = instance.indate;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject3, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -331,18 +331,18 @@ public sealed partial class PBMessageSerializer : TypeModel
         // Fields are written in ascending number order. Read does not depend on this and accepts
         // any order.
         int subject = instance.equipId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject, dest);
         long subject2 = instance.gmid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // gmid is a 64-bit varint. Values up to 2^63-1 take at most nine bytes, and negative
         // values take ten.
         ProtoWriter.WriteInt64(subject2, dest);
         int subject3 = instance.currentDurability;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject3, dest);
         int subject4 = instance.repairSpend;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject4, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -396,7 +396,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if(instance.GetType() != typeof(GM_DynamicObject)) ThrowUnexpectedSubtype(typeof(GM_DynamicObject), instance.GetType());
         int subject = instance.m_TypeID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject, dest);
         System.String subject2 = instance.m_Name;
         // A null name writes no field 2. An empty string still writes the header followed by a
@@ -406,37 +406,37 @@ public sealed partial class PBMessageSerializer : TypeModel
             ProtoWriter.WriteString(subject2, dest);
         }
         int subject3 = instance.m_UsedLevel;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject3, dest);
         int subject4 = instance.m_ActObject;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject4, dest);
         int subject5 = instance.m_Kind;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject5, dest);
         int subject6 = instance.m_SubKind;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject6, dest);
         int subject7 = instance.m_Color;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject7, dest);
         int subject8 = instance.m_Weight;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject8, dest);
         int subject9 = instance.m_StackLimit;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject9, dest);
         int subject10 = instance.m_BagLimit;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject10, dest);
         int subject11 = instance.m_PickType;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject11, dest);
         int subject12 = instance.m_GetType;
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject12, dest);
         int subject13 = instance.m_BuyGold;
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject13, dest);
         System.String subject14 = instance.m_Icon;
         if(subject14 != null) {
@@ -446,15 +446,15 @@ public sealed partial class PBMessageSerializer : TypeModel
             ProtoWriter.WriteString(subject14, dest);
         }
         int subject15 = instance.m_SellGold;
-        ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject15, dest);
         int subject16 = instance.m_ValidTime;
         // From field 16 upward, the tag needs two bytes. Field 16 as a varint is (16 << 3) | 0 =
         // 128, encoded as 0x80 0x01, while field 15 still fits in one byte, 0x78.
-        ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject16, dest);
         int subject17 = instance.m_CanDecompose;
-        ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject17, dest);
         System.String subject18 = instance.m_Describe;
         if(subject18 != null) {
@@ -617,7 +617,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if(instance.GetType() != typeof(GM_DynamicObjectTypeId)) ThrowUnexpectedSubtype(typeof(GM_DynamicObjectTypeId), instance.GetType());
         // type_id is always written, so even a zero id produces field 1 on the wire.
         int subject = instance.type_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(subject, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

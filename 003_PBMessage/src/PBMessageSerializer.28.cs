@@ -54,14 +54,14 @@ public sealed partial class PBMessageSerializer : TypeModel {
     int val = instance.result;
     // A field header is (field number << 3) | wire type; here (1 << 3) | 0 = 8, which fits in one
     // byte.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val, dest);
     int val2 = instance.ownerid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val2, dest);
     // Int64 varints are not zigzag encoded, so a negative gmid takes ten bytes on the wire.
     long val3 = instance.gmid;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt64(val3, dest);
     PBMessage.GM_EquipUpgradeItem typedVal = instance.upgrade;
     if(typedVal != null) {
@@ -119,12 +119,12 @@ public sealed partial class PBMessageSerializer : TypeModel {
     // A zero repair is left off the wire. A reader then sees no field 11 and does not set repair,
     // so zero and absent look the same on receipt.
     if(((val4 = instance.repair) != 0)) {
-      ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
       ProtoWriter.WriteInt32(val4, dest);
     }
     int val5;
     if(((val5 = instance.grade) != 0)) {
-      ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
       ProtoWriter.WriteInt32(val5, dest);
     }
     PBMessage.GM_DressBase typedVal8 = instance.baseinfo;
@@ -325,7 +325,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_ExGemInfo instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_ExGemInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExGemInfo), instance.GetType());
     int val = instance.maxhole;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val, dest);
     // A null list and an empty list both write nothing, so a reader cannot tell them apart.
     List<int> list = instance.holeinfo;
@@ -333,7 +333,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
       foreach (int item in list) {
         // Unpacked encoding repeats the header for every element: (2 << 3) | 0 = 16 before each
         // value.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(item, dest);
       }
     }
@@ -375,7 +375,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             // Packed example for values 1 and 300: bytes 12 03 01 AC 02, meaning header 18, length
             // 3, then varint 1 and the two-byte varint 300.
             SubItemToken token = ProtoReader.StartSubItem(source);
-            while(ProtoReader.HasSubValue(WireType.Varint, source)) list.Add(source.ReadInt32());
+            while(ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32());
             ProtoReader.EndSubItem(token, source);
           }
           break;
@@ -398,7 +398,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_ExSagecraftInfo instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_ExSagecraftInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExSagecraftInfo), instance.GetType());
     int val = instance.type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -440,7 +440,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_FashionDecompose instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_FashionDecompose)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FashionDecompose), instance.GetType());
     long val = instance.gmid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt64(val, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -479,16 +479,16 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_FashionDecomposeReturn instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_FashionDecomposeReturn)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FashionDecomposeReturn), instance.GetType());
     int val = instance.Result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val, dest);
     long val2 = instance.gmid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt64(val2, dest);
     List<int> list = instance.products;
     if(list != null) {
       foreach (int item in list) {
         // (4 << 3) | 0 = 32 is written before each product id.
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(item, dest);
       }
     }
@@ -531,7 +531,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             while(source.TryReadFieldHeader(num));
           } else {
             SubItemToken token = ProtoReader.StartSubItem(source);
-            while(ProtoReader.HasSubValue(WireType.Varint, source)) list.Add(source.ReadInt32());
+            while(ProtoReader.HasSubValue(WireType.Variant, source)) list.Add(source.ReadInt32());
             ProtoReader.EndSubItem(token, source);
           }
           break;
@@ -559,15 +559,15 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_FashionPrise instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_FashionPrise)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FashionPrise), instance.GetType());
     uint val = instance.day;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val, dest);
     uint val2 = instance.prise;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val2, dest);
     // exchangeobjectid is signed. A negative value such as -1 takes ten bytes because int32
     // varints are sign-extended to 64 bits.
     int val3 = instance.exchangeobjectid;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val3, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -622,7 +622,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_FashionSell instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_FashionSell)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FashionSell), instance.GetType());
     long val = instance.gmid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt64(val, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
   }
@@ -661,10 +661,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
   private static void Write(PBMessage.GM_FashionSellReturn instance, ProtoWriter dest) {
     if(instance.GetType() != typeof(PBMessage.GM_FashionSellReturn)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FashionSellReturn), instance.GetType());
     int val = instance.result;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(val, dest);
     long val2 = instance.gmid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt64(val2, dest);
     ProtoWriter.AppendExtensionData(instance, dest);
   }

@@ -7,7 +7,7 @@ using ProtoBuf.Meta;
 /// Read overload. The overload is picked by the static type, so nested messages call back into this
 /// class directly.
 /// </summary>
-public sealed class PBMessageSerializer : TypeModel
+public sealed partial class PBMessageSerializer : TypeModel
 {
 	/// <summary>
 	/// obj may be null, and then an instance is created here. Fields may arrive in any order. If a

@@ -19,7 +19,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             // Header byte is (field << 3) | wire type. For field 1 as varint that is (1 << 3) | 0
             // = 8, so rank 5 goes out as the two bytes 8, 5. A negative int32 is sign-extended and
             // takes ten bytes after the header.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         string str;
         str = obj.name;
@@ -31,11 +31,11 @@ public sealed partial class PBMessageSerializer : TypeModel {
             }
             int num2;
             num2 = obj.job;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             int num3;
             num3 = obj.present;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         // Unknown fields captured on an earlier read are re-emitted after the known ones, so
         // passing a message through this client keeps fields it does not understand.
@@ -102,7 +102,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 
             int num;
             num = obj.result;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         List<long> list;
         list = obj.gangGmid;
@@ -111,7 +111,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
                 foreach (long current in list2) {
                     // Each id gets its own header, which is the unpacked form. Ids 7 and 9 become
                     // 16, 7, 16, 9 with (2 << 3) | 0 = 16.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt64(current, writer);
                 }
             }
@@ -151,7 +151,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
                     // Packed form: values are read until the length prefix is used up. EndSubItem
                     // checks that the whole run was consumed.
                     global::ProtoBuf.SubItemToken subItemToken = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                    while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+                    while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
                         list.Add(reader.ReadInt64());
                     }
                     global::ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
@@ -173,7 +173,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 
             int num;
             num = obj.count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         List<global::PBMessage.GM_GangRankInfo> list;
         list = obj.gangrank;
@@ -194,7 +194,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             // Unlike count, m_myGangRank is written only when non-zero, so 0 and absent read back
             // the same.
             if (num2 != 0) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             }
             string text;
@@ -268,7 +268,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 
             int num;
             num = obj.m_people;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         string text;
         text = obj.m_gangName;
@@ -280,15 +280,15 @@ public sealed partial class PBMessageSerializer : TypeModel {
             num2 = obj.m_level;
             // Field numbers jump from 2 to 4. The wire number, not the order of the members, is
             // what both sides must agree on.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             int num3;
             num3 = obj.m_value;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             int num4;
             num4 = obj.m_place;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -347,11 +347,11 @@ public sealed partial class PBMessageSerializer : TypeModel {
 
             int num;
             num = obj.roleId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             int num2;
             num2 = obj.rank;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         string text;
         text = obj.name;
@@ -361,36 +361,36 @@ public sealed partial class PBMessageSerializer : TypeModel {
             }
             int num3;
             num3 = obj.lv;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             int num4;
             num4 = obj.vocation;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
             int num5;
             num5 = obj.job;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num5, writer);
             int num6;
             // lastLogin is carried as a signed 32-bit varint. A value outside the int range cannot
             // be represented without changing the wire type on both sides.
             num6 = obj.lastLogin;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num6, writer);
             int num7;
             num7 = obj.hisRichies;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num7, writer);
             int num8;
             num8 = obj.power;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num8, writer);
             int num9;
             num9 = obj.richies;
             // richies is the only optional-style field in this message. Zero is omitted, while
             // hisRichies and power are always sent.
             if (num9 != 0) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num9, writer);
             }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -480,24 +480,24 @@ public sealed partial class PBMessageSerializer : TypeModel {
 
             int num;
             num = obj.roleId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
             int num2;
             num2 = obj.operId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
             int num3;
             num3 = obj.job;
             // A zero job or isAgree is absent on the wire, so the reader leaves the target's
             // existing value in place rather than setting 0.
             if (num3 != 0) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
             }
             int num4;
             num4 = obj.isAgree;
             if (num4 != 0) {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(num4, writer);
             }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -550,7 +550,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             num = obj.gmid;
             // The id uses WriteInt64, so it must be read with ReadInt64. Reading it as int32 would
             // fail or lose the high bits for ids outside the int range.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(num, writer);
         List<global::PBMessage.GM_GangItem> list;
         list = obj.shopItem;
@@ -608,7 +608,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 
             int num;
             num = obj.resetCost;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // The three lists are written independently, each as its own run of unpacked entries.
         // Nothing here checks that they have equal length or that position i in one matches
@@ -619,7 +619,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
                 // Elements go out in list order. A reader that collects them preserves that order
                 // within each field.
                 foreach (int num2 in list) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
                 }
         }
@@ -628,14 +628,14 @@ public sealed partial class PBMessageSerializer : TypeModel {
         list = obj.lv;
         if (list != null) {
                 foreach (int current in list) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(current, writer);
                 }
         }
         list = obj.posId;
         if (list != null) {
                 foreach (int num3 in list) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
                 }
         }

@@ -94,7 +94,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var tmp1 = obj.platform;
         // platform is written even when it is 0. Field 2 as a varint has the tag byte (2 << 3) | 0
         // = 0x10, so platform = 0 costs 2 bytes: 0x10 0x00.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
         var tmp2 = obj.channel;
         if (tmp2 != null)
@@ -103,7 +103,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             global::ProtoBuf.ProtoWriter.WriteString(tmp2, dest);
         }
         var tmp3 = obj.appid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp3, dest);
         var tmp4 = obj.randstr;
         if (tmp4 != null)
@@ -117,19 +117,19 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // already holds.
         if (!tmp5.Equals(default(int)))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
         }
         var tmp6 = obj.serverid;
         if (!tmp6.Equals(default(int)))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp6, dest);
         }
         var tmp7 = obj.accountid;
         if (!tmp7.Equals(default(int)))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp7, dest);
         }
         var tmp8 = obj.orderid;
@@ -301,12 +301,12 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var tmp1 = obj.m_result;
         // m_result has no zero check, so a result of 0 is sent explicitly as 0x10 0x00 instead of
         // being left for the receiver to default.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
         var tmp2 = obj.roleid;
         if (!tmp2.Equals(default(int)))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(tmp2, dest);
         }
         var tmp3 = obj.quantity;
@@ -314,13 +314,13 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // For example, 300 encodes as the 2 bytes 0xAC 0x02.
         if (!tmp3.Equals(default(uint)))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp3, dest);
         }
         var tmp4 = obj.gold;
         if (!tmp4.Equals(default(uint)))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(tmp4, dest);
         }
         var tmp5 = obj.productid;
@@ -427,10 +427,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var tmp0 = obj.floorNum;
         // floorNum and sceneId are always written. A negative int32 is sign-extended to 64 bits in
         // protobuf varint encoding, so -1 takes 10 bytes instead of 1.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, dest);
         var tmp1 = obj.sceneId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -477,7 +477,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // sceneID is written even when it is 0, so a receiver can tell "scene 0" apart from "field
         // missing" only in that it arrives at all.
         var tmp0 = obj.sceneID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -587,10 +587,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         if (obj.GetType() != typeof(global::PBMessage.GM_Guide))
             global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_Guide), obj.GetType());
         var tmp0 = obj.guideindex;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, dest);
         var tmp1 = obj.systemindex;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -639,7 +639,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // count is written as stored and is always present. Nothing here derives it from, or
         // checks it against, the number of entries in guides.
         var tmp0 = obj.count;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteUInt32(tmp0, dest);
         var tmp1 = obj.guides;
         if (tmp1 != null)
@@ -714,10 +714,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var tmp0 = obj.used;
         // used and total are both always written as signed varints. Negative values therefore take
         // 10 bytes each.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp0, dest);
         var tmp1 = obj.total;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }

@@ -60,7 +60,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         // This is written even when zero, unlike objectid and objectcount in GM_LoverResultPack.
         // The header byte is (1 << 3) | 0 = 0x08, and a value of 300 then follows as the two bytes
         // 0xAC 0x02.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
         System.Collections.Generic.List<PBMessage.GM_NetRoleAction> val1 = value.m_myself;
         if (val1 != null)
@@ -79,16 +79,16 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
         }
         uint val3 = value.fbtypeID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val3, writer);
         uint val4 = value.battletype;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val4, writer);
         uint val5 = value.fbserverid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val5, writer);
         uint val6 = value.fbid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(val6, writer);
         // Extension data is written last, after all known fields. Unknown fields are re-sent, but
         // their original position relative to the known fields is not kept.
@@ -180,15 +180,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoginQueen_Info)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoginQueen_Info), value.GetType());
         int val0 = value.queenlen;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // WriteInt32 uses a plain varint, not zigzag encoding. A negative value such as yourplace
         // = -1 costs ten bytes, while 0 to 127 take one.
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         int val1 = value.yourplace;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         int val2 = value.waitsec;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -240,7 +240,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoginSceneReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoginSceneReturn), value.GetType());
         int val0 = value.sceneID;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         float val1 = value.posx;
         // Floats are sent as Fixed32, always four bytes whatever the value. ReadSingle on the
@@ -301,10 +301,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoverObject)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoverObject), value.GetType());
         int val0 = value.objectid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         int val1 = value.objectcount;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -349,7 +349,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoverRelive_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoverRelive_Request), value.GetType());
         int val0 = value.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -389,7 +389,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoverRelive_Return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoverRelive_Return), value.GetType());
         int val0 = value.result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }
@@ -429,7 +429,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoverResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoverResult), value.GetType());
         int val0 = value.level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         string val1 = value.name;
         // name is skipped only when null. An empty string is still sent as a zero-length field,
@@ -440,7 +440,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(val1, writer);
         }
         int val2 = value.proffesion;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
         string val3 = value.gang;
         // gang is skipped when null or empty. After a round trip, an empty gang therefore comes
@@ -451,13 +451,13 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(val3, writer);
         }
         int val4 = value.killed;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val4, writer);
         int val5 = value.died;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val5, writer);
         int val6 = value.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val6, writer);
         System.Collections.Generic.List<PBMessage.GM_LoverObject> val7 = value.objects;
         if (val7 != null)
@@ -567,7 +567,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_LoverResultPack)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_LoverResultPack), value.GetType());
         int val0 = value.count;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         System.Collections.Generic.List<PBMessage.GM_LoverResult> val1 = value.result;
         if (val1 != null)
@@ -585,13 +585,13 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         // fields and leaves them as the new instance was constructed.
         if (val3 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val3, writer);
         }
         int val4 = value.objectcount;
         if (val4 != default(int))
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(val4, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -663,10 +663,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     {
         if (value.GetType() != typeof(PBMessage.GM_MagicTowerInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_MagicTowerInfo), value.GetType());
         int val0 = value.curfloor;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         int val1 = value.nowpiece;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
     }

@@ -13,7 +13,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 		int num = a.count;
 		// count is written even when zero, so field 1 is always present. Its header byte is (1 <<
 		// 3) | 0 = 8 for a varint, and a count of 300 follows as the two bytes AC 02.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		List<PBMessage.GM_Active> activeDatas = a.activeDatas;
 		// A null list writes nothing, exactly like an empty one, so the reader cannot tell the two
@@ -113,10 +113,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Activeness_GiftItme), ((object)a).GetType());
 		}
 		int num = a.objectID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		int num2 = a.objectNum;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		// A negative int is sign-extended by WriteInt32, so a value such as -1 becomes a ten-byte
 		// varint.
 		ProtoWriter.WriteInt32(num2, b);
@@ -172,16 +172,16 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Activeness_Item), ((object)a).GetType());
 		}
 		int num = a.index;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		int num2 = a.curCount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num2, b);
 		int num3 = a.needCount;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num3, b);
 		int num4 = a.value;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num4, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -252,7 +252,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Activeness_OpenGiftRequest), ((object)a).GetType());
 		}
 		int num = a.giftPos;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -293,7 +293,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Activeness_OpenGiftResult), ((object)a).GetType());
 		}
 		int num = a.result;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		List<PBMessage.GM_Activeness_GiftItme> item = a.item;
 		if (item != null) {
@@ -311,10 +311,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			}
 		}
 		int num2 = a.restValue;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num2, b);
 		int num3 = a.maxPos;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num3, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -410,10 +410,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			}
 		}
 		int num = a.openBoxCount;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		int num2 = a.restValue;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num2, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -480,7 +480,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivePrize), ((object)a).GetType());
 		}
 		int num = a.prizeId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -521,10 +521,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivePrizesReturn), ((object)a).GetType());
 		}
 		int num = a.signFlag;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		int num2 = a.getNum;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num2, b);
 		List<PBMessage.GM_ActivePrize> prizeList = a.PrizeList;
 		if (prizeList != null) {
@@ -610,14 +610,14 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActiveSkillFuwen), ((object)a).GetType());
 		}
 		int num = a.skillid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		int num2 = a.fuwenid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num2, b);
 		long num3 = a.gmid;
 		if (num3 != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			// A gmid of 1 takes the header byte 24, which is (3 << 3) | 0, plus one value byte.
 			ProtoWriter.WriteInt64(num3, b);
 		}
@@ -679,10 +679,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActiveSkillFuwenList), ((object)a).GetType());
 		}
 		int num = a.roleid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num, b);
 		int num2 = a.count;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteInt32(num2, b);
 		List<PBMessage.GM_ActiveSkillFuwen> skillfuwen = a.skillfuwen;
 		if (skillfuwen != null) {

@@ -76,10 +76,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 		int result = message.result;
 		// The header is (field << 3) | wire type. Field 1 as Varint is 8, and field 3 as String is
 		// (3 << 3) | 2 = 26.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(result, writer);
 		int pos = message.pos;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(pos, writer);
 		PBMessage.GM_AngelData angel = message.angel;
 		// A null angel writes nothing. On read the target's angel is then left as it was.
@@ -187,11 +187,11 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PickUp), message.GetType());
 		}
 		uint dropID = message.DropID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// An unsigned varint uses 7 bits per byte. Values up to 127 take 1 byte, and 300 takes 2.
 		ProtoWriter.WriteUInt32(dropID, writer);
 		uint fbid = message.fbid;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(fbid, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -257,7 +257,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PlayerBuffPack), message.GetType());
 		}
 		uint count = message.count;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteUInt32(count, writer);
 		// A null list writes no field 2 at all. An empty list gives the same bytes, so the two
 		// cannot be told apart on read.
@@ -356,10 +356,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PlayerData), message.GetType());
 		}
 		int playerid = message.playerid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(playerid, writer);
 		int level = message.level;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(level, writer);
 		// Only a null name is skipped. An empty string is still written as a zero-length field 3.
 		if (message.name != null)
@@ -368,7 +368,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			ProtoWriter.WriteString(message.name, writer);
 		}
 		int profession = message.profession;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(profession, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -467,7 +467,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PlayerDataList), message.GetType());
 		}
 		int count = message.count;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(count, writer);
 		if (message.datalist != null)
 		{
@@ -481,7 +481,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			}
 		}
 		int leftFriendCount = message.leftFriendCount;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(leftFriendCount, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -571,10 +571,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PlayerFriendPack), message.GetType());
 		}
 		int playerid = message.playerid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(playerid, writer);
 		int count = message.count;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(count, writer);
 		if (message.friends != null)
 		{
@@ -676,7 +676,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PlayerIntoCampWar_GM), message.GetType());
 		}
 		int m_RoleId = message.m_RoleId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_RoleId, writer);
 		if (message.m_RoleName != null)
 		{
@@ -684,10 +684,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			ProtoWriter.WriteString(message.m_RoleName, writer);
 		}
 		int m_VIP = message.m_VIP;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_VIP, writer);
 		int m_Side = message.m_Side;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(m_Side, writer);
 		ProtoWriter.AppendExtensionData(message, writer);
 	}
@@ -785,7 +785,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_PlayerMailPack), message.GetType());
 		}
 		int roleId = message.roleId;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(roleId, writer);
 		if (message.mails != null)
 		{

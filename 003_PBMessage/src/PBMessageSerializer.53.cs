@@ -14,7 +14,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         int val = typed.professionID;
         // Field 1 as varint gives header byte 0x08, from (1 << 3) | 0. The value is written even
         // when zero, so the field is always on the wire.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         // A negative int32 is sign-extended to 64 bits, so -1 takes ten bytes while 300 takes two
         // (0xAC 0x02).
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
@@ -62,7 +62,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var typed = (PBMessage.GM_ProfessionChangeReturn)obj;
         if (obj.GetType() != typeof(PBMessage.GM_ProfessionChangeReturn)) ThrowUnexpectedSubtype(typeof(PBMessage.GM_ProfessionChangeReturn), obj.GetType());
         int val = typed.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
     }
@@ -100,10 +100,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // uint fields use WriteUInt32, which does no sign extension: 4294967295 takes five bytes,
         // not ten.
         uint val = typed.playerCount;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         val = typed.fbID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         {
             var _collection = typed.fbTypeID;
@@ -117,7 +117,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
                     val = _iter[i];
                     // Repeated values are written unpacked, with one header byte 0x18 per element.
                     // Three elements cost three headers plus three varints.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
                 }
             }
@@ -138,7 +138,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             }
         }
         val = typed.fbLevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         {
             var _collection = typed.roleInfoTran;
@@ -159,7 +159,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             }
         }
         val = typed.battletype;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         // Extension data always comes last, after every known field including the repeated ones.
         global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
@@ -198,7 +198,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         // HasSubValue turns false at the end of the packed block, so the loop
                         // reads exactly the bytes the length prefix covers.
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                         {
                             _collection.Add(reader.ReadUInt32());
                         }
@@ -270,11 +270,11 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var typed = (PBMessage.GM_PVPDataTran)obj;
         if (obj.GetType() != typeof(PBMessage.GM_PVPDataTran)) ThrowUnexpectedSubtype(typeof(PBMessage.GM_PVPDataTran), obj.GetType());
         uint val = typed.fbID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
         // Unlike fbID, camps is signed, so a negative value costs ten bytes on the wire.
         int val0 = typed.camps;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         {
             var _collection = typed.roleInfoTran;
@@ -353,7 +353,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
         // rank is always written, even when zero, after name.
         int val0 = typed.rank;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
     }
@@ -396,7 +396,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var typed = (PBMessage.GM_PvpRankInfo)obj;
         if (obj.GetType() != typeof(PBMessage.GM_PvpRankInfo)) ThrowUnexpectedSubtype(typeof(PBMessage.GM_PvpRankInfo), obj.GetType());
         int val = typed.roleId;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         {
             var _collection = typed.rankInfo;
@@ -459,16 +459,16 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var typed = (PBMessage.GM_QueryExDressable)obj;
         if (obj.GetType() != typeof(PBMessage.GM_QueryExDressable)) ThrowUnexpectedSubtype(typeof(PBMessage.GM_QueryExDressable), obj.GetType());
         int val = typed.ownerid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         // gmid is int64. As a varint it takes up to ten bytes, and any negative value takes all
         // ten.
         long val0 = typed.gmid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(val0, writer);
         // All three fields are written unconditionally, so zero values still appear on the wire.
         int val1 = typed.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
     }
@@ -514,7 +514,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var typed = (PBMessage.GM_QueryOtherPlayer)obj;
         if (obj.GetType() != typeof(PBMessage.GM_QueryOtherPlayer)) ThrowUnexpectedSubtype(typeof(PBMessage.GM_QueryOtherPlayer), obj.GetType());
         int val = typed.targetid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
     }
@@ -548,19 +548,19 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // All five fields are always written, even when zero. At one header byte each, five zero
         // fields cost ten bytes.
         int val = typed.objectid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         int val0 = typed.number;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
         int val1 = typed.price;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
         int val2 = typed.times;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
         int val3 = typed.havetimes;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val3, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(typed, writer);
     }
@@ -620,7 +620,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         var typed = (PBMessage.GM_QuickBuy_Price_Return)obj;
         if (obj.GetType() != typeof(PBMessage.GM_QuickBuy_Price_Return)) ThrowUnexpectedSubtype(typeof(PBMessage.GM_QuickBuy_Price_Return), obj.GetType());
         int val = typed.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
         {
             var tmp = typed.item;

@@ -73,7 +73,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     int val = obj.objectid;
     // Field 1 as a varint makes the header byte (1 << 3) | 0 = 0x08. WriteInt32 sign-extends
     // negatives, so -1 costs 10 bytes while 300 costs 2 (0xAC 0x02).
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     // Unknown fields kept by Read are written back after the known ones, so a round trip keeps
     // fields this build does not know.
@@ -115,7 +115,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     if (obj.GetType() != typeof(global::PBMessage.GM_QuickBuy_Return))
       global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_QuickBuy_Return), obj.GetType());
     int val = obj.result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     // A null item is left out entirely, and the reader then keeps whatever item it already had.
     var __key__item = obj.item;
@@ -247,7 +247,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     if (obj.GetType() != typeof(global::PBMessage.GM_QunPiRelive))
       global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_QunPiRelive), obj.GetType());
     int val = obj.result;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -350,7 +350,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     // uint goes through WriteUInt32, which never sign-extends. The largest value, 4294967295,
     // takes 5 bytes.
     uint val = obj.roleID;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     var __key__roleName = obj.roleName;
     // A null name is omitted. An empty name is still sent, as 0x12 0x00.
@@ -362,10 +362,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     // val is shared by every following field. That only compiles while they are all uint, so a
     // field that changes type needs its own local.
     val = obj.killed;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     val = obj.died;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -439,7 +439,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     if (obj.GetType() != typeof(global::PBMessage.GM_QunpiSingleResult))
       global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_QunpiSingleResult), obj.GetType());
     uint val = obj.roleID;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     var __key__roleName = obj.roleName;
     if (__key__roleName != null)
@@ -448,30 +448,30 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
       global::ProtoBuf.ProtoWriter.WriteString(__key__roleName, writer);
     }
     val = obj.killed;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     val = obj.died;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     // Numbering jumps from 5 to 7 here. Field 6 is never written by this method.
     val = obj.proffessionID;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     // Header byte for field 7 as a varint is (7 << 3) = 0x38. For field 11 it is 0x58.
     val = obj.level;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     val = obj.objid;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     val = obj.objcount;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     val = obj.goldnum;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     val = obj.usetime;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -603,7 +603,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     // Here the role id is a signed int, unlike the uint in the Qunpi entries. A negative id
     // therefore goes out as 10 bytes.
     int val = obj.m_roleID;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     var __key__m_roleName = obj.m_roleName;
     if (__key__m_roleName != null)
@@ -613,19 +613,19 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     }
     // val is reused for every following field, so they must all stay int.
     val = obj.m_Profession;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     val = obj.m_level;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     val = obj.m_value;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     val = obj.m_place;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     val = obj.m_VipLV;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }
@@ -733,7 +733,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
       global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_RankInfoSingle), obj.GetType());
     // place, proffession, score and roleID share val, so all of them must remain int.
     int val = obj.place;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     var __key__name = obj.name;
     if (__key__name != null)
@@ -742,13 +742,13 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
       global::ProtoBuf.ProtoWriter.WriteString(__key__name, writer);
     }
     val = obj.proffession;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     val = obj.score;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     val = obj.roleID;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
     global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
   }

@@ -90,16 +90,16 @@ public sealed partial class PBMessageSerializer : TypeModel {
         // Int fields here are always written, even when zero, so a reader always sees fields 1–4,
         // 7, 8, 11 and 13. WriteInt32 emits a negative value as a 10-byte varint: -1 takes 10
         // bytes, while 1 takes 1.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)activityidval, writer);
         int isactivityval = instance.isactivity;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)isactivityval, writer);
         int activity_typeval = instance.activity_type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)activity_typeval, writer);
         int levelval = instance.level;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)levelval, writer);
         string rulesval = instance.rules;
         // String fields are written only when non-null. An empty string is still written, as a
@@ -114,10 +114,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ProtoWriter.WriteString((string)describeval, writer);
         }
         int timesval = instance.times;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)timesval, writer);
         int jointimesval = instance.jointimes;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)jointimesval, writer);
         string nameval = instance.name;
         if (nameval != null) {
@@ -130,7 +130,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ProtoWriter.WriteString((string)strtime, writer);
         }
         int isEver = instance.isEver;
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)isEver, writer);
         // A null list and an empty list both write nothing, so a reader cannot tell the two apart.
         List<GM_TimeLimit> timelist = instance.timelist;
@@ -149,20 +149,20 @@ public sealed partial class PBMessageSerializer : TypeModel {
             }
         }
         int buttontype = instance.buttontype;
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)buttontype, writer);
         // isadd is written only when true, so a false value produces no field 14, and the reader
         // keeps its default.
         bool isaddval = instance.isadd;
         if (isaddval) {
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
             ProtoWriter.WriteBoolean((bool)isaddval, writer);
         }
         int addtimesval = instance.addtimes;
         // addtimes is written only when non-zero. Field 15's header is (15 << 3) | 0 = 120, which
         // still fits in one byte.
         if (addtimesval != 0) {
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int)addtimesval, writer);
         }
         // Unknown fields captured on read are re-emitted after all known fields.
@@ -359,7 +359,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivityDataList), instance.GetType());
         }
         int countval = instance.count;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)countval, writer);
         // A null or empty data list writes no field 2.
         List<GM_ActivityData> data = instance.data;
@@ -433,7 +433,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivityList), instance.GetType());
         }
         uint countval = instance.count;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32((uint)countval, writer);
         // Ids are written unpacked, one header per element. For ids 5, 6 and 7 this takes 3 ×
         // (1-byte header + 1-byte value) = 6 bytes, against 5 bytes packed (header, length, three
@@ -444,7 +444,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             while (en2.MoveNext()) {
                 int item = en2.Current;
                 // The header (2 << 3) | 0 = 16 is one byte.
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                 ProtoWriter.WriteInt32((int)item, writer);
             }
         }
@@ -492,7 +492,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
                     SubItemToken token = ProtoReader.StartSubItem(reader);
                     // HasSubValue stays true until the block's length is used up. An empty block
                     // adds no ids.
-                    while (ProtoReader.HasSubValue(WireType.Varint, reader)) {
+                    while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
                         newinstance2.Add((int)reader.ReadInt32());
                     }
                     ProtoReader.EndSubItem(token, reader);
@@ -521,10 +521,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivityObject), instance.GetType());
         }
         int objectidval = instance.objectid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)objectidval, writer);
         int objectcountval = instance.objectcount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)objectcountval, writer);
         ProtoWriter.AppendExtensionData(instance, writer);
     }
@@ -575,10 +575,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivityPVE_Request), instance.GetType());
         }
         int activityidval = instance.activityid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)activityidval, writer);
         int hardlevelval = instance.hardlevel;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)hardlevelval, writer);
         ProtoWriter.AppendExtensionData(instance, writer);
     }
@@ -632,7 +632,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_ActivityPVE_Return), instance.GetType());
         }
         int resultval = instance.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)resultval, writer);
         ProtoWriter.AppendExtensionData(instance, writer);
     }
@@ -672,10 +672,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_AcutionQueryKindsResult), instance.GetType());
         }
         int pagesizeval = instance.pagesize;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)pagesizeval, writer);
         int pagecountval = instance.pagecount;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)pagecountval, writer);
         ProtoWriter.AppendExtensionData(instance, writer);
     }
@@ -725,12 +725,12 @@ public sealed partial class PBMessageSerializer : TypeModel {
             ThrowUnexpectedSubtype(typeof(PBMessage.GM_AcutionQueryPage), instance.GetType());
         }
         int pageval = instance.page;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32((int)pageval, writer);
         int orderval = instance.order;
         // A zero order produces no field 2, and a reader then leaves order at its default.
         if (orderval != default(int)) {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32((int)orderval, writer);
         }
         ProtoWriter.AppendExtensionData(instance, writer);

@@ -75,15 +75,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
         int _i_m_Pos = obj.m_Pos;
         // A header byte is (field << 3) | wire type, so field 1 as Varint is 0x08. Every int field
         // is written even when zero, so defaults always go on the wire.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         // Values 0 to 127 take one byte and 300 takes two (0xAC 0x02). A negative int32 is
         // sign-extended and always takes ten bytes.
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Pos, w);
         int _i_m_ObjId = obj.m_ObjId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_ObjId, w);
         int _i_m_ObjNum = obj.m_ObjNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_ObjNum, w);
         // Unknown fields kept by an earlier read are written back after the known ones, so a
         // message passes through here without losing them.
@@ -142,10 +142,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_GoodsInfo), obj.GetType());
         }
         int _i_m_pieceId = obj.m_pieceId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_pieceId, w);
         int _i_m_NeedNum = obj.m_NeedNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_NeedNum, w);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, w);
     }
@@ -193,10 +193,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_GoodsInfo_Return), obj.GetType());
         }
         int _i_m_Result = obj.m_Result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Result, w);
         int _i_m_GoodsId = obj.m_GoodsId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_GoodsId, w);
         List<PBMessage.GM_RobGoods_GoodsInfo> _l_m_Info = obj.m_Info;
         if (_l_m_Info != null) {
@@ -286,7 +286,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_OpenFlop_Request), obj.GetType());
         }
         int _i_m_Pos = obj.m_Pos;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Pos, w);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, w);
     }
@@ -327,7 +327,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_OpenFlop_Return), obj.GetType());
         }
         int _i_m_Count = obj.m_Count;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Count, w);
         List<PBMessage.GM_RobGoods_FlopPosReward> _l_m_Reward = obj.m_Reward;
         if (_l_m_Reward != null) {
@@ -404,16 +404,16 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_PlayerInfo), obj.GetType());
         }
         int _i_m_RolePos = obj.m_RolePos;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_RolePos, w);
         int _i_m_RoleId = obj.m_RoleId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_RoleId, w);
         int _i_m_RolePro = obj.m_RolePro;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_RolePro, w);
         int _i_m_RoleLv = obj.m_RoleLv;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_RoleLv, w);
         string _s_m_RoleName = obj.m_RoleName;
         // A null name omits field 5 altogether. The reader then leaves m_RoleName as it was.
@@ -424,7 +424,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
         // Written after the optional name to keep fields in ascending number order. The reader
         // accepts any order.
         int _i_m_Probability = obj.m_Probability;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Probability, w);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, w);
     }
@@ -508,10 +508,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_QuickRob_Request), obj.GetType());
         }
         int _i_m_ObjId = obj.m_ObjId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_ObjId, w);
         int _i_m_RolePos = obj.m_RolePos;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_RolePos, w);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, w);
     }
@@ -559,30 +559,30 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_RobGoods_QuickRob_Return), obj.GetType());
         }
         int _i_m_Result = obj.m_Result;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Result, w);
         int _i_m_ObjId = obj.m_ObjId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_ObjId, w);
         int _i_m_ObjNum = obj.m_ObjNum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_ObjNum, w);
         int _i_m_Exp = obj.m_Exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Exp, w);
         int _i_m_Gold = obj.m_Gold;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_Gold, w);
         int _i_m_SubExv = obj.m_SubExv;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_SubExv, w);
         // m_iswin and m_isget travel as plain int32 values rather than booleans, so any value
         // round-trips unchanged.
         int _i_m_iswin = obj.m_iswin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_iswin, w);
         int _i_m_isget = obj.m_isget;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, w);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, w);
         ProtoBuf.ProtoWriter.WriteInt32(_i_m_isget, w);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, w);
     }

@@ -73,12 +73,12 @@ public sealed partial class PBMessageSerializer : TypeModel {
         int keypos = obj.keypos;
         // The header for field 1 as a varint is (1 << 3) | 0 = 0x08. Both fields are written even
         // when zero, so the reader always receives them.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // A negative Int32 is sign-extended to 64 bits on the wire, so keypos = -1 takes 10 bytes
         // plus its 1-byte header.
         ProtoWriter.WriteInt32(keypos, dest);
         int type = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(type, dest);
         // Extension data gathered by Read is always written last, after every known field.
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -125,13 +125,13 @@ public sealed partial class PBMessageSerializer : TypeModel {
     private static void Write(PBMessage.GM_SetConsumableHotkeyReturn obj, ProtoWriter dest) {
         if (obj.GetType() != typeof(PBMessage.GM_SetConsumableHotkeyReturn)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_SetConsumableHotkeyReturn), obj.GetType());
         int result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(result, dest);
         int keypos = obj.keypos;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(keypos, dest);
         int type = obj.type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(type, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -187,19 +187,19 @@ public sealed partial class PBMessageSerializer : TypeModel {
         if (obj.GetType() != typeof(PBMessage.GM_SetJewel)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_SetJewel), obj.GetType());
         // GMID is 64-bit, so its varint can take up to 10 bytes after the header.
         long tmp2 = obj.GMID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(tmp2, dest);
         int tmp = obj.HoleID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp, dest);
         int tmp4 = obj.GemTypeID;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp4, dest);
         // A flag of 0 is not written. When reading into an existing object, flag then keeps its
         // previous value instead of becoming 0.
         if (obj.flag != 0) {
             int tmp3 = obj.flag;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp3, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -264,10 +264,10 @@ public sealed partial class PBMessageSerializer : TypeModel {
     private static void Write(PBMessage.GM_SetSystem obj, ProtoWriter dest) {
         if (obj.GetType() != typeof(PBMessage.GM_SetSystem)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_SetSystem), obj.GetType());
         int setOption = obj.setOption;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(setOption, dest);
         int setState = obj.setState;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(setState, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -318,56 +318,56 @@ public sealed partial class PBMessageSerializer : TypeModel {
     private static void Write(PBMessage.GM_Shop obj, ProtoWriter dest) {
         if (obj.GetType() != typeof(PBMessage.GM_Shop)) TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Shop), obj.GetType());
         uint tmp = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp, dest);
         uint tmp2 = obj.itemtypeid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp2, dest);
         int tmp3 = obj.proffessionid;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp3, dest);
         uint tmp4 = obj.prise;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp4, dest);
         // Booleans are written only when true. A reader that receives no field 5 leaves ishot
         // unchanged.
         if (obj.ishot) {
             bool tmp8 = obj.ishot;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmp8, dest);
         }
         if (obj.isusescore) {
             bool tmp13 = obj.isusescore;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmp13, dest);
         }
         // A hotprise of 0 is not sent, so the reader cannot tell 0 apart from an absent value.
         if (obj.hotprise != 0) {
             uint tmp18 = obj.hotprise;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp18, dest);
         }
         // mount, buylimit, globalmount and hotlimit are sent even when 0, unlike the optional
         // fields around them.
         int tmp23 = obj.mount;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp23, dest);
         uint tmp24 = obj.buylimit;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(tmp24, dest);
         if (obj.kindid != 0) {
             int tmp29 = obj.kindid;
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp29, dest);
         }
         if (obj.fatherID != 0) {
             uint tmp34 = obj.fatherID;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp34, dest);
         }
         if (obj.deadtime != 0) {
             int tmp39 = obj.deadtime;
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp39, dest);
         }
         // Both null and empty strings are skipped, so the reader sees them the same way and leaves
@@ -391,15 +391,15 @@ public sealed partial class PBMessageSerializer : TypeModel {
         }
         if (obj.position != 0) {
             uint tmp59 = obj.position;
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp59, dest);
         }
         int tmp64 = obj.globalmount;
-        ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp64, dest);
         if (obj.isreduce) {
             bool tmp69 = obj.isreduce;
-            ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(tmp69, dest);
         }
         // Each element is its own length-prefixed sub-message with its own field-19 header. A null
@@ -418,11 +418,11 @@ public sealed partial class PBMessageSerializer : TypeModel {
         }
         if (obj.isdown != 0) {
             int tmp74 = obj.isdown;
-            ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp74, dest);
         }
         int tmp76 = obj.hotlimit;
-        ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
         ProtoWriter.WriteInt32(tmp76, dest);
         if (obj.cornericon != null && obj.cornericon != "") {
             string tmp79 = obj.cornericon;
@@ -431,7 +431,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
         }
         if (obj.scoreprise != 0) {
             uint tmp82 = obj.scoreprise;
-            ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(tmp82, dest);
         }
         // suititems is written unpacked, with one header per element. The header for field 24 is
@@ -441,35 +441,35 @@ public sealed partial class PBMessageSerializer : TypeModel {
             List<int> tmp86 = obj.suititems;
             // Element order is kept on the wire, and duplicates are written as separate entries.
             foreach (int tmp85 in tmp86) {
-                ProtoWriter.WriteFieldHeader(24, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(24, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp85, dest);
             }
         }
         if (obj.type != 0) {
             int tmp89 = obj.type;
-            ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp89, dest);
         }
         if (obj.isbinding != 0) {
             int tmp91 = obj.isbinding;
-            ProtoWriter.WriteFieldHeader(26, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(26, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp91, dest);
         }
         // lefttime, roundtime and starttime are each omitted when 0. A receiver that merges into
         // an existing object keeps the old value for any of them that is absent.
         if (obj.lefttime != 0) {
             int tmp93 = obj.lefttime;
-            ProtoWriter.WriteFieldHeader(27, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(27, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp93, dest);
         }
         if (obj.roundtime != 0) {
             int tmp95 = obj.roundtime;
-            ProtoWriter.WriteFieldHeader(28, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(28, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp95, dest);
         }
         if (obj.starttime != 0) {
             int tmp97 = obj.starttime;
-            ProtoWriter.WriteFieldHeader(29, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
             ProtoWriter.WriteInt32(tmp97, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);

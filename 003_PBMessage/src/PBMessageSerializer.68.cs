@@ -72,19 +72,19 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         num = obj.equipId;
         // equipId and gmid are always written, even when zero, so the receiver sees them as
         // present.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         // gmid is a 64-bit value sent as a varint. Small ids stay short on the wire, for example
         // 300 takes two bytes.
         @long = obj.gmid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(@long, writer);
         num = obj.durability;
         // durability is written only when non-zero. A reader building a fresh instance leaves it
         // at 0, so zero still round-trips, but it is indistinguishable from an absent field.
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         // Extension data goes last, after all known fields. Readers accept fields in any order, so
@@ -133,10 +133,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         num = obj.teamtype;
         // Both team fields are always written, including zero scores. Because the writer emits
         // them unconditionally, field presence alone cannot tell a zero score from a sent one.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.score;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -177,24 +177,24 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         num = obj.skillid;
         // All six skill fields are always written in field-number order 1 to 6, zero values
         // included.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.level;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.canup;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.skilltype;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.needgold;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
         // A negative Int32 written as a varint takes ten bytes, because it is sign-extended to 64
         // bits. For example, -1 costs ten bytes while 1 costs one.
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.isunlock;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -256,10 +256,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         num = obj.roleid;
         // roleid and count are sent as their own fields. count is not derived from skillinfos
         // here, so the two can disagree on the wire.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.count;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         list = obj.skillinfos;
         // A null skill list writes no field 3 at all. An empty list also writes nothing, so the
@@ -339,7 +339,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         int num;
         // The only field is always written, so even a result of 0 produces a non-empty message.
         num = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -374,10 +374,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         int num;
         num = obj.skillid;
         // skillid and curlv are always written, zeros included.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.curlv;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -418,13 +418,13 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         global::System.Collections.Generic.List<int> list;
         global::PBMessage.GM_Skill skill;
         num = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.skillid;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         num = obj.skilllv;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         list = obj.unlockskillid;
         // unlockskillid is written unpacked, one varint header per value. The reader accepts this
@@ -436,7 +436,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
             {
                 int item = tmp4[i];
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -496,7 +496,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
                         var tokenP1 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Reads varints until the packed block's length is used up. An empty
                         // packed block adds nothing but still counts as the field being present.
-                        while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                        while (global::ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                             subitem1.Add(reader.ReadInt32());
                         global::ProtoBuf.ProtoReader.EndSubItem(tokenP1, reader);
                     }
@@ -536,10 +536,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         long @long;
         global::PBMessage.GM_ExSagecraftInfo info;
         num = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         @long = obj.GMID;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt64(@long, writer);
         // The sagecraft info is optional on the wire. When it is null no field 3 is written, but
         // result and GMID are still sent.
@@ -556,7 +556,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         // grade read back the same.
         if (num != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -616,7 +616,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         num = obj.m_WishPondId;
         // The wish pond id is always written, so a request for id 0 still carries field 1
         // explicitly.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -652,7 +652,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         global::PBMessage.GM_WishPondInfo info;
         // m_Result is always written as field 1.
         num = obj.m_Result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         info = obj.m_WishPondInfo;
         // The wish pond info goes out as field 3, and no field 2 is written by this routine. A

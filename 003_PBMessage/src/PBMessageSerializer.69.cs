@@ -90,7 +90,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         int needStar = a.needStar;
         // needStar is written even when zero, so a reader always sees field 1 on output from this
         // method.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(needStar, b);
         List<GM_StarRewardInfo> info = a.info;
         // A null list writes nothing for field 2, which reads back the same as an empty list.
@@ -109,7 +109,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             }
         }
         int status = a.status;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteInt32(status, b);
         // Extension data is appended after the known fields, so fields kept from an earlier read
         // come out at the end whatever their number.
@@ -210,10 +210,10 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_StarRewardInfo), a.GetType());
         }
         int rewardID = a.rewardID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(rewardID, b);
         int rewardNum = a.rewardNum;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(rewardNum, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -287,11 +287,11 @@ public sealed partial class PBMessageSerializer : TypeModel
             ProtoWriter.WriteString(mState, b);
         }
         uint mFbtypeid = a.m_fbtypeid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         // Unsigned varint: values above int.MaxValue still fit, e.g. 3000000000 takes five bytes.
         ProtoWriter.WriteUInt32(mFbtypeid, b);
         uint mLevel = a.m_level;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
         ProtoWriter.WriteUInt32(mLevel, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -370,7 +370,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_StartCount), a.GetType());
         }
         uint sec = a.sec;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteUInt32(sec, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -424,12 +424,12 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_StartMatch), a.GetType());
         }
         int matchEndTime = a.matchEndTime;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         // Int32 as plain varint: a negative value is sign-extended and takes ten bytes on the
         // wire.
         ProtoWriter.WriteInt32(matchEndTime, b);
         int result = a.result;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(result, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -494,10 +494,10 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_StripObject), a.GetType());
         }
         int mPlace = a.m_Place;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(mPlace, b);
         long mGMID = a.m_GMID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         // A 64-bit varint; a negative m_GMID takes the full ten bytes.
         ProtoWriter.WriteInt64(mGMID, b);
         ProtoWriter.AppendExtensionData(a, b);
@@ -564,24 +564,24 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_StripObjectResult), a.GetType());
         }
         long mGMID = a.m_GMID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt64(mGMID, b);
         int mResult = a.m_Result;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(mResult, b);
         int mPackID = a.m_PackID;
         // Zero is left off the wire, so a reader cannot tell a zero m_PackID from an absent one;
         // both read back as the instance's value.
         if (mPackID != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(mPackID, b);
         }
         int mGrid = a.m_Grid;
         // Same rule for m_Grid: zero is never written.
         if (mGrid != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32(mGrid, b);
         }
         ProtoWriter.AppendExtensionData(a, b);
@@ -669,28 +669,28 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_SuccessInfo), a.GetType());
         }
         int successId = a.successId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(successId, b);
         long successTime = a.successTime;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         // successTime is a 64-bit varint, written even when zero.
         ProtoWriter.WriteInt64(successTime, b);
         int getReward = a.getReward;
         // A zero getReward is skipped, so on reading it stays at the new instance's value.
         if (getReward != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
             ProtoWriter.WriteInt32(getReward, b);
         }
         int countDown = a.countDown;
         // A zero countDown is likewise skipped.
         if (countDown != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
             ProtoWriter.WriteInt32(countDown, b);
         }
         int degree = a.degree;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
         ProtoWriter.WriteInt32(degree, b);
         ProtoWriter.AppendExtensionData(a, b);
     }
@@ -786,7 +786,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_SuccessInfoPack), a.GetType());
         }
         int roleId = a.roleId;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(roleId, b);
         List<GM_SuccessInfo> sucInfo = a.sucInfo;
         // A null list writes no field-2 entries at all.
@@ -884,10 +884,10 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_SweepFBDrop), a.GetType());
         }
         int objectTypeid = a.objectTypeid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
         ProtoWriter.WriteInt32(objectTypeid, b);
         int num2 = a.num;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
         ProtoWriter.WriteInt32(num2, b);
         ProtoWriter.AppendExtensionData(a, b);
     }

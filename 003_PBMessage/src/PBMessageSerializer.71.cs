@@ -135,7 +135,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 		int nPCID = instance.NPCID;
 		// The header byte is (field << 3) | wire type, so field 1 as a varint gives 8. NPCID is
 		// written even when it is zero.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(nPCID, dest);
 		// Unknown fields kept from reading go out last, after all known fields.
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -188,10 +188,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_Task_Finsh), type);
 		}
 		long m_TaskID = instance.m_TaskID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt64(m_TaskID, dest);
 		uint m_FinshState = instance.m_FinshState;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(m_FinshState, dest);
 		string m_TaskDescribe = instance.m_TaskDescribe;
 		// Only null is skipped. An empty description is written as a zero-length field 3 and reads
@@ -282,10 +282,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_TaskGuide_Log), type);
 		}
 		uint m_TaskID = instance.m_TaskID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(m_TaskID, dest);
 		uint m_TaskState = instance.m_TaskState;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(m_TaskState, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -349,10 +349,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_TaskOperation), type);
 		}
 		int taskid = instance.taskid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(taskid, dest);
 		int position = instance.position;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(position, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -413,7 +413,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_TaskOperationResult), type);
 		}
 		int result = instance.result;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(result, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -464,14 +464,14 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_TaskResult), type);
 		}
 		uint m_byte = instance.m_byte;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(m_byte, dest);
 		long m_gmid = instance.m_gmid;
 		// Zero is not written. On reading, a missing field 2 leaves m_gmid at whatever the target
 		// instance already held, so 0 only round-trips onto a fresh instance.
 		if (m_gmid != 0L)
 		{
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt64(m_gmid, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -537,10 +537,10 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_TeamInfo), type);
 		}
 		uint fbtypeID = instance.fbtypeID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fbtypeID, dest);
 		uint hardlevel = instance.hardlevel;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(hardlevel, dest);
 		List<global::PBMessage.GM_TeamPlayerInfo> players = instance.players;
 		if (players != null)
@@ -556,7 +556,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 			}
 		}
 		uint num = instance.teamID;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(num, dest);
 		string text = instance.teamLaderName;
 		// Null and empty names are both omitted, so they cannot be told apart after a round trip.
@@ -698,7 +698,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 		}
 		// count is written on its own and is not taken from teaminfo.Count here.
 		uint count = instance.count;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(count, dest);
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
@@ -779,13 +779,13 @@ public sealed partial class PBMessageSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GM_TeamPlayerInfo), type);
 		}
 		uint roleID = instance.roleID;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(roleID, dest);
 		uint level = instance.level;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(level, dest);
 		uint professionid = instance.professionid;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(professionid, dest);
 		string name = instance.name;
 		if (name != null)
@@ -794,12 +794,12 @@ public sealed partial class PBMessageSerializer : TypeModel
 			ProtoWriter.WriteString(name, dest);
 		}
 		uint tiredvalue = instance.tiredvalue;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(tiredvalue, dest);
 		int equipId = instance.equipId;
 		// int32 values are written as plain varints. A negative equipId therefore takes ten bytes
 		// (-1 uses ten), while 1 takes one.
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(equipId, dest);
 		List<int> fashionInfo = instance.fashionInfo;
 		if (fashionInfo != null)
@@ -808,22 +808,22 @@ public sealed partial class PBMessageSerializer : TypeModel
 			{
 				// The list is written unpacked: each value carries its own field 7 header, and a
 				// null or empty list writes no field 7 at all.
-				ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(item, dest);
 			}
 		}
 		int combatValue = instance.combatValue;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(combatValue, dest);
 		int num = instance.topfightData;
-		ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 		ProtoWriter.WriteInt32(num, dest);
 		int num2 = instance.isRoot;
 		// isRoot is left out when it is 0. The other numeric fields of this message are always
 		// written.
 		if (num2 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(num2, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);

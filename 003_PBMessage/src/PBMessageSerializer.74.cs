@@ -125,17 +125,17 @@ public sealed partial class PBMessageSerializer : TypeModel
         int objectId = obj.objectId;
         // Field 1 is a varint with header (1 << 3) | 0 = 0x08. An objectId of 300 follows as 0xAC
         // 0x02. Fields 1 and 2 are written even when they are zero.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(objectId, dest);
         int objectLevel = obj.objectLevel;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(objectLevel, dest);
         int number = obj.number;
         // number is left out when it is zero, so zero and absent look the same on the wire. The
         // reader then leaves whatever value the instance already holds.
         if (number != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(number, dest);
         }
         // Unknown fields captured during reading are written after the known ones, so a read
@@ -218,7 +218,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_TreasureBoxNewInfo), obj.GetType());
         }
         int count = obj.count;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(count, dest);
         List<GM_TreasureBoxNewSubInfo> subBox = obj.subBox;
         // A null or empty subBox writes nothing for field 2.
@@ -314,16 +314,16 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_TreasureBoxNewSubInfo), obj.GetType());
         }
         int boxType = obj.boxType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(boxType, dest);
         int costType = obj.costType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(costType, dest);
         int costNumber = obj.costNumber;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(costNumber, dest);
         int numberType = obj.numberType;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(numberType, dest);
         float discount = obj.discount;
         // discount is written as four fixed bytes with header (5 << 3) | 5 = 0x2D. The reader must
@@ -335,13 +335,13 @@ public sealed partial class PBMessageSerializer : TypeModel
         // then keeps its previous value for them.
         if (openCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(openCount, dest);
         }
         int leftTime = obj.leftTime;
         if (leftTime != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(leftTime, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -471,10 +471,10 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_TreasureBoxOpen), obj.GetType());
         }
         int treasureBoxType = obj.treasureBoxType;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(treasureBoxType, dest);
         int numberType = obj.numberType;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(numberType, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -538,19 +538,19 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_TreasureData), obj.GetType());
         }
         int m_treasureid = obj.m_treasureid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_treasureid, dest);
         int m_player_id = obj.m_player_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_player_id, dest);
         int m_type = obj.m_type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_type, dest);
         int m_level = obj.m_level;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_level, dest);
         int m_state = obj.m_state;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_state, dest);
         List<long> m_position = obj.m_position;
         // m_position is written unpacked, with one field-6 header per value. The reader accepts
@@ -560,17 +560,17 @@ public sealed partial class PBMessageSerializer : TypeModel
             List<long> list = m_position;
             foreach (long item in list)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 // WriteInt64 uses a plain varint, so a negative position takes ten bytes. A value
                 // of 1 takes one byte.
                 ProtoWriter.WriteInt64(item, dest);
             }
         }
         int m_begin_time = obj.m_begin_time;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_begin_time, dest);
         int m_uplevel_time = obj.m_uplevel_time;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_uplevel_time, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -663,7 +663,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                         {
                             list.Add(source.ReadInt64());
                         }
@@ -736,7 +736,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_tSingleResult), obj.GetType());
         }
         int result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(result, dest);
         List<long> equipdGmids = obj.equipdGmids;
         if (equipdGmids != null)
@@ -744,7 +744,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             List<long> list = equipdGmids;
             foreach (long item in list)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(item, dest);
             }
         }
@@ -787,7 +787,7 @@ public sealed partial class PBMessageSerializer : TypeModel
                     if (source.WireType == WireType.String)
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
-                        while (ProtoReader.HasSubValue(WireType.Varint, source))
+                        while (ProtoReader.HasSubValue(WireType.Variant, source))
                         {
                             list.Add(source.ReadInt64());
                         }
@@ -835,7 +835,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_UnEquipFashion), obj.GetType());
         }
         int place = obj.place;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(place, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -890,20 +890,20 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(GM_UnEquipFashionReslut), obj.GetType());
         }
         int result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(result, dest);
         int place = obj.place;
         // Zero place and zero grid are left off the wire, so a reader cannot tell them apart from
         // absent fields.
         if (place != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(place, dest);
         }
         int grid = obj.grid;
         if (grid != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(grid, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);

@@ -132,23 +132,23 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		// types here must match the peer's definition of this message, or the values are decoded
 		// into the wrong members.
 		int num = value.m_RoleID;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		// WriteInt32 sign-extends negative values to 64 bits. For example, -1 goes out as a
 		// 10-byte varint rather than 5 bytes, while 300 takes 2 bytes.
 		pb::ProtoWriter.WriteInt32((int)num, writer);
 		int num2 = value.m_PackID;
-		pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num2, writer);
 		long num3 = value.m_PartnerID;
-		pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
 		// m_PartnerID is written as a 64-bit varint. A positive value of 2^40 takes 6 bytes, while
 		// a negative value always takes 10.
 		pb::ProtoWriter.WriteInt64((long)num3, writer);
 		int num4 = value.m_Grid;
-		pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num4, writer);
 		long num5 = value.m_GMID;
-		pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt64((long)num5, writer);
 		int num6 = value.flag;
         // flag is written only when it is non-zero. A reader then sees no field 6 and keeps
@@ -156,7 +156,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
         // apart.
         if (num6 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32(num6, writer);
         }
         else
@@ -277,7 +277,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		// m_Result is the only field of this message that is always written. Fields 3 to 7 are
 		// left out when they are zero, so zero and absent read back the same way.
 		int num = value.m_Result;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num, writer);
         // A null second_result and an empty one are both skipped. On reading, the field keeps its
         // default, so an empty string sent here does not necessarily come back as an empty string.
@@ -301,7 +301,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		int num2 = value.m_RoleID;
         if (num2 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32(num2, writer);
         }
         else
@@ -311,7 +311,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		int num3 = value.m_PackID;
         if (num3 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32(num3, writer);
         }
         else
@@ -321,7 +321,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		int num4 = value.m_Grid;
         if (num4 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(5, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32(num4, writer);
         }
         else
@@ -333,7 +333,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
         // with WriteInt64 to match ReadInt64 in case 6 of the reader.
         if (num5 != 0L)
         {
-            pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(6, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt64(num5, writer);
         }
         else
@@ -343,7 +343,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		int num6 = value.typeId;
         if (num6 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(7, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(7, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32(num6, writer);
         }
         else
@@ -568,20 +568,20 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		// All four fields of GM_UseSkill are always written, including zeros, so the message is
 		// never empty on the wire.
 		int num = value.skillid;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num, writer);
 		// timet is a 64-bit varint. Reading it as a 32-bit value on the other side would cut off
 		// any value beyond the int range.
 		long num2 = value.timet;
-		pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt64((long)num2, writer);
 		// fbid is unsigned and written with WriteUInt32, so values above int.MaxValue still encode
 		// in at most 5 bytes. The reader uses ReadUInt32 for field 3 to keep the type symmetric.
 		uint num3 = value.fbid;
-		pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteUInt32((uint)num3, writer);
 		int num4 = value.roleid;
-		pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(4, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num4, writer);
 		pb::ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -669,10 +669,10 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		// Both skillId and cd are always written, so a cooldown of zero is still sent explicitly
 		// as field 2.
 		int num = value.skillId;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num, writer);
 		int num2 = value.cd;
-		pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num2, writer);
 		pb::ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -736,12 +736,12 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		// display is always written. use_times is written only when it is non-zero, so a zero
 		// count arrives as an absent field.
 		int num = value.display;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num, writer);
 		int num2 = value.use_times;
         if (num2 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32((int)num2, writer);
         }
         else
@@ -809,7 +809,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		}
 		// multiple is always written, even when it is zero, so the receiver always gets field 1.
 		int num = value.multiple;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num, writer);
 		pb::ProtoWriter.AppendExtensionData(value, writer);
 	}
@@ -925,7 +925,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		// result is always sent. serverversion is skipped only when it is null, and serverFlag
 		// only when it is zero.
 		int num = value.result;
-		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, writer);
+		pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, writer);
 		pb::ProtoWriter.WriteInt32((int)num, writer);
         string text = value.serverversion;
         if (text == null)
@@ -942,7 +942,7 @@ public sealed partial class PBMessageSerializer : pbc::TypeModel {
 		int num2 = value.serverFlag;
         if (num2 != 0)
         {
-            pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, writer);
+            pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, writer);
             pb::ProtoWriter.WriteInt32(num2, writer);
         }
         else

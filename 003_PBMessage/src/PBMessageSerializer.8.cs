@@ -102,7 +102,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         // count is always written, even when it is zero. As a signed 32-bit varint, 5 takes one
         // byte but -1 takes ten.
         int val = value.count;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         List<PBMessage.GM_EquipUpgradeItem> list = value.item;
         // A null list writes nothing for field 2, and so does an empty list, so both read back the
@@ -212,7 +212,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         int val = value.roleId;
         // A negative roleId costs ten bytes as a 32-bit varint.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         List<PBMessage.GM_GangRole> list = value.roles;
         if (list != null)
@@ -309,7 +309,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         // A signed 64-bit varint under 128 takes one byte, and any negative value takes ten.
         long val = value.gmid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         List<PBMessage.GM_GangBadge> list = value.badges;
         if (list != null)
@@ -405,7 +405,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_AllGangInfo), value.GetType());
         }
         int val = value.roleId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         List<PBMessage.GM_GangInfo> list = value.gang;
         if (list != null)
@@ -500,7 +500,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_AllGangLog), value.GetType());
         }
         long val = value.gmid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(val, dest);
         List<PBMessage.GM_GangLog> list = value.logs;
         if (list != null)
@@ -595,7 +595,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_AllGangRole), value.GetType());
         }
         int val = value.roleId;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         List<PBMessage.GM_GangRole> list = value.roles;
         if (list != null)
@@ -690,7 +690,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         int val = value.count;
         // A negative count costs ten bytes as a 32-bit varint.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(val, dest);
         List<PBMessage.GM_InviteData> list = value.invites;
         if (list != null)

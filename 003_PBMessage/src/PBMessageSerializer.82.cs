@@ -67,16 +67,16 @@ public sealed partial class PBMessageSerializer : TypeModel
         global::System.Int32 spRemains = (global::System.Int32)(instance.remainsp);
         // Varint int32 encoding stores a negative value as ten bytes, because it is sign-extended
         // to 64 bits. A value of -1 costs ten bytes, while 300 costs two.
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(spRemains, dest);
         global::System.Int32 spTotal = (global::System.Int32)(instance.totalsp);
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(spTotal, dest);
         global::System.Int32 qpRemains = (global::System.Int32)(instance.remainqp);
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(qpRemains, dest);
         global::System.Int32 qpTotal = (global::System.Int32)(instance.totalqp);
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(qpTotal, dest);
         // Zero is the default and is skipped. A reader that never sees field 11 leaves
         // canupskillcount at its default of 0, so the round trip is unchanged.
@@ -84,7 +84,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         else
         {
             global::System.Int32 canupskillcount = (global::System.Int32)(instance.canupskillcount);
-            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteInt32(canupskillcount, dest);
         }
         // Extension data goes last, after the known fields, so preserved unknown fields follow the
@@ -140,7 +140,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if ((object)instance.GetType() != (object)typeof(global::PBMessage.GMUpdateTaskCondition)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GMUpdateTaskCondition), instance.GetType());
         global::System.Int64 idGM = (global::System.Int64)(instance.m_GMID);
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt64(idGM, dest);
         // A null list writes nothing, and an empty list also writes nothing. A reader therefore
         // cannot tell the two apart.
@@ -213,12 +213,12 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if ((object)instance.GetType() != (object)typeof(global::PBMessage.GMUserPackage)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.GMUserPackage), instance.GetType());
         global::System.Int32 packID = (global::System.Int32)(instance.m_PackID);
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(packID, dest);
         // m_Count is written on its own, independent of the list. Nothing here requires it to
         // match the number of m_Object entries.
         global::System.Int32 m_Count = (global::System.Int32)(instance.m_Count);
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(m_Count, dest);
         // A null or empty list writes no field 3 at all.
         if (instance.m_Object == default(global::System.Collections.Generic.List<global::PBMessage.GMObject>)) { }
@@ -286,13 +286,13 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if ((object)instance.GetType() != (object)typeof(global::PBMessage.LadderBuyInfo)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.LadderBuyInfo), instance.GetType());
         global::System.UInt32 cost = (global::System.UInt32)(instance.cost);
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(cost, dest);
         global::System.UInt32 time = (global::System.UInt32)(instance.time);
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(time, dest);
         global::System.UInt32 residueTime = (global::System.UInt32)(instance.residueTime);
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(residueTime, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -336,19 +336,19 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if ((object)instance.GetType() != (object)typeof(global::PBMessage.ladderList)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.ladderList), instance.GetType());
         global::System.UInt32 rewardtime = (global::System.UInt32)(instance.rewardtime);
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(rewardtime, dest);
         global::System.UInt32 lastBuyTime = (global::System.UInt32)(instance.lastBuyTime);
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(lastBuyTime, dest);
         global::System.UInt32 lastChallengeTime = (global::System.UInt32)(instance.lastChallengeTime);
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(lastChallengeTime, dest);
         global::System.UInt32 buyprise = (global::System.UInt32)(instance.buyprise);
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(buyprise, dest);
         global::System.UInt32 buytimes = (global::System.UInt32)(instance.buytimes);
-        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(buytimes, dest);
         // Zero is skipped for each of these optional fields. That matches the reader's default, so
         // an absent field reads back as 0.
@@ -356,28 +356,28 @@ public sealed partial class PBMessageSerializer : TypeModel
         else
         {
             global::System.UInt32 m_prisepresitige = (global::System.UInt32)(instance.m_prisepresitige);
-            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(m_prisepresitige, dest);
         }
         if (instance.m_bindgold == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 m_bindgold = (global::System.UInt32)(instance.m_bindgold);
-            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(m_bindgold, dest);
         }
         if (instance.m_soulstone == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 m_soulstone = (global::System.UInt32)(instance.m_soulstone);
-            ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(m_soulstone, dest);
         }
         if (instance.hasgetreward == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 hasgetreward = (global::System.UInt32)(instance.hasgetreward);
-            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(hasgetreward, dest);
         }
         // Player entries are written in list order. Field 10 sits between fields 9 and 11 in the
@@ -401,14 +401,14 @@ public sealed partial class PBMessageSerializer : TypeModel
         else
         {
             global::System.UInt32 cdtime = (global::System.UInt32)(instance.cdtime);
-            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(cdtime, dest);
         }
         if (instance.costdiamond == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 costdiamond = (global::System.UInt32)(instance.costdiamond);
-            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(costdiamond, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
@@ -502,10 +502,10 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if ((object)instance.GetType() != (object)typeof(global::PBMessage.LadderObject)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.LadderObject), instance.GetType());
         global::System.Int32 objectid = (global::System.Int32)(instance.objectid);
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(objectid, dest);
         global::System.Int32 num = (global::System.Int32)(instance.num);
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -545,10 +545,10 @@ public sealed partial class PBMessageSerializer : TypeModel
     {
         if ((object)instance.GetType() != (object)typeof(global::PBMessage.ladderPlayer)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.ladderPlayer), instance.GetType());
         global::System.UInt32 roleid = (global::System.UInt32)(instance.roleid);
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(roleid, dest);
         global::System.UInt32 place = (global::System.UInt32)(instance.place);
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(place, dest);
         global::System.String playername = instance.playername;
         // A null name is omitted, but an empty string is still written, as a zero-length field 3.
@@ -561,67 +561,67 @@ public sealed partial class PBMessageSerializer : TypeModel
             ProtoWriter.WriteString(playername0, dest);
         }
         global::System.UInt32 professionID = (global::System.UInt32)(instance.professionID);
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(professionID, dest);
         global::System.UInt32 level = (global::System.UInt32)(instance.level);
-        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(level, dest);
         global::System.UInt32 winning = (global::System.UInt32)(instance.winning);
-        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(winning, dest);
         global::System.UInt32 totalwin = (global::System.UInt32)(instance.totalwin);
-        ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(totalwin, dest);
         global::System.UInt32 challengeLast = (global::System.UInt32)(instance.challengeLast);
-        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(challengeLast, dest);
         global::System.UInt32 CDtime = (global::System.UInt32)(instance.CDtime);
-        ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(CDtime, dest);
         // A bool is encoded as a one-byte varint, 0 or 1, and it is always written even when
         // false.
         global::System.Boolean isChallenge = (global::System.Boolean)(instance.isChallenge);
-        ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteBoolean(isChallenge, dest);
         global::System.UInt32 mosteverrank = (global::System.UInt32)(instance.mosteverrank);
-        ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(mosteverrank, dest);
         global::System.UInt32 fightval = (global::System.UInt32)(instance.fightval);
-        ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(fightval, dest);
         global::System.UInt32 buycount = (global::System.UInt32)(instance.buycount);
-        ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(buycount, dest);
         global::System.UInt32 viplevel = (global::System.UInt32)(instance.viplevel);
-        ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteUInt32(viplevel, dest);
         // These four fields are skipped when zero, so a reader sees them as default 0.
         if (instance.wuqitype == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 wuqitype = (global::System.UInt32)(instance.wuqitype);
-            ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(wuqitype, dest);
         }
         if (instance.equ_up_type == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 equ_up_type = (global::System.UInt32)(instance.equ_up_type);
-            ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(equ_up_type, dest);
         }
         if (instance.equ_mid_type == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 equ_mid_type = (global::System.UInt32)(instance.equ_mid_type);
-            ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(equ_mid_type, dest);
         }
         if (instance.equ_down_type == default(global::System.UInt32)) { }
         else
         {
             global::System.UInt32 equ_down_type = (global::System.UInt32)(instance.equ_down_type);
-            ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);
             ProtoWriter.WriteUInt32(equ_down_type, dest);
         }
         // The unknown fields captured on read are re-emitted here, after field 19.

@@ -134,7 +134,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SD_Area), obj.GetType());
         var m_id = obj.m_id;
         // The header is (field << 3) | wire type. Field 1 as a varint is the single byte 0x08.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Int32 is written as a plain varint, so 300 takes two bytes (0xAC 0x02) and any negative
         // value is sign-extended to ten bytes.
         ProtoWriter.WriteInt32(m_id, writer);
@@ -147,13 +147,13 @@ public sealed partial class PBMessageSerializer : TypeModel
         var state = obj.state;
         if (state != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(state, writer);
         }
         var flag = obj.flag;
         if (flag != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(flag, writer);
         }
         // Extension data captured by Read is written after all known fields.
@@ -169,7 +169,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SD_AreaList))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SD_AreaList), obj.GetType());
         var m_Count = obj.m_Count;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(m_Count, writer);
         var m_Area = obj.m_Area;
         if (m_Area != null)
@@ -237,11 +237,11 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SendChallengeResult))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SendChallengeResult), obj.GetType());
         var result = obj.result;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // A bool is a varint: false is 0 and true is 1.
         ProtoWriter.WriteBoolean(result, writer);
         var targetRoleID = obj.targetRoleID;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         // A UInt32 is an unsigned varint, so it never takes more than five bytes.
         ProtoWriter.WriteUInt32(targetRoleID, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -282,7 +282,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SendtakeChallenge))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SendtakeChallenge), obj.GetType());
         var targetRoleID = obj.targetRoleID;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(targetRoleID, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -320,24 +320,24 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SM_DBAreaAccount))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SM_DBAreaAccount), obj.GetType());
         var m_roleCount = obj.m_roleCount;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(m_roleCount, writer);
         var serverId = obj.serverId;
         if (serverId != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(serverId, writer);
         }
         var serverState = obj.serverState;
         if (serverState != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(serverState, writer);
         }
         var onlinePlayer = obj.onlinePlayer;
         if (onlinePlayer != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(onlinePlayer, writer);
         }
         var useip = obj.useip;
@@ -351,7 +351,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         var areaId = obj.areaId;
         if (areaId != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(areaId, writer);
         }
         var dbAreaInfo = obj.dbAreaInfo;
@@ -368,13 +368,13 @@ public sealed partial class PBMessageSerializer : TypeModel
         var serverFlag = obj.serverFlag;
         if (serverFlag != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteInt32(serverFlag, writer);
         }
         var accountId = obj.accountId;
         if (accountId != 0)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteInt32(accountId, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -476,10 +476,10 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SM_DBAreaInfo))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SM_DBAreaInfo), obj.GetType());
         var m_roleLevel = obj.m_roleLevel;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(m_roleLevel, writer);
         var m_roleProfession = obj.m_roleProfession;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(m_roleProfession, writer);
         var m_roleName = obj.m_roleName;
         if (m_roleName != null)
@@ -490,19 +490,19 @@ public sealed partial class PBMessageSerializer : TypeModel
         var m_accountId = obj.m_accountId;
         if (m_accountId != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(m_accountId, writer);
         }
         var m_roleID = obj.m_roleID;
         if (m_roleID != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(m_roleID, writer);
         }
         var m_areaid = obj.m_areaid;
         if (m_areaid != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(m_areaid, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -572,7 +572,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SM_MessageSourceAllRecord))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SM_MessageSourceAllRecord), obj.GetType());
         var record_count = obj.record_count;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(record_count, writer);
         var record = obj.record;
         if (record != null)
@@ -637,7 +637,7 @@ public sealed partial class PBMessageSerializer : TypeModel
         if (obj.GetType() != typeof(global::PBMessage.SM_MessageSourceRecord))
             TypeModel.ThrowUnexpectedSubtype(typeof(global::PBMessage.SM_MessageSourceRecord), obj.GetType());
         var id = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // A 64-bit id is written as a varint: values below 128 take one byte, and negative values
         // take ten.
         ProtoWriter.WriteInt64(id, writer);
@@ -648,7 +648,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             ProtoWriter.WriteString(content, writer);
         }
         var tag = obj.tag;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tag, writer);
         var send_time = obj.send_time;
         if (send_time != null)

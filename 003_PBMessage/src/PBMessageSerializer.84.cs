@@ -99,7 +99,7 @@ public sealed partial class PBMessageSerializer : TypeModel
             // fbid is written even when it is zero, unlike the uint fields of SM_requester, so
             // field 1 is always in the output.
             uint val = instance.fbid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(val, dest);
         }
         // A null list and an empty list both emit no field 2, so a reader cannot tell them apart.
@@ -190,14 +190,14 @@ public sealed partial class PBMessageSerializer : TypeModel
             // Zero is omitted. A reader that finds no field 1 keeps whatever serverID its target
             // already held, so a zero only reads back as zero on a new instance.
             if(val != default(uint)) {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(val, dest);
             }
         }
         {
             uint val = instance.requesttime;
             if(val != default(uint)) {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(val, dest);
             }
         }
@@ -221,14 +221,14 @@ public sealed partial class PBMessageSerializer : TypeModel
         {
             uint val = instance.searchTime;
             if(val != default(uint)) {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(val, dest);
             }
         }
         {
             uint val = instance.delta;
             if(val != default(uint)) {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteUInt32(val, dest);
             }
         }

@@ -5,7 +5,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
     /// key therefore means something only against this table, and every other place in the model
     /// that maps a type to a key must give the same number for the same message type.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
         // Keys form one unbroken run from 0 to 896, one per message type, for 897 types in all.
         // The cases are listed by type name with letter case ignored, and the keys count up in
         // that order. Because of this, putting a new type at its name's place would move every

@@ -52,19 +52,19 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_InstensifyAttribute_PerValue))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_InstensifyAttribute_PerValue), obj.GetType());
         var prop = obj.index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.curLevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.upRestSec;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.needStone;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.position;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -125,7 +125,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_IntensifyAttribute_CDToZero_Request))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_IntensifyAttribute_CDToZero_Request), obj.GetType());
         var prop = obj.attrIndex;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -158,13 +158,13 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_IntensifyAttribute_CDToZero_Result))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_IntensifyAttribute_CDToZero_Result), obj.GetType());
         var prop = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.needStone;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -211,10 +211,10 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_IntensifyAttribute_Request))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_IntensifyAttribute_Request), obj.GetType());
         var prop = obj.type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.attrIndex;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -254,22 +254,22 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_IntensifyAttribute_Result))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_IntensifyAttribute_Result), obj.GetType());
         var prop = obj.result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.curIntensifyLevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.useType;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.upRestSec;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.needStone;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -337,13 +337,13 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_IntensifyAttribute_UpFinish_Notify))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_IntensifyAttribute_UpFinish_Notify), obj.GetType());
         var prop = obj.index;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.curLevel;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         prop = obj.needStone;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -390,7 +390,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
     {
         if (!ReferenceEquals(obj.GetType(), typeof(PBMessage.GM_IntoCampWarReturn_GM))) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_IntoCampWarReturn_GM), obj.GetType());
         var prop = obj.m_Result;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         var list = obj.m_RoleKill; if (list != null)
         {
@@ -404,7 +404,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
 
         prop = obj.m_RestTime;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         var list0 = obj.m_CampWarBaseData; if (list0 != null)
         {
@@ -429,7 +429,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         }
 
         prop = obj.m_IsAuto;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop, dest);
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -518,7 +518,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
         {
             foreach (var item in list) 
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(item, dest);
             }
         }

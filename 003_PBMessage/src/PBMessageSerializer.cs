@@ -20,7 +20,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     uint num = obj.result;
     // Field 1 is written even when zero. Its header byte is (1 << 3) | 0 = 0x08, and a result of
     // 150 follows as the varint bytes 0x96 0x01.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteUInt32(num, writer);
     // Unknown fields kept from an earlier read are written after the known ones, so a message from
     // a newer schema still carries them when it is sent on.
@@ -83,15 +83,15 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GangBlessManagerInfo))
       ThrowUnexpectedSubtype(typeof (DB_GangBlessManagerInfo), obj.GetType());
     long num1 = obj.m_ganggmid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     // A negative Int64 is encoded as a 10-byte varint. For example, -1 takes ten bytes, while 1
     // takes one.
     ProtoWriter.WriteInt64(num1, writer);
     int num2 = obj.m_blessid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num2, writer);
     int num3 = obj.m_blesscount;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num3, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
@@ -167,7 +167,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GangBlessManagerReturn))
       ThrowUnexpectedSubtype(typeof (DB_GangBlessManagerReturn), obj.GetType());
     int num1 = obj.m_count;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num1, writer);
     if (obj.m_data != null)
     {
@@ -257,7 +257,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GangBlessRequest))
       ThrowUnexpectedSubtype(typeof (DB_GangBlessRequest), obj.GetType());
     int num = obj.m_roleId;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     // A negative Int32 is sign-extended and sent as a 10-byte varint. A role id of -1 therefore
     // costs ten bytes on the wire, while 1 costs one.
     ProtoWriter.WriteInt32(num, writer);
@@ -309,32 +309,32 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GangBlessReturn))
       ThrowUnexpectedSubtype(typeof (DB_GangBlessReturn), obj.GetType());
     int num1 = obj.m_roleId;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num1, writer);
     // A zero here means no bytes are written at all, not even a header. A reader cannot tell an
     // explicit zero from a value that was never set.
     long num2 = obj.m_gmid;
     if (num2 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num2, writer);
     }
     long num3 = obj.m_ganggmid;
     if (num3 != 0L)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
       ProtoWriter.WriteInt64(num3, writer);
     }
     int num4 = obj.m_blesscount;
     if (num4 != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num4, writer);
     }
     int num5 = obj.m_blessstate;
     if (num5 != 0)
     {
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
       ProtoWriter.WriteInt32(num5, writer);
     }
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
@@ -428,7 +428,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GlobalMail))
       ThrowUnexpectedSubtype(typeof (DB_GlobalMail), obj.GetType());
     int num1 = obj.m_time;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num1, writer);
     // A null string is left out entirely. An empty string is still written as the header byte 0x12
     // plus a zero length byte 0x00, so null and empty stay distinct on the wire.
@@ -539,7 +539,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GlobalMailCount))
       ThrowUnexpectedSubtype(typeof (DB_GlobalMailCount), obj.GetType());
     int num = obj.m_globalcount;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
@@ -589,7 +589,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_GlobalMailReturn))
       ThrowUnexpectedSubtype(typeof (DB_GlobalMailReturn), obj.GetType());
     int num = obj.m_count;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     if (obj.m_maildatas != null)
     {
@@ -673,18 +673,18 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_MailData))
       ThrowUnexpectedSubtype(typeof (DB_MailData), obj.GetType());
     long num1 = obj.m_mailgmid;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt64(num1, writer);
     // m_state and m_source are written even when zero. A reader therefore always overwrites them,
     // unlike the optional fields of DB_GangBlessReturn.
     int num2 = obj.m_state;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num2, writer);
     int num3 = obj.m_source;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num3, writer);
     int num4 = obj.m_time;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num4, writer);
     if (obj.m_name != null)
     {
@@ -821,7 +821,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_MailDataRequest))
       ThrowUnexpectedSubtype(typeof (DB_MailDataRequest), obj.GetType());
     int num = obj.m_roleId;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     ProtoWriter.AppendExtensionData((IExtensible) obj, writer);
   }
@@ -871,7 +871,7 @@ public sealed partial class PBMessageSerializer : TypeModel
     if ((object) obj.GetType() != typeof (DB_MailDataReturn))
       ThrowUnexpectedSubtype(typeof (DB_MailDataReturn), obj.GetType());
     int num = obj.m_roleId;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
     ProtoWriter.WriteInt32(num, writer);
     if (obj.m_mailData != null)
     {

@@ -8,7 +8,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ForbidTalkFriendList), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.roleid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
@@ -59,17 +59,17 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge), ((object)instance).GetType()); }
 		{
 			System.Int64 tmp = instance.equipgmid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt64(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.typeid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -105,7 +105,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge_Change), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
@@ -152,22 +152,22 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge_EquipInfo), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.rank;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.equipid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.level;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.roleid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
@@ -180,12 +180,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 		}
 		{
 			System.Int32 tmp = instance.vip;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.profession;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -238,22 +238,22 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge_Equipment), ((object)instance).GetType()); }
 		{
 			System.Int64 tmp = instance.equipgmid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt64(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.typeid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.level;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.wishvalue;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -293,12 +293,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge_LookUp), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.peerroleid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int64 tmp = instance.equipgmid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt64(tmp, dest);
 		}
 		ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -368,7 +368,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge_Rank), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.size;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
@@ -425,7 +425,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Forge_Return), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.result;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
@@ -472,14 +472,14 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Friend), ((object)instance).GetType()); }
 		{
 			System.Int32 tmp = instance.id;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 		}
 		{
 			System.Int32 tmp = instance.title;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -495,7 +495,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.profession;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -503,7 +503,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.level;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -511,7 +511,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.experience;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -519,7 +519,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.pvplevel;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -527,7 +527,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.fight;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -535,7 +535,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.flag;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -543,7 +543,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.fb;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}
@@ -551,7 +551,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
 			System.Int32 tmp = instance.vip;
 			if (tmp != default(System.Int32))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
 			}
 		}

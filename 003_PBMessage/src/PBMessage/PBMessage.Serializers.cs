@@ -2,7 +2,7 @@
 using pb = global::ProtoBuf;
 
 using scg = global::System.Collections.Generic;
-namespace PBMessage {
+using PBMessage;
   public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Builds or fills a GM_AppStore_Verify_Order from the reader. A null instance is created only
@@ -825,4 +825,3 @@ namespace PBMessage {
 
   }
 
-}

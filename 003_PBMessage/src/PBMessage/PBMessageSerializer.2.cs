@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021
-namespace PBMessage
-{
+using PBMessage;
     public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -569,6 +568,5 @@ namespace PBMessage
             global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
         }
     }
-}
 
 #pragma warning restore CS1591, CS0612, CS3021
