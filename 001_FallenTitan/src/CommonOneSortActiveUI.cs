@@ -209,7 +209,7 @@ public class CommonOneSortActiveUI : MonoBehaviour
     }
     void BtnClick_GainItem()
     {
-        if(model)
+        if(model != null)
         {
             model.notifyfunction("GainRewardItemInActive", oneSortData);
         }

@@ -164,7 +164,7 @@ public class Main_Task : MonoBehaviour {
 
         // The guide log is sent on every click with a task, before the branches below decide what
         // the click does.
-        TaskModel taskModel = (TaskModel)FallenTitan.ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Task);
+        TaskModel taskModel = (TaskModel)ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Task);
 
         if (taskModel != null)
             taskModel.SendTaskGuideLogMsg(task.m_TaskID,task.m_State);
