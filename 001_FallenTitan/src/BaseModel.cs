@@ -139,12 +139,28 @@ public class BaseModel
         {
             return false;
         }
-        object result = method.Invoke(this, method.GetParameters().Length == 0 ? null : new object[] { arg });
-        if (result is IEnumerator)
-        {
-            StartCoroutine((IEnumerator)result);
-        }
+        CallMethod(method, arg);
         return true;
+    }
+
+    /// <summary>
+    /// Calls one of the model's methods as the engine calls a behaviour's: a method that returns an
+    /// enumerator runs as a coroutine, and what it throws is logged and goes no further.
+    /// </summary>
+    public void CallMethod(MethodInfo method, object arg)
+    {
+        try
+        {
+            object result = method.Invoke(this, method.GetParameters().Length == 0 ? null : new object[] { arg });
+            if (result is IEnumerator)
+            {
+                StartCoroutine((IEnumerator)result);
+            }
+        }
+        catch (TargetInvocationException e)
+        {
+            Debug.LogException(e.InnerException);
+        }
     }
 
     /// <summary>

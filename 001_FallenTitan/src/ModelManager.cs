@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using UnityEngine;
 
 /// <summary>
 /// Keeps the models, one per Model_Type. InitModel makes the models of the game once an area is
@@ -54,13 +55,20 @@ public class ModelManager
             }
             BaseModel model = null;
             Model_Type modelType;
-            if (type.GetConstructor(Type.EmptyTypes) != null)
+            try
             {
-                model = Activator.CreateInstance(type) as BaseModel;
+                if (type.GetConstructor(Type.EmptyTypes) != null)
+                {
+                    model = Activator.CreateInstance(type) as BaseModel;
+                }
+                else if (s_ModelTypes.TryGetValue(type.Name, out modelType) && !m_models.ContainsKey(modelType))
+                {
+                    model = Activator.CreateInstance(type, modelType) as BaseModel;
+                }
             }
-            else if (s_ModelTypes.TryGetValue(type.Name, out modelType) && !m_models.ContainsKey(modelType))
+            catch (TargetInvocationException e)
             {
-                model = Activator.CreateInstance(type, modelType) as BaseModel;
+                Debug.LogException(e.InnerException);
             }
             if (model != null && !m_models.ContainsKey(model.modelType))
             {
@@ -129,7 +137,7 @@ public class ModelManager
     {
         foreach (BaseModel model in new List<BaseModel>(m_models.Values))
         {
-            model.OnPlayerLogin();
+            model.CallMethod(typeof(BaseModel).GetMethod("OnPlayerLogin"), null);
         }
     }
 
@@ -137,7 +145,7 @@ public class ModelManager
     {
         foreach (BaseModel model in new List<BaseModel>(m_models.Values))
         {
-            model.OnPlayerLogout();
+            model.CallMethod(typeof(BaseModel).GetMethod("OnPlayerLogout"), null);
         }
     }
 
@@ -159,7 +167,7 @@ public class ModelManager
     {
         foreach (KeyValuePair<BaseModel, MethodInfo> update in m_updates.ToArray())
         {
-            update.Value.Invoke(update.Key, null);
+            update.Key.CallMethod(update.Value, null);
         }
     }
 }
