@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ZalveFen;
-using ZalveFen.Math3D;
-using ZalveFen.Calculation;
 using System.Collections;
-using ZalveFen.Renderer;
 
 /// <summary>
 /// 聊天来源
