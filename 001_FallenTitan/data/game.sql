@@ -89,3 +89,169 @@ CREATE TABLE type_wishhole (wishhole INTEGER, minlevel INTEGER);
 CREATE TABLE type_wishpackage (num INTEGER, cost INTEGER);
 CREATE TABLE type_wishproperty (wishcolor INTEGER, wishlevel INTEGER, propertyindex INTEGER, propertyvalue INTEGER);
 CREATE TABLE type_wishupdateexp (wishcolor INTEGER, wishlevel INTEGER, totalexp INTEGER);
+INSERT INTO type_profession VALUES (0,0,'head_0'),(1,1,'head_1'),(2,2,'head_2'),(3,3,'head_3');
+INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
+(1,'Warrior',0,1,100,0,520,100,12,4,10,4,42,0,0,30,12,5,0,0,90,5,5,100,100,500,5,2,10,0,0,0,0,0,0,0,0),
+(2,'Warrior',0,2,250,100,600,110,14,4,12,5,48,0,0,35,14,5,0,0,91,5,5,100,100,500,6,2,10,0,0,0,0,0,0,0,0),
+(3,'Warrior',0,3,450,350,690,120,16,5,14,5,55,0,0,40,16,6,0,0,92,5,6,100,100,500,7,3,10,0,0,0,0,0,0,0,0),
+(1,'Mage',1,1,100,0,380,220,4,12,6,10,0,48,0,15,25,0,6,5,90,5,0,100,100,500,3,5,10,0,0,0,0,0,0,0,0),
+(2,'Mage',1,2,250,100,430,250,4,14,7,12,0,55,0,17,29,0,6,5,91,5,0,100,100,500,3,6,10,0,0,0,0,0,0,0,0),
+(3,'Mage',1,3,450,350,490,280,5,16,8,14,0,63,0,19,33,0,7,6,92,5,0,100,100,500,4,7,10,0,0,0,0,0,0,0,0),
+(1,'Archer',2,1,100,0,440,150,8,6,8,6,45,0,0,20,18,7,0,0,95,8,0,110,100,520,4,3,10,0,0,0,0,0,0,0,0),
+(2,'Archer',2,2,250,100,500,170,9,7,9,7,51,0,0,23,20,7,0,0,96,8,0,110,100,520,4,3,10,0,0,0,0,0,0,0,0),
+(3,'Archer',2,3,450,350,570,190,11,8,10,8,58,0,0,26,22,8,0,0,97,9,0,110,100,520,5,4,10,0,0,0,0,0,0,0,0),
+(1,'Saints',3,1,100,0,480,180,8,8,10,10,36,0,0,26,22,4,0,3,90,5,3,100,100,500,6,4,10,0,0,0,0,0,0,0,0),
+(2,'Saints',3,2,250,100,550,200,9,9,12,11,41,0,0,30,25,4,0,3,91,5,3,100,100,500,7,4,10,0,0,0,0,0,0,0,0),
+(3,'Saints',3,3,450,350,630,220,10,10,14,12,47,0,0,34,28,5,0,4,92,5,4,100,100,500,8,5,10,0,0,0,0,0,0,0,0);
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1100000001,'Iron Spear',10,0,1,1,0,0,'1100000001',1,1,0,0,0,0,500,50,'0',1,1,0,'','A plain spear for a warrior.'),
+(1100000002,'Iron Breastplate',10,8,1,1,0,0,'1100000002',1,1,0,0,0,0,400,40,'0',1,1,0,'','Heavy armour for a warrior.'),
+(1100000003,'Oak Wand',10,2,1,1,0,0,'1100000003',1,1,0,0,0,0,500,50,'0',1,1,0,'','A wand for a mage.'),
+(1100000004,'Cloth Robe',10,13,1,1,0,0,'1100000004',1,1,0,0,0,0,400,40,'0',1,1,0,'','A robe for a mage.'),
+(1100000005,'Short Bow',10,5,1,1,0,0,'1100000005',1,1,0,0,0,0,500,50,'0',1,1,0,'','A bow for an archer.'),
+(1100000006,'Leather Jerkin',10,18,1,1,0,0,'1100000006',1,1,0,0,0,0,400,40,'0',1,1,0,'','Leather armour for an archer.'),
+(1100000007,'Prayer Mace',10,7,1,1,0,0,'1100000007',1,1,0,0,0,0,500,50,'0',1,1,0,'','A mace for a saint.'),
+(1100000008,'Plate Vest',10,23,1,1,0,0,'1100000008',1,1,0,0,0,0,400,40,'0',1,1,0,'','Plate armour for a saint.'),
+(1100000009,'Copper Ring',10,29,2,3,0,0,'1100000009',1,1,0,0,0,0,800,80,'0',1,1,0,'','A ring any class can wear.'),
+(1200000001,'Festival Coat',12,13,3,1,0,0,'1200000001',1,1,0,0,0,0,0,100,'0',1,1,0,'','A coat for festive days.'),
+(1305610001,'Small Healing Potion',13,56,1,1,1,0,'1305610001',1,99,0,0,0,10,20,2,'0',1,0,0,'Use to restore 200 HP.','Restores 200 HP.'),
+(1305710001,'Small Mana Potion',13,57,1,1,1,0,'1305710001',1,99,0,0,0,10,20,2,'0',1,0,0,'Use to restore 100 MP.','Restores 100 MP.'),
+(1306530006,'Wish Gift Box',13,53,2,1,1,0,'1306530006',1,99,0,0,0,0,0,0,'0',0,0,0,'Open to receive a gift.','A box with a small gift.'),
+(1306520001,'Pet Biscuit',13,0,1,1,1,0,'1306520001',1,99,0,0,0,0,50,5,'0',1,0,0,'Feed to a pet for experience.','Gives a pet 100 experience.'),
+(1306970001,'Wolf Pup Soulstone',16,97,2,1,0,0,'1306970001',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call a Wolf Pup.'),
+(1307130003,'Reinforce Stone',11,0,1,1,0,0,'1307130003',1,99,0,0,0,0,100,10,'0',1,0,0,'','Used to forge equipment.'),
+(1306750021,'Forge Scroll +15',11,0,3,10,0,0,'1306750021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Forges a weapon straight to +15.'),
+(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Coins of silver.'),
+(1308530001,'Diamond',13,0,4,1,0,0,'1308530001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Precious diamonds.');
+INSERT INTO type_item VALUES (1305610001,10),(1305710001,10);
+INSERT INTO type_equip VALUES
+(1100000001,'Iron Spear',0,0,1,1,100,1,1,-1,1,500,50,0,0,3,0,0,0,18,0,0,0,0,2,''),
+(1100000002,'Iron Breastplate',0,1,2,1,120,1,1,-1,1,400,40,60,0,0,0,3,0,0,0,0,12,6,0,''),
+(1100000003,'Oak Wand',1,0,1,1,100,1,1,-1,1,500,50,0,20,0,3,0,0,0,18,0,0,0,0,''),
+(1100000004,'Cloth Robe',1,1,2,1,120,1,1,-1,1,400,40,40,20,0,0,2,0,0,0,0,6,12,0,''),
+(1100000005,'Short Bow',2,0,1,1,100,1,1,-1,1,500,50,0,0,3,0,0,0,17,0,0,0,0,3,''),
+(1100000006,'Leather Jerkin',2,1,2,1,120,1,1,-1,1,400,40,50,0,0,0,3,0,0,0,0,9,9,0,''),
+(1100000007,'Prayer Mace',3,0,1,1,100,1,1,-1,1,500,50,0,10,2,0,0,2,16,0,0,0,0,1,''),
+(1100000008,'Plate Vest',3,1,2,1,120,1,1,-1,1,400,40,55,0,0,0,3,0,0,0,0,10,10,0,''),
+(1100000009,'Copper Ring',-1,6,3,2,80,3,2,-1,1,800,80,30,10,0,0,0,0,0,0,5,0,0,0,'');
+INSERT INTO type_fashion VALUES (1200000001,-1,1,1);
+INSERT INTO type_fashionproperty VALUES (1,1,0,9,0,15);
+INSERT INTO type_fashionsuit VALUES ('1',1);
+INSERT INTO type_fashionsuitobject VALUES (1,1200000001);
+INSERT INTO type_fashionsuitappend VALUES (1,2,3,0,10);
+INSERT INTO type_fashionsuitproperty VALUES (1,1,10,10,10);
+INSERT INTO type_forging VALUES
+(1100000001,1,100,1000,0.05,60,20,1),(1100000001,2,90,2000,0.1,80,40,2),(1100000001,3,80,4000,0.15,100,60,3),
+(1100000003,1,100,1000,0.05,60,20,1),(1100000003,2,90,2000,0.1,80,40,2),(1100000003,3,80,4000,0.15,100,60,3),
+(1100000005,1,100,1000,0.05,60,20,1),(1100000005,2,90,2000,0.1,80,40,2),(1100000005,3,80,4000,0.15,100,60,3),
+(1100000007,1,100,1000,0.05,60,20,1),(1100000007,2,90,2000,0.1,80,40,2),(1100000007,3,80,4000,0.15,100,60,3);
+INSERT INTO type_forging_voucher VALUES (1306750021,10,15,1);
+INSERT INTO type_openpackage VALUES (1,10,1),(2,20,1),(3,30,1);
+INSERT INTO type_objectguid VALUES (1307130003,'Forest Edge',1101,1,1);
+INSERT INTO type_attributehide VALUES (1,0,1),(3,0,1),(7,0,1),(9,0,1),(12,1,10);
+INSERT INTO type_skill VALUES
+(10001,0,0,-1,'Cleave','Strikes the enemies in front.',1,1,0,'CC_Skill_1',5),
+(10002,0,0,-1,'Whirlwind','Spins and hits everything around.',3,1,1,'CC_Skill_2',8),
+(10003,0,0,-1,'War Cry','A shout that weakens the enemies around.',5,2,2,'CC_Skill_3',15),
+(10011,0,1,10001,'Sharp Edge','Cleave hits harder.',4,1,-3,'',0),
+(11001,1,0,-1,'Fire Bolt','Throws a bolt of fire.',1,1,0,'CC_Skill_1',4),
+(11002,1,0,-1,'Frost Nova','Freezes the enemies nearby.',3,1,1,'CC_Skill_2',10),
+(11003,1,0,-1,'Meteor','Calls a burning rock from the sky.',5,2,2,'CC_Skill_3',15),
+(11011,1,1,11001,'Kindling','Fire Bolt burns longer.',4,1,-3,'',0),
+(12001,2,0,-1,'Power Shot','A strong single arrow.',1,1,0,'CC_Skill_1',4),
+(12002,2,0,-1,'Multi Shot','Fires three arrows at once.',3,1,1,'CC_Skill_2',8),
+(12003,2,0,-1,'Arrow Rain','A rain of arrows on an area.',5,2,2,'CC_Skill_3',15),
+(12011,2,1,12001,'Steady Aim','Power Shot hits more often.',4,1,-3,'',0),
+(13001,3,0,-1,'Holy Strike','Strikes with holy light.',1,1,0,'CC_Skill_1',5),
+(13002,3,0,-1,'Healing Light','Heals the saint.',3,1,1,'CC_Skill_2',12),
+(13003,3,0,-1,'Judgement','Calls judgement on the enemies around.',5,2,2,'CC_Skill_3',15),
+(13011,3,1,13001,'Devotion','Holy Strike costs less mana.',4,1,-3,'',0),
+(19001,1606410001,0,-1,'Bite','The pet bites its target.',1,0,0,'CC_Skill_1',4),
+(19002,1606410001,1,-1,'Thick Fur','The pet takes less damage.',1,0,-3,'',0),
+(19003,1606410001,0,-1,'Pounce','The pet leaps at its target.',1,0,1,'CC_Skill_2',8);
+INSERT INTO type_skill_attribute VALUES
+(1,10001,1,1,10,'damage',1,120.0,20,0,'CC_BeAttack','0',0.5,'','','',0,0,'Deals 120% damage plus 20.'),
+(2,10001,2,1,12,'damage',1,130.0,30,0,'CC_BeAttack','0',0.5,'','','',0,0,'Deals 130% damage plus 30.'),
+(3,10002,1,1,15,'damage',2,90.0,10,0,'CC_BeAttack','0',1.0,'','','',0,0,'Deals 90% damage to all around.'),
+(4,10003,1,1,20,'damage',2,60.0,10,0,'CC_BeAttack','0',0.0,'1001','5','10000',0,0,'Deals 60% damage and lowers attack by 20 for 5 seconds.'),
+(5,11001,1,1,12,'damage',1,130.0,15,1,'CC_BeAttack','0',0.3,'','','',0,0,'Deals 130% magic damage plus 15.'),
+(6,11001,2,1,14,'damage',1,140.0,25,1,'CC_BeAttack','0',0.3,'','','',0,0,'Deals 140% magic damage plus 25.'),
+(7,11002,1,1,18,'damage',2,80.0,10,1,'CC_BeAttack','0',0.0,'','','',0,0,'Deals 80% magic damage to all around.'),
+(8,11003,1,1,25,'damage',3,200.0,40,1,'CC_BeAttack','0',1.0,'','','',0,0,'Deals 200% magic damage in an area.'),
+(9,12001,1,1,10,'damage',1,140.0,10,0,'CC_BeAttack','0',0.8,'','','',0,0,'Deals 140% damage plus 10.'),
+(10,12001,2,1,12,'damage',1,150.0,20,0,'CC_BeAttack','0',0.8,'','','',0,0,'Deals 150% damage plus 20.'),
+(11,12002,1,1,15,'damage',2,70.0,10,0,'CC_BeAttack','0',0.3,'','','',0,0,'Deals 70% damage with each arrow.'),
+(12,12003,1,1,22,'damage',3,150.0,30,0,'CC_BeAttack','0',0.0,'','','',0,0,'Deals 150% damage in an area.'),
+(13,13001,1,1,10,'damage',1,110.0,20,1,'CC_BeAttack','0',0.3,'','','',0,0,'Deals 110% holy damage plus 20.'),
+(14,13001,2,1,12,'damage',1,120.0,30,1,'CC_BeAttack','0',0.3,'','','',0,0,'Deals 120% holy damage plus 30.'),
+(15,13002,1,1,20,'heal',0,0.0,150,1,'CC_BeAttack','0',0.0,'','','',0,0,'Heals 150 HP.'),
+(16,13003,1,1,25,'damage',3,180.0,30,1,'CC_BeAttack','0',0.5,'','','',0,0,'Deals 180% holy damage to all around.'),
+(17,19001,1,1,0,'damage',1,100.0,5,0,'CC_BeAttack','0',0.2,'','','',0,1,'The pet deals 100% damage plus 5.'),
+(18,19003,1,1,0,'damage',1,150.0,10,0,'CC_BeAttack','0',0.5,'','','',0,1,'The pet deals 150% damage plus 10.');
+INSERT INTO type_skill_cohesion VALUES (10001,10001,10002,'CC_Skill_2',2,1);
+INSERT INTO type_buff VALUES (1001,1,1,0,5,'Attack -20');
+INSERT INTO type_buff_client (id,buffid,name,show_id,structureid,propertyid,propertyvalue,propertytype,valuetype,trigger_chance,cd,keep_time,stime,effectrange,max_repeat_times) VALUES (1001,1001,'Weakened',0,1,'7','-20',0,0,10000,0,5,0,0,0);
+INSERT INTO type_buff_structure VALUES (1,'AttributeChangeEff',0);
+INSERT INTO type_copy VALUES
+(1101,'Forest Edge',1,0,1,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Wolves roam the edge of the forest.'),
+(1102,'Wolf Den',1,0,3,'fb_back_1102','fb_1102','fb_name_1102',3,1,'The pack leader guards its den.'),
+(1103,'Ruined Watchtower',1,0,5,'fb_back_1103','fb_1103','fb_name_1103',6,1,'Bandits have taken the old tower.'),
+(1301,'Forest Edge (Elite)',3,1101,8,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Stronger wolves at the edge of the forest.');
+INSERT INTO type_copylevel VALUES (1,1101,1),(1,1102,1),(1,1103,1),(1,1301,1);
+INSERT INTO type_copyloot VALUES
+(1101,1,1,1305610001,-1),(1101,1,2,1100000001,0),(1101,1,3,1100000003,1),(1101,1,4,1100000005,2),(1101,1,5,1100000007,3),
+(1102,1,1,1305710001,-1),(1102,1,2,1100000002,0),(1102,1,3,1100000004,1),(1102,1,4,1100000006,2),(1102,1,5,1100000008,3),
+(1103,1,1,1307130003,-1),(1103,1,2,1100000009,-1),
+(1301,1,1,1307130003,-1),(1301,1,2,1306970001,-1);
+INSERT INTO type_copy_fighting VALUES (1101,1,300),(1102,1,450),(1103,1,600),(1301,1,900);
+INSERT INTO type_copy_star VALUES
+(1101,1,1,'Clear the dungeon'),(1101,2,1,'Clear it within 120 seconds'),(1101,3,1,'Lose less than 30% of your HP'),
+(1102,1,1,'Clear the dungeon'),(1102,2,1,'Clear it within 150 seconds'),(1102,3,1,'Lose less than 30% of your HP'),
+(1103,1,1,'Clear the dungeon'),(1103,2,1,'Clear it within 180 seconds'),(1103,3,1,'Lose less than 30% of your HP');
+INSERT INTO type_copy_star_reward VALUES (1101,1,10),(1102,1,10),(1103,1,15);
+INSERT INTO type_monster (id,name,type,level,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
+(1208001,'Training Dummy',1,1,300,0,5,5,5,5,10,0,0,10,10,0,0,0,80,0,0,100,100,0,0,0,0,0,0,0,0,0,0,0,0),
+(1200101,'Forest Wolf',1,1,350,0,6,2,6,2,22,0,0,12,8,3,0,0,85,5,0,110,100,450,0,0,10,0,0,0,0,0,0,0,0),
+(1200102,'Bandit Scout',1,2,420,50,8,4,7,3,26,0,0,15,10,4,0,0,88,6,3,100,100,420,0,0,10,0,0,0,0,0,0,0,0),
+(1200103,'Bandit Chief',1,3,2400,200,15,8,15,8,45,0,0,30,20,6,0,5,92,5,10,100,100,400,10,5,30,0,0,0,0,0,0,0,0);
+INSERT INTO type_blood_volume VALUES (1,1),(2,1),(3,3);
+INSERT INTO type_npc VALUES
+(1105001,'Captain Aldric',2,'npc_1105001','name_1105001','func_task','map_npc_task','The forest is not safe. Will you help us?','Quests','Talk','Captain of the town guard'),
+(1105012,'Mira the Merchant',1,'npc_1105012','name_1105012','func_shop','map_npc_shop','Potions and supplies, friend. Take a look.','Supplies','Shop','Sells potions and supplies'),
+(1105017,'Vending Machine',1,'npc_1105017','name_1105017','func_vip','map_npc_vip','Insert a coin.','VIP vending','Use','VIP vending machine'),
+(1105018,'Storekeeper Bran',1,'npc_1105018','name_1105018','func_storage','map_npc_storage','Your goods are safe with me.','Warehouse','Store','Keeps your goods');
+INSERT INTO type_npc_before_chart VALUES (1105001,1),(1105012,0);
+INSERT INTO type_npcshop VALUES (1105012,1),(1105018,2);
+INSERT INTO type_task_status_type VALUES ('10004','Main quest'),('10005','Side quest'),('10006','Elite quest');
+INSERT INTO type_role_show VALUES
+(1105001,'Captain Aldric','CT_Npc',1105001,'',0,10000,0,0,1),
+(1105012,'Mira the Merchant','CT_Npc',1105012,'',0,10000,0,0,1),
+(1208001,'Training Dummy','CT_Monster',1208001,'',1,10000,0,0,1),
+(1200101,'Forest Wolf','CT_Monster',1200101,'',1,10000,0,0,1),
+(1200102,'Bandit Scout','CT_Monster',1200102,'',1,10000,0,0,1),
+(1200103,'Bandit Chief','CT_Monster',1200103,'',2,15000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1105001',1.8,0.5,0),('1105012',1.7,0.5,0),('1208001',1.8,0.6,0),('1200101',1.0,0.8,1),('1200102',1.8,0.5,0),('1200103',2.2,0.7,0);
+INSERT INTO type_role_module_collider VALUES
+(1200101,'Bip01','(0.8,1,1.4)','(0,0.5,0)','','','body'),
+(1200102,'Bip01','(0.5,1.8,0.5)','(0,0.9,0)','','','body'),
+(1200103,'Bip01','(0.7,2.2,0.7)','(0,1.1,0)','','','body'),
+(1200103,'Bip01 R Hand','(0.2,1.2,0.2)','(0,0.6,0)','(0,0.3,0)','(0,0,90)','weapon');
+INSERT INTO type_pet VALUES (1606410001,'Wolf Pup',1);
+INSERT INTO type_compound VALUES (1306970001,1606410001);
+INSERT INTO type_pet_compound VALUES (1606410001,1306970001,0,10,1.0),(1606410001,1306970001,1,20,1.2);
+INSERT INTO type_pet_property VALUES (1,1,100,300,20,10),(1,2,250,360,24,12),(1,3,450,420,28,14);
+INSERT INTO type_pet_riseproperty VALUES (1,1,1,50),(1,1,7,5);
+INSERT INTO type_pet_skill VALUES (1606410001,19001,0,0,1,19001),(1606410001,19003,1,0,0,19003),(1606410001,19002,0,1,0,19002);
+INSERT INTO type_vip VALUES (0,0,0,0),(1,1,100,100),(2,2,500,600),(3,3,1000,1600);
+INSERT INTO type_vipdiscribe VALUES (1,1,'Fatigue cap raised to 120'),(1,2,'Tree shop opens'),(2,1,'Fatigue cap raised to 140'),(2,2,'Mystery shop opens'),(3,1,'Fatigue cap raised to 160'),(3,2,'Two more wish pond plots');
+INSERT INTO type_vipaccess VALUES
+(0,0,100),(1,0,120),(2,0,140),(3,0,160),
+(0,15,1),(1,15,1),(2,15,1),(3,15,1),
+(0,27,0),(1,27,0),(2,27,1),(3,27,1),
+(0,28,0),(1,28,1),(2,28,1),(3,28,1),
+(0,29,2),(1,29,2),(2,29,3),(3,29,4);
+INSERT INTO type_systemfunction VALUES
+(1,'Character',-1,0,1,1),(2,'Backpack',-1,1,1,1),(3,'Settings',-1,2,1,1),(4,'Map',-1,3,1,1),(8,'Dungeons',-1,4,1,1),
+(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,3),(7,'Mall',-1,8,1,5),(23,'VIP',-1,9,1,1),
+(71,'Forge',-1,10,1,8),(27,'Intensify',71,0,2,8),(57,'Pets',-1,11,1,10),(73,'Activities',-1,12,1,12);
+INSERT INTO type_systemremark VALUES (3,'Skills\tSpend skill points to learn and raise skills.'),(6,'Activeness\tTake part in daily activities to earn rewards.');
