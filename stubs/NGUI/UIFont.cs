@@ -8,6 +8,7 @@ public class UIFont : MonoBehaviour
 	[SerializeField] int mSize = 16;
 	[SerializeField] Font mDynamicFont;
 	[SerializeField] int mDynamicFontSize = 16;
+	[SerializeField] FontStyle mDynamicFontStyle = FontStyle.Normal;
 	[SerializeField] int mSpacingX = 0;
 	[SerializeField] int mSpacingY = 0;
 
@@ -21,6 +22,8 @@ public class UIFont : MonoBehaviour
 	public Font dynamicFont { get { return mDynamicFont; } set { mDynamicFont = value; } }
 
 	public int dynamicFontSize { get { return mDynamicFontSize; } set { mDynamicFontSize = value; } }
+
+	public FontStyle dynamicFontStyle { get { return mDynamicFontStyle; } set { mDynamicFontStyle = value; } }
 
 	/// <summary>Extra pixels between characters.</summary>
 	public int horizontalSpacing { get { return mSpacingX; } set { mSpacingX = value; } }
