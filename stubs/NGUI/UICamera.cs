@@ -62,11 +62,13 @@ public class UICamera : MonoBehaviour
 
 	/// <summary>
 	/// A tap on the object as the camera reports it: the touch presses it, selects it, releases it
-	/// and clicks it, with currentTouch pointing at it meanwhile.
+	/// and clicks it, with currentTouch pointing at it and currentCamera being the event camera above it.
 	/// </summary>
 	static public void Click (GameObject go)
 	{
 		if (go == null) return;
+		UICamera cam = NGUITools.FindInParents<UICamera>(go);
+		if (cam != null) currentCamera = cam.cachedCamera;
 		currentTouchID = 0;
 		currentTouch.current = go;
 		currentTouch.pressed = go;
