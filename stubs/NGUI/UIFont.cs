@@ -85,7 +85,8 @@ public class UIFont : MonoBehaviour
 
 	/// <summary>
 	/// Breaks the text into lines no wider than maxWidth (in font sizes), at the last space where
-	/// there is one; stops after maxLineCount lines when that is above zero.
+	/// there is one; stops after maxLineCount lines when that is above zero (so it gives nothing
+	/// back when not even the first character fits on a single allowed line).
 	/// </summary>
 	public string WrapText (string text, float maxWidth, int maxLineCount, bool encoding)
 	{
@@ -118,9 +119,13 @@ public class UIFont : MonoBehaviour
 				}
 			}
 			float w = (c < ' ') ? 0f : CharWidth(c);
+			if (lineWidth + w > maxWidth)
+			{
+				// On the last line the text ends here, even when not one character fits
+				if (maxLineCount > 0 && lineCount == maxLineCount) break;
+			}
 			if (lineWidth > 0f && lineWidth + w > maxWidth)
 			{
-				if (maxLineCount > 0 && lineCount == maxLineCount) break;
 				++lineCount;
 				if (c == ' ')
 				{
