@@ -33,10 +33,11 @@ namespace UnityEngine
 
         static bool IsNull(Object o) { return (object)o == null || o.destroyed; }
 
+        // A destroyed object equals null, as in the engine; two objects are equal only when they are the same.
         public static bool operator ==(Object a, Object b)
         {
-            bool aNull = IsNull(a), bNull = IsNull(b);
-            if (aNull || bNull) return aNull && bNull;
+            if ((object)b == null) return IsNull(a);
+            if ((object)a == null) return b.destroyed;
             return ReferenceEquals(a, b);
         }
 
