@@ -54,8 +54,12 @@ namespace UnityEngine
         static Object Placeholder(string path, Type type)
         {
             string name = Path.GetFileName(path);
-            if (type == typeof(Object) || type == typeof(GameObject)) return GameObject.NewAsset(name);
-            if (typeof(Component).IsAssignableFrom(type)) return GameObject.NewAsset(name).GetComponent(type);
+            if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                Object prefab;
+                if (!loaded.TryGetValue(path, out prefab) || !prefab) loaded[path] = prefab = GameObject.NewAsset(name);
+                return type == typeof(Object) || type == typeof(GameObject) ? prefab : ((GameObject)prefab).GetComponent(type);
+            }
             if (type == typeof(TextAsset) || type.IsAbstract) return null;
             if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(2, 2) { name = name };
             if (type == typeof(Material)) return new Material((Shader)null) { name = name };
