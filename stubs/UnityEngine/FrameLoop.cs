@@ -65,8 +65,6 @@ namespace UnityEngine
             while (Time.realtimeSinceStartup < end - FrameTime * 0.5f && !QuitRequested) Frame();
         }
 
-        // One frame in the engine's order: Start, FixedUpdate, Update, invokes, coroutines,
-        // LateUpdate, end-of-frame coroutines, destroys.
         // Runs frames until the condition holds or the given span of game time has passed; tells which.
         public static bool RunUntil(Func<bool> condition, float seconds)
         {
@@ -79,6 +77,8 @@ namespace UnityEngine
             return true;
         }
 
+        // One frame in the engine's order: Start, FixedUpdate, Update, invokes, coroutines,
+        // LateUpdate, end-of-frame coroutines, destroys.
         public static void Frame()
         {
             WWW.FinishPending();
