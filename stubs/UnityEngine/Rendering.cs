@@ -281,13 +281,13 @@ namespace UnityEngine
             get
             {
                 foreach (Camera c in cameras)
-                    if (!c.destroyed && c.enabled && c.gameObject.activeInHierarchy && c.CompareTag("MainCamera")) return c;
+                    if (!c.destroyed && c.enabled && c.gameObject.Live && c.CompareTag("MainCamera")) return c;
                 return null;
             }
         }
 
         public static Camera current { get { return main; } }
-        public static Camera[] allCameras { get { return cameras.FindAll(c => !c.destroyed && c.enabled && c.gameObject.activeInHierarchy).ToArray(); } }
+        public static Camera[] allCameras { get { return cameras.FindAll(c => !c.destroyed && c.enabled && c.gameObject.Live).ToArray(); } }
         public static int allCamerasCount { get { return allCameras.Length; } }
 
         public float fieldOfView { get; set; } = 60f;
