@@ -1344,6 +1344,11 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_GetPlayerID instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_GetPlayerID)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetPlayerID), instance.GetType());
+        if (instance.name != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.name, dest);
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_HardLevelInfoReturn Read(PBMessage.GM_HardLevelInfoReturn instance, ProtoBuf.ProtoReader source)
@@ -1364,7 +1369,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
                         do
                         {
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            instance.inforet.Add(Read((PBMessage.None)null, source));
+                            instance.inforet.Add(Read((PBMessage.GM_HardLevelInfo)null, source));
                             ProtoBuf.ProtoReader.EndSubItem(token, source);
                         } while (source.TryReadFieldHeader(field));
                         break;
