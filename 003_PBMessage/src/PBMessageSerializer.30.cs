@@ -210,7 +210,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 					System.Collections.Generic.List<GM_FBSection_Difficulty> target = list;
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 					// Passing null makes the nested Read create a new element for every entry.
-					GM_FBSection_Difficulty item = Read(null, reader);
+					GM_FBSection_Difficulty item = Read((GM_FBSection_Difficulty)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -334,7 +334,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 				{
 					System.Collections.Generic.List<GM_FBSection_Info> target = list;
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					GM_FBSection_Info item = Read(null, reader);
+					GM_FBSection_Info item = Read((GM_FBSection_Info)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -504,7 +504,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 				{
 					System.Collections.Generic.List<GM_UnlockState> target = list;
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					GM_UnlockState item = Read(null, reader);
+					GM_UnlockState item = Read((GM_UnlockState)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -545,7 +545,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 				{
 					System.Collections.Generic.List<GM_UnlockState> target = list;
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					GM_UnlockState item = Read(null, reader);
+					GM_UnlockState item = Read((GM_UnlockState)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -757,7 +757,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 				{
 					System.Collections.Generic.List<GM_FightDataChangeItem> target = list;
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					GM_FightDataChangeItem item = Read(null, reader);
+					GM_FightDataChangeItem item = Read((GM_FightDataChangeItem)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}
@@ -842,7 +842,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 				{
 					System.Collections.Generic.List<GM_FightDataChangeItem> target = list;
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					GM_FightDataChangeItem item = Read(null, reader);
+					GM_FightDataChangeItem item = Read((GM_FightDataChangeItem)null, reader);
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
 					target.Add(item);
 				}

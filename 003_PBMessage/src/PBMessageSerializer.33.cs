@@ -539,7 +539,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 						SubItemToken token = ProtoReader.StartSubItem(source);
 						// Passing null makes the element reader create and register a fresh object
 						// for each entry.
-						GM_GangModuleInfo item = PBMessageSerializer.Read(null, source);
+						GM_GangModuleInfo item = PBMessageSerializer.Read((GM_GangModuleInfo)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					}
@@ -913,7 +913,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 					do
 					{
 						SubItemToken token = ProtoReader.StartSubItem(source);
-						GM_GangOre item = PBMessageSerializer.Read(null, source);
+						GM_GangOre item = PBMessageSerializer.Read((GM_GangOre)null, source);
 						ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					}

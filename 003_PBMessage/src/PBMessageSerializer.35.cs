@@ -449,7 +449,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 											SubItemToken token = ProtoReader.StartSubItem(source);
 											// Null is passed so each element becomes a new
 											// GM_GiftBagInfo. Entries never share an instance.
-											GM_GiftBagInfo item = Read(null, source);
+											GM_GiftBagInfo item = Read((GM_GiftBagInfo)null, source);
 											ProtoReader.EndSubItem(token, source);
 											obj.Add(item);
 										}
@@ -665,7 +665,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 													SubItemToken token = ProtoReader.StartSubItem(source);
 													// Null is passed so each content entry is a new
 													// GM_GiftBagObj.
-													GM_GiftBagObj item = Read(null, source);
+													GM_GiftBagObj item = Read((GM_GiftBagObj)null, source);
 													ProtoReader.EndSubItem(token, source);
 													obj.Add(item);
 												}

@@ -273,7 +273,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
                         // Passing null makes the nested Read build a fresh GM_MailItem for every
                         // entry. An empty sub-message still yields an object with default values,
                         // so a null entry is never added here.
-                        newItem = Read(null, source);
+                        newItem = Read((PBMessage.GM_MailItem)null, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     list.Add(newItem);
@@ -795,7 +795,7 @@ public sealed partial class PBMessageSerializer : global::ProtoBuf.Meta.TypeMode
                     {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         // Each entry is a new object, even when its sub-message is empty.
-                        newItem = Read(null, source);
+                        newItem = Read((PBMessage.GM_ModuleFightValue)null, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
                     list.Add(newItem);

@@ -737,7 +737,7 @@ public sealed partial class PBMessageSerializer : TypeModel
 						token = ProtoReader.StartSubItem(r);
 						// Each entry starts from null, so every entry is a new GM_NewSkillHole and
 						// never merges with another.
-						item = Read(null, r);
+						item = Read((GM_NewSkillHole)null, r);
 						ProtoReader.EndSubItem(token, r);
 						list.Add(item);
 					}

@@ -80,7 +80,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 					SubItemToken token = ProtoReader.StartSubItem(b);
 					// Each entry is read into a fresh instance (null is passed in) and is never
 					// merged into an earlier entry.
-					PBMessage.GM_Active item = Read(null, b);
+					PBMessage.GM_Active item = Read((PBMessage.GM_Active)null, b);
 					ProtoReader.EndSubItem(token, b);
 					obj2.Add(item);
 				} while (b.TryReadFieldHeader(fieldNumber));
@@ -347,7 +347,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 				do {
 					List<PBMessage.GM_Activeness_GiftItme> obj2 = val;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					PBMessage.GM_Activeness_GiftItme item = Read(null, b);
+					PBMessage.GM_Activeness_GiftItme item = Read((PBMessage.GM_Activeness_GiftItme)null, b);
 					ProtoReader.EndSubItem(token, b);
 					obj2.Add(item);
 				} while (b.TryReadFieldHeader(fieldNumber));
@@ -436,7 +436,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 				do {
 					List<PBMessage.GM_Activeness_Item> obj = val;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					PBMessage.GM_Activeness_Item item = Read(null, b);
+					PBMessage.GM_Activeness_Item item = Read((PBMessage.GM_Activeness_Item)null, b);
 					ProtoReader.EndSubItem(token, b);
 					obj.Add(item);
 				} while (b.TryReadFieldHeader(fieldNumber));
@@ -580,7 +580,7 @@ public sealed partial class PBMessageSerializer : TypeModel {
 				do {
 					List<PBMessage.GM_ActivePrize> obj2 = val;
 					SubItemToken token = ProtoReader.StartSubItem(b);
-					PBMessage.GM_ActivePrize item = Read(null, b);
+					PBMessage.GM_ActivePrize item = Read((PBMessage.GM_ActivePrize)null, b);
 					ProtoReader.EndSubItem(token, b);
 					obj2.Add(item);
 				} while (b.TryReadFieldHeader(fieldNumber));

@@ -257,7 +257,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(r);
                         // Passing null makes each element a fresh instance, so items in the stream
                         // never merge into one another.
-                        PBMessage.GM_RobGoods_GoodsInfo _l_m_InfoItem = Read(null, r);
+                        PBMessage.GM_RobGoods_GoodsInfo _l_m_InfoItem = Read((PBMessage.GM_RobGoods_GoodsInfo)null, r);
                         ProtoBuf.ProtoReader.EndSubItem(token, r);
                         _l_m_Info.Add(_l_m_InfoItem);
                     } while (r.TryReadFieldHeader(field));
@@ -374,7 +374,7 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(r);
                         // Elements are read with the FlopPosReward reader and each starts as a
                         // fresh instance.
-                        PBMessage.GM_RobGoods_FlopPosReward _l_m_RewardItem = Read(null, r);
+                        PBMessage.GM_RobGoods_FlopPosReward _l_m_RewardItem = Read((PBMessage.GM_RobGoods_FlopPosReward)null, r);
                         ProtoBuf.ProtoReader.EndSubItem(token, r);
                         _l_m_Reward.Add(_l_m_RewardItem);
                     } while (r.TryReadFieldHeader(field));

@@ -7,7 +7,7 @@ using PBMessage;
         /// object is only created once the first field arrives. The final check below still returns
         /// a new empty object when the input holds no fields at all.
         /// </summary>
-        private static GM_TopFightRank Read_GM_TopFightRank_v47_m16(GM_TopFightRank value, global::ProtoBuf.ProtoReader source)
+        private static GM_TopFightRank Read(GM_TopFightRank value, global::ProtoBuf.ProtoReader source)
         {
             int num;
             // ReadFieldHeader returns 0 at the end of the enclosing sub-item or stream, which ends
@@ -37,7 +37,7 @@ using PBMessage;
                                 // Passing null makes the nested reader build a fresh
                                 // GM_TopFightRankSingle for each entry instead of merging into an
                                 // existing one.
-                                _newValue.Add(PBMessageSerializer.Read_GM_TopFightRankSingle_v47_m16(null, source));
+                                _newValue.Add(PBMessageSerializer.Read((GM_TopFightRankSingle)null, source));
                                 global::ProtoBuf.ProtoReader.EndSubItem(_newToken, source);
                             } while (source.TryReadFieldHeader(_fieldNumber));
                         }
@@ -72,7 +72,7 @@ using PBMessage;
         /// Reads one leaderboard entry. The name and servername strings are only assigned when
         /// present, so a missing field keeps whatever the object already held.
         /// </summary>
-        private static GM_TopFightRankSingle Read_GM_TopFightRankSingle_v47_m16(GM_TopFightRankSingle value, global::ProtoBuf.ProtoReader source)
+        private static GM_TopFightRankSingle Read(GM_TopFightRankSingle value, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -129,7 +129,7 @@ using PBMessage;
         /// output size does not shrink for zero values. For example, score 300 takes a 1-byte
         /// header (0x28) plus a 2-byte varint (0xAC 0x02).
         /// </summary>
-        private static void Write_GM_TopFightRankSingle_v47_m16(GM_TopFightRankSingle value, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(GM_TopFightRankSingle value, global::ProtoBuf.ProtoWriter dest)
         {
             // Only the exact type can be written. A derived instance throws here, because its
             // extra members have no field numbers in this layout.
@@ -163,7 +163,7 @@ using PBMessage;
         /// Reads a battle result. Fields 2, 5, 7, 9 and 10 are signed int32 and the rest are
         /// unsigned.
         /// </summary>
-        private static GM_TopFightResult Read_GM_TopFightResult_v47_m16(GM_TopFightResult value, global::ProtoBuf.ProtoReader source)
+        private static GM_TopFightResult Read(GM_TopFightResult value, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -230,7 +230,7 @@ using PBMessage;
         /// <summary>
         /// Writes a battle result. All fields are always written except object1id and object2id.
         /// </summary>
-        private static void Write_GM_TopFightResult_v47_m16(GM_TopFightResult value, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(GM_TopFightResult value, global::ProtoBuf.ProtoWriter dest)
         {
             if (value.GetType() != typeof(GM_TopFightResult)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(GM_TopFightResult), value.GetType());
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -270,7 +270,7 @@ using PBMessage;
         /// Reads one reward tier. The objectID and count lists accept both the packed and the
         /// unpacked repeated encoding.
         /// </summary>
-        private static GM_TopfightReward Read_GM_TopfightReward_v47_m16(GM_TopfightReward value, global::ProtoBuf.ProtoReader source)
+        private static GM_TopfightReward Read(GM_TopfightReward value, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -348,7 +348,7 @@ using PBMessage;
         /// even though the reader accepts packed input. objectID and count are written
         /// independently, so nothing here keeps their lengths equal.
         /// </summary>
-        private static void Write_GM_TopfightReward_v47_m16(GM_TopfightReward value, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(GM_TopfightReward value, global::ProtoBuf.ProtoWriter dest)
         {
             if (value.GetType() != typeof(GM_TopfightReward)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(GM_TopfightReward), value.GetType());
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -384,7 +384,7 @@ using PBMessage;
         /// Reads the whole reward table: the instruction text, the tier list and the special reward
         /// pair.
         /// </summary>
-        private static GM_TopfightRewardAll Read_GM_TopfightRewardAll_v47_m16(GM_TopfightRewardAll value, global::ProtoBuf.ProtoReader source)
+        private static GM_TopfightRewardAll Read(GM_TopfightRewardAll value, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -409,7 +409,7 @@ using PBMessage;
                                 // Each tier is decoded by its own reader inside its own sub-item,
                                 // so fields unknown to a tier stay with that tier's extension
                                 // data.
-                                _newValue.Add(PBMessageSerializer.Read_GM_TopfightReward_v47_m16(null, source));
+                                _newValue.Add(PBMessageSerializer.Read((GM_TopfightReward)null, source));
                                 global::ProtoBuf.ProtoReader.EndSubItem(_newToken, source);
                             } while (source.TryReadFieldHeader(_fieldNumber));
                         }
@@ -435,7 +435,7 @@ using PBMessage;
         /// Writes the reward table. Tiers are written in list order, each one as a length-delimited
         /// sub-item under field 2 (header 0x12).
         /// </summary>
-        private static void Write_GM_TopfightRewardAll_v47_m16(GM_TopfightRewardAll value, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(GM_TopfightRewardAll value, global::ProtoBuf.ProtoWriter dest)
         {
             if (value.GetType() != typeof(GM_TopfightRewardAll)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(GM_TopfightRewardAll), value.GetType());
             if (value.instruction != null)
@@ -453,7 +453,7 @@ using PBMessage;
                     // nested write. These calls must stay paired around the nested writer, or the
                     // length will not match the bytes that were written.
                     var __token = global::ProtoBuf.ProtoWriter.StartSubItem(_item, dest);
-                    Write_GM_TopfightReward_v47_m16(_item, dest);
+                    Write(_item, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(__token, dest);
                 }
             }
@@ -467,7 +467,7 @@ using PBMessage;
         /// Reads durability totals. spend, current and max are signed int32 values, and equipIds is
         /// a repeated nested message.
         /// </summary>
-        private static GM_TotalDur Read_GM_TotalDur_v47_m16(GM_TotalDur value, global::ProtoBuf.ProtoReader source)
+        private static GM_TotalDur Read(GM_TotalDur value, global::ProtoBuf.ProtoReader source)
         {
             int num;
             while ((num = source.ReadFieldHeader()) > 0)
@@ -494,7 +494,7 @@ using PBMessage;
                             do
                             {
                                 var _newToken = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                _newValue.Add(PBMessageSerializer.Read_GM_EquipIds_v47_m16(null, source));
+                                _newValue.Add(PBMessageSerializer.Read((GM_EquipIds)null, source));
                                 global::ProtoBuf.ProtoReader.EndSubItem(_newToken, source);
                             } while (source.TryReadFieldHeader(_fieldNumber));
                         }
@@ -512,7 +512,7 @@ using PBMessage;
         /// Writes durability totals. spend, current and max are always written, even when 0. A
         /// negative value costs 10 bytes as a plain varint.
         /// </summary>
-        private static void Write_GM_TotalDur_v47_m16(GM_TotalDur value, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(GM_TotalDur value, global::ProtoBuf.ProtoWriter dest)
         {
             if (value.GetType() != typeof(GM_TotalDur)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(GM_TotalDur), value.GetType());
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -531,7 +531,7 @@ using PBMessage;
                     // reader treat it as a sub-item.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                     var __token = global::ProtoBuf.ProtoWriter.StartSubItem(_item, dest);
-                    Write_GM_EquipIds_v47_m16(_item, dest);
+                    Write(_item, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(__token, dest);
                 }
             }
@@ -541,7 +541,7 @@ using PBMessage;
         /// Writes tower state in field order: type, lastTime, each record as its own sub-item, then
         /// nowFloor. A null record list writes no field 3 at all.
         /// </summary>
-        private static void Write_GM_towerinfo_v47_m16(GM_towerinfo value, global::ProtoBuf.ProtoWriter dest)
+        private static void Write(GM_towerinfo value, global::ProtoBuf.ProtoWriter dest)
         {
             if (value.GetType() != typeof(GM_towerinfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(GM_towerinfo), value.GetType());
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -557,7 +557,7 @@ using PBMessage;
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
                     var __token = global::ProtoBuf.ProtoWriter.StartSubItem(_item, dest);
-                    Write_GM_towerRecord_v47_m16(_item, dest);
+                    Write(_item, dest);
                     global::ProtoBuf.ProtoWriter.EndSubItem(__token, dest);
                 }
             }
