@@ -444,6 +444,89 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_CampWarInteGrate_GM instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CampWarInteGrate_GM)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CampWarInteGrate_GM), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_LeftIntegrate, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_RightIntegrste, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CampWarInteGrate_GM Read(PBMessage.GM_CampWarInteGrate_GM instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CampWarInteGrate_GM();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_LeftIntegrate = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.m_RightIntegrste = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CampWarInteGrate_GM();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CardInfo instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CardInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CardInfo), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.cardNumber, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.typeid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.num, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CardInfo Read(PBMessage.GM_CardInfo instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CardInfo();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.cardNumber = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.typeid = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.num = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CardInfo();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_CellphoneGift_VerificationCode_Response instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_VerificationCode_Response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_VerificationCode_Response), instance.GetType());
@@ -574,6 +657,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_Devil instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_Devil)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Devil), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt32(instance.fbid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.residuetimes, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.unlockstate, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_Devil Read(PBMessage.GM_Devil instance, ProtoBuf.ProtoReader source)
@@ -588,6 +677,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.fbid = source.ReadUInt32();
+                    break;
+                case 2:
+                    instance.residuetimes = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.unlockstate = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -647,6 +745,158 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_EquipUpgradeReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAdditionInfo instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAdditionInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAdditionInfo), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAdditionInfo Read(PBMessage.GM_ExAdditionInfo instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAdditionInfo();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAdditionInfo();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAppendAttr instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAppendAttr)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAppendAttr), instance.GetType());
+        if (instance.attritem != null)
+        {
+            foreach (PBMessage.GM_ExAppendAttrItem item in instance.attritem)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAppendAttr Read(PBMessage.GM_ExAppendAttr instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAppendAttr();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.attritem.Add(Read((PBMessage.GM_ExAppendAttrItem)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAppendAttr();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAppendAttrItem instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAppendAttrItem)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAppendAttrItem), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.appendtype, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.valuetype, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.value, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAppendAttrItem Read(PBMessage.GM_ExAppendAttrItem instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAppendAttrItem();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.appendtype = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.valuetype = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.value = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAppendAttrItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAppendBuff instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAppendBuff)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAppendBuff), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAppendBuff Read(PBMessage.GM_ExAppendBuff instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAppendBuff();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAppendBuff();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -750,6 +1000,84 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_Friend();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_FriendFBState instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_FriendFBState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FriendFBState), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.friendid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.infb, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_FriendFBState Read(PBMessage.GM_FriendFBState instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_FriendFBState();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.friendid = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.infb = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_FriendFBState();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_FriendLoginState instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_FriendLoginState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FriendLoginState), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.friendid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.online, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_FriendLoginState Read(PBMessage.GM_FriendLoginState instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_FriendLoginState();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.friendid = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.online = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_FriendLoginState();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -940,6 +1268,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_GameFriendList();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_GangBadge instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GangBadge)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GangBadge), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GangBadge Read(PBMessage.GM_GangBadge instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GangBadge();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GangBadge();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -3044,6 +3401,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_WonderfulResult();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_AwardObject instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_AwardObject)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_AwardObject), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_AwardObject Read(PBMessage.GM_AwardObject instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_AwardObject();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_AwardObject();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
