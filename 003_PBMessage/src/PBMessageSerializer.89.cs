@@ -483,6 +483,64 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_Cancel_Recover_DeleteRole_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Request), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Cancel_Recover_DeleteRole_Request Read(PBMessage.GM_Cancel_Recover_DeleteRole_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Cancel_Recover_DeleteRole_Return instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Return), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Cancel_Recover_DeleteRole_Return Read(PBMessage.GM_Cancel_Recover_DeleteRole_Return instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Return();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Return();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_CardInfo instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_CardInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CardInfo), instance.GetType());
@@ -523,6 +581,224 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_CardInfo();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_GetCode_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_GetCode_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_GetCode_Request), instance.GetType());
+        if (instance.phoneNum != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.phoneNum, dest);
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_GetCode_Request Read(PBMessage.GM_CellphoneGift_GetCode_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_GetCode_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.phoneNum = source.ReadString();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_GetCode_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_GetCode_Response instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_GetCode_Response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_GetCode_Response), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_GetCode_Response Read(PBMessage.GM_CellphoneGift_GetCode_Response instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_GetCode_Response();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_GetCode_Response();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_GiftItem instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_GiftItem)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_GiftItem), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.objID, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.objNum, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_GiftItem Read(PBMessage.GM_CellphoneGift_GiftItem instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_GiftItem();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.objID = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.objNum = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_GiftItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_Open_Resopnse instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_Open_Resopnse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_Open_Resopnse), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        if (instance.strTips1 != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.strTips1, dest);
+        }
+        if (instance.strTips2 != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.strTips2, dest);
+        }
+        if (instance.items != null)
+        {
+            foreach (PBMessage.GM_CellphoneGift_GiftItem item in instance.items)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_Open_Resopnse Read(PBMessage.GM_CellphoneGift_Open_Resopnse instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_Open_Resopnse();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.strTips1 = source.ReadString();
+                    break;
+                case 3:
+                    instance.strTips2 = source.ReadString();
+                    break;
+                case 4:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.items.Add(Read((PBMessage.GM_CellphoneGift_GiftItem)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_Open_Resopnse();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_VerificationCode_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_VerificationCode_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_VerificationCode_Request), instance.GetType());
+        if (instance.verifCode != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.verifCode, dest);
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_VerificationCode_Request Read(PBMessage.GM_CellphoneGift_VerificationCode_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_VerificationCode_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.verifCode = source.ReadString();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_VerificationCode_Request();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -587,6 +863,113 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_DebrisExchItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DeleteId instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DeleteId)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DeleteId), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.deleteid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DeleteId Read(PBMessage.GM_DeleteId instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DeleteId();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.deleteid = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DeleteId();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DesealEquip instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DesealEquip)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DesealEquip), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.grid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.packid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DesealEquip Read(PBMessage.GM_DesealEquip instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DesealEquip();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.grid = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.packid = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DesealEquip();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DesealEquipReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DesealEquipReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DesealEquipReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DesealEquipReturn Read(PBMessage.GM_DesealEquipReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DesealEquipReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DesealEquipReturn();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -698,6 +1081,122 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_DigTreasure instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DigTreasure)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DigTreasure), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DigTreasure Read(PBMessage.GM_DigTreasure instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DigTreasure();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DigTreasure();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Dig_Item instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Dig_Item)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Dig_Item), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Dig_Item Read(PBMessage.GM_Dig_Item instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Dig_Item();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Dig_Item();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Digtreasure_recall instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Digtreasure_recall)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Digtreasure_recall), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Digtreasure_recall Read(PBMessage.GM_Digtreasure_recall instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Digtreasure_recall();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Digtreasure_recall();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Digtreasure_recall_return instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Digtreasure_recall_return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Digtreasure_recall_return), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Digtreasure_recall_return Read(PBMessage.GM_Digtreasure_recall_return instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Digtreasure_recall_return();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Digtreasure_recall_return();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static PBMessage.GM_EquipUpgradeReturn Read(PBMessage.GM_EquipUpgradeReturn instance, ProtoBuf.ProtoReader source)
     {
         int fieldNumber;
@@ -774,6 +1273,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_ExAdditionInfo();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAdditionSlot instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAdditionSlot)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAdditionSlot), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAdditionSlot Read(PBMessage.GM_ExAdditionSlot instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAdditionSlot();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAdditionSlot();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -908,6 +1436,64 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteInt32(instance.desealtime, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
+    private static void Write(PBMessage.GM_ExchangeBless instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeBless)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeBless), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeBless Read(PBMessage.GM_ExchangeBless instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeBless();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeBless();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExchangeBlessReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeBlessReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeBlessReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeBlessReturn Read(PBMessage.GM_ExchangeBlessReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeBlessReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeBlessReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_ExchangeConsumeHotKey instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_ExchangeConsumeHotKey)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeConsumeHotKey), instance.GetType());
@@ -943,6 +1529,79 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_ExchangeConsumeHotKey();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExchangeRequestk instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeRequestk)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeRequestk), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_ChipId, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_Count, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeRequestk Read(PBMessage.GM_ExchangeRequestk instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeRequestk();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_ChipId = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.m_Count = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeRequestk();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExchangeReturnk instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeReturnk)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeReturnk), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeReturnk Read(PBMessage.GM_ExchangeReturnk instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeReturnk();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeReturnk();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -1519,6 +2178,50 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_GetBossFightInfoRequest instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GetBossFightInfoRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetBossFightInfoRequest), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.ranklevel, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.rankliststart, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.ranklistcount, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GetBossFightInfoRequest Read(PBMessage.GM_GetBossFightInfoRequest instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GetBossFightInfoRequest();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.ranklevel = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.rankliststart = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.ranklistcount = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GetBossFightInfoRequest();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_GetChatInfo instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_GetChatInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetChatInfo), instance.GetType());
@@ -1694,6 +2397,100 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_GetInviteRewardReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_GetMoreResult instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GetMoreResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetMoreResult), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_result, dest);
+        if (instance.roledata != null)
+        {
+            foreach (PBMessage.GM_Friend item in instance.roledata)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GetMoreResult Read(PBMessage.GM_GetMoreResult instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GetMoreResult();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_result = source.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.roledata.Add(Read((PBMessage.GM_Friend)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GetMoreResult();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_GetOnlineResult instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GetOnlineResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetOnlineResult), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_result, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.nextlefttime, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GetOnlineResult Read(PBMessage.GM_GetOnlineResult instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GetOnlineResult();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.nextlefttime = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GetOnlineResult();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -2004,12 +2801,245 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_Hole instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Hole)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Hole), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Hole Read(PBMessage.GM_Hole instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Hole();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Hole();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_HoleReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_HoleReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_HoleReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_HoleReturn Read(PBMessage.GM_HoleReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_HoleReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_HoleReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_HonorShopBuy_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_HonorShopBuy_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_HonorShopBuy_Request), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_ObjId, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_ObjPos, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_HonorShopBuy_Request Read(PBMessage.GM_HonorShopBuy_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_HonorShopBuy_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_ObjId = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.m_ObjPos = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_HonorShopBuy_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_HonorShopBuy_Return instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_HonorShopBuy_Return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_HonorShopBuy_Return), instance.GetType());
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(instance.m_Result, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static void Write(PBMessage.GM_NewPetAdvance instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetAdvance)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetAdvance), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetAdvance Read(PBMessage.GM_NewPetAdvance instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetAdvance();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.gmid = source.ReadInt64();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetAdvance();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetAdvanceReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetAdvanceReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetAdvanceReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetAdvanceReturn Read(PBMessage.GM_NewPetAdvanceReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetAdvanceReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetAdvanceReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetCompose instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetCompose)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetCompose), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.petid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetCompose Read(PBMessage.GM_NewPetCompose instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetCompose();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.petid = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetCompose();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetComposeReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetComposeReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetComposeReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetComposeReturn Read(PBMessage.GM_NewPetComposeReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetComposeReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetComposeReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
     }
     private static void Write(PBMessage.GM_NewPetFight instance, ProtoBuf.ProtoWriter dest)
     {
@@ -2156,6 +3186,40 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_NewPetPetInfoRequest instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetPetInfoRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetPetInfoRequest), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetPetInfoRequest Read(PBMessage.GM_NewPetPetInfoRequest instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetPetInfoRequest();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.gmid = source.ReadInt64();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetPetInfoRequest();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_NewPetPetInfoReturn instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetPetInfoReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetPetInfoReturn), instance.GetType());
@@ -2285,6 +3349,64 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_NofifyViewState instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NofifyViewState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NofifyViewState), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NofifyViewState Read(PBMessage.GM_NofifyViewState instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NofifyViewState();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NofifyViewState();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Notify3v3ChangeTeam instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Notify3v3ChangeTeam)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Notify3v3ChangeTeam), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Notify3v3ChangeTeam Read(PBMessage.GM_Notify3v3ChangeTeam instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Notify3v3ChangeTeam();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Notify3v3ChangeTeam();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_NotifyBattleEndTime instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NotifyBattleEndTime)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NotifyBattleEndTime), instance.GetType());
@@ -2315,6 +3437,102 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_NotifyBattleEndTime();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NotifyBetterEquip instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NotifyBetterEquip)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NotifyBetterEquip), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.equipgmid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.newgmid, dest);
+        if (instance.equipinfo != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(instance.equipinfo, dest);
+            Write(instance.equipinfo, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+        if (instance.newinfo != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(instance.newinfo, dest);
+            Write(instance.newinfo, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NotifyBetterEquip Read(PBMessage.GM_NotifyBetterEquip instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NotifyBetterEquip();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.equipgmid = source.ReadInt64();
+                    break;
+                case 2:
+                    instance.newgmid = source.ReadInt64();
+                    break;
+                case 3:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        instance.equipinfo = Read(instance.equipinfo, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                case 4:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        instance.newinfo = Read(instance.newinfo, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NotifyBetterEquip();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NotifyBossReliveCost instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NotifyBossReliveCost)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NotifyBossReliveCost), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NotifyBossReliveCost Read(PBMessage.GM_NotifyBossReliveCost instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NotifyBossReliveCost();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NotifyBossReliveCost();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -2378,6 +3596,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(instance.roleID, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static void Write(PBMessage.GM_Notify_FBNotired instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Notify_FBNotired)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Notify_FBNotired), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Notify_FBNotired Read(PBMessage.GM_Notify_FBNotired instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Notify_FBNotired();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Notify_FBNotired();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
     }
     private static void Write(PBMessage.GM_Notify_KickOut instance, ProtoBuf.ProtoWriter dest)
     {
@@ -3401,6 +4648,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_WonderfulResult();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.Gm_DebrisExchList instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.Gm_DebrisExchList)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Gm_DebrisExchList), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.Gm_DebrisExchList Read(PBMessage.Gm_DebrisExchList instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.Gm_DebrisExchList();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.Gm_DebrisExchList();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
