@@ -3044,6 +3044,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetFight instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetFight)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetFight), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.team, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetFight Read(PBMessage.GM_NewPetFight instance, ProtoBuf.ProtoReader source)
@@ -3058,6 +3064,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.type = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.team = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.gmid = source.ReadInt64();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -3073,6 +3088,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetFightReturn instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetFightReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetFightReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetFightReturn Read(PBMessage.GM_NewPetFightReturn instance, ProtoBuf.ProtoReader source)
@@ -3087,6 +3106,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.type = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -3102,6 +3127,39 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetInfo instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetInfo), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.petid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.level, dest);
+        if (instance.name != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.name, dest);
+        }
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.curexp, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.advance, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.isfight, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.feedlv, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.commdebrisnum, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.one_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.two_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.thr_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.fou_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.five_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.six_feed, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetInfo Read(PBMessage.GM_NewPetInfo instance, ProtoBuf.ProtoReader source)
@@ -3116,6 +3174,51 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.gmid = source.ReadInt64();
+                    break;
+                case 2:
+                    instance.petid = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.level = source.ReadInt32();
+                    break;
+                case 4:
+                    instance.name = source.ReadString();
+                    break;
+                case 5:
+                    instance.curexp = source.ReadInt32();
+                    break;
+                case 6:
+                    instance.advance = source.ReadInt32();
+                    break;
+                case 7:
+                    instance.isfight = source.ReadInt32();
+                    break;
+                case 8:
+                    instance.feedlv = source.ReadInt32();
+                    break;
+                case 9:
+                    instance.commdebrisnum = source.ReadInt32();
+                    break;
+                case 10:
+                    instance.one_feed = source.ReadInt32();
+                    break;
+                case 11:
+                    instance.two_feed = source.ReadInt32();
+                    break;
+                case 12:
+                    instance.thr_feed = source.ReadInt32();
+                    break;
+                case 13:
+                    instance.fou_feed = source.ReadInt32();
+                    break;
+                case 14:
+                    instance.five_feed = source.ReadInt32();
+                    break;
+                case 15:
+                    instance.six_feed = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -3131,6 +3234,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetInfoChange instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetInfoChange)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetInfoChange), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.changetype, dest);
+        if (instance.petinfo != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(instance.petinfo, dest);
+            Write(instance.petinfo, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetInfoChange Read(PBMessage.GM_NewPetInfoChange instance, ProtoBuf.ProtoReader source)
@@ -3145,6 +3257,16 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.changetype = source.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        instance.petinfo = Read(instance.petinfo, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -3160,6 +3282,18 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetInfoList instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetInfoList)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetInfoList), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.count, dest);
+        if (instance.pet != null)
+        {
+            foreach (PBMessage.GM_NewPetInfo item in instance.pet)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetInfoList Read(PBMessage.GM_NewPetInfoList instance, ProtoBuf.ProtoReader source)
@@ -3174,6 +3308,20 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.count = source.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.pet.Add(Read((PBMessage.GM_NewPetInfo)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
                 default:
                     source.AppendExtensionData(instance);
                     break;
