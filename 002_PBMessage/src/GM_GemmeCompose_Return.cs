@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_GemmeCompose_Return")]
+	public class GM_GemmeCompose_Return : global::ProtoBuf.IExtensible
+	{
+		public GM_GemmeCompose_Return() {}
+		
+		private int _result;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int result
+		{
+			get { return _result; }
+			set { _result = value; }
+		}
+		private int _gemmeid;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"gemmeid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int gemmeid
+		{
+			get { return _gemmeid; }
+			set { _gemmeid = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_InstanceReward")]
+	public class GM_InstanceReward : global::ProtoBuf.IExtensible
+	{
+		public GM_InstanceReward() {}
+		
+		private uint _objectid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"objectid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public uint objectid
+		{
+			get { return _objectid; }
+			set { _objectid = value; }
+		}
+		private uint _count;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public uint count
+		{
+			get { return _count; }
+			set { _count = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

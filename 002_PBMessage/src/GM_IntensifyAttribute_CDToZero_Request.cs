@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_IntensifyAttribute_CDToZero_Request")]
+	public class GM_IntensifyAttribute_CDToZero_Request : global::ProtoBuf.IExtensible
+	{
+		public GM_IntensifyAttribute_CDToZero_Request() {}
+		
+		private int _attrIndex;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"attrIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int attrIndex
+		{
+			get { return _attrIndex; }
+			set { _attrIndex = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

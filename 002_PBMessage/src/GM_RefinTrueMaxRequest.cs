@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_RefinTrueMaxRequest")]
+	public class GM_RefinTrueMaxRequest : global::ProtoBuf.IExtensible
+	{
+		public GM_RefinTrueMaxRequest() {}
+		
+		private long _m_Gmid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"m_Gmid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long m_Gmid
+		{
+			get { return _m_Gmid; }
+			set { _m_Gmid = value; }
+		}
+		private int _m_type;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"m_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int m_type
+		{
+			get { return _m_type; }
+			set { _m_type = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace PBMessage
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_StripObjectResult")]
+	public class GM_StripObjectResult : global::ProtoBuf.IExtensible
+	{
+		public GM_StripObjectResult() {}
+		
+		private long _m_GMID;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"m_GMID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long m_GMID
+		{
+			get { return _m_GMID; }
+			set { _m_GMID = value; }
+		}
+		private int _m_Result;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"m_Result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int m_Result
+		{
+			get { return _m_Result; }
+			set { _m_Result = value; }
+		}
+		private int _m_PackID;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"m_PackID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int m_PackID
+		{
+			get { return _m_PackID; }
+			set { _m_PackID = value; }
+		}
+		private int _m_Grid;
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"m_Grid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
+		public int m_Grid
+		{
+			get { return _m_Grid; }
+			set { _m_Grid = value; }
+		}
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}
