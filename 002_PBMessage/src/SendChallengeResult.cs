@@ -1,15 +1,10 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using ProtoBuf;
-
 namespace PBMessage
 {
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SendChallengeResult")]
 	public class SendChallengeResult : global::ProtoBuf.IExtensible
 	{
 		public SendChallengeResult() {}
-		
+
 		private bool _result;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public bool result
@@ -28,5 +23,4 @@ namespace PBMessage
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }
