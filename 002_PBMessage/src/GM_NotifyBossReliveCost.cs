@@ -1,0 +1,16 @@
+namespace PBMessage
+{
+	/// <summary>
+	/// No Read/Write pair for this message came with the serializer and the client reads none of
+	/// its fields, so it carries none; PBMessageSerializer.90.cs writes and reads it.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_NotifyBossReliveCost")]
+	public class GM_NotifyBossReliveCost : global::ProtoBuf.IExtensible
+	{
+		public GM_NotifyBossReliveCost() {}
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
