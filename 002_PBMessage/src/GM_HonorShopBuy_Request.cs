@@ -5,6 +5,11 @@ using ProtoBuf;
 
 namespace PBMessage
 {
+	/// <summary>
+	/// No Read/Write pair for this message came with the serializer. Its fields follow what the
+	/// client sets, numbered in the order of GM_HonorShopObjInfo (position, then object id);
+	/// PBMessageSerializer.90.cs writes and reads them.
+	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GM_HonorShopBuy_Request")]
 	public class GM_HonorShopBuy_Request : global::ProtoBuf.IExtensible
 	{

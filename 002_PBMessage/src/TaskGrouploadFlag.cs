@@ -5,6 +5,10 @@ using ProtoBuf;
 
 namespace PBMessage
 {
+	/// <summary>
+	/// A task group's load condition (GMTask.m_TaskGroupLoadflag). That list is kept on the local
+	/// object only, so no field of this class goes on the wire.
+	/// </summary>
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TaskGrouploadFlag")]
 	public class TaskGrouploadFlag : global::ProtoBuf.IExtensible
 	{
