@@ -25,28 +25,32 @@ namespace PBMessage
 			set { _name = value; }
 		}
 		private int _standPoint;
-		[global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"standPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"standPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int standPoint
 		{
 			get { return _standPoint; }
 			set { _standPoint = value; }
 		}
 		private int _typeId;
-		[global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"typeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"typeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int typeId
 		{
 			get { return _typeId; }
 			set { _typeId = value; }
 		}
-		private string _gangName;
-		[global::ProtoBuf.ProtoMember(6, IsRequired = true, Name=@"gangName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		private string _gangName = "";
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"gangName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
 		public string gangName
 		{
 			get { return _gangName; }
 			set { _gangName = value; }
 		}
 		private int _titleId;
-		[global::ProtoBuf.ProtoMember(7, IsRequired = true, Name=@"titleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"titleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int titleId
 		{
 			get { return _titleId; }
@@ -67,7 +71,8 @@ namespace PBMessage
 			set { _posy = value; }
 		}
 		private int _rideId;
-		[global::ProtoBuf.ProtoMember(10, IsRequired = true, Name=@"rideId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"rideId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int rideId
 		{
 			get { return _rideId; }
@@ -81,7 +86,8 @@ namespace PBMessage
 			set { _moveSpeed = value; }
 		}
 		private int _equipId;
-		[global::ProtoBuf.ProtoMember(12, IsRequired = true, Name=@"equipId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"equipId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int equipId
 		{
 			get { return _equipId; }
@@ -120,49 +126,56 @@ namespace PBMessage
 			get { return _skillData; }
 		}
 		private int _summonerId;
-		[global::ProtoBuf.ProtoMember(18, IsRequired = true, Name=@"summonerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"summonerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int summonerId
 		{
 			get { return _summonerId; }
 			set { _summonerId = value; }
 		}
 		private int _summonerType;
-		[global::ProtoBuf.ProtoMember(19, IsRequired = true, Name=@"summonerType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"summonerType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int summonerType
 		{
 			get { return _summonerType; }
 			set { _summonerType = value; }
 		}
 		private int _existsTime;
-		[global::ProtoBuf.ProtoMember(20, IsRequired = true, Name=@"existsTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"existsTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int existsTime
 		{
 			get { return _existsTime; }
 			set { _existsTime = value; }
 		}
 		private int _viplv;
-		[global::ProtoBuf.ProtoMember(21, IsRequired = true, Name=@"viplv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"viplv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int viplv
 		{
 			get { return _viplv; }
 			set { _viplv = value; }
 		}
 		private int _petTypeID;
-		[global::ProtoBuf.ProtoMember(22, IsRequired = true, Name=@"petTypeID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"petTypeID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int petTypeID
 		{
 			get { return _petTypeID; }
 			set { _petTypeID = value; }
 		}
 		private int _equiplevel;
-		[global::ProtoBuf.ProtoMember(23, IsRequired = true, Name=@"equiplevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"equiplevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int equiplevel
 		{
 			get { return _equiplevel; }
 			set { _equiplevel = value; }
 		}
-		private string _petName;
-		[global::ProtoBuf.ProtoMember(24, IsRequired = true, Name=@"petName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		private string _petName = "";
+		[global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"petName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
 		public string petName
 		{
 			get { return _petName; }
@@ -175,28 +188,32 @@ namespace PBMessage
 			get { return _skillLevel; }
 		}
 		private int _topFightData;
-		[global::ProtoBuf.ProtoMember(26, IsRequired = true, Name=@"topFightData", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(26, IsRequired = false, Name=@"topFightData", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int topFightData
 		{
 			get { return _topFightData; }
 			set { _topFightData = value; }
 		}
 		private int _petadvance;
-		[global::ProtoBuf.ProtoMember(27, IsRequired = true, Name=@"petadvance", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(27, IsRequired = false, Name=@"petadvance", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int petadvance
 		{
 			get { return _petadvance; }
 			set { _petadvance = value; }
 		}
 		private int _equipproperty;
-		[global::ProtoBuf.ProtoMember(28, IsRequired = true, Name=@"equipproperty", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(28, IsRequired = false, Name=@"equipproperty", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int equipproperty
 		{
 			get { return _equipproperty; }
 			set { _equipproperty = value; }
 		}
 		private int _equipenchant;
-		[global::ProtoBuf.ProtoMember(29, IsRequired = true, Name=@"equipenchant", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::ProtoBuf.ProtoMember(29, IsRequired = false, Name=@"equipenchant", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int equipenchant
 		{
 			get { return _equipenchant; }

@@ -17,8 +17,9 @@ namespace PBMessage
 			get { return _m_Result; }
 			set { _m_Result = value; }
 		}
-		private string _second_result;
-		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"second_result", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		private string _second_result = "";
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"second_result", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
 		public string second_result
 		{
 			get { return _second_result; }
