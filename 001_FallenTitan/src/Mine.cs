@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using FallenTitan;
 using ZalveFen;
 using PBMessage;
-using Helper = ZalveFen.Helper;
 
 public class Mine : MonoBehaviour {
 	private MiningUiListener m_Ui;

@@ -4,7 +4,6 @@ using FallenTitan;
 using System.Collections.Generic;
 using ZalveFen;
 using System.Text;
-using Helper = ZalveFen.Helper;
 
 public class MiningManager : MonoBehaviour {
 	private MiningUiListener m_Ui;
