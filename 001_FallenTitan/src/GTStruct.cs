@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using GNet;
-using GNet.Logger;
 using UnityEngine;
 using ZalveFen;
 using ZalveFen.Math3D;
 using ZalveFen.Calculation;
-using std;
 using System.Collections;
-using NetBuff;
 using ZalveFen.Renderer;
 
 /// <summary>
@@ -53,7 +49,6 @@ public enum NetMotionState
 
 public delegate void MotionDelegate(RoleMotion motion);
 public delegate void MotionEventDelegate(RoleMotionType motion, float time);
-public delegate void NetWorkHandFun();
 
 public struct LogStruct
 {
