@@ -190,7 +190,7 @@ class AiTeammateDie : AiConditionBase
         }
         for (int i = 0, count = events.Count; i != count; ++i)
         {
-            CharacterEvent ce = events[i] as CharacterEvent;
+            EventBase ce = events[i];
             Character die = ce.ch;
             //必须是同伴死亡
             if (die.standPoint != aiOwner.standPoint)
@@ -238,7 +238,7 @@ class AiEnemyDie : AiConditionBase
         }
         for (int i = 0, count = events.Count; i != count; ++i)
         {
-            CharacterEvent ce = events[i] as CharacterEvent;
+            EventBase ce = events[i];
             Character die = ce.ch;
             //必须是敌人死亡
             if (die.standPoint == aiOwner.standPoint)
@@ -344,7 +344,7 @@ class AiTeammateRelive : AiConditionBase
         }
         for (int i = 0, count = events.Count; i != count; ++i)
         {
-            CharacterEvent ce = events[i] as CharacterEvent;
+            EventBase ce = events[i];
             Character die = ce.ch;
             //必须是同伴复活
             if (die.standPoint != aiOwner.standPoint)
@@ -389,7 +389,7 @@ class AiEnemyRelive : AiConditionBase
         }
         for (int i = 0, count = events.Count; i != count; ++i)
         {
-            CharacterEvent ce = events[i] as CharacterEvent;
+            EventBase ce = events[i];
             Character die = ce.ch;
             //必须是敌人复活
             if (die.standPoint == aiOwner.standPoint)
@@ -635,9 +635,9 @@ class AiEnemyAttack : AiConditionBase
             return;
         }
         RoleMotionType mt = ch.currentMotion();
-        // Attack motions are the enum values strictly between RMT_Attack and RMT_AttackEnd, so
+        // Attack motions are the enum values strictly between RMT_AttackStart and RMT_AttackEnd, so
         // both markers are left out.
-        if (mt > RoleMotionType.RMT_Attack && mt < RoleMotionType.RMT_AttackEnd)
+        if (mt > RoleMotionType.RMT_AttackStart && mt < RoleMotionType.RMT_AttackEnd)
         {
             m_IsFind = true;
         }
@@ -684,8 +684,8 @@ class AiEnemyUseSkill : AiConditionBase
             return;
         }
         RoleMotionType mt = ch.currentMotion();
-        // Skill motions are the values strictly between RMT_SKill and RMT_SKillEnd.
-        if (mt > RoleMotionType.RMT_SKill && mt < RoleMotionType.RMT_SKillEnd)
+        // Skill motions are the values strictly between RMT_SkillStart and RMT_SkillEnd.
+        if (mt > RoleMotionType.RMT_SkillStart && mt < RoleMotionType.RMT_SkillEnd)
         {
             m_IsFind = true;
         }
@@ -734,7 +734,7 @@ class AiTeamUseSkill : AiConditionBase
             return;
         }
         RoleMotionType mt = ch.currentMotion();
-        if (mt > RoleMotionType.RMT_SKill && mt < RoleMotionType.RMT_SKillEnd)
+        if (mt > RoleMotionType.RMT_SkillStart && mt < RoleMotionType.RMT_SkillEnd)
         {
             m_IsFind = true;
         }

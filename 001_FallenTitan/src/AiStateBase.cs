@@ -82,7 +82,7 @@ internal class AiStateMachine : StateMachine
 			if (base.getState((int)type) == null)
 			{
 				// The local player never gets skill states from this config.
-				if (type >= AiStateType.AST_SkillCommon && type <= AiStateType.AST_MachineSkill9 && owner is FallenTitan.FTPlayerLocal)
+				if (type >= AiStateType.AST_SkillBegin && type <= AiStateType.AST_SkillEnd && owner is FallenTitan.FTPlayerLocal)
 				{
 					continue;
 				}

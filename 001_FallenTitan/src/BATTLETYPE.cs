@@ -27,5 +27,6 @@ public enum BATTLETYPE
     BATTLE_3V3 = 0x69,
     BATTLE_GANGFIGHT_CENTER = 0x6a,
     BATTLE_FACTION = 0x6b,
-    BATTLE_PVP_END = 0x6c
+    BATTLE_PVP_END = 0x6c,
+    BATTLE_NULL = -1
 }

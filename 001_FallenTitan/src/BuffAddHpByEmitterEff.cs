@@ -1,7 +1,6 @@
 using System;
 using FallenTitan;
 using UnityEngine;
-using FallenTitan.Skill_Editor;
 
 /// <summary>
 /// 释放者的增益比例 * 释放者的ATK = 恢复值

@@ -49,7 +49,7 @@ public class Character : MonoBehaviour
     protected bool m_IsZero = false;
 
    
-    private MonsterType m_MonsterType = MonsterType.MT_NONE;
+    private MonsterType m_MonsterType = MonsterType.MT_NORMAL;
    
     protected Collider m_CharacterCollider = null;
     protected CharacterController m_CharacterController = null;
@@ -1614,7 +1614,7 @@ public class Character : MonoBehaviour
         // Steel body state and an absorbed hit both suppress the hit reaction. If the requested
         // hit motion is rejected, the generic be-attack command is tried next, and only a
         // successful specific hit motion allows knockback or fly-away.
-        if ( !hasBodyState( BodyState.BS_Steel ) && attachInfo.hitMotion != RoleMotionType.RMT_None && !isBlocker )
+        if ( !hasBodyState( BodyState.BS_Steel ) && attachInfo.hitMotion != CharacterCommand.CC_None && !isBlocker )
         {
             exeMotion = exeCommand(attachInfo.hitMotion);
             if (exeMotion == RoleMotionType.RMT_None)
@@ -2292,8 +2292,8 @@ public class Character : MonoBehaviour
         {
             return false;
         }
-        // Asking about BS_None means "no states at all".
-        if (state == BodyState.BS_None)
+        // Asking about BS_Normal means "no states at all".
+        if (state == BodyState.BS_Normal)
         {
             if (m_BodyState.Count == 0)
             {

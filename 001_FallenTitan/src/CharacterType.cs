@@ -12,5 +12,7 @@ public enum CharacterType
     CT_Ore,
     CT_NoobstacleMonster,
     CT_PlayerMonster,
-    CT_Statue
+    CT_Statue,
+    CT_Other,
+    CT_Local = CT_Player
 }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using ZalveFen;
+using FallenTitan;
 using System.Collections.Generic;
 using PBMessage;
 

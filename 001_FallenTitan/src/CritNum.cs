@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ZalveFen;
+using FallenTitan;
 
 /// <summary>
 /// A critical-hit number laid out in code: a background sprite, a "crit" label, a sign, then the

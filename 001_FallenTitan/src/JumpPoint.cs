@@ -65,7 +65,7 @@ public class JumpPoint : MonoBehaviour
 							// no window is opened here.
 							return;
 						}
-						if(type == OutPosType.OPT_DUNGEON)
+						if(type == OutPosType.OPT_NORMALFB)
 						{
 							GTWindowManager.OpenWindow( cur_scene, "ui/scene_chooseFB/ui", GTWindow.WindowLayer.Window,typeof(FTWindowsChooseFB), OpenWindowCallback ) ;
 						}

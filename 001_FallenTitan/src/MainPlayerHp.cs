@@ -11,7 +11,7 @@ public class MainPlayerHp : MonoBehaviour
     public UISprite m_Hp;
     public Transform m_HpTran;
     public UILabel m_Lv;
-    private FallenTitan.Character m_ShowRole;
+    private Character m_ShowRole;
     public UISprite m_Head;
     public UILabel m_HpLabel;
     private float m_MaxLength;
@@ -41,7 +41,7 @@ public class MainPlayerHp : MonoBehaviour
 
         // On enable, the first enemy player in the scene is searched for; with none, the whole
         // widget is hidden.
-        FallenTitan.Character.Holder h = new FallenTitan.Character.Holder();
+        Character.Holder h = new Character.Holder();
         FTCharacterManager.GetManager().foreachCharacter(getShowRole, h);
         if (h.ch == null)
          {
@@ -54,9 +54,9 @@ public class MainPlayerHp : MonoBehaviour
          showRole(h.ch, 0);
     }
 
-    void getShowRole(FallenTitan.Character ch, object ob)
+    void getShowRole(Character ch, object ob)
     {
-        FallenTitan.Character.Holder h = ob as FallenTitan.Character.Holder;
+        Character.Holder h = ob as Character.Holder;
         if (h.ch != null)
             return;
         if (ch.type != FallenTitan.CharacterType.CT_Player)
@@ -121,7 +121,7 @@ public class MainPlayerHp : MonoBehaviour
 
     void hpChangeListener(EventId eveId, EventBase data)
     {
-        FallenTitan.Character ch = data.ch;
+        Character ch = data.ch;
         if (m_ShowRole != ch)
             return;
         if (ch.type != FallenTitan.CharacterType.CT_Player)
@@ -129,7 +129,7 @@ public class MainPlayerHp : MonoBehaviour
         updateHpShow(ch);
     }
 
-    void showRole(FallenTitan.Character ch, float changeVal)
+    void showRole(Character ch, float changeVal)
     {
         // Makes the widget visible again in case OnEnable hid it for lack of a target.
         m_TotalControl.SetActive(true);
@@ -150,7 +150,7 @@ public class MainPlayerHp : MonoBehaviour
         updateHpShow(ch);
     }
 
-    void updateHpShow(FallenTitan.Character ch)
+    void updateHpShow(Character ch)
     {
         if (m_Hp != null && m_HpTran != null)
         {

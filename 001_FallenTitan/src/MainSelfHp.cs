@@ -47,7 +47,7 @@ public class MainSelfHp : MonoBehaviour
 
     void onSelfCreate(EventId eveId, EventBase data)
     {
-        FallenTitan.Character ch = data.ch;
+        Character ch = data.ch;
         if (ch != FallenTitan.FTPlayerLocal.Instance())
             return;
 
@@ -56,7 +56,7 @@ public class MainSelfHp : MonoBehaviour
 
     void hpChangeListener(EventId eveId, EventBase data)
     {
-        FallenTitan.Character ch = data.ch;
+        Character ch = data.ch;
         if (ch != FTPlayerLocal.Instance())
             return;
 
@@ -80,7 +80,7 @@ public class MainSelfHp : MonoBehaviour
         updateHpShow(ch);
     }
 
-    void updateHpShow(FallenTitan.Character ch)
+    void updateHpShow(Character ch)
     {
         if (m_Hp != null && m_HpTran != null)
         {

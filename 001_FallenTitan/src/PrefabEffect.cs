@@ -3,7 +3,6 @@ using System.Xml;
 
 using UnityEngine;
 using FallenTitan;
-using FallenTitan.FloatingText;
 using ZalveFen;
 
 /*

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using ZalveFen;
+using FallenTitan;
 
 /***控制角色挖矿动作的控制器***/
 public class RoleMineControler : MonoBehaviour

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ZalveFen;
+using FallenTitan;
 
 /// <summary>
 /// One combat-feedback image made of a single sprite from the fight-damage atlas, animated upward

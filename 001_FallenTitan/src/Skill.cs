@@ -56,7 +56,7 @@ public class Skill : MonoBehaviour
         parseXml(xmlData);
 
         //设置技能播放朝向
-        if (m_Motion != RoleMotionType.RM_None)
+        if (m_Motion != RoleMotionType.RMT_None)
         {
             var anim = character.getAnim();
 
@@ -91,8 +91,8 @@ public class Skill : MonoBehaviour
             //由于这个SkillPlug是循环使用的，每次的使用其实都是使用之前已经创建的对象，而非重新创建
 
             if (plug.beginTime >= 0
-                && plug.state == PlugState.SPS_Init
-                && plug.triggerMoment == FlyerMoment.FM_SelfBegin
+                && plug.state == PlugState.SPS_UnAction
+                && plug.triggerMoment == FlyerMoment.FM_None
                 && m_Time >= plug.beginTime)
             {
                 if (plug.beginAble())
@@ -376,7 +376,7 @@ public class Skill : MonoBehaviour
                 var plug = plugs[i];
                 // Only the plug that was registered for this moment and is still in Init state can
                 // start.
-                if (plug.state == PlugState.SPS_Init && plug.triggerMoment == moment)
+                if (plug.state == PlugState.SPS_UnAction && plug.triggerMoment == moment)
                 {
                     // A zero beginTime fires at any time; otherwise m_Time must be at or past
                     // beginTime, and at or before endTime when endTime is not zero.
@@ -404,7 +404,7 @@ public class Skill : MonoBehaviour
     public void destory(bool immediate)
     {
         // Events are removed with the same motion, offsets and handlers that init added.
-        if (m_Motion != RoleMotionType.RM_None && m_Owner.getAnim() != null)
+        if (m_Motion != RoleMotionType.RMT_None && m_Owner.getAnim() != null)
         {
             m_Owner.getAnim().removeAnimEvent(m_Motion, 0, start);
             m_Owner.getAnim().removeAnimEvent(m_Motion, -1f, end);

@@ -775,7 +775,7 @@ namespace FallenTitan
 				entry.posy = pos.y;
                 entry.id = FTPlayerLocal.Instance().id;
                 FTPlayerLocal.Instance().battleId = FTPlayerLocal.Instance().id;
-				entry.type = (uint)CharacterType.CT_Local;
+				entry.type = (int)CharacterType.CT_Local;
 				entry.typeId = RoleConfigData.stringToTypeid(FTSceneManager.GetManager().roleName);
 				entry.standPoint = 0;
 				entry.petTypeID = FTSceneManager.GetManager().petId;
@@ -799,7 +799,7 @@ namespace FallenTitan
 					entry.skillData.Add(FTSceneManager.GetManager().skillData[i]);
 				}
 				GM_BattleRoleInfo details = null;
-				if (RoleConfigData.getAssertRoleType(entry.typeId) == AssertRoleType.player)
+				if (RoleConfigData.getAssertRoleType(entry.typeId) == CharacterType.CT_Player)
 				{
                     Character.getLocalPlayerDetails((int)FTSceneManager.GetManager().profession, (int)FTSceneManager.GetManager().seeRoleLv, out details);
                     details.copymovespeed = 10000;
@@ -1568,7 +1568,7 @@ namespace FallenTitan
 				}
 				if (entryInfo.type == (uint)CharacterType.CT_Pet && entryInfo.id == FTPlayerLocal.Instance().battleId)
 				{
-					entryInfo.type = (uint)CharacterType.CT_Local;
+					entryInfo.type = (int)CharacterType.CT_Local;
 				}
 				CharacterKey srcKey = new CharacterKey(entryInfo.id, entryInfo.type);
 				
@@ -1904,7 +1904,7 @@ namespace FallenTitan
         /// Inverse of PosWorldToServer. Height is not carried by server coordinates, so the caller
         /// supplies Y; with the bounds above, (7,3) maps back to (12,y,18).
         /// </summary>
-        public Vector3 PosServerToWorld(Vector2 pos, float oldWorldY)
+        public Vector3 PosServerToWorld(Vector2 pos, float oldWorldY = 0.0f)
         {
             Vector3 result = new Vector3(pos.x, 0.0f, pos.y) + mGroundBounds.center - mGroundBounds.extents;
             result.y = oldWorldY;

@@ -1312,7 +1312,7 @@ namespace FallenTitan
 							switch (chap.Value.id)
 							{
 								case 1:
-									if (it.type == OutPosType.OPT_DUNGEON)
+									if (it.type == OutPosType.OPT_NORMALFB)
 									{
 										toPos(it.transform.position);
 										outPos = it.type;
@@ -1384,7 +1384,7 @@ namespace FallenTitan
 							var jumps = JumpPointManager.singleton().jumpPoints;
 							foreach (var it in jumps)
 							{
-								if ((chap.Value.id == 1 && it.type == OutPosType.OPT_DUNGEON) || (chap.Value.id == 3 && it.type == OutPosType.OPT_DEATHTOWER))
+								if ((chap.Value.id == 1 && it.type == OutPosType.OPT_NORMALFB) || (chap.Value.id == 3 && it.type == OutPosType.OPT_DEATHTOWER))
 								{
 									m_FindingCache = new FindPathNode();
 									m_FindingCache.type = FindPathType.Monster;
@@ -1495,7 +1495,7 @@ namespace FallenTitan
 						if (guide_type >= 0 && guide_id >= 0)
 						{
 							GuideEnum type = (GuideEnum)guide_type;
-							if (type == GuideEnum.GE_FindNpc)
+							if (type == GuideEnum.findNpc)
 							{
 								FTSceneManager.GetManager().StartCoroutine(FindPathNpc(guide_id));
 							}
