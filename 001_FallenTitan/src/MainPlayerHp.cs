@@ -59,7 +59,7 @@ public class MainPlayerHp : MonoBehaviour
         Character.Holder h = ob as Character.Holder;
         if (h.ch != null)
             return;
-        if (ch.type != FallenTitan.CharacterType.CT_Player)
+        if (ch.type != CharacterType.CT_Player)
             return;
         // Characters on the local player's side are never shown.
         if (ch.standPoint == FTPlayerLocal.Instance().standPoint)
@@ -83,7 +83,7 @@ public class MainPlayerHp : MonoBehaviour
 
     void onAttackComplete(EventId eveId, EventBase data)
     {
-        FallenTitan.DamageEvent de = data as FallenTitan.DamageEvent;
+        DamageEvent de = data as DamageEvent;
         Character otherChar = de.otherCh;
         // Hitting the target already shown needs no refresh; any other enemy player hit becomes
         // the shown target.
@@ -96,7 +96,7 @@ public class MainPlayerHp : MonoBehaviour
         if (otherChar.standPoint == FTPlayerLocal.Instance().standPoint)
             return;
 
-        if (otherChar.type != FallenTitan.CharacterType.CT_Player)
+        if (otherChar.type != CharacterType.CT_Player)
             return;
 
         this.showRole(otherChar, 0);
@@ -110,7 +110,7 @@ public class MainPlayerHp : MonoBehaviour
         Character ch = data.ch;
         if (m_ShowRole == ch)
             return;
-        if (ch.type != FallenTitan.CharacterType.CT_Player)
+        if (ch.type != CharacterType.CT_Player)
             return;
 
         if (ch.standPoint == FTPlayerLocal.Instance().standPoint)
@@ -124,7 +124,7 @@ public class MainPlayerHp : MonoBehaviour
         Character ch = data.ch;
         if (m_ShowRole != ch)
             return;
-        if (ch.type != FallenTitan.CharacterType.CT_Player)
+        if (ch.type != CharacterType.CT_Player)
             return;
         updateHpShow(ch);
     }
