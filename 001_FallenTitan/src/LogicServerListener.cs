@@ -3,7 +3,6 @@ using ZalveFen;
 using PBMessage;
 using UnityEngine;
 
-public delegate void NetWorkHandFun();
 
 /// <summary>
 /// Singleton watching the logic connection: a heartbeat watchdog, a timer that starts on disconnect
