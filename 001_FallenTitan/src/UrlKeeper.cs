@@ -6,7 +6,7 @@ using Pathfinding.Serialization.JsonFx;
 using ZalveFen;
 /// <summary>
 /// Holds server addresses and feature switches; a local testip.txt overrides the account server ip
-/// and port.
+/// and port, and the host (url) that the package URL answer is asked from.
 /// </summary>
 class UrlKeeper
 {
@@ -41,6 +41,10 @@ class UrlKeeper
                     // int.Parse throws on a non-numeric port; a line without '=' makes nodes[1]
                     // throw as well.
                     port = int.Parse(nodes[1]);
+                }
+                if (tag.ToLower() == "url")
+                {
+                    m_ConfigUrl = nodes[1];
                 }
                 temp = sr.ReadLine();
             }
@@ -158,6 +162,7 @@ class UrlKeeper
     private string m_OrderVerifyUrl = string.Empty;
 
     private bool m_HasLocalConfig = false;
+    private string m_ConfigUrl = "http://config.example";
 
     public string accountServerIp
     {
@@ -224,7 +229,7 @@ class UrlKeeper
             string platform = GameApplicationInformation.getRunTimePlatform().ToString();
             int gameID = GameApplicationInformation.getInstance().GameID();
             // The tick count makes every request URL unique, so cached responses are not reused.
-            string url = "http://config.example/duoluotaitan1/json/"+gameID+"/" + platform + "/" + channel + "/v" + ver + "/dltt.db?v="+DateTime.Now.Ticks;
+            string url = m_ConfigUrl + "/duoluotaitan1/json/"+gameID+"/" + platform + "/" + channel + "/v" + ver + "/dltt.db?v="+DateTime.Now.Ticks;
             Helper.LogError("yyyyyyyyyyy"+url);
             Helper.Log("request json url=" + url);
             return url;

@@ -1,0 +1,329 @@
+// Stands in for the game's servers: the resource server, the account (login) server, the logic server and the chat server, on 127.0.0.1.
+using System;
+using System.Collections.Generic;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    // The four servers over one small in-memory state. Each reply is built from its request and
+    // that state; there are no game rules beyond what a reply needs.
+    public class GameServers
+    {
+        class Account
+        {
+            public int id;
+            public string name;
+            public string password;
+            public string randStr;
+            public int lastArea;
+        }
+
+        class Role
+        {
+            public int id;
+            public int accountId;
+            public int area;
+            public string name;
+            public int profession;
+            public int level = 1;
+            public long exp;
+            public long money = 1000;
+            public long gold = 100;
+        }
+
+        readonly object stateLock = new object();
+        readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
+        readonly List<Role> roles = new List<Role>();
+        int nextAccountId = 10001;
+        int nextRoleId = 1;
+
+        ServerSettings settings;
+        public readonly ResourceServer Resource = new ResourceServer();
+        public readonly PacketServer Login = new PacketServer("login");
+        public readonly PacketServer Logic = new PacketServer("logic");
+        public readonly PacketServer Chat = new PacketServer("chat");
+
+        public ServerSettings Settings { get { return settings; } }
+
+        // Starts every server; ports of 0 in the settings take free ones, which the servers' Port
+        // (and the settings, updated here) then name.
+        public void Start(ServerSettings settings)
+        {
+            this.settings = settings;
+            Login.Handle(GameMessage.GM_VERIFY_VERSION, VerifyVersion);
+            Login.Handle(GameMessage.GM_ACCOUNT_VERIFY, AccountVerify);
+            Login.Handle(GameMessage.GM_ACCOUNT_CREATE, AccountCreate);
+            Login.Handle(GameMessage.GM_IS_SERVERONLOGINNOTICE_REQUEST, (session, packet) => session.Send(GameMessage.GM_IS_SERVERONLOGINNOTICE_RETURN, new GM_Result()));
+            Login.Handle(GameMessage.GM_STATELIST_REQUEST, AreaList);
+            Login.Handle(GameMessage.GM_AREAACCOUNT_INFO_REQUEST, AreaAccountInfo);
+            Login.Handle(GameMessage.GM_CHOOSE_AREA, ChooseArea);
+            Logic.Handle(GameMessage.GM_ROLELIST_REQUEST, RoleList);
+            Logic.Handle(GameMessage.GM_ROLENAME_REQUEST, RoleName);
+            Logic.Handle(GameMessage.GM_ROLE_CREATE, RoleCreate);
+            Logic.Handle(GameMessage.GM_ROLE_LOGIN, RoleLogin);
+            Logic.Handle(GameMessage.GM_REQUEST_LOGIN_SCENE, LoginScene);
+            Logic.Handle(GameMessage.GM_AUDIO_SERVERIP_REQUEST, AudioServer);
+
+            Login.Start(settings.host, settings.loginPort);
+            Logic.Start(settings.host, settings.logicPort);
+            Chat.Start(settings.host, settings.chatPort);
+            settings.loginPort = Login.Port;
+            settings.logicPort = Logic.Port;
+            settings.chatPort = Chat.Port;
+            Resource.Start(settings, Login.Port);
+            settings.resourcePort = Resource.Port;
+        }
+
+        public void Stop()
+        {
+            Resource.Stop();
+            Login.Stop();
+            Logic.Stop();
+            Chat.Stop();
+        }
+
+        void VerifyVersion(Session session, GTNetPacket packet)
+        {
+            GM_VerifyVersion request = Session.Read<GM_VerifyVersion>(packet);
+            GM_VerifyVersionReturn reply = new GM_VerifyVersionReturn();
+            reply.result = request.version == settings.version ? 0 : 1;
+            reply.serverversion = settings.version;
+            session.Send(GameMessage.GM_VERSION_RETURN, reply);
+        }
+
+        // An account name the server has not seen yet opens that account with the given password;
+        // a known one must bring its password (result 1 otherwise).
+        void AccountVerify(Session session, GTNetPacket packet)
+        {
+            GM_AccountRequest request = Session.Read<GM_AccountRequest>(packet);
+            GM_AccountReturn reply = new GM_AccountReturn();
+            lock (stateLock)
+            {
+                Account account;
+                if (!accounts.TryGetValue(request.m_AccountName ?? string.Empty, out account))
+                    account = NewAccount(request.m_AccountName, request.m_Password);
+                if (account.password != request.m_Password)
+                {
+                    reply.m_Result = 1;
+                }
+                else
+                {
+                    account.randStr = Guid.NewGuid().ToString("N");
+                    session.accountId = account.id;
+                    reply.m_AccountID = account.id;
+                    reply.m_RandStr = account.randStr;
+                    reply.m_lastloginServerID = account.lastArea != 0 ? account.lastArea : settings.areas[0].id;
+                }
+            }
+            session.Send(GameMessage.GM_ACCOUNT_VERIFY_RETURN, reply);
+        }
+
+        // Result 1: the name is taken.
+        void AccountCreate(Session session, GTNetPacket packet)
+        {
+            GM_AccountCreate request = Session.Read<GM_AccountCreate>(packet);
+            GM_AccountCreateReturn reply = new GM_AccountCreateReturn();
+            reply.m_AccountName = request.m_AccountName;
+            reply.m_Password = request.m_Password;
+            lock (stateLock)
+            {
+                if (string.IsNullOrEmpty(request.m_AccountName) || accounts.ContainsKey(request.m_AccountName))
+                    reply.m_Result = 1;
+                else
+                    reply.m_AccountID = NewAccount(request.m_AccountName, request.m_Password).id;
+            }
+            session.Send(GameMessage.GM_ACCOUNT_CREATE_RETURN, reply);
+        }
+
+        Account NewAccount(string name, string password)
+        {
+            Account account = new Account();
+            account.id = nextAccountId++;
+            account.name = name;
+            account.password = password;
+            accounts[name] = account;
+            return account;
+        }
+
+        void AreaList(Session session, GTNetPacket packet)
+        {
+            SD_AreaList reply = new SD_AreaList();
+            foreach (ServerSettings.Area setting in settings.areas)
+            {
+                SD_Area area = new SD_Area();
+                area.m_id = setting.id;
+                area.m_AreaName = setting.name;
+                area.state = (int)ServerState.SERVER_STATE_OK;
+                area.flag = (int)ServerFlag.SERVER_FLAG_NEW;
+                reply.m_Area.Add(area);
+            }
+            reply.m_Count = reply.m_Area.Count;
+            session.Send(GameMessage.GM_STATELIST_RETURN, reply);
+        }
+
+        // The account's roles in each area (the request names the account).
+        void AreaAccountInfo(Session session, GTNetPacket packet)
+        {
+            GM_RoleIdRequest request = Session.Read<GM_RoleIdRequest>(packet);
+            foreach (ServerSettings.Area area in settings.areas)
+            {
+                SM_DBAreaAccount reply = new SM_DBAreaAccount();
+                reply.areaId = area.id;
+                lock (stateLock)
+                    foreach (Role role in roles)
+                        if (role.accountId == request.roleId && role.area == area.id)
+                        {
+                            SM_DBAreaInfo info = new SM_DBAreaInfo();
+                            info.m_roleLevel = role.level;
+                            info.m_roleProfession = role.profession;
+                            info.m_roleName = role.name;
+                            reply.dbAreaInfo.Add(info);
+                        }
+                reply.m_roleCount = reply.dbAreaInfo.Count;
+                session.Send(GameMessage.GM_AREAACCOUNT_INFO_RETURN, reply);
+            }
+        }
+
+        // Result 1: the account's login token does not match; 2: no such area. Otherwise the
+        // logic server's address.
+        void ChooseArea(Session session, GTNetPacket packet)
+        {
+            GM_ChooseArea request = Session.Read<GM_ChooseArea>(packet);
+            GM_ChooseAreaReturn reply = new GM_ChooseAreaReturn();
+            lock (stateLock)
+            {
+                Account account = FindAccount(request.m_Account);
+                if (account == null || account.randStr != request.m_RandStr)
+                    reply.m_Result = 1;
+                else if (!settings.areas.Exists(area => area.id == request.m_AreaID))
+                    reply.m_Result = 2;
+                else
+                {
+                    account.lastArea = request.m_AreaID;
+                    reply.m_ServerIP = settings.host;
+                    reply.m_PortNumber = Logic.Port;
+                }
+            }
+            session.Send(GameMessage.GM_CHOOSE_AREA_RETURN, reply);
+        }
+
+        Account FindAccount(int id)
+        {
+            foreach (Account account in accounts.Values)
+                if (account.id == id)
+                    return account;
+            return null;
+        }
+
+        void RoleList(Session session, GTNetPacket packet)
+        {
+            GMRoleListRequest request = Session.Read<GMRoleListRequest>(packet);
+            session.accountId = request.m_accountID;
+            GMRoleListEx reply = new GMRoleListEx();
+            reply.m_Account = request.m_accountID;
+            reply.m_Area = request.m_area;
+            lock (stateLock)
+                foreach (Role role in roles)
+                    if (role.accountId == request.m_accountID && role.area == request.m_area)
+                    {
+                        GMRoleSimpleInfEx info = new GMRoleSimpleInfEx();
+                        info.m_Roleid = role.id;
+                        info.m_Name = role.name;
+                        info.m_Profession = role.profession;
+                        info.m_LV = role.level;
+                        reply.m_RoleSimpleInf.Add(info);
+                    }
+            reply.m_Count = reply.m_RoleSimpleInf.Count;
+            session.Send(GameMessage.GM_ROLELIST_RETURN, reply);
+        }
+
+        // A name no role holds yet, made from the profession asked for.
+        void RoleName(Session session, GTNetPacket packet)
+        {
+            GMRoleNameRequest request = Session.Read<GMRoleNameRequest>(packet);
+            GMRoleNameReturn reply = new GMRoleNameReturn();
+            lock (stateLock)
+            {
+                int number = roles.Count + 1;
+                while (roles.Exists(role => role.name == "Hero" + request.m_RoleProfession + "_" + number))
+                    number++;
+                reply.Name = "Hero" + request.m_RoleProfession + "_" + number;
+            }
+            session.Send(GameMessage.GM_ROLENAME_REQUEST_RETURN, reply);
+        }
+
+        // Result 1: the name is empty or taken.
+        void RoleCreate(Session session, GTNetPacket packet)
+        {
+            GMRoleCreate request = Session.Read<GMRoleCreate>(packet);
+            GMRoleCreateReturn reply = new GMRoleCreateReturn();
+            lock (stateLock)
+            {
+                if (string.IsNullOrEmpty(request.m_RoleName) || roles.Exists(role => role.name == request.m_RoleName))
+                {
+                    reply.m_Result = 1;
+                }
+                else
+                {
+                    Role role = new Role();
+                    role.id = nextRoleId++;
+                    role.accountId = request.m_AccountID;
+                    role.area = request.m_area;
+                    role.name = request.m_RoleName;
+                    role.profession = request.m_RoleProfession;
+                    roles.Add(role);
+                    reply.m_RoleID = role.id;
+                }
+            }
+            session.Send(GameMessage.GM_ROLE_CREATE_RETURN, reply);
+        }
+
+        // The role's data; an id of -1 when the account holds no such role.
+        void RoleLogin(Session session, GTNetPacket packet)
+        {
+            GMRoleLogin request = Session.Read<GMRoleLogin>(packet);
+            GM_CheckRoleInfo reply = new GM_CheckRoleInfo();
+            lock (stateLock)
+            {
+                Role role = roles.Find(r => r.id == request.m_RoleID && r.accountId == request.m_AccountID);
+                if (role == null)
+                {
+                    reply.id = -1;
+                }
+                else
+                {
+                    session.accountId = role.accountId;
+                    session.roleId = role.id;
+                    reply.id = role.id;
+                    reply.accountid = role.accountId;
+                    reply.name = role.name;
+                    reply.profession = role.profession;
+                    reply.level = role.level;
+                    reply.exp = role.exp;
+                    reply.money = role.money;
+                    reply.gold = role.gold;
+                    reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
+                    reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
+                }
+            }
+            session.Send(GameMessage.GM_ROLE_LOGIN_RETURN, reply);
+        }
+
+        // The city the role enters.
+        void LoginScene(Session session, GTNetPacket packet)
+        {
+            GM_LoginSceneReturn reply = new GM_LoginSceneReturn();
+            reply.sceneID = settings.citySceneId;
+            session.Send(GameMessage.GM_LOGIN_SCENE_RETURN, reply);
+        }
+
+        // The chat (voice) server's address, as "host:port".
+        void AudioServer(Session session, GTNetPacket packet)
+        {
+            GM_Result reply = new GM_Result();
+            reply.userData = settings.host + ":" + Chat.Port;
+            session.Send(GameMessage.GM_AUDIO_SERVERIP_RETURN, reply);
+        }
+    }
+}

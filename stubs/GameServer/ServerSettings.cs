@@ -1,0 +1,40 @@
+// Stands in for the game's servers: their settings, read from a JSON file (settings.json next to the program).
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
+
+namespace GameServer
+{
+    public class ServerSettings
+    {
+        public class Area
+        {
+            public int id { get; set; }
+            public string name { get; set; }
+        }
+
+        // Every server listens on this loopback address; a port of 0 takes a free one.
+        public string host { get; set; } = "127.0.0.1";
+        public int resourcePort { get; set; }
+        public int loginPort { get; set; }
+        public int logicPort { get; set; }
+        public int chatPort { get; set; }
+        // The client version the account server accepts (the engine stand-in's Application.version).
+        public string version { get; set; } = "1.0";
+        // The resource version that the package URL answer names.
+        public int resVer { get; set; } = 1;
+        // The SQL text that game.db is built from; a relative path is taken from the settings file's folder.
+        public string gameSql { get; set; }
+        // The city a role enters at login.
+        public int citySceneId { get; set; } = 1;
+        public List<Area> areas { get; set; } = new List<Area>();
+
+        public static ServerSettings Load(string path)
+        {
+            ServerSettings settings = JsonSerializer.Deserialize<ServerSettings>(File.ReadAllText(path));
+            if (settings.gameSql != null && !Path.IsPathRooted(settings.gameSql))
+                settings.gameSql = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(path)), settings.gameSql));
+            return settings;
+        }
+    }
+}
