@@ -1,0 +1,155 @@
+// Stands in for the game engine's player: writes the client's server settings, makes the first scene's objects, runs frames and takes the player's typed commands.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using GameServer;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+    public static class Player
+    {
+        // The data folder and the settings that name the stand-in servers; then the first scene:
+        // the update manager, and the scene manager, switched off until the update is done.
+        public static void Start(string dataFolder, ServerSettings settings)
+        {
+            FrameLoop.DataFolder = dataFolder;
+            // UrlKeeper's local settings: the account server, and the host of the package URL answer.
+            File.WriteAllLines(Path.Combine(Application.persistentDataPath, "testip.txt"), new[]
+            {
+                "ip=" + settings.host,
+                "port=" + settings.loginPort,
+                "url=http://" + settings.host + ":" + settings.resourcePort
+            });
+            GameObject sceneManager = new GameObject("FTSceneManager");
+            sceneManager.SetActive(false);
+            sceneManager.AddComponent<FTSceneManager>();
+            new GameObject("GTUpdateManager").AddComponent<GTUpdateManager>();
+        }
+
+        // Runs frames for that much game time, at the pace of real time, so that the network
+        // threads keep up with the frames as they do in the engine.
+        public static void Wait(float seconds)
+        {
+            float end = Time.realtimeSinceStartup + seconds;
+            while (Time.realtimeSinceStartup < end - FrameLoop.FrameTime * 0.5f && !FrameLoop.QuitRequested)
+            {
+                FrameLoop.Frame();
+                Thread.Sleep((int)(FrameLoop.FrameTime * 1000));
+            }
+        }
+
+        // One typed command; false once the player is to end.
+        public static bool Command(string line, TextWriter output)
+        {
+            string[] parts = line.Trim().Split(new[] { ' ' }, 2);
+            string argument = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+            switch (parts[0])
+            {
+                case "":
+                    return true;
+                case "quit":
+                    return false;
+                case "wait":
+                    Wait(float.Parse(argument, System.Globalization.CultureInfo.InvariantCulture));
+                    return !FrameLoop.QuitRequested;
+                case "screen":
+                    foreach (string shown in Screen())
+                        output.WriteLine(shown);
+                    return true;
+                case "click":
+                    {
+                        GameObject go = Find(argument);
+                        if (go == null)
+                            output.WriteLine("no object " + argument);
+                        else
+                            UICamera.Click(go);
+                        return true;
+                    }
+                case "type":
+                    {
+                        // The path may hold spaces: the text is what follows the longest path that names an object.
+                        GameObject go = null;
+                        string text = string.Empty;
+                        for (int space = argument.Length; space > 0 && go == null; space = argument.LastIndexOf(' ', space - 1))
+                        {
+                            go = Find(argument.Substring(0, space));
+                            text = space < argument.Length ? argument.Substring(space + 1) : string.Empty;
+                        }
+                        UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+                        if (input == null)
+                            output.WriteLine("no input in " + argument);
+                        else
+                            input.text = text;
+                        return true;
+                    }
+                default:
+                    output.WriteLine("commands: click PATH, type PATH TEXT, screen, wait SECONDS, quit");
+                    return true;
+            }
+        }
+
+        // The object at a path of names from a root; a name may itself hold '/' (the windows are
+        // named after their prefab paths).
+        public static GameObject Find(string path)
+        {
+            foreach (GameObject root in FrameLoop.Roots())
+            {
+                GameObject found = Find(root.transform, path);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        static GameObject Find(Transform node, string path)
+        {
+            if (path == node.name)
+                return node.gameObject;
+            if (!path.StartsWith(node.name + "/"))
+                return null;
+            string rest = path.Substring(node.name.Length + 1);
+            for (int i = 0; i < node.childCount; i++)
+            {
+                GameObject found = Find(node.GetChild(i), rest);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        // Every active object that shows something, one a line with its path.
+        public static List<string> Screen()
+        {
+            List<string> lines = new List<string>();
+            foreach (GameObject root in FrameLoop.Roots())
+                Screen(root.transform, root.name, lines);
+            return lines;
+        }
+
+        static void Screen(Transform node, string path, List<string> lines)
+        {
+            GameObject go = node.gameObject;
+            if (!go.activeSelf)
+                return;
+            UILabel label = go.GetComponent<UILabel>();
+            if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
+                lines.Add(path + ": label \"" + label.text + "\"");
+            UISprite sprite = go.GetComponent<UISprite>();
+            if (sprite != null && sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName))
+                lines.Add(path + ": sprite " + sprite.spriteName);
+            UITexture texture = go.GetComponent<UITexture>();
+            if (texture != null && texture.enabled && texture.mainTexture != null)
+                lines.Add(path + ": texture " + texture.mainTexture.name);
+            UIInput input = go.GetComponent<UIInput>();
+            if (input != null && input.enabled)
+                lines.Add(path + ": input \"" + input.text + "\"");
+            UICheckbox checkbox = go.GetComponent<UICheckbox>();
+            if (checkbox != null && checkbox.enabled)
+                lines.Add(path + ": checkbox " + (checkbox.isChecked ? "on" : "off"));
+            for (int i = 0; i < node.childCount; i++)
+                Screen(node.GetChild(i), path + "/" + node.GetChild(i).name, lines);
+        }
+    }
+}
