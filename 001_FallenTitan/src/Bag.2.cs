@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FallenTitan.LocalDataExchange;
 
 /// <summary>
 /// A bag of one BagType holding a fixed number of grids; a null entry is an empty grid, and

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using FallenTitan;
 using ZalveFen;
-using Message;
 
 /// <summary>
 /// create model for show at Ngui 

@@ -1,5 +1,4 @@
 using ZalveFen;
-using Protocol;
 using UnityEngine;
 
 public class DialogNoMoney : GTDialog

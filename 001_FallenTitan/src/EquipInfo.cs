@@ -43,7 +43,7 @@ public class EquipInfo
 
 	public int GetReinforceLevel()
 	{
-		return Module.Record.Forge_Info.GetInstance().GetForgeLevelByGmid(gmid);
+		return Forge_Info.GetInstance().GetForgeLevelByGmid(gmid);
 	}
 
 
@@ -55,7 +55,7 @@ public class EquipInfo
 		GetEpList(typeId, profession);
 		int reinforceLevel = GetReinforceLevel();
 		float propertyRatio = 0;
-		Module.Record.Forge_Local.GetPropertyRatio(typeId, reinforceLevel, ref propertyRatio);
+		Forge_Local.GetPropertyRatio(typeId, reinforceLevel, ref propertyRatio);
 
 		// One list is reused across calls, so an earlier returned list gets cleared and refilled.
 		if (totalPropList == null)

@@ -2,7 +2,6 @@ using UnityEngine;
 using ZalveFen;
 using FallenTitan;
 using PBMessage;
-using FTUtility;
 
 public class FTWindowNewRank : GTWindow {
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ZalveFen.Net;
 
 /// <summary>
 /// 新技能解锁领悟

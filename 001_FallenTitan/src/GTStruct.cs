@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ZalveFen;
-using ZalveFen.Math3D;
-using ZalveFen.Calculation;
 using System.Collections;
 using ZalveFen.Renderer;
 

@@ -2,8 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using PBMessage;
-using Attr = NewGuidSystemLogic.Attribute;
-using MsgBoxLogic;
 
 public delegate void AddOneFunction(UnLockSystem sys);
 public delegate void DisplaySystemFunction();

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using ZalveFen;
-using ZalveFen.GTCommandQueue;
-using ZalveFen.GTOperator;
 using ZalveFen.GTResourceManager;
 
 using Object = UnityEngine.Object;

@@ -3,8 +3,7 @@ using UnityEngine;
 using System;
 using ZalveFen;
 using FallenTitan;
-using FallenTitan.Data.Local;
-using PB;
+using PBMessage;
 
 public class NPCShop_ViewUpdate : MonoBehaviour
 {

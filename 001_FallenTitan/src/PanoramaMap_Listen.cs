@@ -418,7 +418,7 @@ public class PanoramaMap_Listen : MonoBehaviour {
     /// Adds a marker for a newly created character. The local player, obstacles, machines, summons,
     /// the excluded typeId range and id 0 are all skipped.
     /// </summary>
-    private void EventCrateCharacter(EventId eve, FallenTitan.EventBase eveData )
+    private void EventCrateCharacter(EventId eve, EventBase eveData )
 {
 	if (eve != EventId.RoleCreate)
 		return;
@@ -565,7 +565,7 @@ public class PanoramaMap_Listen : MonoBehaviour {
     /// Moves every marker whose name matches the moving character. NPCs with the same typeId share
     /// one name, so all of them move together.
     /// </summary>
-    void EventDelegate(EventId eve, FallenTitan.EventBase eveData)
+    void EventDelegate(EventId eve, EventBase eveData)
     {
         if (eve != EventId.RoleMove)
             return;

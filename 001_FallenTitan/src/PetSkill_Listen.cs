@@ -142,7 +142,7 @@ public class PetSkill_Listen : MonoBehaviour
     /// Runs when the local player's pet is created. It saves the old pet's remaining time before
     /// switching to the new one.
     /// </summary>
-    void onRoleCreate(EventId eveId, FallenTitan.EventBase data)
+    void onRoleCreate(EventId eveId, EventBase data)
     {
         if (data.ch.type != CharacterType.CT_Pet)
             return;
@@ -208,7 +208,7 @@ public class PetSkill_Listen : MonoBehaviour
         transform.Find("bigSkill").gameObject.SetActive(true);
     }
 
-    void onRoleDie(EventId eveId, FallenTitan.EventBase data)
+    void onRoleDie(EventId eveId, EventBase data)
     {
         if (data.ch.type != CharacterType.CT_Pet)
             return;
@@ -222,7 +222,7 @@ public class PetSkill_Listen : MonoBehaviour
     /// <summary>
     /// When the player revives, every pet's cooldown is reset to ready while the keys are kept.
     /// </summary>
-    void onRoleRelive(EventId eveId, FallenTitan.EventBase data)
+    void onRoleRelive(EventId eveId, EventBase data)
     {
         if (data.ch == FTPlayerLocal.Instance())
         {

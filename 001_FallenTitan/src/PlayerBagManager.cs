@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using FallenTitan.LocalDataExchange;
 
 /// <summary>
 /// Singleton that holds at most one Bag per BagType.
@@ -353,7 +352,7 @@ class PlayerBagManager
 			}
 			else
 			{
-				Type_Object t_obj = FallenTitan.LocalDataExchange.Local_Type_Object.getInstance().GetObj(bag.ObjetType);
+				Type_Object t_obj = Local_Type_Object.getInstance().GetObj(bag.ObjetType);
 				if (t_obj == null)
 				{
 					continue;
@@ -413,7 +412,7 @@ class PlayerBagManager
             }
             else
             {
-                Type_Object t_obj = FallenTitan.LocalDataExchange.Local_Type_Object.getInstance().GetObj(bag.ObjetType);
+                Type_Object t_obj = Local_Type_Object.getInstance().GetObj(bag.ObjetType);
                 if (t_obj == null)
                 {
                     continue;
@@ -455,7 +454,7 @@ class PlayerBagManager
                 }
                 else
                 {
-                    Type_Object t_obj = FallenTitan.LocalDataExchange.Local_Type_Object.getInstance().GetObj(bag.ObjetType);
+                    Type_Object t_obj = Local_Type_Object.getInstance().GetObj(bag.ObjetType);
                     if (t_obj == null)
                     {
                         continue;
@@ -498,7 +497,7 @@ class PlayerBagManager
                 }
                 else
                 {
-                    Type_Object t_obj = FallenTitan.LocalDataExchange.Local_Type_Object.getInstance().GetObj(bag.ObjetType);
+                    Type_Object t_obj = Local_Type_Object.getInstance().GetObj(bag.ObjetType);
                     if (t_obj == null)
                     {
                         continue;

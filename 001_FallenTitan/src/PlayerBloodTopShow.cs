@@ -1,7 +1,6 @@
 using UnityEngine;
 using ZalveFen;
 using PBMessage;
-using PB;
 using FallenTitan;
 
 /// <summary>

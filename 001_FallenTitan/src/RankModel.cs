@@ -3,7 +3,6 @@ using ZalveFen;
 using FallenTitan;
 using PBMessage;
 using ProtoBuf;
-using Rank;
 
 public class RankModel : BaseModel {
 	public RankModel(Model_Type modelid) : base(modelid) {

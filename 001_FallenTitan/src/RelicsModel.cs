@@ -222,7 +222,7 @@ public class RelicsModel : BaseModel
         }
     }
 
-    void CityUIInitedListen(FallenTitan.EventId eve, FallenTitan.EventBase eveData)
+    void CityUIInitedListen(EventId eve, EventBase eveData)
     {
         if (FTSceneManager.GetManager().getMainScene() != null && FTSceneManager.GetManager().getMainScene().type == SceneType.ST_City)
         {

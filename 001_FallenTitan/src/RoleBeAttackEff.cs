@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ZalveFen;
-using PB;
+using PBMessage;
 using FallenTitan;
 
 /// <summary>

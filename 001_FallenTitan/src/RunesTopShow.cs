@@ -1,7 +1,7 @@
 using System.Text;
 using UnityEngine;
 using ZalveFen;
-using PB;
+using PBMessage;
 
 public class RunesTopShow : TopShow
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using FallenTitan;
 using PBMessage;
-using DataTable;
 using System;
 
 /// <summary>

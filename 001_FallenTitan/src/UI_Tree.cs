@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using FallenTitan;
 using PBMessage;
-using FallenTitan.login;
 using System.Text;
 
 public class UI_Tree : MonoBehaviour

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using FallenTitan;
-using FallenTitan.LoginFramework;
 public class checkboxClick : MonoBehaviour
 {
 	public PROFESSION profession;

@@ -1,0 +1,7 @@
+/// <summary>
+/// Result codes of the account server's answers.
+/// </summary>
+public class OPERATE_STATE
+{
+    public const int SUCCESS = 0;
+}
