@@ -444,6 +444,365 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_CampWarInteGrate_GM instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CampWarInteGrate_GM)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CampWarInteGrate_GM), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_LeftIntegrate, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_RightIntegrste, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CampWarInteGrate_GM Read(PBMessage.GM_CampWarInteGrate_GM instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CampWarInteGrate_GM();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_LeftIntegrate = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.m_RightIntegrste = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CampWarInteGrate_GM();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Cancel_Recover_DeleteRole_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Request), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Cancel_Recover_DeleteRole_Request Read(PBMessage.GM_Cancel_Recover_DeleteRole_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Cancel_Recover_DeleteRole_Return instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Cancel_Recover_DeleteRole_Return), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Cancel_Recover_DeleteRole_Return Read(PBMessage.GM_Cancel_Recover_DeleteRole_Return instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Return();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Cancel_Recover_DeleteRole_Return();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CardInfo instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CardInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CardInfo), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.cardNumber, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.typeid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.num, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CardInfo Read(PBMessage.GM_CardInfo instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CardInfo();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.cardNumber = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.typeid = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.num = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CardInfo();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_GetCode_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_GetCode_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_GetCode_Request), instance.GetType());
+        if (instance.phoneNum != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.phoneNum, dest);
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_GetCode_Request Read(PBMessage.GM_CellphoneGift_GetCode_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_GetCode_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.phoneNum = source.ReadString();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_GetCode_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_GetCode_Response instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_GetCode_Response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_GetCode_Response), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_GetCode_Response Read(PBMessage.GM_CellphoneGift_GetCode_Response instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_GetCode_Response();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_GetCode_Response();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_GiftItem instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_GiftItem)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_GiftItem), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.objID, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.objNum, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_GiftItem Read(PBMessage.GM_CellphoneGift_GiftItem instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_GiftItem();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.objID = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.objNum = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_GiftItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_Open_Resopnse instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_Open_Resopnse)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_Open_Resopnse), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        if (instance.strTips1 != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.strTips1, dest);
+        }
+        if (instance.strTips2 != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.strTips2, dest);
+        }
+        if (instance.items != null)
+        {
+            foreach (PBMessage.GM_CellphoneGift_GiftItem item in instance.items)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_Open_Resopnse Read(PBMessage.GM_CellphoneGift_Open_Resopnse instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_Open_Resopnse();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.strTips1 = source.ReadString();
+                    break;
+                case 3:
+                    instance.strTips2 = source.ReadString();
+                    break;
+                case 4:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.items.Add(Read((PBMessage.GM_CellphoneGift_GiftItem)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_Open_Resopnse();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_CellphoneGift_VerificationCode_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_VerificationCode_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_VerificationCode_Request), instance.GetType());
+        if (instance.verifCode != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.verifCode, dest);
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_CellphoneGift_VerificationCode_Request Read(PBMessage.GM_CellphoneGift_VerificationCode_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_CellphoneGift_VerificationCode_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.verifCode = source.ReadString();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_CellphoneGift_VerificationCode_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_CellphoneGift_VerificationCode_Response instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_CellphoneGift_VerificationCode_Response)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_CellphoneGift_VerificationCode_Response), instance.GetType());
@@ -504,6 +863,113 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_DebrisExchItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DeleteId instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DeleteId)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DeleteId), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.deleteid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DeleteId Read(PBMessage.GM_DeleteId instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DeleteId();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.deleteid = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DeleteId();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DesealEquip instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DesealEquip)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DesealEquip), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.grid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.packid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DesealEquip Read(PBMessage.GM_DesealEquip instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DesealEquip();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.grid = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.packid = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DesealEquip();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DesealEquipReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DesealEquipReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DesealEquipReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DesealEquipReturn Read(PBMessage.GM_DesealEquipReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DesealEquipReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DesealEquipReturn();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -574,6 +1040,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_Devil instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_Devil)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Devil), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteUInt32(instance.fbid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.residuetimes, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.unlockstate, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_Devil Read(PBMessage.GM_Devil instance, ProtoBuf.ProtoReader source)
@@ -588,6 +1060,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.fbid = source.ReadUInt32();
+                    break;
+                case 2:
+                    instance.residuetimes = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.unlockstate = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -596,6 +1077,122 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_Devil();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_DigTreasure instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_DigTreasure)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_DigTreasure), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_DigTreasure Read(PBMessage.GM_DigTreasure instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_DigTreasure();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_DigTreasure();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Dig_Item instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Dig_Item)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Dig_Item), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Dig_Item Read(PBMessage.GM_Dig_Item instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Dig_Item();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Dig_Item();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Digtreasure_recall instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Digtreasure_recall)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Digtreasure_recall), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Digtreasure_recall Read(PBMessage.GM_Digtreasure_recall instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Digtreasure_recall();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Digtreasure_recall();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Digtreasure_recall_return instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Digtreasure_recall_return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Digtreasure_recall_return), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Digtreasure_recall_return Read(PBMessage.GM_Digtreasure_recall_return instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Digtreasure_recall_return();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Digtreasure_recall_return();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -651,12 +1248,251 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_ExAdditionInfo instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAdditionInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAdditionInfo), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAdditionInfo Read(PBMessage.GM_ExAdditionInfo instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAdditionInfo();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAdditionInfo();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAdditionSlot instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAdditionSlot)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAdditionSlot), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAdditionSlot Read(PBMessage.GM_ExAdditionSlot instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAdditionSlot();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAdditionSlot();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAppendAttr instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAppendAttr)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAppendAttr), instance.GetType());
+        if (instance.attritem != null)
+        {
+            foreach (PBMessage.GM_ExAppendAttrItem item in instance.attritem)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAppendAttr Read(PBMessage.GM_ExAppendAttr instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAppendAttr();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.attritem.Add(Read((PBMessage.GM_ExAppendAttrItem)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAppendAttr();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAppendAttrItem instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAppendAttrItem)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAppendAttrItem), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.appendtype, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.valuetype, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.value, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAppendAttrItem Read(PBMessage.GM_ExAppendAttrItem instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAppendAttrItem();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.appendtype = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.valuetype = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.value = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAppendAttrItem();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExAppendBuff instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExAppendBuff)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExAppendBuff), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExAppendBuff Read(PBMessage.GM_ExAppendBuff instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExAppendBuff();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExAppendBuff();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_ExDesealTime instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_ExDesealTime)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExDesealTime), instance.GetType());
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(instance.desealtime, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static void Write(PBMessage.GM_ExchangeBless instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeBless)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeBless), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeBless Read(PBMessage.GM_ExchangeBless instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeBless();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeBless();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExchangeBlessReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeBlessReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeBlessReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeBlessReturn Read(PBMessage.GM_ExchangeBlessReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeBlessReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeBlessReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
     }
     private static void Write(PBMessage.GM_ExchangeConsumeHotKey instance, ProtoBuf.ProtoWriter dest)
     {
@@ -693,6 +1529,79 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_ExchangeConsumeHotKey();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExchangeRequestk instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeRequestk)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeRequestk), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_ChipId, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_Count, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeRequestk Read(PBMessage.GM_ExchangeRequestk instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeRequestk();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_ChipId = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.m_Count = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeRequestk();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_ExchangeReturnk instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_ExchangeReturnk)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeReturnk), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_ExchangeReturnk Read(PBMessage.GM_ExchangeReturnk instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_ExchangeReturnk();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_ExchangeReturnk();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -750,6 +1659,84 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_Friend();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_FriendFBState instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_FriendFBState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FriendFBState), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.friendid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.infb, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_FriendFBState Read(PBMessage.GM_FriendFBState instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_FriendFBState();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.friendid = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.infb = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_FriendFBState();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_FriendLoginState instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_FriendLoginState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_FriendLoginState), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.friendid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.online, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_FriendLoginState Read(PBMessage.GM_FriendLoginState instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_FriendLoginState();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.friendid = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.online = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_FriendLoginState();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -940,6 +1927,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_GameFriendList();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_GangBadge instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GangBadge)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GangBadge), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GangBadge Read(PBMessage.GM_GangBadge instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GangBadge();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GangBadge();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -1162,6 +2178,50 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_GetBossFightInfoRequest instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GetBossFightInfoRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetBossFightInfoRequest), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.ranklevel, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.rankliststart, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.ranklistcount, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GetBossFightInfoRequest Read(PBMessage.GM_GetBossFightInfoRequest instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GetBossFightInfoRequest();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.ranklevel = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.rankliststart = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.ranklistcount = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GetBossFightInfoRequest();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_GetChatInfo instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_GetChatInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetChatInfo), instance.GetType());
@@ -1337,6 +2397,100 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_GetInviteRewardReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_GetMoreResult instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GetMoreResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetMoreResult), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_result, dest);
+        if (instance.roledata != null)
+        {
+            foreach (PBMessage.GM_Friend item in instance.roledata)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GetMoreResult Read(PBMessage.GM_GetMoreResult instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GetMoreResult();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_result = source.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.roledata.Add(Read((PBMessage.GM_Friend)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GetMoreResult();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_GetOnlineResult instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_GetOnlineResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_GetOnlineResult), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_result, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.nextlefttime, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_GetOnlineResult Read(PBMessage.GM_GetOnlineResult instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_GetOnlineResult();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.nextlefttime = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_GetOnlineResult();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -1647,6 +2801,103 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_Hole instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Hole)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Hole), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Hole Read(PBMessage.GM_Hole instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Hole();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Hole();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_HoleReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_HoleReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_HoleReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_HoleReturn Read(PBMessage.GM_HoleReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_HoleReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_HoleReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_HonorShopBuy_Request instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_HonorShopBuy_Request)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_HonorShopBuy_Request), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_ObjId, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.m_ObjPos, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_HonorShopBuy_Request Read(PBMessage.GM_HonorShopBuy_Request instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_HonorShopBuy_Request();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.m_ObjId = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.m_ObjPos = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_HonorShopBuy_Request();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_HonorShopBuy_Return instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_HonorShopBuy_Return)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_HonorShopBuy_Return), instance.GetType());
@@ -1654,9 +2905,151 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteInt32(instance.m_Result, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
+    private static void Write(PBMessage.GM_NewPetAdvance instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetAdvance)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetAdvance), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetAdvance Read(PBMessage.GM_NewPetAdvance instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetAdvance();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.gmid = source.ReadInt64();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetAdvance();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetAdvanceReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetAdvanceReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetAdvanceReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetAdvanceReturn Read(PBMessage.GM_NewPetAdvanceReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetAdvanceReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetAdvanceReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetCompose instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetCompose)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetCompose), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.petid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetCompose Read(PBMessage.GM_NewPetCompose instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetCompose();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.petid = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetCompose();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetComposeReturn instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetComposeReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetComposeReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetComposeReturn Read(PBMessage.GM_NewPetComposeReturn instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetComposeReturn();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetComposeReturn();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_NewPetFight instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetFight)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetFight), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.team, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetFight Read(PBMessage.GM_NewPetFight instance, ProtoBuf.ProtoReader source)
@@ -1671,6 +3064,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.type = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.team = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.gmid = source.ReadInt64();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -1686,6 +3088,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetFightReturn instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetFightReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetFightReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.type, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetFightReturn Read(PBMessage.GM_NewPetFightReturn instance, ProtoBuf.ProtoReader source)
@@ -1700,6 +3106,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.type = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -1715,6 +3127,39 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetInfo instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetInfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetInfo), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.petid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.level, dest);
+        if (instance.name != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+            ProtoBuf.ProtoWriter.WriteString(instance.name, dest);
+        }
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.curexp, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.advance, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.isfight, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.feedlv, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.commdebrisnum, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.one_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.two_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.thr_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.fou_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.five_feed, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.six_feed, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetInfo Read(PBMessage.GM_NewPetInfo instance, ProtoBuf.ProtoReader source)
@@ -1729,6 +3174,51 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.gmid = source.ReadInt64();
+                    break;
+                case 2:
+                    instance.petid = source.ReadInt32();
+                    break;
+                case 3:
+                    instance.level = source.ReadInt32();
+                    break;
+                case 4:
+                    instance.name = source.ReadString();
+                    break;
+                case 5:
+                    instance.curexp = source.ReadInt32();
+                    break;
+                case 6:
+                    instance.advance = source.ReadInt32();
+                    break;
+                case 7:
+                    instance.isfight = source.ReadInt32();
+                    break;
+                case 8:
+                    instance.feedlv = source.ReadInt32();
+                    break;
+                case 9:
+                    instance.commdebrisnum = source.ReadInt32();
+                    break;
+                case 10:
+                    instance.one_feed = source.ReadInt32();
+                    break;
+                case 11:
+                    instance.two_feed = source.ReadInt32();
+                    break;
+                case 12:
+                    instance.thr_feed = source.ReadInt32();
+                    break;
+                case 13:
+                    instance.fou_feed = source.ReadInt32();
+                    break;
+                case 14:
+                    instance.five_feed = source.ReadInt32();
+                    break;
+                case 15:
+                    instance.six_feed = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -1744,6 +3234,15 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetInfoChange instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetInfoChange)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetInfoChange), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.changetype, dest);
+        if (instance.petinfo != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(instance.petinfo, dest);
+            Write(instance.petinfo, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetInfoChange Read(PBMessage.GM_NewPetInfoChange instance, ProtoBuf.ProtoReader source)
@@ -1758,6 +3257,16 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.changetype = source.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        instance.petinfo = Read(instance.petinfo, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -1773,6 +3282,18 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_NewPetInfoList instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NewPetInfoList)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetInfoList), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.count, dest);
+        if (instance.pet != null)
+        {
+            foreach (PBMessage.GM_NewPetInfo item in instance.pet)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_NewPetInfoList Read(PBMessage.GM_NewPetInfoList instance, ProtoBuf.ProtoReader source)
@@ -1787,6 +3308,20 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.count = source.ReadInt32();
+                    break;
+                case 2:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.pet.Add(Read((PBMessage.GM_NewPetInfo)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -1795,6 +3330,40 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_NewPetInfoList();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NewPetPetInfoRequest instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NewPetPetInfoRequest)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NewPetPetInfoRequest), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.gmid, dest);
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NewPetPetInfoRequest Read(PBMessage.GM_NewPetPetInfoRequest instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NewPetPetInfoRequest();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.gmid = source.ReadInt64();
+                    break;
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NewPetPetInfoRequest();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -1928,6 +3497,64 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
+    private static void Write(PBMessage.GM_NofifyViewState instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NofifyViewState)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NofifyViewState), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NofifyViewState Read(PBMessage.GM_NofifyViewState instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NofifyViewState();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NofifyViewState();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_Notify3v3ChangeTeam instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Notify3v3ChangeTeam)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Notify3v3ChangeTeam), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Notify3v3ChangeTeam Read(PBMessage.GM_Notify3v3ChangeTeam instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Notify3v3ChangeTeam();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Notify3v3ChangeTeam();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_NotifyBattleEndTime instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_NotifyBattleEndTime)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NotifyBattleEndTime), instance.GetType());
@@ -1958,6 +3585,102 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_NotifyBattleEndTime();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NotifyBetterEquip instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NotifyBetterEquip)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NotifyBetterEquip), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.equipgmid, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt64(instance.newgmid, dest);
+        if (instance.equipinfo != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(instance.equipinfo, dest);
+            Write(instance.equipinfo, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+        if (instance.newinfo != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(instance.newinfo, dest);
+            Write(instance.newinfo, dest);
+            ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+        }
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NotifyBetterEquip Read(PBMessage.GM_NotifyBetterEquip instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NotifyBetterEquip();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                case 1:
+                    instance.equipgmid = source.ReadInt64();
+                    break;
+                case 2:
+                    instance.newgmid = source.ReadInt64();
+                    break;
+                case 3:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        instance.equipinfo = Read(instance.equipinfo, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                case 4:
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                        instance.newinfo = Read(instance.newinfo, source);
+                        ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        break;
+                    }
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NotifyBetterEquip();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_NotifyBossReliveCost instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_NotifyBossReliveCost)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_NotifyBossReliveCost), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_NotifyBossReliveCost Read(PBMessage.GM_NotifyBossReliveCost instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_NotifyBossReliveCost();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_NotifyBossReliveCost();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -2022,6 +3745,35 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteUInt32(instance.roleID, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
+    private static void Write(PBMessage.GM_Notify_FBNotired instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_Notify_FBNotired)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Notify_FBNotired), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_Notify_FBNotired Read(PBMessage.GM_Notify_FBNotired instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_Notify_FBNotired();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_Notify_FBNotired();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
     private static void Write(PBMessage.GM_Notify_KickOut instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_Notify_KickOut)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_Notify_KickOut), instance.GetType());
@@ -2052,435 +3804,6 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         if (instance == null)
         {
             instance = new PBMessage.GM_Notify_KickOut();
-            ProtoBuf.ProtoReader.NoteObject(instance, source);
-        }
-        return instance;
-    }
-    private static PBMessage.GM_TopFightRank Read(PBMessage.GM_TopFightRank instance, ProtoBuf.ProtoReader source)
-    {
-        int fieldNumber;
-        while ((fieldNumber = source.ReadFieldHeader()) > 0)
-        {
-            if (instance == null)
-            {
-                instance = new PBMessage.GM_TopFightRank();
-                ProtoBuf.ProtoReader.NoteObject(instance, source);
-            }
-            switch (fieldNumber)
-            {
-                case 1:
-                    {
-                        int field = source.FieldNumber;
-                        do
-                        {
-                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            instance.rankdata.Add(Read((PBMessage.GM_TopFightRankSingle)null, source));
-                            ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        } while (source.TryReadFieldHeader(field));
-                        break;
-                    }
-                case 2:
-                    instance.myrank = source.ReadUInt32();
-                    break;
-                case 3:
-                    instance.myrankpercent = source.ReadUInt32();
-                    break;
-                case 4:
-                    instance.myrankscore = source.ReadUInt32();
-                    break;
-                default:
-                    source.AppendExtensionData(instance);
-                    break;
-            }
-        }
-        if (instance == null)
-        {
-            instance = new PBMessage.GM_TopFightRank();
-            ProtoBuf.ProtoReader.NoteObject(instance, source);
-        }
-        return instance;
-    }
-    private static void Write(PBMessage.GM_TopFightRankSingle instance, ProtoBuf.ProtoWriter dest)
-    {
-        if (instance.GetType() != typeof(PBMessage.GM_TopFightRankSingle)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_TopFightRankSingle), instance.GetType());
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.serverID, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.roleID, dest);
-        if (instance.name != null)
-        {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString(instance.name, dest);
-        }
-        if (instance.servername != null)
-        {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString(instance.servername, dest);
-        }
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.score, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.proffession, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.vipLv, dest);
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
-    }
-    private static PBMessage.GM_TopFightRankSingle Read(PBMessage.GM_TopFightRankSingle instance, ProtoBuf.ProtoReader source)
-    {
-        int fieldNumber;
-        while ((fieldNumber = source.ReadFieldHeader()) > 0)
-        {
-            if (instance == null)
-            {
-                instance = new PBMessage.GM_TopFightRankSingle();
-                ProtoBuf.ProtoReader.NoteObject(instance, source);
-            }
-            switch (fieldNumber)
-            {
-                case 1:
-                    instance.serverID = source.ReadUInt32();
-                    break;
-                case 2:
-                    instance.roleID = source.ReadUInt32();
-                    break;
-                case 3:
-                    instance.name = source.ReadString();
-                    break;
-                case 4:
-                    instance.servername = source.ReadString();
-                    break;
-                case 5:
-                    instance.score = source.ReadUInt32();
-                    break;
-                case 6:
-                    instance.proffession = source.ReadUInt32();
-                    break;
-                case 7:
-                    instance.vipLv = source.ReadUInt32();
-                    break;
-                default:
-                    source.AppendExtensionData(instance);
-                    break;
-            }
-        }
-        if (instance == null)
-        {
-            instance = new PBMessage.GM_TopFightRankSingle();
-            ProtoBuf.ProtoReader.NoteObject(instance, source);
-        }
-        return instance;
-    }
-    private static void Write(PBMessage.GM_TopFightResult instance, ProtoBuf.ProtoWriter dest)
-    {
-        if (instance.GetType() != typeof(PBMessage.GM_TopFightResult)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_TopFightResult), instance.GetType());
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.result, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(instance.winrate, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.topfightlevel, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.topfightstar, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(instance.combotime, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.topfightstarmax, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(instance.battletime, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteBoolean(instance.isfirstwin, dest);
-        if (instance.object1id != default(int))
-        {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(instance.object1id, dest);
-        }
-        if (instance.object2id != default(int))
-        {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
-            ProtoBuf.ProtoWriter.WriteInt32(instance.object2id, dest);
-        }
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.isactive, dest);
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
-    }
-    private static PBMessage.GM_TopFightResult Read(PBMessage.GM_TopFightResult instance, ProtoBuf.ProtoReader source)
-    {
-        int fieldNumber;
-        while ((fieldNumber = source.ReadFieldHeader()) > 0)
-        {
-            if (instance == null)
-            {
-                instance = new PBMessage.GM_TopFightResult();
-                ProtoBuf.ProtoReader.NoteObject(instance, source);
-            }
-            switch (fieldNumber)
-            {
-                case 1:
-                    instance.result = source.ReadUInt32();
-                    break;
-                case 2:
-                    instance.winrate = source.ReadInt32();
-                    break;
-                case 3:
-                    instance.topfightlevel = source.ReadUInt32();
-                    break;
-                case 4:
-                    instance.topfightstar = source.ReadUInt32();
-                    break;
-                case 5:
-                    instance.combotime = source.ReadInt32();
-                    break;
-                case 6:
-                    instance.topfightstarmax = source.ReadUInt32();
-                    break;
-                case 7:
-                    instance.battletime = source.ReadInt32();
-                    break;
-                case 8:
-                    instance.isfirstwin = source.ReadBoolean();
-                    break;
-                case 9:
-                    instance.object1id = source.ReadInt32();
-                    break;
-                case 10:
-                    instance.object2id = source.ReadInt32();
-                    break;
-                case 11:
-                    instance.isactive = source.ReadUInt32();
-                    break;
-                default:
-                    source.AppendExtensionData(instance);
-                    break;
-            }
-        }
-        if (instance == null)
-        {
-            instance = new PBMessage.GM_TopFightResult();
-            ProtoBuf.ProtoReader.NoteObject(instance, source);
-        }
-        return instance;
-    }
-    private static void Write(PBMessage.GM_TopfightReward instance, ProtoBuf.ProtoWriter dest)
-    {
-        if (instance.GetType() != typeof(PBMessage.GM_TopfightReward)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_TopfightReward), instance.GetType());
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.begin, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.end, dest);
-        if (instance.objectID != null)
-        {
-            foreach (int item in instance.objectID)
-            {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteInt32(item, dest);
-            }
-        }
-        if (instance.count != null)
-        {
-            foreach (uint item in instance.count)
-            {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-                ProtoBuf.ProtoWriter.WriteUInt32(item, dest);
-            }
-        }
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteBoolean(instance.legend, dest);
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
-    }
-    private static PBMessage.GM_TopfightReward Read(PBMessage.GM_TopfightReward instance, ProtoBuf.ProtoReader source)
-    {
-        int fieldNumber;
-        while ((fieldNumber = source.ReadFieldHeader()) > 0)
-        {
-            if (instance == null)
-            {
-                instance = new PBMessage.GM_TopfightReward();
-                ProtoBuf.ProtoReader.NoteObject(instance, source);
-            }
-            switch (fieldNumber)
-            {
-                case 1:
-                    instance.begin = source.ReadUInt32();
-                    break;
-                case 2:
-                    instance.end = source.ReadUInt32();
-                    break;
-                case 3:
-                    {
-                        if (source.WireType == ProtoBuf.WireType.String)
-                        {
-                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) instance.objectID.Add(source.ReadInt32());
-                            ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            break;
-                        }
-                        int field = source.FieldNumber;
-                        do
-                        {
-                            instance.objectID.Add(source.ReadInt32());
-                        } while (source.TryReadFieldHeader(field));
-                        break;
-                    }
-                case 4:
-                    {
-                        if (source.WireType == ProtoBuf.WireType.String)
-                        {
-                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) instance.count.Add(source.ReadUInt32());
-                            ProtoBuf.ProtoReader.EndSubItem(token, source);
-                            break;
-                        }
-                        int field = source.FieldNumber;
-                        do
-                        {
-                            instance.count.Add(source.ReadUInt32());
-                        } while (source.TryReadFieldHeader(field));
-                        break;
-                    }
-                case 5:
-                    instance.legend = source.ReadBoolean();
-                    break;
-                default:
-                    source.AppendExtensionData(instance);
-                    break;
-            }
-        }
-        if (instance == null)
-        {
-            instance = new PBMessage.GM_TopfightReward();
-            ProtoBuf.ProtoReader.NoteObject(instance, source);
-        }
-        return instance;
-    }
-    private static void Write(PBMessage.GM_TopfightRewardAll instance, ProtoBuf.ProtoWriter dest)
-    {
-        if (instance.GetType() != typeof(PBMessage.GM_TopfightRewardAll)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_TopfightRewardAll), instance.GetType());
-        if (instance.instruction != null)
-        {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
-            ProtoBuf.ProtoWriter.WriteString(instance.instruction, dest);
-        }
-        if (instance.topfightreward != null)
-        {
-            foreach (PBMessage.GM_TopfightReward item in instance.topfightreward)
-            {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
-                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                Write(item, dest);
-                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
-            }
-        }
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.specialReward, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.specialCount, dest);
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
-    }
-    private static PBMessage.GM_TopfightRewardAll Read(PBMessage.GM_TopfightRewardAll instance, ProtoBuf.ProtoReader source)
-    {
-        int fieldNumber;
-        while ((fieldNumber = source.ReadFieldHeader()) > 0)
-        {
-            if (instance == null)
-            {
-                instance = new PBMessage.GM_TopfightRewardAll();
-                ProtoBuf.ProtoReader.NoteObject(instance, source);
-            }
-            switch (fieldNumber)
-            {
-                case 1:
-                    instance.instruction = source.ReadString();
-                    break;
-                case 2:
-                    {
-                        int field = source.FieldNumber;
-                        do
-                        {
-                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            instance.topfightreward.Add(Read((PBMessage.GM_TopfightReward)null, source));
-                            ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        } while (source.TryReadFieldHeader(field));
-                        break;
-                    }
-                case 3:
-                    instance.specialReward = source.ReadUInt32();
-                    break;
-                case 4:
-                    instance.specialCount = source.ReadUInt32();
-                    break;
-                default:
-                    source.AppendExtensionData(instance);
-                    break;
-            }
-        }
-        if (instance == null)
-        {
-            instance = new PBMessage.GM_TopfightRewardAll();
-            ProtoBuf.ProtoReader.NoteObject(instance, source);
-        }
-        return instance;
-    }
-    private static void Write(PBMessage.GM_TotalDur instance, ProtoBuf.ProtoWriter dest)
-    {
-        if (instance.GetType() != typeof(PBMessage.GM_TotalDur)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_TotalDur), instance.GetType());
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(instance.spend, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(instance.current, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(instance.max, dest);
-        if (instance.equipIds != null)
-        {
-            foreach (PBMessage.GM_EquipIds item in instance.equipIds)
-            {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest);
-                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                Write(item, dest);
-                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
-            }
-        }
-        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
-    }
-    private static PBMessage.GM_TotalDur Read(PBMessage.GM_TotalDur instance, ProtoBuf.ProtoReader source)
-    {
-        int fieldNumber;
-        while ((fieldNumber = source.ReadFieldHeader()) > 0)
-        {
-            if (instance == null)
-            {
-                instance = new PBMessage.GM_TotalDur();
-                ProtoBuf.ProtoReader.NoteObject(instance, source);
-            }
-            switch (fieldNumber)
-            {
-                case 1:
-                    instance.spend = source.ReadInt32();
-                    break;
-                case 2:
-                    instance.current = source.ReadInt32();
-                    break;
-                case 3:
-                    instance.max = source.ReadInt32();
-                    break;
-                case 4:
-                    {
-                        int field = source.FieldNumber;
-                        do
-                        {
-                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                            instance.equipIds.Add(Read((PBMessage.GM_EquipIds)null, source));
-                            ProtoBuf.ProtoReader.EndSubItem(token, source);
-                        } while (source.TryReadFieldHeader(field));
-                        break;
-                    }
-                default:
-                    source.AppendExtensionData(instance);
-                    break;
-            }
-        }
-        if (instance == null)
-        {
-            instance = new PBMessage.GM_TotalDur();
             ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
@@ -3477,25 +4800,62 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
         }
         return instance;
     }
-    private static void Write(PBMessage.GM_towerinfo instance, ProtoBuf.ProtoWriter dest)
+    private static void Write(PBMessage.Gm_DebrisExchList instance, ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(PBMessage.GM_towerinfo)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_towerinfo), instance.GetType());
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.type, dest);
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.lastTime, dest);
-        if (instance.record != null)
+        if (instance.GetType() != typeof(PBMessage.Gm_DebrisExchList)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Gm_DebrisExchList), instance.GetType());
+        ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.Gm_DebrisExchList Read(PBMessage.Gm_DebrisExchList instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
         {
-            foreach (PBMessage.GM_towerRecord item in instance.record)
+            if (instance == null)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
-                Write(item, dest);
-                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+                instance = new PBMessage.Gm_DebrisExchList();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
             }
         }
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteUInt32(instance.nowFloor, dest);
+        if (instance == null)
+        {
+            instance = new PBMessage.Gm_DebrisExchList();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+    private static void Write(PBMessage.GM_AwardObject instance, ProtoBuf.ProtoWriter dest)
+    {
+        if (instance.GetType() != typeof(PBMessage.GM_AwardObject)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_AwardObject), instance.GetType());
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
+    }
+    private static PBMessage.GM_AwardObject Read(PBMessage.GM_AwardObject instance, ProtoBuf.ProtoReader source)
+    {
+        int fieldNumber;
+        while ((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if (instance == null)
+            {
+                instance = new PBMessage.GM_AwardObject();
+                ProtoBuf.ProtoReader.NoteObject(instance, source);
+            }
+            switch (fieldNumber)
+            {
+                default:
+                    source.AppendExtensionData(instance);
+                    break;
+            }
+        }
+        if (instance == null)
+        {
+            instance = new PBMessage.GM_AwardObject();
+            ProtoBuf.ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
     }
 }
