@@ -1,0 +1,8 @@
+/// <summary>
+/// One holy mark the fragment shop offers, as GM_DebrisExchItem gives it.
+/// </summary>
+public class CDebrisWxchItem
+{
+    public int blesstype;
+    public int debrisnum;
+}
