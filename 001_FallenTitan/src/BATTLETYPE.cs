@@ -28,5 +28,6 @@ public enum BATTLETYPE
     BATTLE_GANGFIGHT_CENTER = 0x6a,
     BATTLE_FACTION = 0x6b,
     BATTLE_PVP_END = 0x6c,
+    TASK,
     BATTLE_NULL = -1
 }

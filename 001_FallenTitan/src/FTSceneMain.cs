@@ -109,9 +109,9 @@ public class FTSceneMain : GTScene {
 	SceneType m_Type = SceneType.ST_Loading;
     public bool isBattle()
     {
-        // Relies on SceneType ordering: only the values strictly between ST_MASTER and ST_City
-        // count as battle scenes, so reordering the enum changes this result.
-        return type > SceneType.ST_MASTER && type < SceneType.ST_City;
+        // Relies on SceneType ordering: only the values strictly between ST_BattleStart and
+        // ST_BattleEnd count as battle scenes, so reordering the enum changes this result.
+        return type > SceneType.ST_BattleStart && type < SceneType.ST_BattleEnd;
     }
     public bool isBattleOrGotoBattle(){
         // While loading, m_Type is still ST_Loading, so the target scene's type is looked up from
@@ -121,7 +121,7 @@ public class FTSceneMain : GTScene {
         }
 
         SceneType current = FTWorldInformation.Instance().getSceneTypeById(id);
-        return (current > SceneType.ST_MASTER && current < SceneType.ST_City);
+        return (current > SceneType.ST_BattleStart && current < SceneType.ST_BattleEnd);
     }
 
     public SceneType typeWithoutLoading
@@ -137,7 +137,7 @@ public class FTSceneMain : GTScene {
     public  static bool isBattleId(int id)
 	{
 		SceneType current = FTWorldInformation.Instance().getSceneTypeById(id);
-		return (current > SceneType.ST_MASTER && current < SceneType.ST_City);
+		return (current > SceneType.ST_BattleStart && current < SceneType.ST_BattleEnd);
 	}
 
 	private bool bNeerNow = true;
