@@ -6,9 +6,9 @@ public class AiStateFactory
 
 	public static AiStateBase createAiState(AiStateType type)
 	{
-		// Every type from AST_SkillCommon to AST_MachineSkill9 is a skill. This relies on those
+		// Every type from AST_SkillBegin to AST_SkillEnd is a skill. This relies on those
 		// enum values being contiguous and ordered.
-		if (type >= AiStateType.AST_SkillCommon && type <= AiStateType.AST_MachineSkill9)
+		if (type >= AiStateType.AST_SkillBegin && type <= AiStateType.AST_SkillEnd)
 		{
 			return new AiSkill(type);
 		}

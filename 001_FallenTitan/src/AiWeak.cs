@@ -23,7 +23,7 @@ internal class AiWeak : AiStateBase
 		base.begin();
 		this.m_Motion = this.m_Owner.exeCommand(CharacterCommand.CC_WeakIdle);
 		// With no motion it asks for the next state at once, but the rest of begin() still runs.
-		if (this.m_Motion == RoleMotionType.RMT_NULL)
+		if (this.m_Motion == RoleMotionType.RMT_None)
 		{
 			this.m_Owner.ai.gotoNextState();
 		}

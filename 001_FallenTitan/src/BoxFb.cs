@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
 using FallenTitan;
-using Character;
 /// <summary>
 /// Battle for the treasure stage: hides the experience and kill panels, tallies looted currency per
 /// item type, and zeroes out damage to the VIP chest for players without VIP.
@@ -52,7 +51,7 @@ public class BoxFb : BattleBase {
 		GTWindowManager.OpenWindow(scene,"ui/scene_fb_battle/Boxfb_battle",GTWindow.WindowLayer.SubWindow,typeof(FTWindowNPCShop),null,false,false);
 	}
 
-    public override void onRoleCreate(Character.Character ch)
+    public override void onRoleCreate(Character ch)
     {
 		// Type 1200002 is the VIP chest; it gets a marker above it instead of the summon damage
 		// hook.
@@ -75,7 +74,7 @@ public class BoxFb : BattleBase {
 	/// <summary>
 	/// Same rule as DamageRelocate, applied to attacks made by the local player's summon.
 	/// </summary>
-	private void DamageAtSummon(Character.Character attacker,Character.Character beAttack, ref postAttack attackInfo)
+	private void DamageAtSummon(Character attacker,Character beAttack, ref postAttack attackInfo)
 	{
 		if (beAttack != null)
 		{
@@ -98,7 +97,7 @@ public class BoxFb : BattleBase {
 		}		
 	}
 
-	private void DamageRelocate(Character.Character attacker, Character.Character beAttack, ref postAttack attackInfo)
+	private void DamageRelocate(Character attacker, Character beAttack, ref postAttack attackInfo)
 	{
 		if (beAttack != null)
 		{

@@ -1,7 +1,6 @@
 using UnityEngine;
 using FallenTitan;
 using PBMessage;
-using Character;
 using ZalveFen;
 /// <summary>
 /// Battle for the devil stage: keeps the local player's highest combo and reports it with the stage
@@ -160,7 +159,7 @@ public class DevilFb : BattleBase {
 			return;
 		}
 	}
-	public override void onRoleDie(Character.Character ch)
+	public override void onRoleDie(Character ch)
 	{
 		base.onRoleDie(ch);
 	}

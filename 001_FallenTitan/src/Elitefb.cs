@@ -170,7 +170,7 @@ internal class EliteFb : BattleBase {
 		}
 	}
 
-	public override void onRoleDie(Character.Character ch)
+	public override void onRoleDie(Character ch)
 	{
 		base.onRoleDie(ch);
 	}

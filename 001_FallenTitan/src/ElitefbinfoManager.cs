@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
 using FallenTitan;
-using Character;
 public class ElitefbinfoManager
 {
 	private Dictionary<int,elitefbdata> m_elitefbdatas;

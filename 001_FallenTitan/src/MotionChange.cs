@@ -17,7 +17,7 @@ class MotionChange : SkillPlug
     {
         base.begin();
         // None means no motion change, but the plug still ends.
-        if (m_Motion != RoleMotionType.None)
+        if (m_Motion != RoleMotionType.RMT_None)
         {
             int r = UnityEngine.Random.Range(0, 100);
             if (r <= m_Percent)

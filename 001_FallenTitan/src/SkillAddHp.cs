@@ -110,7 +110,7 @@ class SkillAddHp : SkillPlug
         {
             // With a scope, every character on the owner's side within range is healed, the owner
             // included.
-            FTCharacterManager.GetManager().foreachCharacter(judageAddAble);
+            FTCharacterManager.GetManager().foreachCharacter(judageAddAble, null);
         }
 	}
 

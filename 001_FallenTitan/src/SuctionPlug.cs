@@ -46,7 +46,7 @@ class SuctionPlug : SkillPlug
             return;
         }
 
-        FTCharacterManager.GetManager().foreachCharacter(suctionEveryOne);
+        FTCharacterManager.GetManager().foreachCharacter(suctionEveryOne, null);
     }
 
     void suctionEveryOne(Character ch, System.Object data)
