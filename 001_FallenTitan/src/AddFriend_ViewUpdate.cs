@@ -1,3 +1,4 @@
+using FallenTitan;
 using UnityEngine;
 using PBMessage;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using FallenTitan;
 using PBMessage;
+using ZalveFen;
 
 /// <summary>
 /// Details of single pieces of equipment (upgrade, gems, seal, appended attributes) and their

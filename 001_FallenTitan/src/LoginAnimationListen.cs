@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Tells its owner when the animation of the effect it sits on has played to its end.
+/// Plays the animation of the effect it sits on when started, and tells its owner when it has
+/// played to its end.
 /// </summary>
 public class LoginAnimationListen : MonoBehaviour
 {
@@ -9,28 +10,35 @@ public class LoginAnimationListen : MonoBehaviour
 
     public OnFinished m_finished;
 
-    private Animation m_animation;
-    private bool m_playing = false;
+    private bool m_is_start = false;
 
-    void OnEnable()
+    /// <summary>
+    /// Setting it true plays the animation from its start.
+    /// </summary>
+    public bool IsStart
     {
-        m_animation = GetComponent<Animation>();
-        m_playing = false;
+        get { return m_is_start; }
+        set
+        {
+            m_is_start = value;
+            Animation anim = GetComponent<Animation>();
+            if (value && anim != null)
+            {
+                anim.Play();
+            }
+        }
     }
 
     void Update()
     {
-        if (m_animation == null)
+        if (!m_is_start)
         {
             return;
         }
-        if (m_animation.isPlaying)
+        Animation anim = GetComponent<Animation>();
+        if (anim == null || !anim.isPlaying)
         {
-            m_playing = true;
-        }
-        else if (m_playing)
-        {
-            m_playing = false;
+            m_is_start = false;
             if (m_finished != null)
             {
                 m_finished(gameObject);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using FallenTitan;
 using PBMessage;
+using ZalveFen;
 
 /// <summary>
 /// The holy marks (angel bless): asks the logic server for the angel table and the player's

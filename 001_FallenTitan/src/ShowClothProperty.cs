@@ -1,3 +1,4 @@
+using FallenTitan;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,3 +1,4 @@
+using FallenTitan;
 using UnityEngine;
 using System.Collections.Generic;
 using PBMessage;

@@ -53,7 +53,7 @@ public class Ui_Outfit_Cloth : MonoBehaviour
     void Awake()
     {
         m_instance = this;
-        m_create3D = GetComponentInChildren<Create3DModelToShow>(true);
+        m_create3D = GetComponentInChildren<Create3DModelToShow>();
         if (m_create3D == null)
         {
             m_create3D = gameObject.AddComponent<Create3DModelToShow>();

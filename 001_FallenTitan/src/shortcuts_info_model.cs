@@ -1,5 +1,6 @@
 using FallenTitan;
 using PBMessage;
+using ZalveFen;
 
 /// <summary>
 /// The consumable shortcut bar: reads the bar from the logic server, sets a slot when the player

@@ -16,6 +16,14 @@ namespace FallenTitan
             return readLocalTableToInt(sql, ref localitem, column_name);
         }
 
+        /// <summary>
+        /// Runs the query and leaves its rows in localitem for the caller to read and close.
+        /// </summary>
+        public static void ReadLocalTable(string sql, ref localItem localitem)
+        {
+            readLocalTableToInt(sql, ref localitem, string.Empty);
+        }
+
         public static string ReadLocalTableStr(string sql, ref localItem localitem, string column_name)
         {
             return readLocalTableToStr(sql, ref localitem, column_name);
