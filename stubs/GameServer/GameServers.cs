@@ -61,6 +61,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLELIST_REQUEST, RoleList);
             Logic.Handle(GameMessage.GM_ROLENAME_REQUEST, RoleName);
             Logic.Handle(GameMessage.GM_ROLE_CREATE, RoleCreate);
+            Logic.Handle(GameMessage.GM_ROLE_DELETE, RoleDelete);
             Logic.Handle(GameMessage.GM_ROLE_LOGIN, RoleLogin);
             Logic.Handle(GameMessage.GM_REQUEST_LOGIN_SCENE, LoginScene);
             Logic.Handle(GameMessage.GM_AUDIO_SERVERIP_REQUEST, AudioServer);
@@ -277,6 +278,16 @@ namespace GameServer
                 }
             }
             session.Send(GameMessage.GM_ROLE_CREATE_RETURN, reply);
+        }
+
+        // Result 1: the account holds no such role.
+        void RoleDelete(Session session, GTNetPacket packet)
+        {
+            GM_RoleDelete_Request request = Session.Read<GM_RoleDelete_Request>(packet);
+            GM_RoleDelete_Return reply = new GM_RoleDelete_Return();
+            lock (stateLock)
+                reply.result = roles.RemoveAll(role => role.id == request.roleID && role.accountId == request.accountid) > 0 ? 0 : 1;
+            session.Send(GameMessage.GM_ROLE_DELETE_RETURN, reply);
         }
 
         // The role's data; an id of -1 when the account holds no such role.
