@@ -19,6 +19,15 @@ namespace GameServer
             public int lastArea;
         }
 
+        class Item
+        {
+            public long id;
+            public int typeId;
+            public int bag;
+            public int grid;
+            public int count;
+        }
+
         class Role
         {
             public int id;
@@ -30,13 +39,21 @@ namespace GameServer
             public long exp;
             public long money = 1000;
             public long gold = 100;
+            public int tiredValue = 100;
+            public List<Item> items = new List<Item>();
         }
+
+        // Each bag of a role (BagType: equipment, material, clothes, consumable, task) and its grid count.
+        static readonly int[] bags = { 10, 11, 12, 13, 14 };
+        const int bagGrids = 40;
+        const int tiredValueMax = 100;
 
         readonly object stateLock = new object();
         readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
         readonly List<Role> roles = new List<Role>();
         int nextAccountId = 10001;
         int nextRoleId = 1;
+        long nextItemId = 1;
 
         ServerSettings settings;
         public readonly ResourceServer Resource = new ResourceServer();
@@ -65,6 +82,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_LOGIN, RoleLogin);
             Logic.Handle(GameMessage.GM_REQUEST_LOGIN_SCENE, LoginScene);
             Logic.Handle(GameMessage.GM_AUDIO_SERVERIP_REQUEST, AudioServer);
+            Logic.Handle(GameMessage.GM_PACK_REQUEST, Bags);
+            Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
+            Logic.Handle(GameMessage.GM_READ_SKILL_HOTKEY, SkillHotKeys);
+            Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
+            Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
+            Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -273,6 +296,11 @@ namespace GameServer
                     role.area = request.m_area;
                     role.name = request.m_RoleName;
                     role.profession = request.m_RoleProfession;
+                    // A new role starts with its profession's weapon (type_object: warrior, mage,
+                    // archer, saint weapons are 1100000001, 3, 5, 7) and a few potions.
+                    AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
+                    AddItem(role, 1305610001, 13, 5);
+                    AddItem(role, 1305710001, 13, 5);
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }
@@ -314,11 +342,94 @@ namespace GameServer
                     reply.exp = role.exp;
                     reply.money = role.money;
                     reply.gold = role.gold;
+                    reply.tiredvalue = role.tiredValue;
                     reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }
             }
             session.Send(GameMessage.GM_ROLE_LOGIN_RETURN, reply);
+        }
+
+        void AddItem(Role role, int typeId, int bag, int count)
+        {
+            Item item = new Item();
+            item.id = nextItemId++;
+            item.typeId = typeId;
+            item.bag = bag;
+            item.grid = role.items.FindAll(other => other.bag == bag).Count;
+            item.count = count;
+            role.items.Add(item);
+        }
+
+        // The role that logged in on this connection.
+        Role SessionRole(Session session)
+        {
+            lock (stateLock)
+                return roles.Find(role => role.id == session.roleId);
+        }
+
+        void Bags(Session session, GTNetPacket packet)
+        {
+            Role role = SessionRole(session);
+            GMPackObjectList reply = new GMPackObjectList();
+            foreach (int bag in bags)
+            {
+                GMUserPackage package = new GMUserPackage();
+                package.m_PackID = bag;
+                package.m_Count = bagGrids;
+                if (role != null)
+                    lock (stateLock)
+                        foreach (Item item in role.items)
+                            if (item.bag == bag)
+                            {
+                                GMObject obj = new GMObject();
+                                obj.m_GMID = item.id;
+                                obj.m_TypeID = item.typeId;
+                                obj.m_PackID = bag;
+                                obj.m_Grid = item.grid;
+                                obj.m_Count = item.count;
+                                package.m_Object.Add(obj);
+                            }
+                reply.m_Packages.Add(package);
+            }
+            session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
+        }
+
+        // A new role has learned no skills and set no hot keys yet.
+        void Skills(Session session, GTNetPacket packet)
+        {
+            GM_SkillList reply = new GM_SkillList();
+            reply.roleid = session.roleId;
+            session.Send(GameMessage.GM_READ_SKILLINFO_RETURN, reply);
+        }
+
+        void SkillHotKeys(Session session, GTNetPacket packet)
+        {
+            GM_HotKeyList reply = new GM_HotKeyList();
+            reply.roleid = session.roleId;
+            session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
+        }
+
+        // No task has been given out yet.
+        void Tasks(Session session, GTNetPacket packet)
+        {
+            session.Send(GameMessage.GM_REQUEST_PLAYERTASK_RETURN, new GMTaskCollect());
+        }
+
+        void Vip(Session session, GTNetPacket packet)
+        {
+            GM_VIP reply = new GM_VIP();
+            reply.playerid = (uint)session.roleId;
+            session.Send(GameMessage.GM_REQUEST_PLAYERVIP_RETURN, reply);
+        }
+
+        void TiredValue(Session session, GTNetPacket packet)
+        {
+            Role role = SessionRole(session);
+            GM_TiredValueInfo reply = new GM_TiredValueInfo();
+            reply.tiredvaluemax = tiredValueMax;
+            reply.tiredvalue = role != null ? role.tiredValue : 0;
+            session.Send(GameMessage.GM_RETURN_TIREDVALUE_INFO, reply);
         }
 
         // The city the role enters.
