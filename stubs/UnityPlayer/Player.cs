@@ -63,6 +63,8 @@ namespace UnityPlayer
                         GameObject go = Find(argument);
                         if (go == null)
                             output.WriteLine("no object " + argument);
+                        else if (!Clickable(go))
+                            output.WriteLine("cannot click " + argument + " (hidden or switched off)");
                         else
                             UICamera.Click(go);
                         return true;
@@ -88,6 +90,17 @@ namespace UnityPlayer
                     output.WriteLine("commands: click PATH, type PATH TEXT, screen, wait SECONDS, quit");
                     return true;
             }
+        }
+
+        // NGUI's camera reaches only shown objects whose colliders are on.
+        static bool Clickable(GameObject go)
+        {
+            if (!go.activeInHierarchy)
+                return false;
+            foreach (Collider collider in go.GetComponents<Collider>())
+                if (!collider.enabled)
+                    return false;
+            return true;
         }
 
         // The object at a path of names from a root; a name may itself hold '/' (the windows are
