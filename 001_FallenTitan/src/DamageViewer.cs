@@ -71,9 +71,9 @@ public class DamageViewer
             item.update();
         }
 
-        // Feedback is hidden in scene types up to and including CITY, and shown in the scene types
+        // Feedback is hidden in scene types up to and including ST_City, and shown in the scene types
         // that rank above it.
-        if (FTSceneManager.GetManager().getMainScene().type <= SCENE_TYPE.CITY)
+        if (FTSceneManager.GetManager().getMainScene().type <= SceneType.ST_City)
         {
             if (m_Object.activeSelf == true)
             {
