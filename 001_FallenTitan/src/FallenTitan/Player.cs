@@ -137,7 +137,8 @@ namespace FallenTitan
             }
 
             GM_RoleEntryInfo data = new GM_RoleEntryInfo();
-            data.id = petId * 100000 + id % 100000;
+            // The character manager gives an id of 0 one of its own.
+            data.id = 0;
             data.type = (int)CharacterType.CT_Pet;
             data.typeId = petId;
             data.name = petName;
