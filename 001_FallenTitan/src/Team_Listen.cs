@@ -87,7 +87,7 @@ public class Team_Listen : MonoBehaviour
             sp_pro.enabled = true;
             UILabel lb_name = obj.Find("name").GetComponent<UILabel>();
             lb_name.text = player.name;
-            CharacterKey ck = new CharacterKey((int)player.roleID, (int)CharacterType.PLAYER);
+            CharacterKey ck = new CharacterKey((int)player.roleID, (int)CharacterType.CT_Player);
             ckList.Add(ck);
             Character ch = FTCharacterManager.GetManager().getCharacter(ck);
             // Each subscription is bound to one teammate's character, so events come only for team
@@ -133,7 +133,7 @@ public class Team_Listen : MonoBehaviour
 
     void OnHpChange(EventId eve, EventBase eveData)
     {
-        if (eveData.ch.type == CharacterType.PLAYER)
+        if (eveData.ch.type == CharacterType.CT_Player)
         {
             int id = eveData.ch.id;
             Transform tOne = transform.Find(id.ToString());
@@ -148,7 +148,7 @@ public class Team_Listen : MonoBehaviour
 
     void OnMpChange(EventId eve, EventBase eveData)
     {
-        if (eveData.ch.type == CharacterType.PLAYER)
+        if (eveData.ch.type == CharacterType.CT_Player)
         {
             int id = eveData.ch.id;
             Transform tOne = transform.Find(id.ToString());
@@ -161,7 +161,7 @@ public class Team_Listen : MonoBehaviour
 
     void OnRoleDestroy(EventId eve, EventBase eveData)
     {
-        if (eveData.ch.type == CharacterType.PLAYER)
+        if (eveData.ch.type == CharacterType.CT_Player)
         {
             int id = eveData.ch.id;
             Transform tOne = transform.Find(id.ToString());
@@ -193,7 +193,7 @@ public class Team_Listen : MonoBehaviour
         BaseModel model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Chat);
         if (model != null)
         {
-            CharacterKey ck = new CharacterKey(clickRoleId, (int)CharacterType.PLAYER);
+            CharacterKey ck = new CharacterKey(clickRoleId, (int)CharacterType.CT_Player);
             Character ch = FTCharacterManager.GetManager().getCharacter(ck);
             // Opens chat using the teammate's character name, so the character must still be
             // loaded.
