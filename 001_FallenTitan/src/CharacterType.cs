@@ -14,5 +14,6 @@ public enum CharacterType
     CT_PlayerMonster,
     CT_Statue,
     CT_Other,
-    CT_Local = CT_Player
+    CT_Local = CT_Player,
+    CT_Boss = CT_Monster
 }
