@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ZalveFen;
-using ZalveFen.Math3D;
-using ZalveFen.Calculation;
 using System.Collections;
 using ZalveFen.Renderer;
 
@@ -49,7 +47,6 @@ public enum NetMotionState
 
 public delegate void MotionDelegate(RoleMotion motion);
 public delegate void MotionEventDelegate(RoleMotionType motion, float time);
-public delegate void NetWorkHandFun();
 
 public struct LogStruct
 {

@@ -185,7 +185,7 @@ public class GTUpdateManager : MonoBehaviour
 
     void Awake()
     {
-        FTSceneManager.screenScale = FTSceneManager.GetScreenScale();
+        FTSceneManager.screenScale = getScreenScale();
     }
 
     void Start()
