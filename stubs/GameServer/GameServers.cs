@@ -56,6 +56,7 @@ namespace GameServer
         long nextItemId = 1;
 
         ServerSettings settings;
+        System.Threading.Timer heartbeat;
         public readonly ResourceServer Resource = new ResourceServer();
         public readonly PacketServer Login = new PacketServer("login");
         public readonly PacketServer Logic = new PacketServer("logic");
@@ -82,6 +83,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_LOGIN, RoleLogin);
             Logic.Handle(GameMessage.GM_REQUEST_LOGIN_SCENE, LoginScene);
             Logic.Handle(GameMessage.GM_AUDIO_SERVERIP_REQUEST, AudioServer);
+            Logic.Handle(GameMessage.GM_HEARTBEAT_MESSAGE, (session, packet) => session.Send(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()));
+            Logic.Handle(GameMessage.GM_WEBTEST_MESSAGE, (session, packet) => session.Send(GameMessage.GM_WEBTEST_MESSAGE, Session.Read<GM_ServerTime_t>(packet)));
+            Logic.Handle(GameMessage.GM_SERVERTIMEREQUEST, ServerTimeReturn);
+            Logic.Handle(GameMessage.GM_CHECKTIME_REQUEST, CheckTime);
             Logic.Handle(GameMessage.GM_PACK_REQUEST, Bags);
             Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
             Logic.Handle(GameMessage.GM_READ_SKILL_HOTKEY, SkillHotKeys);
@@ -97,10 +102,13 @@ namespace GameServer
             settings.chatPort = Chat.Port;
             Resource.Start(settings, Login.Port);
             settings.resourcePort = Resource.Port;
+            // The logic server's heartbeat, which the client's connection watchdog waits for.
+            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 5000, 5000);
         }
 
         public void Stop()
         {
+            heartbeat.Dispose();
             Resource.Stop();
             Login.Stop();
             Logic.Stop();
@@ -430,6 +438,30 @@ namespace GameServer
             reply.tiredvaluemax = tiredValueMax;
             reply.tiredvalue = role != null ? role.tiredValue : 0;
             session.Send(GameMessage.GM_RETURN_TIREDVALUE_INFO, reply);
+        }
+
+        // The server's clock in milliseconds since 1970.
+        static GM_ServerTime_t ServerTime()
+        {
+            GM_ServerTime_t time = new GM_ServerTime_t();
+            time.time_t = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            return time;
+        }
+
+        void ServerTimeReturn(Session session, GTNetPacket packet)
+        {
+            GM_ServerTimeReturn reply = new GM_ServerTimeReturn();
+            reply.servertime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            session.Send(GameMessage.GM_SERVERTIMERETURN, reply);
+        }
+
+        // The date and time in seconds since 1970.
+        void CheckTime(Session session, GTNetPacket packet)
+        {
+            GM_CheckTime reply = new GM_CheckTime();
+            reply.timet = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            reply.nowtick = Environment.TickCount64;
+            session.Send(GameMessage.GM_CHECKTIME_RETURN, reply);
         }
 
         // The city the role enters.

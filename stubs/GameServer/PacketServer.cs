@@ -130,6 +130,20 @@ namespace GameServer
             Log("listening on " + host + ":" + Port);
         }
 
+        // The same message to every client connected.
+        public void SendToAll<T>(GameMessage command, T message)
+        {
+            Session[] all;
+            lock (sessions)
+                all = sessions.ToArray();
+            foreach (Session session in all)
+            {
+                try { session.Send(command, message); }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }
+        }
+
         public void Stop()
         {
             listener.Stop();
