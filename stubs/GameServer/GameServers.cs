@@ -88,6 +88,11 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SERVERTIMEREQUEST, ServerTimeReturn);
             Logic.Handle(GameMessage.GM_CHECKTIME_REQUEST, CheckTime);
             Logic.Handle(GameMessage.GM_PACK_REQUEST, Bags);
+            Logic.Handle(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, (session, packet) => session.Send(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, new GM_HideFashionReturn()));
+            Logic.Handle(GameMessage.GM_MAIL_REQUEST, Mails);
+            Logic.Handle(GameMessage.GM_NEWPET_DATA_REQUEST, (session, packet) => session.Send(GameMessage.GM_NEWPET_DATA_RETURN, new GM_NewPetInfoList()));
+            Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session)));
+            Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session)));
             Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
             Logic.Handle(GameMessage.GM_READ_SKILL_HOTKEY, SkillHotKeys);
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
@@ -403,7 +408,7 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has learned no skills and set no hot keys yet.
+        // A new role has learned no skills, set no hot keys and owns no pet yet; its fashion is shown.
         void Skills(Session session, GTNetPacket packet)
         {
             GM_SkillList reply = new GM_SkillList();
@@ -416,6 +421,22 @@ namespace GameServer
             GM_HotKeyList reply = new GM_HotKeyList();
             reply.roleid = session.roleId;
             session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
+        }
+
+        // Nobody has written to the role yet.
+        void Mails(Session session, GTNetPacket packet)
+        {
+            GM_PlayerMailPack reply = new GM_PlayerMailPack();
+            reply.roleId = session.roleId;
+            session.Send(GameMessage.GM_MAIL_REQUEST_RETURN, reply);
+        }
+
+        // The role has made no friends and blocked nobody yet.
+        static GM_PlayerFriendPack Friends(Session session)
+        {
+            GM_PlayerFriendPack reply = new GM_PlayerFriendPack();
+            reply.playerid = session.roleId;
+            return reply;
         }
 
         // No task has been given out yet.
