@@ -132,7 +132,7 @@ namespace UnityPlayer
             return null;
         }
 
-        // Every active object that shows something, one a line with its path.
+        // Every active object that shows something, one a line with its path; password fields show stars.
         public static List<string> Screen()
         {
             List<string> lines = new List<string>();
@@ -148,7 +148,7 @@ namespace UnityPlayer
                 return;
             UILabel label = go.GetComponent<UILabel>();
             if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
-                lines.Add(path + ": label \"" + label.text + "\"");
+                lines.Add(path + ": label \"" + (label.password ? new string('*', label.text.Length) : label.text) + "\"");
             UISprite sprite = go.GetComponent<UISprite>();
             if (sprite != null && sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName))
                 lines.Add(path + ": sprite " + sprite.spriteName);
@@ -157,7 +157,7 @@ namespace UnityPlayer
                 lines.Add(path + ": texture " + texture.mainTexture.name);
             UIInput input = go.GetComponent<UIInput>();
             if (input != null && input.enabled)
-                lines.Add(path + ": input \"" + input.text + "\"");
+                lines.Add(path + ": input \"" + (input.label != null && input.label.password ? new string('*', input.text.Length) : input.text) + "\"");
             UICheckbox checkbox = go.GetComponent<UICheckbox>();
             if (checkbox != null && checkbox.enabled)
                 lines.Add(path + ": checkbox " + (checkbox.isChecked ? "on" : "off"));
