@@ -41,9 +41,6 @@ public class RecieveGoodsInfo
     public int count;
 }
 
-//领取物品回调
-public delegate void GoodsIsRecieveCall();
-
 /// <summary>
 /// Lazily created singleton that collects received items and shows them in a single results dialog.
 /// The list builds up until CloseWindow clears it, so repeated opens add to what is already shown.

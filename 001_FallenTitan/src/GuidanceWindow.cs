@@ -5,16 +5,6 @@ using PBMessage;
 using Attr = NewGuidSystemLogic.Attribute;
 using MsgBoxLogic;
 
-public delegate void AddOneFunction(UnLockSystem sys);
-public delegate void DisplaySystemFunction();
-public delegate void DisplayMenuEffect(SYSTEM_UNLOCK_LIST type,bool is_show);
-public delegate void HiddenExitButton(bool is_show);
-public delegate void DisplayDurability(int[] nums);
-public delegate void FinishNewGuide(NewGuidelines type);
-public delegate void setFunctionNumber(SYSTEM_UNLOCK_LIST type,int num);
-public delegate Vector3 GetOneMainButton(SYSTEM_UNLOCK_LIST type);
-public delegate void updateTriedUI();
-
 /// <summary>
 /// Singleton hub between the guide model and the main UI: views assign these delegates, and every
 /// notify method does nothing while its delegate is unset.

@@ -3,8 +3,6 @@ using ZalveFen;
 using PBMessage;
 using UnityEngine;
 
-delegate void NetWorkHandFun();
-
 /// <summary>
 /// Singleton watching the logic connection: a heartbeat watchdog, a timer that starts on disconnect
 /// and offers a return to login when it ticks, and a session-restore request on reconnect.

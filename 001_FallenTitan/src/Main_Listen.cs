@@ -8,8 +8,6 @@ using FallenTitan;
 using PBMessage;
 using ProtoBuf;
 
-public delegate void DestroyEffectEnd();
-
 /// <summary>
 /// 界面处理
 /// </summary>
