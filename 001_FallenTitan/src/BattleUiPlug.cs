@@ -1,27 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-/// <summary>
-/// Kinds of battle HUD pieces; BattleBase lists which ones a battle uses.
-/// </summary>
-public enum BattleUiPlugType
-{
-	ButtonWeapon,
-	AMove,
-	ATack,
-	Skill0,
-	Skill1,
-	Skill2,
-	Skill3,
-	PlayerHead,
-	BossHead,
-	AddBottle,
-	CountDown,
-	Score3v3,
-	SpecialLimit,
-    HeadMenu,
-};
-
 public class BattleUiPlug : MonoBehaviour 
 {
 	[SerializeField]

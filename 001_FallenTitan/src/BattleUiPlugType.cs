@@ -1,3 +1,6 @@
+/// <summary>
+/// Kinds of battle HUD pieces; BattleBase lists which ones a battle uses.
+/// </summary>
 public enum BattleUiPlugType
 {
     BUP_MonsterHp,

@@ -1,14 +1,5 @@
 using UnityEngine;
 
-public enum UnionType
-{
-    Union,
-    Member,
-    Introduction,
-    Log,
-    UnionWarSkill,
-}
-
 public class UnionPanelID : MonoBehaviour {
     /// <summary>
     /// Tells which union panel this object belongs to.
