@@ -1,5 +1,5 @@
 /// <summary>
-/// Receives the text a coroutine reads, e.g. FTSceneBuild.GetSceneBase.
+/// Carries a string out of a coroutine, which cannot return it or take an out parameter.
 /// </summary>
 public class StringHolder
 {

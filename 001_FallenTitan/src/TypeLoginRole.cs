@@ -1,10 +1,10 @@
 /// <summary>
-/// Which window the role scene opens: the role list, or role creation when the account has no
-/// role yet. LoginCount opens none.
+/// Which window the role scene opens first: create a role, or pick one; LoginCount means none
+/// was chosen yet.
 /// </summary>
 public enum TypeLoginRole
 {
-    LoginSelectRole = 0,
-    LoginCreateRole = 1,
-    LoginCount = 2,
+    LoginCreateRole,
+    LoginSelectRole,
+    LoginCount,
 }

@@ -8,6 +8,7 @@ public class UIFont : MonoBehaviour
 	[SerializeField] int mSize = 16;
 	[SerializeField] Font mDynamicFont;
 	[SerializeField] int mDynamicFontSize = 16;
+	[SerializeField] FontStyle mDynamicFontStyle = FontStyle.Normal;
 	[SerializeField] int mSpacingX = 0;
 	[SerializeField] int mSpacingY = 0;
 
@@ -21,6 +22,8 @@ public class UIFont : MonoBehaviour
 	public Font dynamicFont { get { return mDynamicFont; } set { mDynamicFont = value; } }
 
 	public int dynamicFontSize { get { return mDynamicFontSize; } set { mDynamicFontSize = value; } }
+
+	public FontStyle dynamicFontStyle { get { return mDynamicFontStyle; } set { mDynamicFontStyle = value; } }
 
 	/// <summary>Extra pixels between characters.</summary>
 	public int horizontalSpacing { get { return mSpacingX; } set { mSpacingX = value; } }
@@ -82,7 +85,8 @@ public class UIFont : MonoBehaviour
 
 	/// <summary>
 	/// Breaks the text into lines no wider than maxWidth (in font sizes), at the last space where
-	/// there is one; stops after maxLineCount lines when that is above zero.
+	/// there is one; stops after maxLineCount lines when that is above zero (so it gives nothing
+	/// back when not even the first character fits on a single allowed line).
 	/// </summary>
 	public string WrapText (string text, float maxWidth, int maxLineCount, bool encoding)
 	{
@@ -115,9 +119,13 @@ public class UIFont : MonoBehaviour
 				}
 			}
 			float w = (c < ' ') ? 0f : CharWidth(c);
+			if (lineWidth + w > maxWidth)
+			{
+				// On the last line the text ends here, even when not one character fits
+				if (maxLineCount > 0 && lineCount == maxLineCount) break;
+			}
 			if (lineWidth > 0f && lineWidth + w > maxWidth)
 			{
-				if (maxLineCount > 0 && lineCount == maxLineCount) break;
 				++lineCount;
 				if (c == ' ')
 				{
