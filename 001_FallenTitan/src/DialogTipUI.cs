@@ -223,7 +223,7 @@ public class DialogTipUI : GTDialog
 					labelContent = surplusContent.Substring(beginPos, iPos-beginPos);
 					
 					Label_Content.text = labelContent;
-					Vector2 vecTemp = FTFunctionClass.ComputeLabelSize(Label_Content);
+					Vector2 vecTemp = FTFunctionClass.ComputeLabelSize(Label_Content.transform);
 						
 					if(vecTemp.x + curPosX >= MaxWidth)
 					{
@@ -242,7 +242,7 @@ public class DialogTipUI : GTDialog
 				
 				//计算最大宽度
 				Label_Content.text = labelContent;
-				Vector2 dis = FTFunctionClass.ComputeLabelSize(Label_Content);
+				Vector2 dis = FTFunctionClass.ComputeLabelSize(Label_Content.transform);
 				// After a break this holds only the width of the final line. Icons on the last
 				// line use it to centre themselves.
 				iMaxLineWidth += (int)dis.x;
@@ -271,7 +271,7 @@ public class DialogTipUI : GTDialog
 				}
 				else
 				{
-					Vector2 vecTemp2 = FTFunctionClass.ComputeLabelSize(Label_Content);
+					Vector2 vecTemp2 = FTFunctionClass.ComputeLabelSize(Label_Content.transform);
 					if(vecTemp2.x + curPosX >= MaxWidth)
 					{
 						lineCout++; 
@@ -302,7 +302,7 @@ public class DialogTipUI : GTDialog
 					
 					//计算图片的大小
 					Label_Content.text = " ";
-					Vector2 vecTemp2 = FTFunctionClass.ComputeLabelSize(Label_Content);
+					Vector2 vecTemp2 = FTFunctionClass.ComputeLabelSize(Label_Content.transform);
 					curFontHeight = (int)vecTemp2.y;
 					
 					// The icon's scale width divided by the width of one space gives roughly how
@@ -328,7 +328,7 @@ public class DialogTipUI : GTDialog
 							break;
 						}
 						
-						Vector2 vecTemp_ = FTFunctionClass.ComputeLabelSize(Label_Content);
+						Vector2 vecTemp_ = FTFunctionClass.ComputeLabelSize(Label_Content.transform);
 						if(vecTemp_.x + curPosX >= MaxWidth)
 						{
 							lineCout++; 
@@ -374,7 +374,7 @@ public class DialogTipUI : GTDialog
 		}
 		
 		Label_Content.text = showContnet;
-		Vector2 vecTempLabelTotle = FTFunctionClass.ComputeLabelSize(Label_Content);
+		Vector2 vecTempLabelTotle = FTFunctionClass.ComputeLabelSize(Label_Content.transform);
 		
 		//计算显示文本起始坐标
 		int startX = (int)Label_Content.transform.localPosition.x - (int)vecTempLabelTotle.x/2;

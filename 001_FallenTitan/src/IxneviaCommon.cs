@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using ZalveFen;
-using ZalveFen.GTResourceManager;
+using static ZalveFen.GTResourceManager;
 
 using Object = UnityEngine.Object;
 

@@ -21,4 +21,30 @@ internal class multTouch {
 	/// </summary>
 	public OnTouchEvent TwoTouchMove
 	{set{m_twoTouchEvent = value;}}
+
+	/// <summary>
+	/// Runs every frame: two fingers put on the screen together make one two-finger event; the
+	/// next needs them lifted first.
+	/// </summary>
+	public void update()
+	{
+		if (Input.touchCount < 2)
+		{
+			m_Touch.Clear();
+			return;
+		}
+		if (m_Touch.Count >= 2)
+		{
+			return;
+		}
+		m_Touch.Clear();
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			m_Touch.Add(new TouchFinger());
+		}
+		if (m_twoTouchEvent != null)
+		{
+			m_twoTouchEvent(m_Touch);
+		}
+	}
 }
