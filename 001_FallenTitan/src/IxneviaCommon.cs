@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using ZalveFen;
-using static ZalveFen.GTResourceManager;
+using ZalveFen.GTResourceManager;
 
 using Object = UnityEngine.Object;
 
