@@ -258,7 +258,7 @@ public class FTSceneNewLogin : GTScene
 	/// The model's sent flag is reset and this object is unregistered, so the model does not call a
 	/// destroyed view.
 	/// </summary>
-	public void OnOnDestroy()
+	protected override void OnOnDestroy()
 	{
 		if (m_login_model != null)
 		{
