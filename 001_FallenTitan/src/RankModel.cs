@@ -1,8 +1,8 @@
 using UnityEngine;
 using ZalveFen;
+using FallenTitan;
 using PBMessage;
 using ProtoBuf;
-using Rank;
 
 public class RankModel : BaseModel {
 	public RankModel(Model_Type modelid) : base(modelid) {
@@ -82,7 +82,7 @@ public class RankModel : BaseModel {
 		FTGameClient gameClient = FTClientManager.GetManager().GetClient (FTClientManager.ClientId.Logic);
 		if (gameClient != null) 
 		{
-			gameClient.SendMessageEmpty((int)GameMessage.GM_GANGRANK);
+			gameClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_GANGRANK);
 		}
 	}
 	
@@ -92,7 +92,7 @@ public class RankModel : BaseModel {
 		FTGameClient gameClient = FTClientManager.GetManager().GetClient (FTClientManager.ClientId.Logic);
 		if (gameClient != null) 
 		{
-			gameClient.SendMessageEmpty((int)GameMessage.GM_REQUEST_EQUIP_FORGERANK);
+			gameClient.SendMessageEmpty((int)GameMessage.GM_EQUIP_FORGERANK_REQUEST);
 		}
 	}
 
