@@ -185,16 +185,7 @@ namespace FallenTitan
         /// </summary>
         public static int GetStringLength(string str)
         {
-            if (string.IsNullOrEmpty(str))
-            {
-                return 0;
-            }
-            int length = 0;
-            foreach (char c in str)
-            {
-                length += c > 0xFF ? 2 : 1;
-            }
-            return length;
+            return string.IsNullOrEmpty(str) ? 0 : MathOperation.GetStrBtyeLength(str);
         }
 
         /// <summary>
