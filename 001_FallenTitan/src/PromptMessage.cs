@@ -33,6 +33,11 @@ public class PromptMessage
         return m_interface;
     }
 
+    public void notifyOneEvent(string text)
+    {
+        notifyOneEvent(Vector3.zero, text);
+    }
+
     public void notifyOneEvent(Vector3 position, string text)
     {
         Show("PromptMessage", position, text);
