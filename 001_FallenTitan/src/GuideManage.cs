@@ -52,6 +52,17 @@ public class GuideManage
         Close(m_guides, guide);
     }
 
+    /// <summary>
+    /// Takes every guide pointer away.
+    /// </summary>
+    public void CloseGuide()
+    {
+        foreach (NewGuidelines guide in new List<NewGuidelines>(m_guides.Keys))
+        {
+            Close(m_guides, guide);
+        }
+    }
+
     public void ShowMainUIGuide(NewGuidelines guide, Transform parent, Vector3 position)
     {
         Show(m_main_ui_guides, guide, parent, position, false);
@@ -76,10 +87,7 @@ public class GuideManage
     /// </summary>
     public void hidden(int next_step)
     {
-        foreach (NewGuidelines guide in new List<NewGuidelines>(m_guides.Keys))
-        {
-            Close(m_guides, guide);
-        }
+        CloseGuide();
         step = next_step;
     }
 
