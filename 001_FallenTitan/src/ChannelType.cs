@@ -5,5 +5,7 @@ public enum ChannelType
     Privates,
     Society,
     System,
-    Word
+    Word,
+    // The loudspeaker: what is typed in the comprehensive channel goes out on the world channel.
+    SpeakingHorn = Word
 }
