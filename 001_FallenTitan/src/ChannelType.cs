@@ -6,6 +6,6 @@ public enum ChannelType
     Society,
     System,
     Word,
-    // The loudspeaker: what is typed in the comprehensive channel goes out on the world channel.
+    // Wire channel 6, the loudspeaker, under the name the chat input gives it.
     SpeakingHorn = Word
 }
