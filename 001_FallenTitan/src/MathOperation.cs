@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Small helpers of the interface: copies of a template object (also as extensions of the
-/// template), times as text and text lengths.
+/// template or of the parent), times as text and text lengths.
 /// </summary>
 public static class MathOperation
 {
@@ -69,6 +69,14 @@ public static class MathOperation
                 UnityEngine.Object.Destroy(copy.gameObject);
             }
         }
+    }
+
+    /// <summary>
+    /// A copy of target under parent at postion, named name (Helper.AddObj).
+    /// </summary>
+    public static GameObject AddObj(this GameObject parent, GameObject target, Vector3 postion, string name)
+    {
+        return Helper.AddObj(parent, target, postion, name);
     }
 
     private static GameObject Copy(Transform template, Transform parent)
