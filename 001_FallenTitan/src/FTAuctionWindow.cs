@@ -1,0 +1,6 @@
+/// <summary>
+/// The auction window; it relies on GTWindow alone.
+/// </summary>
+public class FTAuctionWindow : GTWindow
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The recharge window; it relies on GTWindow alone.
+/// </summary>
+public class FTRechargeWindow : GTWindow
+{
+}

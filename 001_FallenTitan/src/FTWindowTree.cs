@@ -1,0 +1,6 @@
+/// <summary>
+/// The wish pond window; it relies on GTWindow alone.
+/// </summary>
+public class FTWindowTree : GTWindow
+{
+}

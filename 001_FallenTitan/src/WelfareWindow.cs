@@ -1,0 +1,6 @@
+/// <summary>
+/// The window type the smithy's practice and equipment exchange open as; it relies on GTWindow alone.
+/// </summary>
+public class WelfareWindow : GTWindow
+{
+}
