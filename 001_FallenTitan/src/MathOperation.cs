@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Small helpers of the interface: copies of a template object (also as extensions of the
-/// template or of the parent), times as text and text lengths.
+/// template or of the parent), times as text and text lengths; and Helper's label, sprite and
+/// log calls as extensions of what they act on.
 /// </summary>
 public static class MathOperation
 {
@@ -77,6 +78,21 @@ public static class MathOperation
     public static GameObject AddObj(this GameObject parent, GameObject target, Vector3 postion, string name)
     {
         return Helper.AddObj(parent, target, postion, name);
+    }
+
+    public static UILabel ChangeLabeText(this Transform root, string path, string txt)
+    {
+        return Helper.ChangeLabeText(root, path, txt);
+    }
+
+    public static bool ChangeSpriteColor(this Transform sprite, bool gray)
+    {
+        return Helper.ChangeSpriteColor(sprite, gray);
+    }
+
+    public static void LogError(this string message)
+    {
+        Helper.LogError(message);
     }
 
     private static GameObject Copy(Transform template, Transform parent)
