@@ -12,5 +12,8 @@ public enum CharacterType
     CT_Ore,
     CT_NoobstacleMonster,
     CT_PlayerMonster,
-    CT_Statue
+    CT_Statue,
+    CT_Other,
+    CT_Local = CT_Player,
+    CT_Boss = CT_Monster
 }
