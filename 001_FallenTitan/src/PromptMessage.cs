@@ -17,6 +17,7 @@ public class PromptMessage
 
     private static PromptMessage m_interface;
 
+    private GameObject m_last_message;
     private GameObject m_top_message;
     private GameObject m_center_message;
 
@@ -40,7 +41,19 @@ public class PromptMessage
 
     public void notifyOneEvent(Vector3 position, string text)
     {
-        Show("PromptMessage", position, text);
+        notifyOneEvent(position, text, false);
+    }
+
+    /// <summary>
+    /// A message at a place; with replace, the message shown before it goes.
+    /// </summary>
+    public void notifyOneEvent(Vector3 position, string text, bool replace)
+    {
+        if (replace && m_last_message != null)
+        {
+            Object.Destroy(m_last_message);
+        }
+        m_last_message = Show("PromptMessage", position, text);
     }
 
     /// <summary>
