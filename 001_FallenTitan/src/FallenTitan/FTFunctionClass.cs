@@ -29,6 +29,19 @@ namespace FallenTitan
             return readLocalTableToStr(sql, ref localitem, column_name);
         }
 
+        /// <summary>
+        /// Shows a number on the label at path.
+        /// </summary>
+        public static UILabel ChangeLabeText(Transform root, string path, long num)
+        {
+            return ChangeLabeText(root, path, num.ToString());
+        }
+
+        public static Vector2 ComputeLabelSize(UILabel label)
+        {
+            return label == null ? Vector2.zero : ComputeLabelSize(label.transform);
+        }
+
         public static UILabel ChangeLabelText(GameObject obj, string txt)
         {
             if (obj == null)
