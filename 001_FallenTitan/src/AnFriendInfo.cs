@@ -7,6 +7,6 @@ public class AnFriendInfo
     public int Kind;
     public int RoleId;
     public string Name = string.Empty;
-    public int Level;
+    public string Level = string.Empty;
     public uint Profession;
 }
