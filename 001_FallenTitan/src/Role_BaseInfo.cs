@@ -126,7 +126,7 @@ public class Role_BaseInfo
 
     /// <summary>
     /// Takes the new fight attributes; with show, each one that changed floats its difference
-    /// above the player.
+    /// above the player when the fight interface is up.
     /// </summary>
     public void CompareFightData(GM_FightDataChangeNotify notify, bool show)
     {
@@ -134,7 +134,7 @@ public class Role_BaseInfo
         {
             int old_value = m_fight_data[item.property];
             m_fight_data[item.property] = item.changevalue;
-            if (show && old_value != item.changevalue)
+            if (show && old_value != item.changevalue && FightSceneUI.singleton() != null)
             {
                 FightSceneUI.singleton().showAttriChange(item.property, item.changevalue - old_value);
             }
