@@ -4,5 +4,4 @@
 public class CDebrisWxchItem
 {
     public int blesstype;
-    public int debrisnum;
 }
