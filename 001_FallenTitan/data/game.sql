@@ -83,6 +83,8 @@ CREATE TABLE type_task_status_type (task_id TEXT, task_status TEXT);
 CREATE TABLE type_treasurebox_ratio (box_id INTEGER, profession INTEGER, object_id INTEGER);
 CREATE TABLE type_vip (id INTEGER, viplevel INTEGER, exp INTEGER, totalexp INTEGER);
 CREATE TABLE type_vipaccess (viplevel INTEGER, propertytype INTEGER, propertyvalue INTEGER);
+CREATE TABLE type_wishland (id INTEGER, expenddiamond INTEGER);
+CREATE TABLE type_wishseed (id INTEGER, level INTEGER, price INTEGER, reap INTEGER, refreshdiamond INTEGER);
 CREATE TABLE type_vipdiscribe (viplevel INTEGER, num INTEGER, discribe TEXT);
 CREATE TABLE type_wish (id INTEGER, wishcolor INTEGER, propertyindex INTEGER, wishexp INTEGER);
 CREATE TABLE type_wishhole (wishhole INTEGER, minlevel INTEGER);
@@ -256,3 +258,5 @@ INSERT INTO type_systemfunction VALUES
 (30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,3),(7,'Mall',-1,8,1,5),(23,'VIP',-1,9,1,1),
 (71,'Forge',-1,10,1,8),(27,'Intensify',71,0,2,8),(57,'Pets',-1,11,1,10),(73,'Activities',-1,12,1,12);
 INSERT INTO type_systemremark VALUES (3,'Skills\tSpend skill points to learn and raise skills.'),(6,'Activeness\tTake part in daily activities to earn rewards.');
+INSERT INTO type_wishland VALUES (1,0),(2,20),(3,50);
+INSERT INTO type_wishseed VALUES (1,1,100,300,5),(2,2,500,1500,10),(3,3,2000,6000,20);
