@@ -127,7 +127,7 @@ class LogicServerListener : FTGameClient.NetStateListner
         }
 
         // The hang event is sent before the reconnect attempt.
-        GameApplicationInformation.getInstance().SendEvent((uint)ClientOperaType.HANG, FTPlayerLocal.areaId, FTPlayerLocal.accountId, false);
+        GameApplicationInformation.getInstance().SendEvent((int)ClientOperaType.HANG, FTPlayerLocal.areaId, FTPlayerLocal.accountId, false);
         reconnect();
 
         GTScene currentScene = GTSceneManager.GetManager().GetCurrentScene();
