@@ -60,7 +60,7 @@ public class LocalConifg
 
     public bool getLocalItem(string sql, out localItem item)
     {
-        return getLocalItem(sql, null, 0, out item);
+        return query(sql, null, 0, out item);
     }
 
     /// <summary>
@@ -76,10 +76,10 @@ public class LocalConifg
     /// </summary>
     public bool getLocalItem(string table, uint id, string column, out localItem item)
     {
-        return getLocalItem("select * from " + table + " where " + column + " = @id", "@id", id, out item);
+        return query("select * from " + table + " where " + column + " = @id", "@id", id, out item);
     }
 
-    private bool getLocalItem(string sql, string parameter, uint value, out localItem item)
+    private bool query(string sql, string parameter, uint value, out localItem item)
     {
         item = null;
         if (m_Connection == null)
