@@ -4,6 +4,7 @@ using Mono.Data.Sqlite;
 /// <summary>
 /// The game's tables: game.db (SQLite) in the save path, where the update unpacks it. open keeps
 /// the file open for later calls; getLocalItem runs a query and hands its rows out as a localItem.
+/// A failure only returns false: the callers log it.
 /// </summary>
 public class LocalConifg
 {
@@ -30,7 +31,6 @@ public class LocalConifg
         close();
         if (!File.Exists(path))
         {
-            Helper.LogError("local table file not found: " + path);
             return false;
         }
         try
@@ -40,9 +40,8 @@ public class LocalConifg
             m_Path = path;
             return true;
         }
-        catch (System.Exception er)
+        catch (System.Exception)
         {
-            Helper.LogError("open local table " + path + " error: " + er.Message);
             m_Connection = null;
             return false;
         }
@@ -84,7 +83,6 @@ public class LocalConifg
         item = null;
         if (m_Connection == null)
         {
-            Helper.LogError("local table is not open: " + sql);
             return false;
         }
         try
@@ -98,9 +96,8 @@ public class LocalConifg
             item = new localItem(command.ExecuteReader());
             return true;
         }
-        catch (System.Exception er)
+        catch (System.Exception)
         {
-            Helper.LogError("local table query error: " + sql + " " + er.Message);
             return false;
         }
     }
