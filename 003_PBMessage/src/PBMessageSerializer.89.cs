@@ -1439,6 +1439,8 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_ExchangeBless instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_ExchangeBless)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeBless), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.blesstype, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_ExchangeBless Read(PBMessage.GM_ExchangeBless instance, ProtoBuf.ProtoReader source)
@@ -1453,6 +1455,9 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.blesstype = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -1468,6 +1473,10 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.GM_ExchangeBlessReturn instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.GM_ExchangeBlessReturn)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.GM_ExchangeBlessReturn), instance.GetType());
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.result, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(instance.debrisnum, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.GM_ExchangeBlessReturn Read(PBMessage.GM_ExchangeBlessReturn instance, ProtoBuf.ProtoReader source)
@@ -1482,6 +1491,12 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    instance.result = source.ReadInt32();
+                    break;
+                case 2:
+                    instance.debrisnum = source.ReadInt32();
+                    break;
                 default:
                     source.AppendExtensionData(instance);
                     break;
@@ -4803,6 +4818,16 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
     private static void Write(PBMessage.Gm_DebrisExchList instance, ProtoBuf.ProtoWriter dest)
     {
         if (instance.GetType() != typeof(PBMessage.Gm_DebrisExchList)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(PBMessage.Gm_DebrisExchList), instance.GetType());
+        if (instance.items != null)
+        {
+            foreach (PBMessage.GM_DebrisExchItem item in instance.items)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+                Write(item, dest);
+                ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+            }
+        }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static PBMessage.Gm_DebrisExchList Read(PBMessage.Gm_DebrisExchList instance, ProtoBuf.ProtoReader source)
@@ -4817,6 +4842,17 @@ public sealed partial class PBMessageSerializer : ProtoBuf.Meta.TypeModel
             }
             switch (fieldNumber)
             {
+                case 1:
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+                            instance.items.Add(Read((PBMessage.GM_DebrisExchItem)null, source));
+                            ProtoBuf.ProtoReader.EndSubItem(token, source);
+                        } while (source.TryReadFieldHeader(field));
+                        break;
+                    }
                 default:
                     source.AppendExtensionData(instance);
                     break;
