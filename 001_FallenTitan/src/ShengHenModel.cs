@@ -31,6 +31,8 @@ public class ShengHenModel : BaseModel
         (int)GameMessage.GM_BLESS_UNLOCK_PACKAGE_RETURN,
         (int)GameMessage.GM_LOCK_BLESS_RETURN,
         (int)GameMessage.GM_UNLOCK__BLESS_RETURN,
+        (int)GameMessage.GM_DEBRISEXCHANGE_LIST,
+        (int)GameMessage.GM_EXCHANGE_BLESS_RETURN,
     };
 
     /// <summary>
@@ -200,12 +202,13 @@ public class ShengHenModel : BaseModel
     }
 
     /// <summary>
-    /// Asks to buy a holy mark with fragments. GM_ExchangeBless carries no field, so the type
-    /// cannot go with it.
+    /// Asks to buy the holy mark of the given type with fragments.
     /// </summary>
     public void SendExchangeBlessMsg(int blesstype)
     {
-        Send(GameMessage.GM_EXCHANGE_BLESS, new GM_ExchangeBless());
+        GM_ExchangeBless request = new GM_ExchangeBless();
+        request.blesstype = blesstype;
+        Send(GameMessage.GM_EXCHANGE_BLESS, request);
     }
     #endregion
 
@@ -305,6 +308,27 @@ public class ShengHenModel : BaseModel
                 {
                     GM_UnLockBlessReturn response = FTGameClient.DeserializeProtoBuf<GM_UnLockBlessReturn>(packet);
                     updateView("ReceiveUnLockBlessResult", MakeBlessInfo(response.result, response.blessdata));
+                }
+                break;
+            case GameMessage.GM_DEBRISEXCHANGE_LIST:
+                {
+                    CDebrisExchlist list = new CDebrisExchlist();
+                    foreach (GM_DebrisExchItem item in FTGameClient.DeserializeProtoBuf<Gm_DebrisExchList>(packet).items)
+                    {
+                        CDebrisWxchItem one = new CDebrisWxchItem();
+                        one.blesstype = item.blesstype;
+                        list.items.Add(one);
+                    }
+                    updateView("ReceiveExchListResult", list);
+                }
+                break;
+            case GameMessage.GM_EXCHANGE_BLESS_RETURN:
+                {
+                    GM_ExchangeBlessReturn response = FTGameClient.DeserializeProtoBuf<GM_ExchangeBlessReturn>(packet);
+                    CExchangeBlessReturn result = new CExchangeBlessReturn();
+                    result.result = response.result;
+                    result.debrisnum = response.debrisnum;
+                    updateView("ReceiveExchResult", result);
                 }
                 break;
         }
