@@ -83,6 +83,7 @@ CREATE TABLE type_task_status_type (task_id TEXT, task_status TEXT);
 CREATE TABLE type_treasurebox_ratio (box_id INTEGER, profession INTEGER, object_id INTEGER);
 CREATE TABLE type_vip (id INTEGER, viplevel INTEGER, exp INTEGER, totalexp INTEGER);
 CREATE TABLE type_vipaccess (viplevel INTEGER, propertytype INTEGER, propertyvalue INTEGER);
+CREATE TABLE type_rob_compose (id INTEGER, category INTEGER, objectid INTEGER, objectnum INTEGER, pieceid INTEGER, piecenum INTEGER, needrob INTEGER);
 CREATE TABLE type_wishland (id INTEGER, expenddiamond INTEGER);
 CREATE TABLE type_wishseed (id INTEGER, level INTEGER, price INTEGER, reap INTEGER, refreshdiamond INTEGER);
 CREATE TABLE type_vipdiscribe (viplevel INTEGER, num INTEGER, discribe TEXT);
