@@ -11,6 +11,8 @@ using ZalveFen;
 public class GTDialogManager
 {
     public static readonly string DIALOG_PATH = "ui/dialog/dialogTipUI";
+    public static readonly string NORMAL_PATH = "ui/dialog/dialog_goodsnotenough";
+    public static readonly string SPECIAL_PATH = "ui/dialog/dialog_quickbuy";
 
     private static HashSet<DialogTipType> s_NoTip = new HashSet<DialogTipType>();
 
@@ -22,6 +24,16 @@ public class GTDialogManager
     public static void DialogBox(string content, GTDialog.Callback callback)
     {
         DialogBox(string.Empty, content, GTDialog.DialogStyle.OK, callback);
+    }
+
+    public static void DialogBox(string title, string content)
+    {
+        DialogBox(title, content, GTDialog.DialogStyle.OK, null);
+    }
+
+    public static void DialogBox(string title, string content, GTDialog.Callback callback)
+    {
+        DialogBox(title, content, GTDialog.DialogStyle.OK, callback);
     }
 
     public static void DialogBox(string title, string content, GTDialog.DialogStyle style, GTDialog.Callback callback)
@@ -88,5 +100,69 @@ public class GTDialogManager
         {
             dialog.hidediamond(hideDiamond);
         }
+    }
+
+    /// <summary>
+    /// The goods the quick-buy dialog sells, by their type id.
+    /// </summary>
+    public enum QuickBuyObject : uint
+    {
+        Gold = 1308030001,
+    }
+
+    /// <summary>
+    /// "Not enough" dialog of a goods type: its name, icon and the ways to get it (GoodsNotEnough).
+    /// A way the player follows closes parent too.
+    /// </summary>
+    public static void OpenDialogNormal(uint typeid, GTWindow parent)
+    {
+        GoodsNotEnough dialog = OpenGoodsNotEnough(NORMAL_PATH, parent);
+        if (dialog != null)
+        {
+            dialog.Init(typeid);
+        }
+    }
+
+    public static void OpenDialogNormal(uint typeid, string title, GTWindow parent)
+    {
+        GoodsNotEnough dialog = OpenGoodsNotEnough(NORMAL_PATH, parent);
+        if (dialog != null)
+        {
+            dialog.Init(typeid, title);
+        }
+    }
+
+    /// <summary>
+    /// The same for the goods that can be bought at once for diamonds (gold, stones, materials):
+    /// the dialog also asks the server for their price and buys them.
+    /// </summary>
+    public static void OpenDialogSpecial(uint typeid, GTWindow parent)
+    {
+        GoodsNotEnough dialog = OpenGoodsNotEnough(SPECIAL_PATH, parent);
+        if (dialog != null)
+        {
+            dialog.Init(typeid);
+        }
+    }
+
+    public static void OpenDialogSpecial(QuickBuyObject goods, GTWindow parent)
+    {
+        OpenDialogSpecial((uint)goods, parent);
+    }
+
+    private static GoodsNotEnough OpenGoodsNotEnough(string path, GTWindow parent)
+    {
+        GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
+        GTWindow win = GTWindowManager.LoadWindowFromResources(scene, path, GTWindow.WindowLayer.Dialog, typeof(GTWindow));
+        if (win == null)
+        {
+            return null;
+        }
+        GoodsNotEnough dialog = win.gameObject.GetComponent<GoodsNotEnough>();
+        if (dialog != null)
+        {
+            dialog.SetParentWindow(parent);
+        }
+        return dialog;
     }
 }
