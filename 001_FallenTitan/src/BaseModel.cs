@@ -37,6 +37,12 @@ public class BaseModel
         get { return m_model_type; }
     }
 
+    public Model_Type ModelID
+    {
+        get { return m_model_type; }
+        set { m_model_type = value; }
+    }
+
     /// <summary>
     /// The model's object in the scene, made on first use; it runs the model's coroutines.
     /// </summary>

@@ -1612,7 +1612,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 			// 5 levels above. For example, level 30 allows 35 but not 36.
 			if(equip_level > FallenTitan.FTPlayerLocal.roleInfo.m_Level)
 			{
-				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(FallenTitan.CONSTANT.BUFF_EQUIP))==null) 
+				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(SyviRio.CONSTANT.BUFF_EQUIP))==null) 
 				{
 					return false;
 				}			
@@ -1661,7 +1661,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 			int equip_level = t_object.m_usedlevel;
 			if(equip_level>= FallenTitan.FTPlayerLocal.roleInfo.m_Level)
 			{		
-				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(FallenTitan.CONSTANT.BUFF_EQUIP))==null) 
+				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(SyviRio.CONSTANT.BUFF_EQUIP))==null) 
 				{
 					return false;//判断等级buff
 				}

@@ -1367,7 +1367,7 @@ class bag_info_model : BaseModel
             if (needlevel > FTPlayerLocal.roleInfo.m_Level)
             {
                 //等级不足,检查是否有装备提示，这是在跑马灯通知的
-                if (PlayerBuffManage.GetInterface().GetTypeBuff(System.Convert.ToInt32(CONSTANT.BUFF_EQUIP)) == null)
+                if (PlayerBuffManage.GetInterface().GetTypeBuff(System.Convert.ToInt32(SyviRio.CONSTANT.BUFF_EQUIP)) == null)
                 {
                     return false;
                 }
