@@ -37,6 +37,19 @@ public class AiStateBase : State
             return;
     }
 
+    /// <summary>
+    /// The attribute from the behaviour's param element, else from the state's default element,
+    /// else defaultVal.
+    /// </summary>
+    protected float readAttribute(XmlElement tempData, string name, float defaultVal)
+    {
+        if (tempData != null && tempData.HasAttribute(name))
+            return Convert.ToSingle(tempData.GetAttribute(name));
+        if (m_DefualtAttri != null && m_DefualtAttri.HasAttribute(name))
+            return Convert.ToSingle(m_DefualtAttri.GetAttribute(name));
+        return defaultVal;
+    }
+
 	public override void update()
 	{
 	}

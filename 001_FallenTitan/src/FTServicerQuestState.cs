@@ -288,7 +288,7 @@ public class FTServicerQuestState : MonoBehaviour
         flag.transform.localScale = Vector3.one;
         flag.transform.localRotation = Quaternion.identity;
 
-        flag.AddComponent<NpcStateRorate>();
+        flag.AddComponent<RoundRotation>();
 
         flag.layer = parent.layer;
         flag.AddComponent<BoxCollider>();
