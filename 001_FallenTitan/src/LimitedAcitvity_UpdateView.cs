@@ -124,7 +124,7 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
         // reads that id.
         UnLockSystem info = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACTIVITY);
         bool isopen = info.is_open;
-        bool flag = Guide_Model.guide_num[(int)GUIDE_NUM.GUIDE_NUM_FINISH_ACTIVITYFB_GOBLIN];
+        bool flag = Guide_Model.guide_num[(int)NewGuidelines.NG_ACTIVITYFB_GOBLIN];
         if (isopen && flag)
         {
             int id = (int)ActivityEnum.AE_GLOBIN_ATTACK;
@@ -144,7 +144,7 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
     {
         UnLockSystem info = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACTIVITY);
         bool isopen = info.is_open;
-        bool flag = Guide_Model.guide_num[(int)GUIDE_NUM.GUIDE_NUM_ACTIVITY_YDDZ];
+        bool flag = Guide_Model.guide_num[(int)NewGuidelines.NG_ACTIVITYFB_TRAP];
         if (isopen && flag)
         {
             int id = (int)ActivityEnum.AE_TRAP_HOLD;
@@ -165,7 +165,7 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
     {
         UnLockSystem info = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACTIVITY);
         bool isopen = info.is_open;
-        bool flag = Guide_Model.guide_num[(int)GUIDE_NUM.GUIDE_NUM_NEW_ACTIVITY];
+        bool flag = Guide_Model.guide_num[(int)NewGuidelines.NG_LimitActivity];
         if (isopen && flag)
         {
             int id = (int)ActivityEnum.AE_LAFUER;

@@ -57,7 +57,7 @@ public class MainFbGetGoldShow : MonoBehaviour {
         DropItemEvent die = data as DropItemEvent;
         FTDropItem dIt = die.dropItem;
         // Every destroyed drop raises this event; only gold adds to the running total.
-        if (dIt.type == FTDropItemType.DIT_Gold)
+        if (dIt.type == FTDropItem.Type.Gold)
         {
             m_Num += dIt.count;
 

@@ -151,8 +151,8 @@ public class SkillInfor : MonoBehaviour {
                 {
                     // Only a skill that does not fail starts a cooldown or a temporary switch;
                     // plain attacks never do.
-                    CharacterSkillState state = FTPlayerLocal.Instance().useSkill(skillid, motion);
-                    if (state == CharacterSkillState.CSS_Failed)
+                    RoleMotionType state = FTPlayerLocal.Instance().useSkill(skillid, motion);
+                    if (state == RoleMotionType.RMT_None)
                     {
                         cdover = false;
                     }

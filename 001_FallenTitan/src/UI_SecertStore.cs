@@ -117,7 +117,7 @@ public class UI_SecertStore : MonoBehaviour
 
 	void OnDisable()
 	{
-		FTCameraControlManage.m_move_type = FallenTitan.FTTRigger.Attribute.CameraMoveType.SmoothMove;
+		FTCameraControlManage.m_move_type = FTTRigger.Attribute.CameraMoveType.SmoothMove;
 		FTCameraControlManage.GetInstance().gotoState(1);
 		ClientEvent.singleton().sendEvent(EventId.ClickNpcReturn, null);
 	}
