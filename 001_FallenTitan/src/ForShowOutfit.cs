@@ -309,7 +309,7 @@ public class ForShowOutfit : MonoBehaviour
         Transform tempCanEncompose = tempImgBtn.transform.Find("CanEncompose");
         Transform tempCanbeCompose = tempImgBtn.transform.Find("Canbecompose");
         Transform tempLabelTransform = tempImgBtn.transform.Find("Label");
-        if (changebag.opera == (int)BagOpera.Add)
+        if (changebag.opera == (int)UiEvent_Bag.Operation.add_goods)
         {
             #region //. Icon, Name, Flower
             // The add branch reads the bag object and type row without null checks, so both must

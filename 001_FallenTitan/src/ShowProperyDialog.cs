@@ -34,6 +34,14 @@ public class ShowProperyDialog : UtilityDialogController
         return m_Instance;
     }
 
+    /// <summary>
+    /// An equipment of the local bag.
+    /// </summary>
+    public void Show(int roleid, long gmid, Dictionary<FunctionButton, EventHandler> dicBtn)
+    {
+        Show(roleid, gmid, dicBtn, false, true);
+    }
+
     public void Show(int roleid,long gmid, Dictionary<FunctionButton, EventHandler> dicBtn, bool if_stop,bool Inbag)
     {
         if (gmid < 0)
