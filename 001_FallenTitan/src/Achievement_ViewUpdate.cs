@@ -631,7 +631,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 	private void ChangeItemBackground (GameObject obj)
 	{
 		// Checking the item's CheckBox is what highlights it.
-		CheckBox currentbox = obj.GetComponent<CheckBox> ();
+		UICheckbox currentbox = obj.GetComponent<UICheckbox>();
 		if (currentbox != null) {
 			currentbox.isChecked = true;
 		}
@@ -742,7 +742,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		}
 		Transform tran_checkbox = transform.Find (path);
 		if (tran_checkbox != null) {
-			CheckBox checkbox = tran_checkbox.GetComponent<CheckBox> ();
+			UICheckbox checkbox = tran_checkbox.GetComponent<UICheckbox>();
 			if (checkbox != null) {
 				checkbox.isChecked = true;
 			}

@@ -913,7 +913,7 @@ public class FTSceneNewLogin : GTScene
 		Transform serverTran = tran.Find("Checkbox_" + index);
 		if (serverTran != null)
 		{
-			CheckBox box = serverTran.GetComponent<CheckBox>();
+			UICheckbox box = serverTran.GetComponent<UICheckbox>();
 			if (box != null)
 			{
 				box.isChecked = true;

@@ -193,7 +193,7 @@ public class MainPetChoose : MonoBehaviour
         Transform trans = transform.Find("pet" + pos);
         if (trans != null)
         {
-            CheckBox check = trans.GetComponent<CheckBox>();
+            UICheckbox check = trans.GetComponent<UICheckbox>();
             if (check != null)
             {
                 check.isChecked = true;
