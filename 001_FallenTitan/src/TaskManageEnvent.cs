@@ -518,7 +518,7 @@ public class TaskManageEnvent : MonoBehaviour {
 		m_select_big_obj = obj.transform.gameObject;
 
 		GuidetrueOrfalse(obj);
-		CheckBox check_box = obj.GetComponent<CheckBox>();
+		UICheckbox check_box = obj.GetComponent<UICheckbox>();
 		
 		// The arrow turns 90 degrees when the group opens and goes back to 0 with "spread_nor"
 		// when it closes.
@@ -1164,7 +1164,7 @@ public class TaskManageEnvent : MonoBehaviour {
 			// later passes to the right panel.
 			if(i == 0)	//用来做初始化
 			{
-				CheckBox task_default = my_clone.transform.Find("Checkbox").GetComponent<CheckBox>();
+				UICheckbox task_default = my_clone.transform.Find("Checkbox").GetComponent<UICheckbox>();
 						
 				if(task_default != null)
 				{
