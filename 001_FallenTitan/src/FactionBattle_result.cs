@@ -169,7 +169,7 @@ public class FactionBattle_result : MonoBehaviour
 
 	void CloseWindow()
 	{
-		FTCharacterManager.GetManager().ReturnCity();
+		FTCharacterManager.GetManager().ReturnCity(false);
 		
 		GTWindow gtWindow = NGUITools.FindInParents<GTWindow>(this.gameObject);
 		

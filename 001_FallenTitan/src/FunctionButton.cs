@@ -20,5 +20,7 @@ public enum FunctionButton
 	ComposeEquipBtn,
 	GotoPatBtn,
 	GotoRobBtn,
-	GotoPatBtnUpgrade
+	GotoPatBtnUpgrade,
+	ReleasePetBtn,
+	DeployPetBtn
 }

@@ -82,6 +82,14 @@ namespace FallenTitan
             get { return m_TitleId; }
         }
 
+        /// <summary>
+        /// The fashion parts the role wears: head, jacket, pants, weapon.
+        /// </summary>
+        public int[] fashion
+        {
+            get { return m_FashionInfo.ToArray(); }
+        }
+
         public int vip_lv
         {
             get { return m_VipLv; }
