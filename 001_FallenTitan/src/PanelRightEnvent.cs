@@ -147,7 +147,7 @@ Type_Object dd=Local_Type_Object.getInstance().GetObj(id); if(dd!=null){ string 
 // opened by GetEquipColor is still ended.
 if(dd.m_name.Length>4)id2=Utility.GetEquipColor(dd.m_color)+dd.m_name.Substring(0,4)+"...[-]";
 else id2=Utility.GetEquipColor(dd.m_color)+dd.m_name; FTFunctionClass.ChangeLabeText(grid.transform,"Label",id2);
-FTFunctionClass.ChangeLabeText(grid.transform,"num",(long)task.m_FinishObject[i].m_ObjectRepeat);
+FTFunctionClass.ChangeLabeText(grid.transform,"num",task.m_FinishObject[i].m_ObjectRepeat.ToString());
 } } } } Change_BgMid(num,m_award);
 // A zero gold or experience reward shows the localized "no record" text in place of a number.
 if(task.m_Money!=0){ UILabel label=transform.Find("Group/Panel Clip/Table/reward1/gold/Label").GetComponent<UILabel>();

@@ -104,7 +104,7 @@ public class PlayerTopShow : TopShow
             if (player.deulLv >= 0)
             {
                 m_DeulLv.gameObject.SetActive(true);
-                UnityEngine.Vector2 vTextSize = FTFunctionClass.ComputeLabelSize(titleName);
+                UnityEngine.Vector2 vTextSize = FTFunctionClass.ComputeLabelSize(titleName.gameObject);
                 // Puts the icon at the label's left edge; a 120-wide label centred at x 0 gives x
                 // -60.
                 float tx = titleName.transform.localPosition.x - vTextSize.x / 2.0f;

@@ -44,9 +44,9 @@ namespace FallenTitan
         }
 
         /// <summary>
-        /// Shows the icon of an item type on the texture at root.
+        /// Shows the icon of an item type on the texture at root; the icon shown, or null.
         /// </summary>
-        public static Transform ChangeTexture(Transform root, int type_id)
+        public static Texture ChangeTexture(Transform root, int type_id)
         {
             if (root == null)
             {
@@ -65,7 +65,7 @@ namespace FallenTitan
             }
             icon_texture.mainTexture = temTex;
             icon_texture.MakePixelPerfect();
-            return root;
+            return temTex;
         }
 
         /// <summary>
