@@ -1,6 +1,7 @@
 using UnityEngine;
 using FallenTitan;
 using ZalveFen;
+using PBMessage;
 
 public class RoleBaseInfoModel: BaseModel {
 	public delegate void UpdateMutableDelegate(int max,int current);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using ZalveFen;
+using PBMessage;
 using FallenTitan;
 
 /// <summary>

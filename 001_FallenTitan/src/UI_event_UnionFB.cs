@@ -336,6 +336,26 @@ public partial class UI_event_UnionFB : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The goods the dungeon drops, from type_copyloot, in table order.
+    /// </summary>
+    private void ReadUnionFBRewards(UnionFbInfo info)
+    {
+        if (info == null)
+            return;
+
+        info.rewards.Clear();
+        localItem item;
+        if (LocalConifg.getInstance().getLocalItem("type_copyloot", (uint)info.fbid, "copyid", out item))
+        {
+            while (item.read())
+            {
+                info.rewards.Add(item.getByColumnName("objectid", 0));
+            }
+            item.close();
+        }
+    }
+
     private void ShowAllUnionFB(List<UnionFbInfo> AllFBs)
     {
 
