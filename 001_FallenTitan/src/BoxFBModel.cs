@@ -1,5 +1,4 @@
 using PBMessage;
-using PBMessageSerializer;
 using ZalveFen;
 using FallenTitan;
 using UnityEngine;

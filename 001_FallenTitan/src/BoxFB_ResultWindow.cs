@@ -4,7 +4,6 @@ using System.Linq;
 using FallenTitan;
 using UnityEngine;
 using PBMessage;
-using PBMessageSerializer;
 using ZalveFen;
 
 /// <summary>

@@ -3,7 +3,6 @@ using System.Collections;
 using FallenTitan;
 using System.Collections.Generic;
 using PBMessage;
-using PBMessageSerializer;
 
 /// <summary>
 /// Outfit panel: fills the worn-gear slots, keeps the total durability figures and shows suggested

@@ -55,13 +55,13 @@ public class GuidePanel2 : MonoBehaviour
 			text = title;
 		}
 		Transform transform = base.transform.Find("Camera/Anchor/Panel");
-		transform.ChangeLabeText("bk/Label", text);
+		Helper.ChangeLabeText(transform, "bk/Label", text);
 		UITexture component = transform.Find("icon/Texture").GetComponent<UITexture>();
 		Utility.SetTexture(obj, component);
 		// The "xxx" placeholder stands in for the name when typeId has no Type_Object, so the
 		// format never receives null.
 		string text2 = string.Format(Localization.Localize("Dialog_tips 1"), obj != null ? obj.m_name : "xxx");
-		transform.ChangeLabeText("getWay", text2);
+		Helper.ChangeLabeText(transform, "getWay", text2);
 		// GetGoodGetWay fills list by ref; when it leaves it null the panel shows only the header
 		// and icon.
 		Smithy_LocalTable.GetGoodGetWay((int)typeId, ref list);
@@ -79,7 +79,7 @@ public class GuidePanel2 : MonoBehaviour
 			GuidePath guidePath = list[i];
 			if (guidePath != null)
 			{
-				gameObject.transform.ChangeLabeText("Label", guidePath.path);
+				Helper.ChangeLabeText(gameObject.transform, "Label", guidePath.path);
 				UI_GuideBtn guideBtn = gameObject.AddComponent<UI_GuideBtn>();
 				guideBtn.Init(guidePath.guideId, guidePath.guideType, guidePath.guideLevel, CloseWindow);
 			}

@@ -659,6 +659,14 @@ public class Helper
         }
         return ComputeLabelSize(obj.transform);
     }
+    public static Vector2 ComputeLabelSize(UILabel label)
+    {
+        if (label == null)
+        {
+            return Vector2.zero;
+        }
+        return ComputeLabelSize(label.transform);
+    }
     /// <summary>
     /// 改变label的文字后，重新设置一下尺寸，跟着会改变对象的size
     /// </summary>

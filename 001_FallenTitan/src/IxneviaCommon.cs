@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using ZalveFen;
-using ZalveFen.GTResourceManager;
 
 using Object = UnityEngine.Object;
 

@@ -18,7 +18,7 @@ class LogicServerListener : FTGameClient.NetStateListner
         m_timer = new Timer(60);
 
         // Replaces any earlier m_heart_fun, so only the newest listener hears heartbeats.
-        FTServerTimer.Instance().m_heart_fun =  new FallenTitan.onTimeFunction(ReceiveHeartFun);
+        FTServerTimer.Instance().m_heart_fun =  new onTimeFunction(ReceiveHeartFun);
         m_heart_timer = new Timer(20);      // 暂时修正心跳包阈值
         m_heart_timer.tick += new Timer.EventHandler(HeartOutOfTime);
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using ZalveFen;
 using FallenTitan;
-using PBMessageSerializer;
 using PBMessage;
 
 //圣痕主面板

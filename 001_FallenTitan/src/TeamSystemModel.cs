@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using PBMessage;
-using PBMessageSerializer;
 using FallenTitan;
 
 using ZalveFen;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
-using ZalveFen.GTResourceManager;
+using static ZalveFen.GTResourceManager;
 using System.Collections;
 
 internal class TopShowManager

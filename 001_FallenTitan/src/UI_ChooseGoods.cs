@@ -81,7 +81,7 @@ public class UI_ChooseGoods : MonoBehaviour
 				// The trigon tint follows the item color only when a forge level above zero is
 				// shown; otherwise the sprite is hidden.
 				Utility.InitStringBuilder(ref stringBuilder, new object[2] { "+", forgeLevelByGmid });
-				transform3.ChangeLabeText("icon/forgeLevel", stringBuilder.ToString());
+				Helper.ChangeLabeText(transform3, "icon/forgeLevel", stringBuilder.ToString());
 				if (obj != null)
 				{
 					Transform transform6 = transform3.Find("icon/trigon");
@@ -104,14 +104,14 @@ public class UI_ChooseGoods : MonoBehaviour
 			if (obj != null)
 			{
 				Utility.InitStringBuilder(ref stringBuilder, new object[2] { obj.s_color, obj.m_name });
-				transform3.ChangeLabeText("name", stringBuilder.ToString());
+				Helper.ChangeLabeText(transform3, "name", stringBuilder.ToString());
 			}
 			Profession profession = Utility.GetProfession(FTPlayerLocal.roleInfo.m_profession);
 			Smithy_Infor smithyInforByGMID = SmithyManager.GetInstance().GetSmithyInforByGMID(bagObject.GMID, true);
 			List<float> equipProp = smithyInforByGMID.RefineInfo.GetEquipProp(bagObject.ObjetType, profession);
 			List<EquipProperty> epList = smithyInforByGMID.RefineInfo.GetEpList();
 			Utility.InitStringBuilder(ref stringBuilder, new object[3] { refineLevelStr, " ", smithyInforByGMID.RefineInfo.Level });
-			transform3.ChangeLabeText("icon/refineLevel", stringBuilder.ToString());
+			Helper.ChangeLabeText(transform3, "icon/refineLevel", stringBuilder.ToString());
 			Transform transform8 = transform3.Find("prop");
 			// epList and equipProp are read in step, so equipProp must have at least epList.Count
 			// entries.

@@ -37,9 +37,9 @@ public class UI_EquipPromote : MonoBehaviour
 		{
 			helpObj = transform2.gameObject;
 		}
-		transform.ChangeLabeText("common/bk/title", Localization.Localize("Forge title"));
-		transform.ChangeLabeText("common/top/refine/Label", Localization.Localize("refine title"));
-		transform.ChangeLabeText("common/top/reinforce/Label", Localization.Localize("Forge words 7"));
+		Helper.ChangeLabeText(transform, "common/bk/title", Localization.Localize("Forge title"));
+		Helper.ChangeLabeText(transform, "common/top/refine/Label", Localization.Localize("refine title"));
+		Helper.ChangeLabeText(transform, "common/top/reinforce/Label", Localization.Localize("Forge words 7"));
 	}
 
 	private void Start()
@@ -59,13 +59,13 @@ public class UI_EquipPromote : MonoBehaviour
 		if (!enable)
 		{
 			Transform transform = base.transform.Find("Camera/Anchor/common/top/refine/Background");
-			transform.ChangeSpriteColor(true);
+			Helper.ChangeSpriteColor(transform, true);
 		}
 		enable = Guide_Model.SystemIsUnlock(71, false);
 		if (!enable)
 		{
 			Transform transform2 = base.transform.Find("Camera/Anchor/common/top/reinforce/Background");
-			transform2.ChangeSpriteColor(true);
+			Helper.ChangeSpriteColor(transform2, true);
 		}
 		Transform transform3;
 		// Only NPG_FORGE opens the reinforce tab; every other system opens refine.

@@ -107,7 +107,7 @@ public class UI_SuitCompose : MonoBehaviour {
 		panelTrans = transform.Find( "Camera/Anchor/Panel" );
 
 		ChineseParse();
-		panelTrans.ChangeLabeText( "bk/title", Localization.Localize( "equip compose title" ) );
+		Helper.ChangeLabeText( panelTrans, "bk/title", Localization.Localize( "equip compose title" ) );
 
 		LocalConifg.getInstance().open( "game.db" );
 		ReadMenu();
@@ -126,7 +126,7 @@ public class UI_SuitCompose : MonoBehaviour {
 				trans.localPosition -= i * 79 * Vector3.up;
 				if ( info.Value != null )
 				{
-					trans.ChangeLabeText( "Label", info.Value.ToString() );
+					Helper.ChangeLabeText( trans, "Label", info.Value.ToString() );
 				}
 			}
 		}
@@ -320,7 +320,7 @@ public class UI_SuitCompose : MonoBehaviour {
 
 			Transform table = titleItem.Clone( rightTable ).transform;
 
-			table.ChangeLabeText( "Label", placeStrList[i - 1] );
+			Helper.ChangeLabeText( table, "Label", placeStrList[i - 1] );
 
 			table.localPosition += offset;
 			// Rows are three wide, rounded up. For example, 4 items give 2 rows, so the next
@@ -363,13 +363,13 @@ public class UI_SuitCompose : MonoBehaviour {
 				{
 					lookBtn.gameObject.SetActive( false );
 					getBtn.gameObject.SetActive( true );
-					trans.ChangeLabeText( "state/Label", hasGetStr );
+					Helper.ChangeLabeText( trans, "state/Label", hasGetStr );
 				}
 				else
 				{
 					getBtn.gameObject.SetActive( false );
 					lookBtn.gameObject.SetActive( true );
-					trans.ChangeLabeText( "state/Label", lookStr );
+					Helper.ChangeLabeText( trans, "state/Label", lookStr );
 				}
 
 				UIEventListener.Get( go ).onClick = ClickOneEquip;
@@ -489,7 +489,7 @@ public class UI_SuitCompose : MonoBehaviour {
 						Transform getBtn = grandson.Find( "state/getBtn" );
 						lookBtn.gameObject.SetActive( false );
 						getBtn.gameObject.SetActive( true );
-						grandson.ChangeLabeText( "state/Label", hasGetStr );
+						Helper.ChangeLabeText( grandson, "state/Label", hasGetStr );
 					}
 				}
 			}

@@ -2,7 +2,6 @@ using UnityEngine;
 using FallenTitan;
 using System.Text;
 using ZalveFen;
-using PBMessageSerializer;
 
 public class UI_event_UnionPray : MonoBehaviour
 {

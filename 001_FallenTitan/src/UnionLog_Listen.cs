@@ -3,7 +3,6 @@ using FallenTitan;
 using System.Collections.Generic;
 
 using PBMessage;
-using PBMessageSerializer;
 
 /// <summary>
 /// Officer view of the guild log and the pending join requests.

@@ -103,6 +103,7 @@ namespace UnityEngine
         public void Release() { }
         public static RenderTexture GetTemporary(int width, int height) { return new RenderTexture(width, height, 0); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return new RenderTexture(width, height, depthBuffer); }
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { RenderTexture texture = new RenderTexture(width, height, depthBuffer); texture.format = format; return texture; }
         public static void ReleaseTemporary(RenderTexture temp) { }
     }
 

@@ -29,6 +29,11 @@ namespace FallenTitan
             return readLocalTableToStr(sql, ref localitem, column_name);
         }
 
+        public static UILabel ChangeLabeText(Transform root, string path, long num)
+        {
+            return ChangeLabeText(root, path, num.ToString());
+        }
+
         public static UILabel ChangeLabelText(GameObject obj, string txt)
         {
             if (obj == null)

@@ -8,7 +8,6 @@ using ZalveFen;
 
 namespace FallenTitan
 {
-    public delegate void onTimeFunction();
     /// <summary>
     /// Singleton holding two server clocks: a millisecond clock rebased on every heartbeat, and a
     /// server DateTime advanced each frame and resynced by check-time replies, which fires
