@@ -414,15 +414,15 @@ public class ActiveModel : BaseModel
 		string key = string.Empty;
 		switch (chargeRequest)
 		{
-			case ActiveManager.FIRSTCHARGE_REQUEST:
+			case (int)ActivityEnum.FIRSTCHARGE_REQUEST:
 				key = "ShowFirstReward";
 				break;
 
-			case ActiveManager.ONCEDAYCHARGE_REQUEST:
+			case (int)ActivityEnum.ONECHAGE_REQUEST:
 				key = "ShowOnceReward";
 				break;
 
-			case ActiveManager.TOTALDAYCHARGE_REQUEST:
+			case (int)ActivityEnum.SUMCHARGE_REQUEST:
 				key = "ShowTotalReward";
 				break;
 		}
@@ -438,8 +438,8 @@ public class ActiveModel : BaseModel
 		requestGetReward = request;
 		GM_RequestGetReward pdata = new GM_RequestGetReward();
 		// The server's type is zero-based relative to FIRSTCHARGE_REQUEST; for example, with
-		// FIRSTCHARGE_REQUEST = 5, a request type of 7 is sent as 2.
-		pdata.type = request.type - ActiveManager.FIRSTCHARGE_REQUEST;
+		// FIRSTCHARGE_REQUEST = 101, a request type of 103 is sent as 2.
+		pdata.type = request.type - (int)ActivityEnum.FIRSTCHARGE_REQUEST;
 		pdata.whichone = request.whichOne;
 		pdata.objectid = (int)request.giftBagId;
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
@@ -474,7 +474,7 @@ public class ActiveModel : BaseModel
             StartCoroutine(AudioManager.singleton().playEff("uieffect/10011.mp3"));
 			// First charge has its own button; every other reward type lowers the welfare button's
 			// count.
-			if (type != ActiveManager.FIRSTCHARGE_REQUEST)
+			if (type != (int)ActivityEnum.FIRSTCHARGE_REQUEST)
 			{
 				RequestReceiveNum(SYSTEM_UNLOCK_LIST.NPG_WELFAREACTIVITY);
 			}
@@ -547,7 +547,7 @@ public class ActiveModel : BaseModel
 	private void RequestReceiveOnline()
 	{
 		GM_Reward pdata = new GM_Reward();
-		pdata.activityid = ActiveManager.ONLINETIME_REQUEST;
+		pdata.activityid = (int)ActivityEnum.ONLINETIME_REQUEST;
 		FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 		if (client != null)
 		{
@@ -644,7 +644,7 @@ public class ActiveModel : BaseModel
 				finish = 1;
 			}
 			timeStr = TransferOnlineTimeToStr(pdata.lefttime);
-			data.UpdateHasReceiveActive(ActiveManager.ONLINETIME_REQUEST, finish);
+			data.UpdateHasReceiveActive((int)ActivityEnum.ONLINETIME_REQUEST, finish);
 			if (RockonTime != null)
 			{
 				RockonTime(timeStr);
@@ -660,7 +660,7 @@ public class ActiveModel : BaseModel
 		if (result.m_result == 0 || result.m_result == 3)
 		{
 			ActiveManager data = ActiveManager.GetInstance();
-			data.ReduceHasReceiveActive(ActiveManager.ONLINETIME_REQUEST, 1);
+			data.ReduceHasReceiveActive((int)ActivityEnum.ONLINETIME_REQUEST, 1);
 			data.OnlineTime = result.nextlefttime;
 			if (result.nextlefttime > 0)
 			{
@@ -946,7 +946,7 @@ public class ActiveModel : BaseModel
 		timeStr = TransferOnlineTimeToStr(time);
 		if (time <= 0)
 		{
-			data.AddHasReceiveActive(ActiveManager.ONLINETIME_REQUEST, 1);
+			data.AddHasReceiveActive((int)ActivityEnum.ONLINETIME_REQUEST, 1);
 			RequestReceiveNum(ActivityEnum.ONLINETIME_REQUEST);
 		}
 		else

@@ -51,5 +51,7 @@ public enum ActivityEnum
     AE_BOSSFIGHT = 900,
     AE_THREE_VS_THREE = 0x3e8,
     AE_DAVIL_FIGHT = 0x4b0,
-    AE_FACTIONBATTLE = 0x514
+    AE_FACTIONBATTLE = 0x514,
+    AE_GOBLIN_FB_EASY,
+    AE_GOBLIN_FB_HARD
 }

@@ -61,7 +61,7 @@ public class BoxFb : BattleBase {
 		}
 		else if (ch.type == CharacterType.CT_Summoning)
 		{
-			Character.Summoning sum = (Summoning)ch;
+			Summoning sum = (Summoning)ch;
 			// Only the local player's summons are hooked; other players' summons keep their normal
 			// damage.
 			if (sum.summoner == FTPlayerLocal.Instance())

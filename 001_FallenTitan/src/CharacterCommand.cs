@@ -51,6 +51,7 @@ public enum CharacterCommand
     CC_Skill_28 = 0x7f,
     CC_Skill_29 = 0x80,
     CC_Skill_30 = 0x81,
+    CC_Big_Skill,
     CC_SkillEnd = 200,
     CC_Stop = 0xc9
 }

@@ -12,7 +12,7 @@ public class ChatPopupEvent : MonoBehaviour
 	{
 		box = transform.GetComponent<BoxCollider> ();
 		if (box == null) {
-			"ChatPopupEvent.cs box is null....".LogError();
+			Helper.LogError("ChatPopupEvent.cs box is null....");
 		}
 	}
 	
@@ -21,7 +21,7 @@ public class ChatPopupEvent : MonoBehaviour
 		// Only the empty string is rejected; a null function name reaches SendMessage.
 		if(textDetail == null || textDetail.funtionName == string.Empty)
 		{
-			"ChatPopupEvent.cs textDetail is  null .....".LogError();
+			Helper.LogError("ChatPopupEvent.cs textDetail is  null .....");
 			return;
 		}
 		

@@ -108,7 +108,7 @@ public class CommonActiveUI : MonoBehaviour
                 {
                     WonderfulActiveSort oneSortData = curActiveData.sortArr[i];
                     oneUI.SetData(oneSortData,curActiveData);
-                    if(!bAlean&&oneSortData.m_state==Wonderful_State.WonderfulState_CanGain)
+                    if(!bAlean&&oneSortData.m_state==(int)Wonderful_State.WonderfulState_CanAch)
                     {
                         bAlean = true;
                         needShowPage = i;
@@ -148,7 +148,7 @@ public class CommonActiveUI : MonoBehaviour
                 itemObj.transform.localScale = templete.transform.localScale;
                 itemObj.SetActive(true);
                 showedSortList.Add(oneUI);
-                if (!bAlean && oneSortData.m_state == Wonderful_State.WonderfulState_CanGain)
+                if (!bAlean && oneSortData.m_state == (int)Wonderful_State.WonderfulState_CanAch)
                 {
                     bAlean = true;
                     needShowPage = i;

@@ -103,20 +103,20 @@ public class CommonOneSortActiveUI : MonoBehaviour
         {
             // The button shows for claimable and not-yet-reached tiers, but only claimable ones
             // are white and clickable.
-            bool BShowBtn = oneSortData.m_state == Wonderful_State.WonderfulState_CanGain || oneSortData.m_state == Wonderful_State.WonderfulState_NoAch;
+            bool BShowBtn = oneSortData.m_state == (int)Wonderful_State.WonderfulState_CanAch || oneSortData.m_state == (int)Wonderful_State.WonderfulState_NotAch;
             btn_Gain.gameObject.SetActive(BShowBtn);
             imgState.gameObject.SetActive(!BShowBtn);
             switch (oneSortData.m_state)
             {
-                case Wonderful_State.WonderfulState_CanGain:
+                case (int)Wonderful_State.WonderfulState_CanAch:
                     imgState.spriteName = "TTJX-30";
                     break;
-                case Wonderful_State.WonderfulState_HadGain:
+                case (int)Wonderful_State.WonderfulState_HadAch:
                     imgState.spriteName = "TTJX-42";
                     break;
             }
 
-            bool  useColor= oneSortData.m_state == Wonderful_State.WonderfulState_CanGain;
+            bool  useColor= oneSortData.m_state == (int)Wonderful_State.WonderfulState_CanAch;
             imgBtn.color = useColor ? Color.white: Color.black;
             btn_Gain.enabled = useColor;
             showDayUI.gameObject.SetActive(curActiveData.bShowDesOrDay);
@@ -154,13 +154,13 @@ public class CommonOneSortActiveUI : MonoBehaviour
             // both.
             switch (oneSortData.m_state)
             {
-                case Wonderful_State.WonderfulState_HadGain:
+                case (int)Wonderful_State.WonderfulState_HadAch:
                     imgState.spriteName = "TTJX-42";
                     break;
-                case Wonderful_State.WonderfulState_NoTime:
+                case (int)Wonderful_State.WonderfulState_NotOpen:
                     imgState.spriteName = "NoOpen";
                     break;
-                case Wonderful_State.WonderfulState_CanAch:
+                case (int)Wonderful_State.WonderfulState_CanAch:
                     imgState.spriteName = "TTJX-30";
                     break;
             }
@@ -209,7 +209,7 @@ public class CommonOneSortActiveUI : MonoBehaviour
     }
     void BtnClick_GainItem()
     {
-        if(model)
+        if(model != null)
         {
             model.notifyfunction("GainRewardItemInActive", oneSortData);
         }

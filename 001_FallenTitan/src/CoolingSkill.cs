@@ -23,7 +23,7 @@ public class CoolingSkill : MonoBehaviour
 
     void Start()
     {
-        if (postion < (int)PlayerSkillManager.SkillBarPosition.SKILLBAR_POSITION_MAX)
+        if (postion < PlayerSkillManager.GetManager().Newskillpos.Length)
         {
             bool NewSkill = PlayerSkillManager.GetManager().Newskillpos[postion];
             if (NewSkill == true)

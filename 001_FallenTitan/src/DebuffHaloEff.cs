@@ -138,7 +138,7 @@ class DebuffHaloEff : BuffEffect
 
         // Adds and removes by buff id. Another source of the same id on that role could be removed
         // as well.
-        ch.addBuff(m_AddBuffId);
+        ch.addBuff(m_AddBuffId, -1);
         m_UsedRoles.Add(ch);
 
         return true;

@@ -158,7 +158,7 @@ internal class EliteFb : BattleBase {
 		EliteId m_id = new EliteId();
 		// Assumes the main scene intent is an FTSceneMain.Intent; any other type makes this cast
 		// throw.
-		FTSceneMain.Intent temp = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().getIntent();
+		FTSceneMain.Intent temp = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().mIntent;
 		m_id.m_fbtypeid = temp.id;//精英副本id传给精英
 		// if_open carries the win flag; the model keeps it as the last result for this stage id.
 		m_id.if_open = m_result;

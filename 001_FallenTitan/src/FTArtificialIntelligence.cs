@@ -103,9 +103,9 @@ public class FTArtificialIntelligence : MonoBehaviour
 			{
 				
 				mNPC.setDirection(diff.normalized);
-				// The cooldown restarts only when the attack command returns CC_Null; otherwise it
+				// The cooldown restarts only when the attack command returns RMT_None; otherwise it
 				// retries every frame.
-				if(CharacterCommand.CC_Null == mNPC.exeCommand(CharacterCommand.CC_Attack))
+				if(RoleMotionType.RMT_None == mNPC.exeCommand(CharacterCommand.CC_Attack))
 				{
 					m_AttackSpace = 0.0f;
 

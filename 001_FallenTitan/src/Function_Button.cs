@@ -27,7 +27,7 @@ public class Function_Button : MonoBehaviour
     {
         // The guide hints for the guild and guild fight entries are hidden as soon as this window
         // opens.
-        ClientEvent.singleton().sendEvent(EventId.HiddenHalleGuide, new UnlockSystemType(SYSTEM_UNLOCK_LIST.NPG_GUILD));
+        ClientEvent.singleton().sendEvent(EventId.HiddenHalleGuide, new UnlockSystemType((int)SYSTEM_UNLOCK_LIST.NPG_GUILD));
         NewGuidanceManage.GetInterface().notifyHiddenEffect(SYSTEM_UNLOCK_LIST.NPG_GUILD);
         NewGuidanceManage.GetInterface().notifyHiddenEffect(SYSTEM_UNLOCK_LIST.NPG_GUILDFIGHT);
         union_model = (UnionsModel)ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Union);

@@ -74,6 +74,8 @@ public enum GuideEnum
     devilFb,
     enterFbScene,
     openSecondView,
+    openActivityOnlyMask,
+    openArchaicalSecondView,
    
 }
 

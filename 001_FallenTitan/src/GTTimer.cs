@@ -2,11 +2,12 @@ using UnityEngine;
 
 /// <summary>
 /// A countdown shown on the label of its object, in whole seconds. OnReset starts it from the
-/// given seconds; at zero m_OnFiished is called once.
+/// given seconds; at zero m_OnFiished is called once with the timer's object. stop ends it early
+/// without the call.
 /// </summary>
 public class GTTimer : MonoBehaviour
 {
-    public delegate void OnFinished();
+    public delegate void OnFinished(GameObject obj);
 
     public OnFinished m_OnFiished;
 
@@ -18,6 +19,11 @@ public class GTTimer : MonoBehaviour
         m_remain = seconds;
         m_running = true;
         Show();
+    }
+
+    public void stop()
+    {
+        m_running = false;
     }
 
     void Update()
@@ -35,7 +41,7 @@ public class GTTimer : MonoBehaviour
         Show();
         if (!m_running && m_OnFiished != null)
         {
-            m_OnFiished();
+            m_OnFiished(gameObject);
         }
     }
 

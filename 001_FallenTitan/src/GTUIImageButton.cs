@@ -24,6 +24,10 @@ public class GTUIImageButton : MonoBehaviour
     public string normalSprite;
     public string hoverSprite;
     public string pressedSprite;
+    /// <summary>
+    /// With false the button hands no press or click on.
+    /// </summary>
+    public bool isEnabled = true;
 
     private Delegate mDelegate;
     private bool mAnim = true;
@@ -54,7 +58,7 @@ public class GTUIImageButton : MonoBehaviour
     void OnPress(bool pressed)
     {
         SetSprite(pressed ? pressedSprite : normalSprite);
-        if (mDelegate != null && mDelegate.onPress != null)
+        if (isEnabled && mDelegate != null && mDelegate.onPress != null)
         {
             mDelegate.onPress(gameObject, pressed);
         }
@@ -62,7 +66,7 @@ public class GTUIImageButton : MonoBehaviour
 
     void OnClick()
     {
-        if (mDelegate != null && mDelegate.onClick != null)
+        if (isEnabled && mDelegate != null && mDelegate.onClick != null)
         {
             mDelegate.onClick(gameObject);
         }

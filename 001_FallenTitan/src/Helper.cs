@@ -713,19 +713,18 @@ public class Helper
     /// <summary>
     /// 改变精灵的图，让图片以原始比例呈现,并且需要手动启动一下精灵
     /// </summary>
-    public static void ChangeSprite(Transform root, string path, string pic_name)
+    public static UISprite ChangeSprite(Transform root, string path, string pic_name)
     {
         if (root == null)
         {
-            return;
+            return null;
         }
         Transform tran = root.Find(path);
         if (tran == null)
         {
-            return;
+            return null;
         }
-        ChangeSprite(tran.gameObject, pic_name);
-        return;
+        return ChangeSprite(tran.gameObject, pic_name);
     }
     /// <summary>
     /// 设定该游戏物体的激活状态

@@ -67,7 +67,7 @@ public class ItemTopShow:TopShow
 			}
 			
 		}
-		else if (f.type == FTDropItem.Type.Money)
+		else if (f.type == FTDropItem.Type.Gold)
 		{
 
 			tempStr = f.count.ToString() + Localization.Localize("silver");
@@ -97,7 +97,7 @@ public class ItemTopShow:TopShow
 		string nameTextureKeyWord;
 		// Money uses the gold background and everything else uses the item background; only the
 		// chosen one is switched on.
-		if(f.type == FTDropItem.Type.Money)
+		if(f.type == FTDropItem.Type.Gold)
 			nameTextureKeyWord = "gold_bg";
 		else 
 			nameTextureKeyWord = "item_bg";

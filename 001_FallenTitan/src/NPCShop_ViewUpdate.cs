@@ -196,7 +196,7 @@ public class NPCShop_ViewUpdate : MonoBehaviour
             }
 
             data.grid_id = (Int32)tempobject.GetGrid();
-            data.object_num = (Int32)tempobject.Count;
+            data.object_num = (UInt32)tempobject.Count;
 
             Local_Type_Object local_data = Local_Type_Object.getInstance();
             Type_Object temp_data = local_data.GetObj((uint)m_movedragitem.UserData1);
@@ -280,7 +280,7 @@ public class NPCShop_ViewUpdate : MonoBehaviour
             }
 
             data.grid_id = (Int32)tempobject.GetGrid();
-            data.object_num = (Int32)tempobject.Count;
+            data.object_num = (UInt32)tempobject.Count;
 
             Local_Type_Object local_data = Local_Type_Object.getInstance();
             Type_Object temp_data = local_data.GetObj((uint)m_movedragitem.UserData1);

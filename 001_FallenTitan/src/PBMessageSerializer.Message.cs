@@ -43,6 +43,7 @@ public enum SecondSystem
 	Shop_Comprehensive,//综合
 	Shop_HotItem,//热销
 	Shop_LimitBuy,//限时抢购
+	Shop_Label = Shop_FashionWeapon,//时装的最后一类：不大于它的都是时装
 
 	//公会
 	Union_List = 1101,//公会列表
@@ -1074,6 +1075,10 @@ public enum StableGoodsId
 	HitAttri = 14,
 	BlockAttri = 15,
 	DodgeAttri = 16,
+	/// <summary>
+	/// The first attribute after the rated ones (defence, critical, hit, dodge, block).
+	/// </summary>
+	HarmFreeAttri = 17,
 	/// <summary>
 	/// Ids 56-59 equal enKindMedicinalHP..enKindStatusMedical in ObjectSubKind. Jewel = 73 equals
 	/// enKindGem, 76/77 equal the pocket jar kinds, and 81 equals enKindExchangGold.

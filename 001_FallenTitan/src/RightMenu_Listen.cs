@@ -704,18 +704,18 @@ public class RightMenu_Listen : MonoBehaviour {
 			//if has recharge
 			if(!EffectFilter.hasRecharge)
 			{
-				secretary_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_RANKING);
+				secretary_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_LEADERBROAD);
 				
 			}
 			else
 			{
-				secretary_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_FIRSTCHARGE);
+				secretary_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_FRISTBAG);
 			}
 			
 			type_list.Add(secretary_unlockSys);
 			
 			
-			UnLockSystem other_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_OTHER_ATIVITY);
+			UnLockSystem other_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_MOREACTIVITY);
 			type_list.Add(other_unlockSys);
 			
 			UnLockSystem welfare_unlockSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_WELFAREACTIVITY);

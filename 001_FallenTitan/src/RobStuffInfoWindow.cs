@@ -95,7 +95,7 @@ public class RobStuffInfoWindow : GTWindow
                     // are added up. For example, slots of 2 and 3 give *5.
                     for (uint i = 0; i < checkImgBag.GridCount; ++i)
                     {
-                        BagObject bgItem = checkImgBag.BagObjects[i];
+                        BagObject bgItem = checkImgBag.BagObjects[(int)i];
                         if (bgItem != null && (int)bgItem.ObjetType == cmpInfo.checkStuffID)
                         {
                             checkImgNum += bgItem.Count;

@@ -43,7 +43,7 @@ public class Role_BaseInfo
     public int m_tiredValue;
     public int m_prestige;
     public int m_fightvalue;
-    public int m_topFightLevel;
+    public uint m_topFightLevel;
     public int m_gold;
     public long diamond;
     public long m_exp;

@@ -327,7 +327,7 @@ public class ShengHenEventManage : MonoBehaviour
 
         // A failed result is shown as a localized prompt whose key is built from the AngelResult
         // enum name.
-        if (bless_info.result == (int)AngelResult.enSuccess)
+        if (bless_info.result == (int)AngelResult.EAngel_Success)
         {
             ShowLockBtn(false);
         }
@@ -348,7 +348,7 @@ public class ShengHenEventManage : MonoBehaviour
             return;
         }
 
-        if (bless_info.result == (int)AngelResult.enSuccess)
+        if (bless_info.result == (int)AngelResult.EAngel_Success)
         {
             ShowLockBtn(true);
         }
@@ -365,7 +365,7 @@ public class ShengHenEventManage : MonoBehaviour
     private void ReceiveBlessEquipResult(int result)
     {
         // A successful equip hides the detail window, since its buttons no longer match the bless.
-        if (result == (int)AngelResult.enSuccess)
+        if (result == (int)AngelResult.EAngel_Success)
         {
             if (m_window != null)
             {
@@ -384,7 +384,7 @@ public class ShengHenEventManage : MonoBehaviour
     /// <param name="result"></param>
     private void ReceiveBlessUnloadResult(int result)
     {
-        if (result == (int)AngelResult.enSuccess)
+        if (result == (int)AngelResult.EAngel_Success)
         {
             if (m_window != null)
             {

@@ -98,9 +98,9 @@ public class ShowPropertyDetail : MonoBehaviour
         string AttackLabelDesc = string.Empty;
         localItem item;
 
-        for (int i = 1; i < Convert.ToInt32(FightAttribute.EnFightAttr_End); i++)
+        for (int i = 1; i < Convert.ToInt32(FightAttribute.enMaxAttribute); i++)
         {
-            // Loops over each fight attribute id from 1 up to, but not including, EnFightAttr_End.
+            // Loops over each fight attribute id from 1 up to, but not including, enMaxAttribute.
             // Ids with no config row or an unreadable row are skipped.
             LocalConifg.getInstance().getLocalItem("type_attributehide", (uint)i, out item);
             if (item != null)

@@ -250,7 +250,7 @@ public class Skill_Model : BaseModel
                 FinishSkillGuide(recievedata.skillid);
                 updateView("UpdateShowSomeoneSkillState", recievedata);
             }
-            else if (recievedata.result == (int)SKILLRESULT.NOT_GOLD)
+            else if (recievedata.result == (int)SKILLRESULT.ERROR_GOLDLESS)
             {
                 updateView("OpenGoldNotEnoughDialog", null);
             }
@@ -263,7 +263,7 @@ public class Skill_Model : BaseModel
                     PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, mess);
                 }
             }
-            else if (recievedata.result == (int)SKILLRESULT.ERROR_LVL_TOO_LOW && skillinfo != null && skillinfo.isunlock == 0)
+            else if (recievedata.result == (int)SKILLRESULT.ERROR_LVLESS && skillinfo != null && skillinfo.isunlock == 0)
             {
                 string mess = Localization.Localize("skill level less");
                 mess = string.Format(mess, skillinfo.need_level.ToString());
@@ -272,7 +272,7 @@ public class Skill_Model : BaseModel
             else
             {
                 // The localization key is built from the enum name, for example "skill result
-                // NOT_GOLD" for that value. An undefined code yields its number in the key
+                // ERROR_GOLDLESS" for that value. An undefined code yields its number in the key
                 // instead.
                 PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, Localization.Localize("skill result " + (SKILLRESULT)recievedata.result));
             }

@@ -24,7 +24,7 @@ public class TeamMemberItem : MonoBehaviour
 
 	// Use this for initialization
 	void Start () {
-        bUnLockDuel = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_TOPDUEL);
+        bUnLockDuel = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_TOPDUEL, false);
 		DesPoint = Localization.Localize("TeamUI BattlePoint");
 
 		Transform child = transform.Find("img_Photo");

@@ -243,7 +243,7 @@ public class TeamUIWindow : GTWindow
 			{
 				Lab_UITitle.text = Localization.Localize("boss name");
 			}
-			else if(teamModel.TeamType == teamType.FallenTitan)
+			else if(teamModel.TeamType == teamType.NormalFB)
 			{
 				Lab_UITitle.text = Localization.Localize("TeamUI Title");
 			}

@@ -69,7 +69,7 @@ public class UIEmail : MonoBehaviour
 	void OnDisable()
 	{
 		FTCameraControlManage.m_move_type = FTTRigger.Attribute.CameraMoveType.SmoothMove;
-		FTCameraControlManage.GetInstance().gotoState(FTCameraControlManage.CameraState.EIdle);
+		FTCameraControlManage.GetInstance().gotoState((int)TypeCameraControl.TypeNormal);
 		ClientEvent.singleton().sendEvent(EventId.ClickNpcReturn,null);
 	}
 

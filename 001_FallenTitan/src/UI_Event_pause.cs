@@ -35,9 +35,9 @@ public class UI_Event_pause : MonoBehaviour
         //人不多才能暂停
         if (WhetherInTeam())
         {
-            var _intent = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().getIntent();
+            var _intent = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().mIntent;
             //没有进入战场才能暂停
-            if (BattleBase.singleton().NowType <= BATTLETYPE.STARTPVE)
+            if (BattleBase.singleton().NowType <= BATTLETYPE.BATTLE_PVE_END)
             {
                 // The pause is not applied here; the model answers through Pausepay, and a nonzero
                 // result shows a message instead.
@@ -111,7 +111,7 @@ public class UI_Event_pause : MonoBehaviour
     {
         if (WhetherInTeam())
         {
-            var _intent = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().getIntent();
+            var _intent = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().mIntent;
             // With no battle object the pause is undone locally and the player is sent back to
             // town, without asking the model.
             if (BattleBase.singleton() == null)
@@ -120,7 +120,7 @@ public class UI_Event_pause : MonoBehaviour
                 CanclePausePlay(0);
                 FallenTitan.FTCharacterManager.GetManager().ReturnCity(false);
             }
-            else if (BattleBase.singleton().NowType <= BATTLETYPE.STARTPVE)
+            else if (BattleBase.singleton().NowType <= BATTLETYPE.BATTLE_PVE_END)
             {
                 //没有进入战场才能取消暂停
                 rolemodel.notifyfunction("CancelPausePlay", _intent.id);

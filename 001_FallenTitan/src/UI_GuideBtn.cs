@@ -169,7 +169,7 @@ public class UI_GuideBtn : MonoBehaviour
     private void FindEliteFb(GameObject go)
     {
         //精英副本
-        bool isUnlock = Guide_Model.SystemIsUnlock((int)SYSTEM_UNLOCK_LIST.NPG_WORLD_ELITE, true);
+        bool isUnlock = Guide_Model.SystemIsUnlock((int)SYSTEM_UNLOCK_LIST.NPG_ELITECOPY, true);
         if (!isUnlock)
         { return; }
         GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
@@ -178,7 +178,7 @@ public class UI_GuideBtn : MonoBehaviour
 
     private void FindDevilFb(GameObject go)
     {
-        bool isUnlock = Guide_Model.SystemIsUnlock((int)SYSTEM_UNLOCK_LIST.NPG_WORLD_PRINCE, true);
+        bool isUnlock = Guide_Model.SystemIsUnlock((int)SYSTEM_UNLOCK_LIST.NPG_MAGICCOPY, true);
         if (!isUnlock)
         { return; }
         GTScene scene = GTSceneManager.GetManager().GetCurrentScene();

@@ -253,7 +253,7 @@ public class UI_ShopListen : MonoBehaviour
 
 		// Categories up to Shop_HotSell use the narrow clip and fashion layout, and the 3D model
 		// texture is loaded only once.
-		if ((int)now_type <= (int)SecondSystem.Shop_HotSell) {
+		if ((int)now_type <= (int)SecondSystem.Shop_HotItem) {
 			mUIpanel.clipRange =  new Vector4 (180,-51,518,400);	
 			FashionMoveFrom();
 			if(!is_loadTexture)
@@ -268,7 +268,7 @@ public class UI_ShopListen : MonoBehaviour
 
 		int count = kind.getShopObjectCount();
 		Transform texturesp = transform.Find("Texture");
-		if((int)now_type <= (int)SecondSystem.Shop_HotSell)
+		if((int)now_type <= (int)SecondSystem.Shop_HotItem)
 		{
 			// Each card is 220 wide. For example, 5 goods give a background 1100 wide.
 			float w = 220 * kind.getShopObjectCount();

@@ -355,20 +355,20 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 				{
 					if(m_npc_open==true)
 					{
-						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale());
+						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale(), false, true);
 					}
 					else
 					{
-						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSeal());
+						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSeal(), false, true);
 					}
 				}				
 				else if(m_npc_open==true)
 				{
-					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale());
+					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale(), false, true);
 				}
 				else
 				{
-					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtn());
+					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtn(), false, true);
 				}
 			}
 
@@ -461,9 +461,9 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 				else if(ptype == 97 )
 				{
 					bool blHasDeployed = PetInfoManager.GetInstance().HaveThisPet((int)object_bag.ObjetType);
-					// For a pet chip, the button is release if the pet is already held and deploy
-					// if it is not.
-					shortcutButton = blHasDeployed?FunctionButton.ReleasePetBtn:FunctionButton.DeployPetBtn;		
+					// For a pet chip, the button goes to the pet window to upgrade the pet if it is already
+					// held, and to get it if it is not.
+					shortcutButton = blHasDeployed?FunctionButton.GotoPatBtnUpgrade:FunctionButton.GotoPatBtn;		
 				}
 				else
 				{

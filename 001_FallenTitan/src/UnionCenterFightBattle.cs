@@ -42,7 +42,7 @@ public class UnionCenterFightBattle : BattleBase
 
 	public override void onRoleCreate( Character ch )
 	{
-		if (ch.type == Character.CHAR_TYPE.POINT_PLAYER) 
+		if (ch.type == CharacterType.CT_Player) 
 		{
 			// Old markers are removed first so a re-created role never carries two markers.
 			Transform yelloCol = ch.tran.Find("TemaColor");

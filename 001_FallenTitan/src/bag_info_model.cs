@@ -1722,7 +1722,7 @@ class bag_info_model : BaseModel
 
     public void OpenShengHun()
     {
-        UnLockSystem lock_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_SOUL);
+        UnLockSystem lock_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_WISH);
         bool flag = lock_system.is_open;
         if (flag)
         {

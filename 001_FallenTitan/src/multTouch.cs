@@ -17,6 +17,30 @@ internal class multTouch {
 	}
 
 	/// <summary>
+	/// Called each frame: the two-finger handler runs once when a second finger comes down, and
+	/// again only after the fingers have lifted.
+	/// </summary>
+	public void update()
+	{
+		if (Input.touchCount < 2)
+		{
+			m_Touch.Clear();
+			return;
+		}
+		if (m_Touch.Count == 0)
+		{
+			for (int i = 0; i < Input.touchCount; i++)
+			{
+				m_Touch.Add(new TouchFinger());
+			}
+			if (m_twoTouchEvent != null)
+			{
+				m_twoTouchEvent(m_Touch);
+			}
+		}
+	}
+
+	/// <summary>
 	/// Write-only; the stored two-finger handler cannot be read back.
 	/// </summary>
 	public OnTouchEvent TwoTouchMove

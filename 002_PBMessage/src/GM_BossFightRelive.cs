@@ -5,6 +5,16 @@ namespace PBMessage
 	{
 		public GM_BossFightRelive() {}
 
+		/// <summary>
+		/// Values of result.
+		/// </summary>
+		public enum ErrorType
+		{
+			GM_BossFightRelive_ReliveSuccess,
+			GM_BossFightRelive_DiamondNotEnough,
+			GM_BossFightRelive_CreditNotEnough,
+		}
+
 		private int _result;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int result

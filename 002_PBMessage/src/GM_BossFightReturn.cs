@@ -5,6 +5,17 @@ namespace PBMessage
 	{
 		public GM_BossFightReturn() {}
 
+		/// <summary>
+		/// Values of result; 0 is success.
+		/// </summary>
+		public enum ErrorType
+		{
+			GM_BossFightReturn_RoleBottleNotEnough = 1,
+			GM_BossFightReturn_BossNotInLevel,
+			GM_BossFightReturn_BossNotInTime,
+			GM_BossFightReturn_LevelError,
+		}
+
 		private int _result;
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int result

@@ -102,6 +102,18 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>
+        /// The component class of that name in any loaded assembly; null when there is none.
+        /// </summary>
+        public Component AddComponent(string className)
+        {
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                foreach (Type type in assembly.GetTypes())
+                    if ((type.Name == className || type.FullName == className) && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+                        return AddComponent(type);
+            return null;
+        }
+
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 
         public Component GetComponent(Type type)

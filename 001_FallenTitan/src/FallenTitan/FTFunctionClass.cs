@@ -49,9 +49,9 @@ namespace FallenTitan
         }
 
         /// <summary>
-        /// Shows the icon of an item type on the texture at root.
+        /// Shows the icon of an item type on the texture at root and gives the icon back.
         /// </summary>
-        public static Transform ChangeTexture(Transform root, int type_id)
+        public static Texture ChangeTexture(Transform root, int type_id)
         {
             if (root == null)
             {
@@ -70,7 +70,7 @@ namespace FallenTitan
             }
             icon_texture.mainTexture = temTex;
             icon_texture.MakePixelPerfect();
-            return root;
+            return temTex;
         }
 
         /// <summary>

@@ -280,10 +280,10 @@ namespace FallenTitan {
                 if (i0.id == id) {
                     // Both ranges are exclusive and rely on the enum's numeric order. The boundary
                     // values themselves, and types outside both ranges, fall through to ST_None.
-                    if (i0.type > BATTLETYPE.T_FBSCENE_NORMAL && i0.type < BATTLETYPE.T_FBSCENE_MAX) {
+                    if (i0.type > BATTLETYPE.BATTLE_PVE_START && i0.type < BATTLETYPE.BATTLE_PVE_END) {
                         return SceneType.ST_PveDungeon;
                     }
-                    else if (i0.type > BATTLETYPE.T_ARENA_SCENE && i0.type < BATTLETYPE.T_HEROCAMPION_SCENE_01) {
+                    else if (i0.type > BATTLETYPE.BATTLE_PVP_START && i0.type < BATTLETYPE.BATTLE_PVP_END) {
                         return SceneType.ST_PvpDungeon;
                     }
                 }

@@ -72,6 +72,19 @@ namespace ZalveFen
             return mWindows.Exists(w => w.winLayer != GTWindow.WindowLayer.Base);
         }
 
+        /// <summary>
+        /// Shows or hides every window of the scene, e.g. while a story camera runs.
+        /// </summary>
+        public void SetAllWindowEnable(bool enable)
+        {
+            init();
+            mWindows.RemoveAll(w => w == null);
+            foreach (GTWindow win in mWindows)
+            {
+                win.gameObject.SetActive(enable);
+            }
+        }
+
         void Awake()
         {
             init();
