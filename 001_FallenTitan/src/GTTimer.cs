@@ -2,8 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A countdown shown on the label of its object, in whole seconds. OnReset starts it from the
-/// given seconds; at zero m_OnFiished is called once with the timer's object. stop ends it early
-/// without the call.
+/// given seconds, stop ends it; at zero m_OnFiished is called once with the timer's object.
 /// </summary>
 public class GTTimer : MonoBehaviour
 {

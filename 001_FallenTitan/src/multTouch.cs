@@ -17,8 +17,14 @@ internal class multTouch {
 	}
 
 	/// <summary>
-	/// Called each frame: the two-finger handler runs once when a second finger comes down, and
-	/// again only after the fingers have lifted.
+	/// Write-only; the stored two-finger handler cannot be read back.
+	/// </summary>
+	public OnTouchEvent TwoTouchMove
+	{set{m_twoTouchEvent = value;}}
+
+	/// <summary>
+	/// Runs every frame: two fingers put on the screen together make one two-finger event; the
+	/// next needs them lifted first.
 	/// </summary>
 	public void update()
 	{
@@ -27,22 +33,18 @@ internal class multTouch {
 			m_Touch.Clear();
 			return;
 		}
-		if (m_Touch.Count == 0)
+		if (m_Touch.Count >= 2)
 		{
-			for (int i = 0; i < Input.touchCount; i++)
-			{
-				m_Touch.Add(new TouchFinger());
-			}
-			if (m_twoTouchEvent != null)
-			{
-				m_twoTouchEvent(m_Touch);
-			}
+			return;
+		}
+		m_Touch.Clear();
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			m_Touch.Add(new TouchFinger());
+		}
+		if (m_twoTouchEvent != null)
+		{
+			m_twoTouchEvent(m_Touch);
 		}
 	}
-
-	/// <summary>
-	/// Write-only; the stored two-finger handler cannot be read back.
-	/// </summary>
-	public OnTouchEvent TwoTouchMove
-	{set{m_twoTouchEvent = value;}}
 }
