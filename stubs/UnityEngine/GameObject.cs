@@ -102,6 +102,17 @@ namespace UnityEngine
             return c;
         }
 
+        // The engine finds a script class by its name in the loaded assemblies; none found adds nothing.
+        public Component AddComponent(string className)
+        {
+            foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type type = assembly.GetType(className);
+                if (type != null && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
+            }
+            return null;
+        }
+
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 
         public Component GetComponent(Type type)
