@@ -20,7 +20,6 @@ public class PromptMessage
     private GameObject m_last_message;
     private GameObject m_top_message;
     private GameObject m_center_message;
-    private GameObject m_event_message;
 
     private PromptMessage()
     {
@@ -55,18 +54,6 @@ public class PromptMessage
             Object.Destroy(m_last_message);
         }
         m_last_message = Show("PromptMessage", position, text);
-    }
-
-    /// <summary>
-    /// With replace, the message shown this way before goes.
-    /// </summary>
-    public void notifyOneEvent(Vector3 position, string text, bool replace)
-    {
-        if (replace && m_event_message != null)
-        {
-            Object.Destroy(m_event_message);
-        }
-        m_event_message = Show("PromptMessage", position, text);
     }
 
     /// <summary>
