@@ -399,7 +399,7 @@ public class CityMain_Listen : MonoBehaviour {
 
         if (bShowMask)
         {            
-            GTWindowManager.GameobjOutIn(maskObj, true);
+            GTWindowManager.GameobjOutIn(maskObj, true, 0.5f);
             
         }
         else

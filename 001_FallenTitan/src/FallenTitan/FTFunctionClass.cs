@@ -57,7 +57,7 @@ namespace FallenTitan
         }
 
         /// <summary>
-        /// Shows the icon of an item type on the texture at root and gives the icon back.
+        /// Shows the icon of an item type on the texture at root; the icon shown, or null.
         /// </summary>
         public static Texture ChangeTexture(Transform root, int type_id)
         {
