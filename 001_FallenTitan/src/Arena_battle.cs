@@ -65,7 +65,7 @@ class Arena_battle : BattleBase
     /// </summary>
     private void onHpChange(EventId eve, EventBase eveData)
     {
-        if (eveData.ch.type == Character.Type.TYPE_PLAYER)
+        if (eveData.ch.type == CharacterType.CT_Player)
         {
             if (eveData.ch != FTPlayerLocal.Instance())
             {
@@ -79,7 +79,7 @@ class Arena_battle : BattleBase
 
     private void onMpChange(EventId eve, EventBase eveData)
     {
-        if (eveData.ch.type == Character.Type.TYPE_PLAYER)
+        if (eveData.ch.type == CharacterType.CT_Player)
         {
             if (eveData.ch != FTPlayerLocal.Instance())
             {
@@ -116,7 +116,7 @@ class Arena_battle : BattleBase
         {
             mLocalPlayerLoad = true;
         }
-        else if (ch.type == Character.Type.TYPE_PLAYER)
+        else if (ch.type == CharacterType.CT_Player)
         {
             temp_character = ch;
             if (enemy_change != null)

@@ -298,7 +298,7 @@ public class CityMain_Listen : MonoBehaviour {
         ClientEvent.singleton().sendEvent(EventId.CityUIInited, null);
 
 
-        bBoxFunStart = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_GOLBINSHOP);
+        bBoxFunStart = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_GOLBINSHOP, false);
         CheckShowEffAboutMainUI();
 
         BaseModel _roleModel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_RoleBaseInfo);
@@ -399,7 +399,7 @@ public class CityMain_Listen : MonoBehaviour {
 
         if (bShowMask)
         {            
-            GTWindowManager.GameobjOutIn(maskObj, true);
+            GTWindowManager.GameobjOutIn(maskObj, true, 1f);
             
         }
         else
@@ -489,7 +489,7 @@ public class CityMain_Listen : MonoBehaviour {
 
     void DealSpecialWhenFunStateChange()
     {
-        bBoxFunStart = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_GOLBINSHOP);
+        bBoxFunStart = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_GOLBINSHOP, false);
         CheckShowEffAboutMainUI();
 
         

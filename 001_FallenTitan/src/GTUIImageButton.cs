@@ -41,6 +41,24 @@ public class GTUIImageButton : MonoBehaviour
         mAnim = enable;
     }
 
+    /// <summary>
+    /// Whether the button takes clicks; it follows the collider, as NGUI's buttons do.
+    /// </summary>
+    public bool isEnabled
+    {
+        get
+        {
+            Collider col = GetComponent<Collider>();
+            return col == null || col.enabled;
+        }
+        set
+        {
+            Collider col = GetComponent<Collider>();
+            if (col != null)
+                col.enabled = value;
+        }
+    }
+
     void OnEnable()
     {
         SetSprite(normalSprite);

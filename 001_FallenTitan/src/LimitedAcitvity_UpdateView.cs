@@ -762,7 +762,7 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
         {
             Helper.SetVisible(tran_act, "joinButton", false);
         }
-        else if (data.Btn_type == ActivityButton.AB_join)
+        else if (data.Btn_type == ActivityButton.AB_enter)
         {
             Helper.ChangeLabeText(tran_act, "joinButton/Label", Localization.Localize("limited_activity 9"));
         }

@@ -489,23 +489,23 @@ public class Main_Listen : MonoBehaviour
     {
         string image_spriteName = string.Empty;
         int profession = FTPlayerLocal.roleInfo.m_profession;
-        if (profession == (int)Profession.TRAIL_MAN || profession == (int)Profession.REGULAR_MAN 
-			|| profession == (int)Profession.PRIVACY_MAN)
+        if (profession == (int)Profession.P_WARRIOR || profession == (int)Profession.P_FIGHTGOD 
+			|| profession == (int)Profession.P_MADWARRIOR)
         {
 			image_spriteName = "profession_1";
         }
-		else if (profession == (int)Profession.TRAIL_GIRL || profession == (int)Profession.REGULAR_GIRL 
-			|| profession == (int)Profession.PRIVACY_GIRL)
+		else if (profession == (int)Profession.P_MAGE || profession == (int)Profession.P_ICEMAGE 
+			|| profession == (int)Profession.P_FIREMAGE)
         {
 			image_spriteName = "profession_2";
         }
-		else if (profession == (int)Profession.TRAIL_BOY || profession == (int)Profession.REGULAR_BOY 
-			|| profession == (int)Profession.PRIVACY_BOY)
+		else if (profession == (int)Profession.P_ARCHER || profession == (int)Profession.P_MAGICMAN 
+			|| profession == (int)Profession.P_RANGER)
         {
 			image_spriteName = "profession_3";
         }
-		else if (profession == (int)Profession.TRAIL_BEAST_MAN || profession == (int)Profession.REGULAR_BEAST_MAN 
-			|| profession == (int)Profession.PRIVACY_BEAST_MAN)
+		else if (profession == (int)Profession.P_SAINTS || profession == (int)Profession.P_LIGHTKNIGHTS 
+			|| profession == (int)Profession.P_DARKKNIGHTS)
         {
 			image_spriteName = "profession_4";
         }
@@ -1316,13 +1316,13 @@ public class Main_Listen : MonoBehaviour
 				GameObject activeBtn = transform.Find("Camera/Panel/majorCity/leftAnchor/table/active_btn").gameObject;
 				activeBtn.SetActive(true);
 			}
-			UnLockSystem sys2 = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ITEMUPDATE);
+			UnLockSystem sys2 = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_YuXBao);
 			if(sys2 != null && sys2.is_open == true)
 			{
 				GameObject yueBaoBtn = transform.Find("Camera/Panel/majorCity/leftAnchor/table/yuebao_btn").gameObject;
 				yueBaoBtn.SetActive(true);
 			}
-			UnLockSystem sys3 = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_FIRSTPAY);
+			UnLockSystem sys3 = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_FRISTBAG);
 			if(sys3 != null && sys3.is_open == true)
 			{
 				GameObject firstBtn = transform.Find("Camera/Panel/majorCity/leftAnchor/table/zfirst_charge_btn").gameObject;

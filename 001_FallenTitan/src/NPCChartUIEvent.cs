@@ -994,7 +994,7 @@ public class NPCChartUIEvent : MonoBehaviour
                     Transform numberTrans = goodsIcon.Find("Count");
                     if (texture != null && numberTrans != null)
                     {
-                        Utility.MoveToBag(texture, numberTrans, null);
+                        Utility.MoveToBag(texture, numberTrans, null, (uint)info.typeid);
                     }
                 }
             }
