@@ -1,22 +1,31 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// The players offered as friends for a PVP match, e.g. the former teammates when a team breaks
-/// up; the PVP friend list shows them once.
+/// The partners of the last match (a team dungeon or the arena) that PVP_Friend offers as friends.
 /// </summary>
 public class AnInstancePublic
 {
-    private static AnInstancePublic m_manager;
+    private static AnInstancePublic s_Manager;
 
-    private List<AnFriendInfo> m_friends = new List<AnFriendInfo>();
+    private List<AnFriendInfo> m_FriendInfo = new List<AnFriendInfo>();
 
     public static AnInstancePublic Manager()
     {
-        if (m_manager == null)
+        if (s_Manager == null)
         {
-            m_manager = new AnInstancePublic();
+            s_Manager = new AnInstancePublic();
         }
-        return m_manager;
+        return s_Manager;
+    }
+
+    public List<AnFriendInfo> GetFriendInfo()
+    {
+        return m_FriendInfo;
+    }
+
+    public void ClearFriendInfo()
+    {
+        m_FriendInfo.Clear();
     }
 
     public void AddFriendInfo(uint profession, string name, string level, int roleId, int kind)
@@ -24,19 +33,9 @@ public class AnInstancePublic
         AnFriendInfo info = new AnFriendInfo();
         info.Profession = profession;
         info.Name = name;
-        info.Level = level;
+        int.TryParse(level, out info.Level);
         info.RoleId = roleId;
         info.Kind = kind;
-        m_friends.Add(info);
-    }
-
-    public List<AnFriendInfo> GetFriendInfo()
-    {
-        return m_friends;
-    }
-
-    public void ClearFriendInfo()
-    {
-        m_friends.Clear();
+        m_FriendInfo.Add(info);
     }
 }

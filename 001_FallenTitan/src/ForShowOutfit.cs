@@ -3,7 +3,6 @@ using System.Collections;
 using FallenTitan;
 using System.Collections.Generic;
 using PBMessage;
-using PBMessageSerializer;
 
 /// <summary>
 /// Outfit panel: fills the worn-gear slots, keeps the total durability figures and shows suggested
@@ -309,7 +308,7 @@ public class ForShowOutfit : MonoBehaviour
         Transform tempCanEncompose = tempImgBtn.transform.Find("CanEncompose");
         Transform tempCanbeCompose = tempImgBtn.transform.Find("Canbecompose");
         Transform tempLabelTransform = tempImgBtn.transform.Find("Label");
-        if (changebag.opera == (int)BagOpera.Add)
+        if (changebag.opera == (int)UiEvent_Bag.Operation.add_goods)
         {
             #region //. Icon, Name, Flower
             // The add branch reads the bag object and type row without null checks, so both must

@@ -24,6 +24,10 @@ public class GTUIImageButton : MonoBehaviour
     public string normalSprite;
     public string hoverSprite;
     public string pressedSprite;
+    /// <summary>
+    /// With false the button hands no press or click on.
+    /// </summary>
+    public bool isEnabled = true;
 
     private Delegate mDelegate;
     private bool mAnim = true;
@@ -41,24 +45,6 @@ public class GTUIImageButton : MonoBehaviour
         mAnim = enable;
     }
 
-    /// <summary>
-    /// Whether the button takes clicks; it follows the collider, as NGUI's buttons do.
-    /// </summary>
-    public bool isEnabled
-    {
-        get
-        {
-            Collider col = GetComponent<Collider>();
-            return col == null || col.enabled;
-        }
-        set
-        {
-            Collider col = GetComponent<Collider>();
-            if (col != null)
-                col.enabled = value;
-        }
-    }
-
     void OnEnable()
     {
         SetSprite(normalSprite);
@@ -72,7 +58,7 @@ public class GTUIImageButton : MonoBehaviour
     void OnPress(bool pressed)
     {
         SetSprite(pressed ? pressedSprite : normalSprite);
-        if (mDelegate != null && mDelegate.onPress != null)
+        if (isEnabled && mDelegate != null && mDelegate.onPress != null)
         {
             mDelegate.onPress(gameObject, pressed);
         }
@@ -80,7 +66,7 @@ public class GTUIImageButton : MonoBehaviour
 
     void OnClick()
     {
-        if (mDelegate != null && mDelegate.onClick != null)
+        if (isEnabled && mDelegate != null && mDelegate.onClick != null)
         {
             mDelegate.onClick(gameObject);
         }

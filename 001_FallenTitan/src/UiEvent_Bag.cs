@@ -355,20 +355,20 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 				{
 					if(m_npc_open==true)
 					{
-						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale());
+						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale(), false, true);
 					}
 					else
 					{
-						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSeal());
+						dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSeal(), false, true);
 					}
 				}				
 				else if(m_npc_open==true)
 				{
-					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale());
+					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtnForSale(), false, true);
 				}
 				else
 				{
-					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtn());
+					dialog.Show(FallenTitan.FTPlayerLocal.roleInfo.m_RoleID,item.UserData2, InitProperyDialogBtn(), false, true);
 				}
 			}
 
@@ -461,9 +461,9 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 				else if(ptype == 97 )
 				{
 					bool blHasDeployed = PetInfoManager.GetInstance().HaveThisPet((int)object_bag.ObjetType);
-					// For a pet chip, the button is release if the pet is already held and deploy
-					// if it is not.
-					shortcutButton = blHasDeployed?FunctionButton.ReleasePetBtn:FunctionButton.DeployPetBtn;		
+					// For a pet chip, the button goes to the pet window to upgrade the pet if it is already
+					// held, and to get it if it is not.
+					shortcutButton = blHasDeployed?FunctionButton.GotoPatBtnUpgrade:FunctionButton.GotoPatBtn;		
 				}
 				else
 				{
@@ -1464,7 +1464,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 					{
 						// Windows on a lower layer, other than NORMAL ones, get their UI camera's
 						// event mask set back to the MYUI layer before this window closes.
-						if(Convert.ToInt32(r_window.winLayer) < bag_winlayer && r_window.winLayer != GTWindow.WINDOW_LAYER.NORMAL)
+						if(Convert.ToInt32(r_window.winLayer) < bag_winlayer && r_window.winLayer != GTWindow.WindowLayer.Base)
 						{
 							Transform tran_camera = r_window.transform.Find("Camera");
 							if(tran_camera != null)
@@ -1612,7 +1612,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 			// 5 levels above. For example, level 30 allows 35 but not 36.
 			if(equip_level > FallenTitan.FTPlayerLocal.roleInfo.m_Level)
 			{
-				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(FallenTitan.CONSTANT.BUFF_EQUIP))==null) 
+				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(SyviRio.CONSTANT.BUFF_EQUIP))==null) 
 				{
 					return false;
 				}			
@@ -1661,7 +1661,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 			int equip_level = t_object.m_usedlevel;
 			if(equip_level>= FallenTitan.FTPlayerLocal.roleInfo.m_Level)
 			{		
-				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(FallenTitan.CONSTANT.BUFF_EQUIP))==null) 
+				if (PlayerBuffManage.GetInterface().GetTypeBuff(Convert.ToInt32(SyviRio.CONSTANT.BUFF_EQUIP))==null) 
 				{
 					return false;//判断等级buff
 				}

@@ -1367,7 +1367,7 @@ class bag_info_model : BaseModel
             if (needlevel > FTPlayerLocal.roleInfo.m_Level)
             {
                 //等级不足,检查是否有装备提示，这是在跑马灯通知的
-                if (PlayerBuffManage.GetInterface().GetTypeBuff(System.Convert.ToInt32(CONSTANT.BUFF_EQUIP)) == null)
+                if (PlayerBuffManage.GetInterface().GetTypeBuff(System.Convert.ToInt32(SyviRio.CONSTANT.BUFF_EQUIP)) == null)
                 {
                     return false;
                 }
@@ -1722,7 +1722,7 @@ class bag_info_model : BaseModel
 
     public void OpenShengHun()
     {
-        UnLockSystem lock_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_SOUL);
+        UnLockSystem lock_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_WISH);
         bool flag = lock_system.is_open;
         if (flag)
         {
