@@ -160,7 +160,7 @@ public class LimitedActivity_Model : BaseModel
         FallenTitan.FTServerTimer.Instance().unregisterServerDateTime(ActivityTimeEndCallback);
     }
 
-    private void RegisterCallback(int m_time,FallenTitan.onTimeFunction fun)
+    private void RegisterCallback(int m_time,onTimeFunction fun)
     {
         DateTime localzero = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
         // Fires two seconds after the window edge, presumably so the server already treats the
