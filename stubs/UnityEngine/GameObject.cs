@@ -102,15 +102,14 @@ namespace UnityEngine
             return c;
         }
 
-        /// <summary>
-        /// The component class of that name in any loaded assembly; null when there is none.
-        /// </summary>
+        // The engine finds a script class by its name in the loaded assemblies; none found adds nothing.
         public Component AddComponent(string className)
         {
             foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                foreach (Type type in assembly.GetTypes())
-                    if ((type.Name == className || type.FullName == className) && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
-                        return AddComponent(type);
+            {
+                Type type = assembly.GetType(className);
+                if (type != null && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
+            }
             return null;
         }
 
