@@ -5,5 +5,7 @@ public enum ChannelType
     Privates,
     Society,
     System,
-    Word
+    Word,
+    // Wire channel 6, the loudspeaker, under the name the chat input gives it.
+    SpeakingHorn = Word
 }

@@ -73,6 +73,8 @@ public enum GuideEnum
     devilFb,
     enterFbScene,
     openSecondView,
+    openActivityOnlyMask,
+    openArchaicalSecondView,
    
 }
 

@@ -29,6 +29,19 @@ namespace FallenTitan
             return readLocalTableToStr(sql, ref localitem, column_name);
         }
 
+        /// <summary>
+        /// Shows a number on the label at path.
+        /// </summary>
+        public static UILabel ChangeLabeText(Transform root, string path, long num)
+        {
+            return ChangeLabeText(root, path, num.ToString());
+        }
+
+        public static Vector2 ComputeLabelSize(UILabel label)
+        {
+            return label == null ? Vector2.zero : ComputeLabelSize(label.transform);
+        }
+
         public static UILabel ChangeLabelText(GameObject obj, string txt)
         {
             if (obj == null)
@@ -44,9 +57,9 @@ namespace FallenTitan
         }
 
         /// <summary>
-        /// Shows the icon of an item type on the texture at root.
+        /// Shows the icon of an item type on the texture at root; the icon shown, or null.
         /// </summary>
-        public static Transform ChangeTexture(Transform root, int type_id)
+        public static Texture ChangeTexture(Transform root, int type_id)
         {
             if (root == null)
             {
@@ -65,7 +78,7 @@ namespace FallenTitan
             }
             icon_texture.mainTexture = temTex;
             icon_texture.MakePixelPerfect();
-            return root;
+            return temTex;
         }
 
         /// <summary>
@@ -185,16 +198,7 @@ namespace FallenTitan
         /// </summary>
         public static int GetStringLength(string str)
         {
-            if (string.IsNullOrEmpty(str))
-            {
-                return 0;
-            }
-            int length = 0;
-            foreach (char c in str)
-            {
-                length += c > 0xFF ? 2 : 1;
-            }
-            return length;
+            return string.IsNullOrEmpty(str) ? 0 : MathOperation.GetStrBtyeLength(str);
         }
 
         /// <summary>
