@@ -13,16 +13,13 @@ using UnityEngine;
 /// </summary>
 public class BaseModel
 {
-    private class ViewObject
-    {
-        public string function;
-        public GameObject obj;
-    }
-
     private const BindingFlags MethodFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
     protected Model_Type m_model_type;
-    private List<ViewObject> m_views = new List<ViewObject>();
+    /// <summary>
+    /// The objects registered for each view function.
+    /// </summary>
+    protected Dictionary<string, List<GameObject>> m_AllViewObjs = new Dictionary<string, List<GameObject>>();
     private GameObject m_object;
     private XieTongHolder m_runner;
     private Dictionary<string, List<Coroutine>> m_invokes = new Dictionary<string, List<Coroutine>>();
@@ -35,6 +32,15 @@ public class BaseModel
     public Model_Type modelType
     {
         get { return m_model_type; }
+    }
+
+    /// <summary>
+    /// The name of the model's object.
+    /// </summary>
+    public string name
+    {
+        get { return gameObject.name; }
+        set { gameObject.name = value; }
     }
 
     public Model_Type ModelID
@@ -77,24 +83,37 @@ public class BaseModel
 
     public void RegisterViewObject(string function, GameObject obj)
     {
-        if (obj == null || m_views.Exists(v => v.function == function && v.obj == obj))
+        if (obj == null)
         {
             return;
         }
-        ViewObject view = new ViewObject();
-        view.function = function;
-        view.obj = obj;
-        m_views.Add(view);
+        List<GameObject> objs;
+        if (!m_AllViewObjs.TryGetValue(function, out objs))
+        {
+            objs = new List<GameObject>();
+            m_AllViewObjs[function] = objs;
+        }
+        if (!objs.Contains(obj))
+        {
+            objs.Add(obj);
+        }
     }
 
     public void UngisterViewObject(GameObject obj)
     {
-        m_views.RemoveAll(v => v.obj == obj);
+        foreach (List<GameObject> objs in m_AllViewObjs.Values)
+        {
+            objs.Remove(obj);
+        }
     }
 
     public void UngisterViewObject(string function, GameObject obj)
     {
-        m_views.RemoveAll(v => v.function == function && v.obj == obj);
+        List<GameObject> objs;
+        if (m_AllViewObjs.TryGetValue(function, out objs))
+        {
+            objs.Remove(obj);
+        }
     }
 
     public void updateView(string function)
@@ -108,12 +127,17 @@ public class BaseModel
     /// </summary>
     public void updateView(string function, object arg)
     {
-        m_views.RemoveAll(v => v.obj == null);
-        foreach (ViewObject view in m_views.ToArray())
+        List<GameObject> objs;
+        if (!m_AllViewObjs.TryGetValue(function, out objs))
         {
-            if (view.function == function && view.obj != null)
+            return;
+        }
+        objs.RemoveAll(obj => obj == null);
+        foreach (GameObject obj in objs.ToArray())
+        {
+            if (obj != null)
             {
-                view.obj.SendMessage(function, arg, SendMessageOptions.DontRequireReceiver);
+                obj.SendMessage(function, arg, SendMessageOptions.DontRequireReceiver);
             }
         }
     }

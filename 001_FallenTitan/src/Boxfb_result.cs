@@ -1,4 +1,5 @@
 using UnityEngine;
+using FallenTitan;
 public class Boxfb_result : MonoBehaviour {
 	
 	private BaseModel model;

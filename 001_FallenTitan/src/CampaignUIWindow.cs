@@ -56,7 +56,7 @@ public class CampaignUIWindow : GTWindow
         // The event is unregistered before closing, so a later event can't close this window a
         // second time.
         ClientEvent.singleton().unregisterEvent(EventId.FunUIOpenedInMailHall, new ClientEvent.EventDelegate(FunUIOpened));
-        ZalveFen.GTWindow window = (ZalveFen.GTWindow)this;
+        GTWindow window = (GTWindow)this;
         ZalveFen.GTWindowManager.CloseWindow(ref window);
     }
 }

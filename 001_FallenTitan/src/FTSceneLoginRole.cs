@@ -141,7 +141,7 @@ public class FTSceneLoginRole : GTScene
         go.transform.position = Vector3.zero;
         go.transform.localPosition = Vector3.zero;
         go.transform.localScale = Vector3.one;
-        FallenTitan.Helper.SetLayer(go.transform, "GROUND");
+        Helper.SetLayer(go.transform, "GROUND");
     }
     //加载场景贴图
     public IEnumerator SetLightMap(string path)

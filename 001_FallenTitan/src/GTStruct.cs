@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using ZalveFen;
 using System.Collections;
-using ZalveFen.Renderer;
 
 /// <summary>
 /// 聊天来源

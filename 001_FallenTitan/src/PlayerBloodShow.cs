@@ -87,7 +87,7 @@ public class PlayerBloodShow : MonoBehaviour
 
             // For players a remainder under one unit is collapsed to near zero so no sliver stays
             // visible.
-            if (m_Monster.type == FTObject.FT_TYPE.FTPLAYER && x < 1)
+            if (m_Monster.type == CharacterType.CT_Player && x < 1)
                 x = 0.00001f;
 
             m_Mid.transform.localScale = new Vector3(x, m_Mid.transform.localScale.y, m_Mid.transform.localScale.z);
@@ -128,7 +128,7 @@ public class PlayerBloodShow : MonoBehaviour
 
 
 
-        if (m_Monster.type == FTObject.FT_TYPE.FTPLAYER && distance < 1)
+        if (m_Monster.type == CharacterType.CT_Player && distance < 1)
         {
             distance = 0.00001f;
             m_Mid.transform.localScale = new Vector3(distance, m_Mid.transform.localScale.y, m_Mid.transform.localScale.z);

@@ -1,4 +1,5 @@
 using FallenTitan;
+using ZalveFen;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

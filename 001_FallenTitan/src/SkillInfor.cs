@@ -1,4 +1,5 @@
 using UnityEngine;
+using FallenTitan;
 
 public class SkillInfor : MonoBehaviour {
     private CSkillHotKey m_SkillInfo;

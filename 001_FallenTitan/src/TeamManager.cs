@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using PBMessage;
+using FallenTitan;
 
 /// <summary>
 /// Local copy of open teams keyed by teamID, kept in step with full lists and per-team broadcasts.

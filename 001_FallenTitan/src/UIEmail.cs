@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using FallenTitan;
+using ZalveFen;
 using System;
 using System.Linq;
 

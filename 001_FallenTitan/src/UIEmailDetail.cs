@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using FallenTitan;
+using ZalveFen;
 
 /// <summary>
 /// Detail window for one mail. It shows formatted text and the attachment list, and lets the player

@@ -1464,7 +1464,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 					{
 						// Windows on a lower layer, other than NORMAL ones, get their UI camera's
 						// event mask set back to the MYUI layer before this window closes.
-						if(Convert.ToInt32(r_window.winLayer) < bag_winlayer && r_window.winLayer != GTWindow.WINDOW_LAYER.NORMAL)
+						if(Convert.ToInt32(r_window.winLayer) < bag_winlayer && r_window.winLayer != GTWindow.WindowLayer.Base)
 						{
 							Transform tran_camera = r_window.transform.Find("Camera");
 							if(tran_camera != null)

@@ -952,7 +952,7 @@ public class Union_Listen : MonoBehaviour {
 		if(result.m_Result >= 0) {
 			
 			// On success the enclosing window is closed.
-			UnionsModel.openedWindow = ModelWindow.UnionsModelWindow.NONE;
+			UnionsModel.openedWindow = -1;
 			message = Localization.Localize("union quit error 1");
 			PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, message);
 			

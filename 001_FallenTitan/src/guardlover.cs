@@ -226,7 +226,7 @@ class Larfull_battle : BattleBase
 
         GTScene pScene = FTCharacterManager.GetManager().GetScene();
 
-        GTWindow ui = ZalveFen.GTWindowManager.OpenWindow(pScene, "ui/scene_guard_lover/TestGuard", GTWindow.WindowLayer.Window, typeof(openLarful), null);
+        ZalveFen.GTWindowManager.OpenWindow(pScene, "ui/scene_guard_lover/TestGuard", GTWindow.WindowLayer.Window, typeof(openLarful), null);
     }
 
     public override void onBigWaveEnd(int big_wave_num)
