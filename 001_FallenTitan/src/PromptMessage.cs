@@ -17,8 +17,10 @@ public class PromptMessage
 
     private static PromptMessage m_interface;
 
+    private GameObject m_last_message;
     private GameObject m_top_message;
     private GameObject m_center_message;
+    private GameObject m_event_message;
 
     private PromptMessage()
     {
@@ -40,7 +42,31 @@ public class PromptMessage
 
     public void notifyOneEvent(Vector3 position, string text)
     {
-        Show("PromptMessage", position, text);
+        notifyOneEvent(position, text, false);
+    }
+
+    /// <summary>
+    /// A message at a place; with replace, the message shown before it goes.
+    /// </summary>
+    public void notifyOneEvent(Vector3 position, string text, bool replace)
+    {
+        if (replace && m_last_message != null)
+        {
+            Object.Destroy(m_last_message);
+        }
+        m_last_message = Show("PromptMessage", position, text);
+    }
+
+    /// <summary>
+    /// With replace, the message shown this way before goes.
+    /// </summary>
+    public void notifyOneEvent(Vector3 position, string text, bool replace)
+    {
+        if (replace && m_event_message != null)
+        {
+            Object.Destroy(m_event_message);
+        }
+        m_event_message = Show("PromptMessage", position, text);
     }
 
     /// <summary>
