@@ -33,7 +33,7 @@ public class AnInstancePublic
         AnFriendInfo info = new AnFriendInfo();
         info.Profession = profession;
         info.Name = name;
-        int.TryParse(level, out info.Level);
+        info.Level = level;
         info.RoleId = roleId;
         info.Kind = kind;
         m_FriendInfo.Add(info);

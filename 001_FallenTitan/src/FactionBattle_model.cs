@@ -240,7 +240,7 @@ public class FactionBattle_model : BaseModel
 	{
 		if(action == GTDialog.Action.OK)
 		{
-			FallenTitan.FTCharacterManager.GetManager().ReturnCity();
+			FallenTitan.FTCharacterManager.GetManager().ReturnCity(false);
 		}
 	}
 

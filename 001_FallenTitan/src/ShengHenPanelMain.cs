@@ -216,7 +216,7 @@ public class ShengHenPanelMain : MonoBehaviour
                             }
                             else
                             {
-                                GTWindowManager.DialogBoxNoMoneyTip(GTSceneManager.GetManager().GetCurrentScene(), (int)(-result), parent_window);
+                                GTWindowManager.DialogBoxNoMoneyTip(GTSceneManager.GetManager().GetCurrentScene(), (int)(-result), parent_window, true);
                             }
                         }
                     }

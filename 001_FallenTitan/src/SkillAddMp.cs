@@ -92,7 +92,7 @@ class SkillAddMp : SkillPlug
         }
         else
         {
-            FTCharacterManager.GetManager().foreachCharacter(judageAddAble);
+            FTCharacterManager.GetManager().foreachCharacter(judageAddAble, null);
         }        
 	}
 

@@ -77,14 +77,6 @@ namespace FallenTitan
             get { return m_GangName; }
         }
 
-        /// <summary>
-        /// The fashion parts the player wears.
-        /// </summary>
-        public int[] fashion
-        {
-            get { return m_FashionInfo.ToArray(); }
-        }
-
         public int titleId
         {
             get { return m_TitleId; }
