@@ -22,10 +22,9 @@ public class LocalExpInfo
     public void Init()
     {
         m_exp.Clear();
-        string sql = "select * from type_playerupgrade where profession = " + FallenTitan.FTPlayerLocal.roleInfo.m_profession;
         LocalConifg.getInstance().open("game.db");
         localItem item;
-        LocalConifg.getInstance().getLocalItem(sql, out item);
+        LocalConifg.getInstance().getLocalItem("type_playerupgrade", (uint)FallenTitan.FTPlayerLocal.roleInfo.m_profession, "profession", out item);
         if (item == null)
         {
             return;
