@@ -68,7 +68,11 @@ public class GTDialogManager
         win.SetCameraClearFlags(CameraClearFlags.Nothing);
         win.Enable(true);
         win.style = style;
-        win.SetTipData(title, content, okLabel, string.Empty, style, callback, showPassTip, tipType);
+        if (string.IsNullOrEmpty(okLabel))
+        {
+            okLabel = Localization.Localize("Btn Label OK");
+        }
+        win.SetTipData(title, content, okLabel, Localization.Localize("Btn Label Cancel"), style, callback, showPassTip, tipType);
     }
 
     /// <summary>
