@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using FallenTitan;
+using UnityEngine;
+using Xunit;
+
+public class BattleRuleTests
+{
+    static Monster MakeMonster(string name, PBMessage.GM_BattleRoleInfo info)
+    {
+        Monster monster = new GameObject(name).AddComponent<Monster>();
+        monster.initMono();
+        monster.setBaseAttri(info);
+        return monster;
+    }
+
+    // The judges are internal to the client, so they are made and called through reflection.
+    static HitJudge MakeJudge(string name, List<Character> hits)
+    {
+        return (HitJudge)Activator.CreateInstance(typeof(HitJudge).Assembly.GetType(name), new HitJudge.HitDelegate(hits.Add));
+    }
+
+    static object Call(HitJudge judge, string method, params object[] arguments)
+    {
+        return judge.GetType().GetMethod(method).Invoke(judge, arguments);
+    }
+
+    // A hit far above the level curve with no dodge or block leaves nothing to chance but the
+    // critical roll (always, on the magic side only) and the ±2% spread. At level 1 the defence
+    // share is defence / (104 + 260 + defence): 364 takes half, 1092 three quarters.
+    // Physical: (1000 × 150% + 100) × 0.5 = 800. Magic: (2000 × 150% + 100) × 0.25 × 1.5 = 1162.
+    [Theory]
+    [InlineData(true, 800, false)]
+    [InlineData(false, 1162, true)]
+    public void DamageIsTheSkillsAttackLessTheDefenceShare(bool physical, int damage, bool critical)
+    {
+        UnityEngine.Random.seed = 7;
+        Monster attacker = MakeMonster("attacker", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100, hit = 100000, phyattack = 1000, magattack = 2000, magcritical = 1000 });
+        Monster target = MakeMonster("target", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100, phydefense = 364, magdefense = 1092 });
+        AttackInfo attack = new AttackInfo();
+        attack.isphyattack = physical;
+        attack.skillpercent = 150f;
+        attack.fixdamage = 100;
+        postAttack result = new postAttack();
+
+        HurtCalculate.hurtCaculate(attacker, target, attack, ref result);
+
+        Assert.False(result.postDodge);
+        Assert.False(result.postBlock);
+        Assert.Equal(critical, result.postCritical);
+        Assert.InRange(result.baseDamage, (int)(-damage * 1.02f), (int)(-damage * 0.98f));
+    }
+
+    // A ball of radius 3 at the origin; a role's centre is half its height (1) above its feet and
+    // its own radius (0.5) is taken off the distance: at 3.4 it is 2.94 away, at 3.6 it is 3.13.
+    [Fact]
+    public void ScopeJudgeHitsOnlyRolesInsideItsBall()
+    {
+        Monster inside = MakeMonster("inside", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        inside.transform.position = new Vector3(3.4f, 0f, 0f);
+        TrapMachine outside = new GameObject("outside").AddComponent<TrapMachine>();
+        outside.initMono(1);
+        outside.transform.position = new Vector3(3.6f, 0f, 0f);
+        FTCharacterManager.GetManager().addLocalCharacter(inside);
+        FTCharacterManager.GetManager().addLocalCharacter(outside);
+
+        List<Character> hits = new List<Character>();
+        HitJudge judge = MakeJudge("ScopeJudge", hits);
+        ScopeParam param = new ScopeParam();
+        param.m_Radius = 3f;
+        Assert.True((bool)Call(judge, "setupScope", "BallScope", param, new GameObject("attacker")));
+        judge.start();
+        judge.update();
+
+        Assert.Equal(new List<Character> { inside }, hits);
+    }
+
+    // Only a touch within the last 0.2 seconds counts, and a role is hit once per activation.
+    [Fact]
+    public void PhysicJudgeHitsOnlyFreshTouchesAndEachRoleOnce()
+    {
+        Monster touched = MakeMonster("touched", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        Monster stale = MakeMonster("stale", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        List<Character> hits = new List<Character>();
+        HitJudge judge = MakeJudge("PhysicJudge", hits);
+        judge.start();
+
+        Call(judge, "onPhysicCollide", stale);
+        FrameLoop.RunFor(0.5f);
+        Call(judge, "onPhysicCollide", touched);
+        judge.update();
+        judge.update();
+
+        Assert.Equal(new List<Character> { touched }, hits);
+    }
+}
