@@ -4,6 +4,9 @@ using FallenTitan;
 using UnityEngine;
 using Xunit;
 
+// The client's singletons, frame loop and game time are shared by every test: run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class BattleRuleTests
 {
     static Monster MakeMonster(string name, PBMessage.GM_BattleRoleInfo info)
