@@ -188,8 +188,8 @@ namespace ZalveFen
             try
             {
                 Log.log("begin connect to server:" + ip + " port:" + portnumber);
-                m_Socket.BeginConnect(endPoint, new AsyncCallback(this.handConnected), m_Socket);
                 m_isConnect = false;
+                m_Socket.BeginConnect(endPoint, new AsyncCallback(this.handConnected), m_Socket);
             }
             catch (System.Exception er)
             {
