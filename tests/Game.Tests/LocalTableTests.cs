@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -81,5 +82,86 @@ public class LocalTableTests
         Assert.False(item.read());
         item.close();
         config.close();
+    }
+
+    // Each table that the client's data readers outside its windows query (type_skill, _object
+    // and _forging are read above): SQLite's own error log hears every statement that fails to
+    // prepare (no such table or column), which the client only swallows.
+    [Fact]
+    public void TheClientsTableReadersRunWithoutAnSqlError()
+    {
+        BuildGameDb();
+        List<string> errors = new List<string>();
+        SQLitePCL.raw.sqlite3_shutdown();
+        SQLitePCL.raw.sqlite3_config_log((object data, int code, SQLitePCL.utf8z message) =>
+        {
+            if ((code & 0xff) == SQLitePCL.raw.SQLITE_ERROR)
+            {
+                errors.Add(message.utf8_to_string());
+            }
+        }, null);
+        SQLitePCL.raw.sqlite3_initialize();
+        uint spear = 1100000001u;
+        int value = 0;
+        List<EquipProperty> properties = null;
+        List<RefineAdditon> additions = new List<RefineAdditon>();
+        List<ExchangeGood> goods = new List<ExchangeGood>();
+        List<GuidePath> paths = new List<GuidePath>();
+        Type_Skill_Attribute attribute;
+        Action[] readers =
+        {
+            () => Helper.GetSkillCommandByID(10001),
+            () => Forge_Local.GetForgeScrollLaterLevel(1306750021u, ref value),
+            () => Forge_Local.GetEquipReinMaxLevel(spear, ref value),
+            () => Smithy_LocalTable.GetPlayerReinfoeceProp(new PropertyReinforce { level = 1, index = 1 }, 0),
+            () => Smithy_LocalTable.GetEquipRefineProp(spear, 1, Profession.P_WARRIOR, ref properties),
+            () => Smithy_LocalTable.GetReinforceAdditon(spear, 0, ref additions),
+            () => Smithy_LocalTable.GetRefineAdditon(spear, 0, ref additions),
+            () => Smithy_LocalTable.GetRefineOutput(spear, 1, 1, ref value, ref value),
+            () => Smithy_LocalTable.GetExchangeGood(ref goods),
+            () => Smithy_LocalTable.GetPieceNumToEquip(spear, ref value),
+            () => Smithy_LocalTable.GetGoodGetWay((int)spear, ref paths),
+            () => Relics_Local.FloorInfo(1),
+            () => Relics_Local.FloorReward(1),
+            () => ChooseFBModel.GetTiredValue(1, 0),
+            () => PlayerBuffManage.GetInterface().GetDatabaseBuff(1001),
+            () =>
+            {
+                // The manager loads the whole table in a coroutine, a row a frame; let it finish.
+                Skill_Attribute_Manager attributes = Skill_Attribute_Manager.GetInstance();
+                UnityEngine.FrameLoop.RunUntil(() => (bool)typeof(Skill_Attribute_Manager).GetField("m_IsReadOver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(attributes), 10f);
+                attributes.getSkillAttriBute(10001, 1, 0, out attribute);
+            },
+            () => GemstoneSet.getInstance().GetGemStoneObjByID(1),
+            () => GemstoneSet.getInstance().GetGemStoneAppendObjByID(1),
+            () => GemstoneSet.getInstance().GetGemStoneComposeObjListByID(1),
+            () => PetInfoManager.GetInstance().GetPetPropertyTypeIconName(1),
+            () => PetInfoManager.GetInstance().GetPetIDBystoneID(1),
+            () => PetInfoManager.GetInstance().ReadPetComposeStoneNum(1, 1),
+            () => PetInfoManager.GetInstance().ReadPetSkill(1),
+            () => PetInfoManager.GetInstance().ReadPetPropetyValue(1, 1, 1),
+            () => PetInfoManager.GetInstance().GetPetAttribute(1, 1, 1),
+            () => AchievementManager.GetInstance().ReadDatabaseStoreSuccessData(),
+            () => LocalExpInfo.getinstance().Init(),
+            () => PlayerVipMessage.getInterface().TotalExp(0),
+            () => TreeLocalManager.GetInstance().GetSeedLevelBySeedId(1),
+            () => TreeLocalManager.GetInstance().GetExpendDiamond(1),
+        };
+        try
+        {
+            foreach (Action read in readers)
+            {
+                read();
+            }
+        }
+        finally
+        {
+            LocalConifg.getInstance().close();
+            SqliteConnection.ClearAllPools();
+            SQLitePCL.raw.sqlite3_shutdown();
+            SQLitePCL.raw.sqlite3_config_log((SQLitePCL.delegate_log)null, null);
+            SQLitePCL.raw.sqlite3_initialize();
+        }
+        Assert.Empty(errors);
     }
 }
