@@ -84,6 +84,12 @@ public class LocalTableTests
         config.close();
     }
 
+    // Readers the client keeps internal or private.
+    static object CallStatic(string type, string method, params object[] arguments)
+    {
+        return typeof(LocalConifg).Assembly.GetType(type).GetMethod(method, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, arguments);
+    }
+
     // Each table that the client's data readers outside its windows query (type_skill, _object
     // and _forging are read above): SQLite's own error log hears every statement that fails to
     // prepare (no such table or column), which the client only swallows.
@@ -146,6 +152,10 @@ public class LocalTableTests
             () => PlayerVipMessage.getInterface().TotalExp(0),
             () => TreeLocalManager.GetInstance().GetSeedLevelBySeedId(1),
             () => TreeLocalManager.GetInstance().GetExpendDiamond(1),
+            () => RobGoodsSet.GetComposeNeedNumByPiceID(1),
+            () => CallStatic("CharacterFashion", "getFationModuleName", 1),
+            () => CallStatic("CharacterFashion", "getWeaponMotionGroup", (int)spear),
+            () => CallStatic("FTDropItem", "getModuleAssert", 1),
         };
         try
         {
