@@ -37,6 +37,12 @@ public class FTSceneManager : GTSceneManager
 
     public static new FTSceneManager GetManager()
     {
+        // The first scene holds the manager switched off (so not yet awake) until the update ends.
+        if (s_Manager == null)
+        {
+            UnityEngine.Object[] managers = Resources.FindObjectsOfTypeAll(typeof(FTSceneManager));
+            return managers.Length > 0 ? managers[0] as FTSceneManager : null;
+        }
         return s_Manager;
     }
 

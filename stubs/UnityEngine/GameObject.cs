@@ -139,6 +139,8 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type)
         {
             Component found = FindInChildren(type);
+            // A placeholder's camera sits on its child "Camera", as the interface prefabs hold it.
+            if (found == null && placeholder && (typeof(Camera).IsAssignableFrom(type) || type.Name == "UICamera")) return transform.Find("Camera").gameObject.AddComponent(type);
             if (found == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
             return found;
         }

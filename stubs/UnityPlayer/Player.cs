@@ -79,7 +79,7 @@ namespace UnityPlayer
                             go = Find(argument.Substring(0, space));
                             text = space < argument.Length ? argument.Substring(space + 1) : string.Empty;
                         }
-                        UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+                        UIInput input = go != null ? Shown<UIInput>(go) : null;
                         if (input == null)
                             output.WriteLine("no input in " + argument);
                         else
@@ -141,24 +141,31 @@ namespace UnityPlayer
             return lines;
         }
 
+        // A component the object holds (GetComponent would make one on a placeholder).
+        static T Shown<T>(GameObject go)
+        {
+            T[] held = go.GetComponents<T>();
+            return held.Length > 0 ? held[0] : default(T);
+        }
+
         static void Screen(Transform node, string path, List<string> lines)
         {
             GameObject go = node.gameObject;
             if (!go.activeSelf)
                 return;
-            UILabel label = go.GetComponent<UILabel>();
+            UILabel label = Shown<UILabel>(go);
             if (label != null && label.enabled && !string.IsNullOrEmpty(label.text))
                 lines.Add(path + ": label \"" + (label.password ? new string('*', label.text.Length) : label.text) + "\"");
-            UISprite sprite = go.GetComponent<UISprite>();
+            UISprite sprite = Shown<UISprite>(go);
             if (sprite != null && sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName))
                 lines.Add(path + ": sprite " + sprite.spriteName);
-            UITexture texture = go.GetComponent<UITexture>();
+            UITexture texture = Shown<UITexture>(go);
             if (texture != null && texture.enabled && texture.mainTexture != null)
                 lines.Add(path + ": texture " + texture.mainTexture.name);
-            UIInput input = go.GetComponent<UIInput>();
+            UIInput input = Shown<UIInput>(go);
             if (input != null && input.enabled)
                 lines.Add(path + ": input \"" + (input.label != null && input.label.password ? new string('*', input.text.Length) : input.text) + "\"");
-            UICheckbox checkbox = go.GetComponent<UICheckbox>();
+            UICheckbox checkbox = Shown<UICheckbox>(go);
             if (checkbox != null && checkbox.enabled)
                 lines.Add(path + ": checkbox " + (checkbox.isChecked ? "on" : "off"));
             for (int i = 0; i < node.childCount; i++)
