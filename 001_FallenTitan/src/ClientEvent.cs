@@ -249,13 +249,15 @@ class ClientEvent
             }
             if (m_TmpBuff.Count != 0)
             {
-                for (int i = 0; i != this.m_TmpBuff.Count; ++i)
+                // A subscriber may send an event in turn, which refills m_TmpBuff: call from a copy.
+                EventDelegate[] dels = this.m_TmpBuff.ToArray();
+                this.m_TmpBuff.Clear();
+                for (int i = 0; i != dels.Length; ++i)
                 {
-                    EventDelegate del = m_TmpBuff[i];
+                    EventDelegate del = dels[i];
                     // Exceptions from these calls are not caught, unlike the main loop below.
                     del(eve, eveData);
                 }
-                this.m_TmpBuff.Clear();
             }
         }
 

@@ -54,6 +54,7 @@ public class FTSceneManager : GTSceneManager
 
     void Start()
     {
+        StartCoroutine(FallenTitan.FTWorldInformation.Instance().LoadXml());
         LoadAndGotoScene(FIRST_SCENE_TYPE, null, null);
     }
 

@@ -13,6 +13,8 @@ public class UIImageButton : MonoBehaviour
 
 	public bool isEnabled { get { return mEnabled; } set { if (mEnabled != value) { mEnabled = value; UpdateImage(); } } }
 
+	void Awake () { if (target == null) target = GetComponentInChildren<UISprite>(); }
+
 	void OnEnable () { UpdateImage(); }
 
 	void UpdateImage ()

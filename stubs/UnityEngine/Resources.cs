@@ -31,11 +31,13 @@ namespace UnityEngine
         static Object LoadFile(string path, Type type)
         {
             string folder = Path.Combine(FrameLoop.DataFolder, "Resources");
-            foreach (string extension in textExtensions)
-            {
-                string file = Path.Combine(folder, path + extension);
-                if (File.Exists(file) && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
-            }
+            // The game's own Resources, built into the player (beside the program), come after the data folder's.
+            foreach (string root in new[] { folder, Path.Combine(AppContext.BaseDirectory, "Resources") })
+                foreach (string extension in textExtensions)
+                {
+                    string file = Path.Combine(root, path + extension);
+                    if (File.Exists(file) && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileName(path) };
+                }
             foreach (string extension in imageExtensions)
             {
                 string file = Path.Combine(folder, path + extension);
