@@ -59,7 +59,15 @@ namespace UnityEngine
             if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
                 Object prefab;
-                if (!loaded.TryGetValue(path, out prefab) || !prefab) loaded[path] = prefab = GameObject.NewAsset(name);
+                if (!loaded.TryGetValue(path, out prefab) || !prefab)
+                {
+                    loaded[path] = prefab = GameObject.NewAsset(name);
+                    // The scripts a prefab holds: "<path>.prefab" names one class a line.
+                    foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
+                        if (File.Exists(Path.Combine(root, path + ".prefab")))
+                            foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
+                                if (script.Trim().Length > 0) ((GameObject)prefab).AddComponent(script.Trim());
+                }
                 return type == typeof(Object) || type == typeof(GameObject) ? prefab : ((GameObject)prefab).GetComponent(type);
             }
             if (type == typeof(TextAsset) || type.IsAbstract) return null;
