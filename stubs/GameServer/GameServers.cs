@@ -491,6 +491,19 @@ namespace GameServer
             GM_LoginSceneReturn reply = new GM_LoginSceneReturn();
             reply.sceneID = settings.citySceneId;
             session.Send(GameMessage.GM_LOGIN_SCENE_RETURN, reply);
+            // The role itself comes into sight there.
+            Role role = SessionRole(session);
+            if (role == null)
+                return;
+            GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
+            entry.id = role.id;
+            entry.name = role.name;
+            entry.type = (int)CharacterType.CT_Player;
+            entry.typeId = role.profession;
+            entry.sceneID = settings.citySceneId;
+            GM_EnterScene sight = new GM_EnterScene();
+            sight.entryInfo.Add(entry);
+            session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
         }
 
         // The chat (voice) server's address, as "host:port".
