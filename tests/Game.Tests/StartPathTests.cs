@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-
 using GameServer;
 using UnityEngine;
 using UnityPlayer;
