@@ -11,6 +11,12 @@ public class LocalTableTests
     // Builds game.db from the client's game.sql where LocalConifg opens it.
     static void BuildGameDb()
     {
+        BuildGameDb(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../../001_FallenTitan/data/game.sql")));
+    }
+
+    // A fresh game.db from the given SQL, with no connection left on the file it replaces.
+    static void BuildGameDb(string sql)
+    {
         string path = ZalveFen.GTResourceManager.GetSavePath() + "/game.db";
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         LocalConifg.getInstance().close();
@@ -20,7 +26,7 @@ public class LocalTableTests
         {
             connection.Open();
             SqliteCommand command = connection.CreateCommand();
-            command.CommandText = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../../001_FallenTitan/data/game.sql"));
+            command.CommandText = sql;
             command.ExecuteNonQuery();
         }
     }
@@ -59,17 +65,8 @@ public class LocalTableTests
     [Fact]
     public void LocalConifgReadsARowOfGameDb()
     {
-        string path = ZalveFen.GTResourceManager.GetSavePath() + "/game.db";
-        Directory.CreateDirectory(Path.GetDirectoryName(path));
-        File.Delete(path);
-        using (SqliteConnection connection = new SqliteConnection("Data Source=" + path + ";Pooling=False"))
-        {
-            connection.Open();
-            SqliteCommand command = connection.CreateCommand();
-            command.CommandText = "create table type_skill (id integer, skillname text, skillpos integer, ratio real);"
-                + "insert into type_skill values (7, 'Slash', 2, 1.5), (8, 'Thrust', null, 0.5);";
-            command.ExecuteNonQuery();
-        }
+        BuildGameDb("create table type_skill (id integer, skillname text, skillpos integer, ratio real);"
+            + "insert into type_skill values (7, 'Slash', 2, 1.5), (8, 'Thrust', null, 0.5);");
 
         LocalConifg config = LocalConifg.getInstance();
         Assert.True(config.open("game.db"));
