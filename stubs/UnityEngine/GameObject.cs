@@ -12,6 +12,8 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfValue = true;
         internal bool placeholder;
+        // The assembly of the scripts that the placeholder's prefab names: it holds no others of it.
+        internal System.Reflection.Assembly namedScripts;
         internal bool asset;
         internal bool keptOnLoad;
         readonly Transform transformValue;
@@ -119,7 +121,7 @@ namespace UnityEngine
         {
             foreach (Component c in components)
                 if (type.IsInstanceOfType(c)) return c;
-            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
+            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return AddComponent(type);
             return null;
         }
 
@@ -141,7 +143,7 @@ namespace UnityEngine
             Component found = FindInChildren(type);
             // A placeholder's camera sits on its child "Camera", as the interface prefabs hold it.
             if (found == null && placeholder && (typeof(Camera).IsAssignableFrom(type) || type.Name == "UICamera")) return transform.Find("Camera").gameObject.AddComponent(type);
-            if (found == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract) return AddComponent(type);
+            if (found == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return AddComponent(type);
             return found;
         }
 

@@ -117,6 +117,7 @@ namespace UnityEngine
             GameObject go = new GameObject(source.name, false);
             go.asset = true;
             go.placeholder = source.placeholder;
+            go.namedScripts = source.namedScripts;
             go.layer = source.layer;
             go.tag = source.tag;
             go.activeSelfValue = source.activeSelf;

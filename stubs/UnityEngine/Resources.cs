@@ -66,7 +66,10 @@ namespace UnityEngine
                     foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
                         if (File.Exists(Path.Combine(root, path + ".prefab")))
                             foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
-                                if (script.Trim().Length > 0) ((GameObject)prefab).AddComponent(script.Trim());
+                            {
+                                Component added = script.Trim().Length > 0 ? ((GameObject)prefab).AddComponent(script.Trim()) : null;
+                                if (added != null) ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                            }
                 }
                 return type == typeof(Object) || type == typeof(GameObject) ? prefab : ((GameObject)prefab).GetComponent(type);
             }

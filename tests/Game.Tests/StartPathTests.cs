@@ -93,6 +93,8 @@ public class StartPathTests
             RunUntilShown(CityHead + "Level/Label: label \"1\"");
             Assert.Contains(CityHead + "head_btn: sprite profession_2", Player.Screen());
             Assert.Contains(CityHead + "ResUI/Gold/Label: label \"1,000\"", Player.Screen());
+            FrameLoop.RunFor(4f); // past the three seconds after the first HP change, which hide only a blood bar
+            RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Aria\"");
         }
         finally
         {
