@@ -54,16 +54,16 @@ public class BattleRuleTests
         Assert.InRange(result.baseDamage, (int)(-damage * 1.02f), (int)(-damage * 0.98f));
     }
 
-    // A ball of radius 3 at the origin; a role's centre is half its height (1) above its feet and
+    // A ball of radius 3 around the attacker; a role's centre is half its height (1) above its feet and
     // its own radius (0.5) is taken off the distance: at 3.4 it is 2.94 away, at 3.6 it is 3.13.
     [Fact]
     public void ScopeJudgeHitsOnlyRolesInsideItsBall()
     {
         Monster inside = MakeMonster("inside", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
-        inside.transform.position = new Vector3(3.4f, 0f, 0f);
+        inside.transform.position = new Vector3(103.4f, 0f, 0f);
         TrapMachine outside = new GameObject("outside").AddComponent<TrapMachine>();
         outside.initMono(1);
-        outside.transform.position = new Vector3(3.6f, 0f, 0f);
+        outside.transform.position = new Vector3(103.6f, 0f, 0f);
         FTCharacterManager.GetManager().addLocalCharacter(inside);
         FTCharacterManager.GetManager().addLocalCharacter(outside);
 
@@ -71,7 +71,9 @@ public class BattleRuleTests
         HitJudge judge = MakeJudge("ScopeJudge", hits);
         ScopeParam param = new ScopeParam();
         param.m_Radius = 3f;
-        Assert.True((bool)Call(judge, "setupScope", "BallScope", param, new GameObject("attacker")));
+        GameObject attacker = new GameObject("attacker"); // away from the origin, where other tests leave their roles
+        attacker.transform.position = new Vector3(100f, 0f, 0f);
+        Assert.True((bool)Call(judge, "setupScope", "BallScope", param, attacker));
         judge.start();
         judge.update();
 
