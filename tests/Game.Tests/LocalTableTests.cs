@@ -87,6 +87,12 @@ public class LocalTableTests
         return typeof(LocalConifg).Assembly.GetType(type).GetMethod(method, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, arguments);
     }
 
+    // A private reader of a model or window the client builds itself.
+    static object CallInstance(object target, string method, params object[] arguments)
+    {
+        return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, arguments);
+    }
+
     // Each table that the client's data readers outside its windows query (type_skill, _object
     // and _forging are read above): SQLite's own error log hears every statement that fails to
     // prepare (no such table or column), which the client only swallows.
@@ -153,6 +159,13 @@ public class LocalTableTests
             () => CallStatic("CharacterFashion", "getFationModuleName", 1),
             () => CallStatic("CharacterFashion", "getWeaponMotionGroup", (int)spear),
             () => CallStatic("FTDropItem", "getModuleAssert", 1),
+            () => CallStatic("Forge_Local", "GetForgeVoucherItemColumnValue", 1u, "ticketid", 0),
+            () => CallStatic("EquipComposeSet", "GetAllBaseComposeList"),
+            () => Shop_Local.GetEquipPlace(1),
+            () => CallInstance(new Guide_Model(), "FindAllFuntionId"),
+            () => CallInstance(new EquipComposeManager(), "ReadTable", 1),
+            () => CallInstance(new EquipComposeManager(), "ReadChildItemFromTable", new ComposeGood(1, 1), 1),
+            () => Activator.CreateInstance(typeof(LocalConifg).Assembly.GetType("BuffShow"), 1, null),
         };
         try
         {
