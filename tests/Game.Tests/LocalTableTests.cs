@@ -93,6 +93,12 @@ public class LocalTableTests
         return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, arguments);
     }
 
+    // A private reader of a window: its behaviour on a bare object.
+    static object CallWindow(string type, string method, params object[] arguments)
+    {
+        return CallInstance(new UnityEngine.GameObject().AddComponent(typeof(LocalConifg).Assembly.GetType(type)), method, arguments);
+    }
+
     // Each table that the client's data readers outside its windows query (type_skill, _object
     // and _forging are read above): SQLite's own error log hears every statement that fails to
     // prepare (no such table or column), which the client only swallows.
@@ -162,10 +168,37 @@ public class LocalTableTests
             () => CallStatic("Forge_Local", "GetForgeVoucherItemColumnValue", 1u, "ticketid", 0),
             () => CallStatic("EquipComposeSet", "GetAllBaseComposeList"),
             () => Shop_Local.GetEquipPlace(1),
-            () => CallInstance(new Guide_Model(), "FindAllFuntionId"),
+            () => new Guide_Model().OnPlayerLogin(),
             () => CallInstance(new EquipComposeManager(), "ReadTable", 1),
             () => CallInstance(new EquipComposeManager(), "ReadChildItemFromTable", new ComposeGood(1, 1), 1),
             () => Activator.CreateInstance(typeof(LocalConifg).Assembly.GetType("BuffShow"), 1, null),
+            () => CallWindow("BossHpHolder", "getHpEveryBarInTable", 1),
+            () => CallWindow("ChooseFB_Listen", "readFbNeedFighting", 1, 0),
+            () => CallWindow("ChooseFB_Listen", "readDescribe", 1, 1, 0),
+            () => CallWindow("ChooseFB_Listen", "readStarReward", 1, 0),
+            () => CallWindow("Union_Listen", "getNextGradeExp", 1),
+            () => CallWindow("UnionSkill_Listen", "readName", 1),
+            () => CallWindow("UnionSkill_Listen", "readDetail", 1, 1),
+            () => CallWindow("NPCChartUIEvent", "CheckBeforeChart", 1),
+            () => CallWindow("NPCChartUIEvent", "GetNpcTypeIntable", 1),
+            () => CallWindow("NpcTopShow", "getNpcName", 1),
+            () => CallWindow("UI_DetailBox", "ReadTable", 1, null),
+            () =>
+            {
+                // The window's Start gives it the builder that the reader fills.
+                VIP_UI vip = new UnityEngine.GameObject().AddComponent<VIP_UI>();
+                typeof(VIP_UI).GetField("builder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(vip, new System.Text.StringBuilder());
+                CallInstance(vip, "ReadVipFromTable", 1);
+            },
+            () => ResultManager.GetInstance().ReadGoodsuse_cdtime(1),
+            () => CallInstance(ResultManager.GetInstance(), "ReadBuffTypeTableforName", 1, "type_ride"),
+            () => CallWindow("ShopingListen", "fashionProperty", 1),
+            () => CallWindow("ShopingListen", "fashionSuit", 1),
+            () => CallWindow("Kessen_Help", "DisplayHelpText", Help_Layer.Union_system),
+            () => new UI_SystemSec.MenuOption().LoadTable(1),
+            () => new ShengHenEffectHelper().GetBlessExp(new CBlessData { typeid = 1, level = 1 }),
+            () => Character.getLocalMonsterDetails(1, out PBMessage.GM_BattleRoleInfo monster),
+            () => FallenTitan.FTFunctionClass.WhetherProfessionSuit(spear),
         };
         try
         {
