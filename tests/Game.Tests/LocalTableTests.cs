@@ -199,6 +199,18 @@ public class LocalTableTests
             () => new ShengHenEffectHelper().GetBlessExp(new CBlessData { typeid = 1, level = 1 }),
             () => Character.getLocalMonsterDetails(1, out PBMessage.GM_BattleRoleInfo monster),
             () => FallenTitan.FTFunctionClass.WhetherProfessionSuit(spear),
+            () => CallWindow("PrinceFB_Listen", "GetRewardGoods", 1101, 1),
+            () => CallWindow("ShowMaterialPropery", "SetUseGuideId", spear),
+            () => CallWindow("UiEvent_Bag", "ReadForMaxbaggrid"),
+            () => CallWindow("NPCChartUIEvent", "TaskStatus", null, null, null),
+            () =>
+            {
+                System.Xml.XmlElement part = new System.Xml.XmlDocument().CreateElement("plug");
+                part.SetAttribute("skillId", "10001");
+                part.SetAttribute("partId", "1");
+                CallWindow("SkillAddHp", "loadParam", part);
+            },
+            () => CallInstance(Activator.CreateInstance(typeof(LocalConifg).Assembly.GetType("Bag"), BagType.BT_Equip, 10u), "SaveEquipSuit", spear),
         };
         try
         {
