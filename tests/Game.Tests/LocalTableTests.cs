@@ -198,7 +198,14 @@ public class LocalTableTests
             () => new UI_SystemSec.MenuOption().LoadTable(1),
             () => new ShengHenEffectHelper().GetBlessExp(new CBlessData { typeid = 1, level = 1 }),
             () => Character.getLocalMonsterDetails(1, out PBMessage.GM_BattleRoleInfo monster),
-            () => FallenTitan.FTFunctionClass.WhetherProfessionSuit(spear),
+            () =>
+            {
+                // The warrior's spear seen by a mage: the profession's own row is read.
+                FallenTitan.FTPlayerLocal.roleInfo.m_profession = 1;
+                FallenTitan.FTFunctionClass.WhetherProfessionSuit(spear);
+            },
+            () => CallInstance(new TeamSystem_Model(Model_Type.Model_Team), "getFbChapterID", 1101),
+            () => CallWindow("ui_getnewpet", "ShowPetNewSkill", 1, 0),
             () => CallWindow("PrinceFB_Listen", "GetRewardGoods", 1101, 1),
             () => CallWindow("ShowMaterialPropery", "SetUseGuideId", spear),
             () => CallWindow("UiEvent_Bag", "ReadForMaxbaggrid"),
