@@ -206,6 +206,7 @@ public class LocalTableTests
             },
             () => CallInstance(new TeamSystem_Model(Model_Type.Model_Team), "getFbChapterID", 1101),
             () => CallWindow("ui_getnewpet", "ShowPetNewSkill", 1, 0),
+            () => CallWindow("UI_SuitCompose", "ReadMenu"),
             () => CallWindow("PrinceFB_Listen", "GetRewardGoods", 1101, 1),
             () => CallWindow("ShowMaterialPropery", "SetUseGuideId", spear),
             () => CallWindow("UiEvent_Bag", "ReadForMaxbaggrid"),
