@@ -99,7 +99,7 @@ public class LocalTableTests
         return CallInstance(new UnityEngine.GameObject().AddComponent(typeof(LocalConifg).Assembly.GetType(type)), method, arguments);
     }
 
-    // Each table that the client's data readers outside its windows query (type_skill, _object
+    // Each table that the client's data readers and windows query (type_skill, _object
     // and _forging are read above): SQLite's own error log hears every statement that fails to
     // prepare (no such table or column), which the client only swallows.
     [Fact]
