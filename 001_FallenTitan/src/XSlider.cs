@@ -57,13 +57,21 @@ public class XSlider : MonoBehaviour
         slider.sliderValue += count / (float)(maxrang - 1);
     }
 
-    void OnSliderChange()
+    /// <summary>
+    /// The count the slider picks, 1 to maxrang.
+    /// </summary>
+    protected int SelectedCount()
     {
-        int currentnum = 1;
-        if (slider != null && maxrang > 1)
+        if (slider == null || maxrang <= 1)
         {
-            currentnum = Mathf.RoundToInt(slider.sliderValue * (maxrang - 1)) + 1;
+            return 1;
         }
+        return Mathf.RoundToInt(slider.sliderValue * (maxrang - 1)) + 1;
+    }
+
+    protected virtual void OnSliderChange()
+    {
+        int currentnum = SelectedCount();
         Helper.ChangeLabeText(transform, "Camera/Panel/text/lb-para2-value", currentnum.ToString());
         GTDialog dialog = GetComponent<GTDialog>();
         if (dialog != null)
