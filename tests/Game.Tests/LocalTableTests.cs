@@ -93,13 +93,32 @@ public class LocalTableTests
         return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, arguments);
     }
 
-    // A private reader of a window: its behaviour on a bare object.
-    static object CallWindow(string type, string method, params object[] arguments)
+    // A window's behaviour on a blank prefab, as the engine stand-in loads a window whose prefab the
+    // repository lacks: it makes the children and widgets that the behaviour looks for.
+    static UnityEngine.Component Window(string type)
     {
-        return CallInstance(new UnityEngine.GameObject().AddComponent(typeof(LocalConifg).Assembly.GetType(type)), method, arguments);
+        UnityEngine.GameObject window = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("ui/" + type));
+        return window.GetComponent(typeof(LocalConifg).Assembly.GetType(type));
     }
 
-    // Each table that the client's data readers and windows query (type_skill, _object
+    // A private reader of a window.
+    static object CallWindow(string type, string method, params object[] arguments)
+    {
+        return CallInstance(Window(type), method, arguments);
+    }
+
+    // A field that the window's Start or the editor fills.
+    static void SetField(object target, string field, object value)
+    {
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+    }
+
+    static object Bags()
+    {
+        return CallStatic("PlayerBagManager", "getInstance");
+    }
+
+    // Each of the 93 tables that the client's data readers and windows query (type_skill, _object
     // and _forging are read above): SQLite's own error log hears every statement that fails to
     // prepare (no such table or column), which the client only swallows.
     [Fact]
@@ -219,6 +238,86 @@ public class LocalTableTests
                 CallWindow("SkillAddHp", "loadParam", part);
             },
             () => CallInstance(Activator.CreateInstance(typeof(LocalConifg).Assembly.GetType("Bag"), BagType.BT_Equip, 10u), "SaveEquipSuit", spear),
+            () => CallWindow("LimitedAcitvity_UpdateView", "ShowActivityReward", 1),
+            () =>
+            {
+                UnityEngine.Component map = Window("Map_ViewUpdate");
+                SetField(map, "m_manager_dungeon_drop_item", new List<UnityEngine.GameObject>());
+                CallInstance(map, "UpdateCurrentMayInfo", new Scene_info { Scene_id = 1101, Scene_level = 1 });
+                CallInstance(map, "DrawDungeonDropList");
+            },
+            () =>
+            {
+                // The suit of the worn spear that the comparison window shows.
+                object dress = Activator.CreateInstance(typeof(LocalConifg).Assembly.GetType("Bag"), BagType.BT_Dress, 1u);
+                CallInstance(dress, "addObject", new PBMessage.GMObject { m_GMID = 7, m_TypeID = (int)spear, m_PackID = (int)BagType.BT_Dress }, "1");
+                CallInstance(Bags(), "addBag", dress);
+                UnityEngine.Component compared = Window("ForPanelCompared");
+                SetField(compared, "suitUI", compared.transform.Find("detail/Panel show").GetComponent<UIPanel>());
+                SetField(compared, "m_gmid", 7L);
+                CallInstance(compared, "ShowSuit");
+                CallInstance(Bags(), "deleteBag", BagType.BT_Dress);
+            },
+            () => CallWindow("ShowClothProperty", "ShowSuit", false),
+            () =>
+            {
+                UnityEngine.Component profile = Window("ViewProfile_event_ui");
+                // A complete common tier: the window's private fashion_activelevel 1.
+                FieldInfo tier = profile.GetType().GetField("currentactive", BindingFlags.Instance | BindingFlags.NonPublic);
+                tier.SetValue(profile, Enum.ToObject(tier.FieldType, 1));
+                CallInstance(profile, "ShowSuitProperty");
+            },
+            () =>
+            {
+                UnityEngine.Component compose = Window("UI_ComposeView");
+                compose.GetType().GetMethod("Init", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(compose, null);
+                CallInstance(compose, "ReadGuide", 1);
+            },
+            () =>
+            {
+                CallInstance(Bags(), "addBag", Activator.CreateInstance(typeof(LocalConifg).Assembly.GetType("Bag"), BagType.enPackageBless, 10u));
+                CallWindow("ShengPanelLaoYing", "ComputeCostDiamondNums", 12);
+                CallInstance(Bags(), "deleteBag", BagType.enPackageBless);
+            },
+            () => CallWindow("Ui_event_arena", "GetInfoByID", 1),
+            () => CallWindow("Ui_event_arena", "GetScoreInfoByID", 1u),
+            // From here on the readers reach the scene manager, which the first scene holds.
+            () => new UnityEngine.GameObject("FTSceneManager").AddComponent<FTSceneManager>(),
+            () =>
+            {
+                UnityEngine.Component skillBar = Window("Skill_Listen");
+                CallInstance(skillBar, "Start");
+                CallInstance(skillBar, "ReceiveHotKeyList", new List<CSkillHotKey> { new CSkillHotKey { skillid = 10001 } });
+            },
+            () => CallWindow("ShowPropertyDetail", "ShowProperty"),
+            () =>
+            {
+                ShengHenEventManage marks = (ShengHenEventManage)Window("ShengHenEventManage");
+                marks.DetailWindow = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("ui/ShengHen/ui_detail"))).transform;
+                marks.OpenShengHenWindow(new BlessInfo { bag_obj = new BagObject(spear, 1, 9, 0, 0, 0, -1, -1, "1") }, UnityEngine.Vector3.zero);
+            },
+            () =>
+            {
+                UnityEngine.GameObject slot = new UnityEngine.GameObject("lock");
+                slot.transform.parent = new UnityEngine.GameObject("Item_3").transform;
+                CallWindow("ShengPanelLaoYing", "OnClickLockEquip", slot);
+            },
+            () =>
+            {
+                System.Collections.IEnumerator popup = (System.Collections.IEnumerator)CallInstance(new Achievement_Model(), "PopSuccessCompleteWindow", 1);
+                try
+                {
+                    popup.MoveNext();
+                }
+                catch (NullReferenceException)
+                {
+                    // After its query the popup goes into the city's interface, loaded only when
+                    // the start path ran before this test.
+                }
+            },
+            () => ((System.Collections.IEnumerator)CallInstance(CallStatic("RoleConfigData", "singleton"), "loadRoleData", 1105001)).MoveNext(),
+            () => CallStatic("Runes", "createRunes", 1, 1, UnityEngine.Vector3.zero, null),
+            () => new BuffBase(null, 1001, 0f),
         };
         try
         {
@@ -234,6 +333,7 @@ public class LocalTableTests
             SQLitePCL.raw.sqlite3_shutdown();
             SQLitePCL.raw.sqlite3_config_log((SQLitePCL.delegate_log)null, null);
             SQLitePCL.raw.sqlite3_initialize();
+            UnityEngine.FrameLoop.Reset();
         }
         Assert.Empty(errors);
     }
