@@ -62,13 +62,30 @@ namespace UnityEngine
                 if (!loaded.TryGetValue(path, out prefab) || !prefab)
                 {
                     loaded[path] = prefab = GameObject.NewAsset(name);
-                    // The scripts a prefab holds: "<path>.prefab" names one class a line.
+                    // The scripts a prefab holds: "<path>.prefab" names one class a line, on the root or,
+                    // after "child/path: ", on that child, followed by the script's field=value pairs.
                     foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
                         if (File.Exists(Path.Combine(root, path + ".prefab")))
                             foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
                             {
-                                Component added = script.Trim().Length > 0 ? ((GameObject)prefab).AddComponent(script.Trim()) : null;
-                                if (added != null) ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                                string line = script.Trim();
+                                GameObject holder = (GameObject)prefab;
+                                int colon = line.IndexOf(": ", StringComparison.Ordinal);
+                                if (colon >= 0)
+                                {
+                                    holder = holder.transform.Find(line.Substring(0, colon)).gameObject;
+                                    line = line.Substring(colon + 2).Trim();
+                                }
+                                string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                                Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
+                                if (added == null) continue;
+                                holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                                for (int i = 1; i < words.Length; i++)
+                                {
+                                    string[] pair = words[i].Split('=');
+                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
+                                    field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                                }
                             }
                 }
                 return type == typeof(Object) || type == typeof(GameObject) ? prefab : ((GameObject)prefab).GetComponent(type);

@@ -15,10 +15,10 @@ public class StartPathTests
     const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
     const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
     const string CreateRole = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
-    const string CityHead = "FTSceneManager/FTSceneMain/ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
+    public const string CityHead = "FTSceneManager/FTSceneMain/ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
 
     // Runs frames until the condition holds; sleeps only while the servers' replies travel.
-    static void RunUntil(Func<bool> condition, string step)
+    public static void RunUntil(Func<bool> condition, string step)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!FrameLoop.RunUntil(condition, FrameLoop.FrameTime))
@@ -28,12 +28,12 @@ public class StartPathTests
         }
     }
 
-    static void RunUntilShown(string line)
+    public static void RunUntilShown(string line)
     {
         RunUntil(() => Player.Screen().Contains(line), line);
     }
 
-    static void Do(string command)
+    public static void Do(string command)
     {
         StringWriter output = new StringWriter();
         Player.Command(command, output);
@@ -48,25 +48,52 @@ public class StartPathTests
         return Path.Combine(folder, "001_FallenTitan/data/game.sql");
     }
 
-    [Fact]
-    public void UpdateLoginAreaRoleAndCityFollowTheServersReplies()
+    // The servers in-process and the player's first scene, up to the login window.
+    public static GameServers StartServersAndPlayer()
     {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
         GameServers servers = new GameServers();
         servers.Start(settings);
+        FrameLoop.Reset();
+        Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
+
+        // The update has fetched the package and unpacked game.db, then the login scene opens.
+        RunUntil(() => GTSceneManager.GetManager() != null && GTSceneManager.GetManager().GetCurrentScene() is FTSceneNewLogin
+            && GTSceneManager.GetManager().GetCurrentScene().IsLoaded
+            && FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Login) != null
+            && FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Login).IsConnected(), "the login scene");
+        RunUntilShown(Login + "Btn/Button (Login)/Sprite (login_txt_4): sprite 012");
+        FrameLoop.Frame(); // the window's Start hooks its buttons
+        return servers;
+    }
+
+    // Login, area and a new role of the second profession, up to the city's head.
+    public static void EnterCity(string account, string role)
+    {
+        Do("type " + Login + "Input/Input (Account) " + account);
+        Do("type " + Login + "Input/Input (PasswordFirst) secret");
+        Do("click " + Login + "Btn/Button (Login)");
+        string area = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
+        RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
+
+        Do("click " + area);
+        FrameLoop.RunFor(1f); // the start button takes no second click within a second of the login scene's start
+        Do("click " + Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
+        RunUntilShown(CreateRole + "Panel/Anchor-bottom/Input (Name): input \"\"");
+
+        Do("type " + CreateRole + "Panel/Anchor-bottom/Input (Name) " + role);
+        Do("click " + CreateRole + "select_role/select_role_check/Checkbox_1");
+        Do("click " + CreateRole + "Panel/Anchor-bottom/Button (Create)");
+        RunUntilShown(CityHead + "Level/Label: label \"1\"");
+    }
+
+    [Fact]
+    public void UpdateLoginAreaRoleAndCityFollowTheServersReplies()
+    {
+        GameServers servers = StartServersAndPlayer();
         try
         {
-            FrameLoop.Reset();
-            Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
-
-            // The update has fetched the package and unpacked game.db, then the login scene opens.
-            RunUntil(() => GTSceneManager.GetManager() != null && GTSceneManager.GetManager().GetCurrentScene() is FTSceneNewLogin
-                && GTSceneManager.GetManager().GetCurrentScene().IsLoaded
-                && FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Login) != null
-                && FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Login).IsConnected(), "the login scene");
-            RunUntilShown(Login + "Btn/Button (Login)/Sprite (login_txt_4): sprite 012");
-            FrameLoop.Frame(); // the window's Start hooks its buttons
             Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "game.db")));
 
             // An account name shorter than LoginNormal allows is refused by the client itself.
@@ -75,22 +102,8 @@ public class StartPathTests
             Do("click " + Login + "Btn/Button (Login)");
             RunUntilShown("FTSceneManager/FTSceneNewLogin/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"account create error 5\"");
 
-            Do("type " + Login + "Input/Input (Account) hero01");
-            Do("click " + Login + "Btn/Button (Login)");
-            string area = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
-            RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
-
-            Do("click " + area);
-            FrameLoop.RunFor(1f); // the start button takes no second click within a second of the login scene's start
-            Do("click " + Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
-            RunUntilShown(CreateRole + "Panel/Anchor-bottom/Input (Name): input \"\"");
-
-            Do("type " + CreateRole + "Panel/Anchor-bottom/Input (Name) Aria");
-            Do("click " + CreateRole + "select_role/select_role_check/Checkbox_1");
-            Do("click " + CreateRole + "Panel/Anchor-bottom/Button (Create)");
-
             // The city's head shows the new role's profession, level and money as the server gave them.
-            RunUntilShown(CityHead + "Level/Label: label \"1\"");
+            EnterCity("hero01", "Aria");
             Assert.Contains(CityHead + "head_btn: sprite profession_2", Player.Screen());
             Assert.Contains(CityHead + "ResUI/Gold/Label: label \"1,000\"", Player.Screen());
             FrameLoop.RunFor(4f); // past the three seconds after the first HP change, which hide only a blood bar
