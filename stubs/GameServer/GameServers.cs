@@ -8,7 +8,7 @@ namespace GameServer
 {
     // The four servers over one small in-memory state. Each reply is built from its request and
     // that state; there are no game rules beyond what a reply needs.
-    public class GameServers
+    public partial class GameServers
     {
         class Account
         {
@@ -98,6 +98,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
+            // The jobs' requests (one partial file each).
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
