@@ -43,8 +43,8 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: equipment, material, clothes, consumable, task) and its grid count.
-        static readonly int[] bags = { 10, 11, 12, 13, 14 };
+        // Each bag of a role (BagType: equipment, material, clothes, consumable, task, chips) and its grid count.
+        static readonly int[] bags = { 10, 11, 12, 13, 14, 19 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -99,6 +99,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockSystems);
+            Logic.Handle(GameMessage.GM_PACK_TIDY, BagTidy);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

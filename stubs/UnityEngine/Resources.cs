@@ -79,12 +79,17 @@ namespace UnityEngine
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
-                                holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                                // The client's scripts (not the engine's or the widget kit's) are the ones a placeholder holds only as listed.
+                                if (added is MonoBehaviour && added.GetType().Assembly.GetName().Name == "Assembly-CSharp")
+                                    holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
                                     System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
-                                    field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                                    // An object field names an object of the prefab: a path below the script's own object, or from the root after '/'.
+                                    Transform named = typeof(Object).IsAssignableFrom(field.FieldType) ? (pair[1].StartsWith("/") ? ((GameObject)prefab).transform : holder.transform).Find(pair[1]) : null;
+                                    field.SetValue(added, named != null ? (field.FieldType == typeof(GameObject) ? named.gameObject : (object)named.GetComponent(field.FieldType))
+                                        : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }
                             }
                 }

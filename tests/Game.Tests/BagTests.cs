@@ -1,0 +1,34 @@
+using GameServer;
+using UnityEngine;
+using UnityPlayer;
+using Xunit;
+
+// The bag, as the player opens it from the city's menu: the items the server holds for the role.
+public class BagTests
+{
+    const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
+    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
+    const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+
+    [Fact]
+    public void TheBagButtonShowsTheRolesItemsAndTheirCounts()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("bagger01", "Bagga");
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/bag");
+            // The equipment tab: the mage's wand; the consumables tab: five of each potion.
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
+            StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
+            StartPathTests.RunUntilShown(Page + "dragobject 1/ico: texture 1305710001");
+            Assert.Contains(Page + "dragobject 0/ico: texture 1305610001", Player.Screen());
+            Assert.Contains(Page + "dragobject 0/Label: label \"5\"", Player.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
