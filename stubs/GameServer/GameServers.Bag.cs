@@ -1,4 +1,4 @@
-// Stands in for the game's logic server: the bag's requests (tidy) and the unlock list of the main menu's systems.
+// Stands in for the game's logic server: the bag's requests (split, tidy) and the unlock list of the main menu's systems.
 using System.Collections.Generic;
 using System.IO;
 using Microsoft.Data.Sqlite;
@@ -42,7 +42,7 @@ namespace GameServer
             reply.m_PackID = request.m_PackID;
             if (role == null || System.Array.IndexOf(bags, request.m_PackID) < 0)
             {
-                reply.m_Resutl = 1;
+                reply.m_Resutl = (int)ModuleResult.E_NOSRCPACK;
                 session.Send(GameMessage.GM_PACK_TIDY_RETURN, reply);
                 return;
             }
@@ -55,17 +55,63 @@ namespace GameServer
                 for (int grid = 0; grid < items.Count; grid++)
                 {
                     items[grid].grid = grid;
-                    GMObject obj = new GMObject();
-                    obj.m_GMID = items[grid].id;
-                    obj.m_TypeID = items[grid].typeId;
-                    obj.m_PackID = items[grid].bag;
-                    obj.m_Grid = grid;
-                    obj.m_Count = items[grid].count;
-                    grids.m_Grids.Add(obj);
+                    grids.m_Grids.Add(BagObject(items[grid]));
                 }
             }
             session.Send(GameMessage.GM_PACK_NOTIFY_ALLGRID, grids);
             session.Send(GameMessage.GM_PACK_TIDY_RETURN, reply);
+        }
+
+        // Part of a stack goes to the bag's first free grid as a new stack; both grids are told
+        // to the client, then the split's result.
+        void BagSplit(Session session, GTNetPacket packet)
+        {
+            GMPackSplit request = Session.Read<GMPackSplit>(packet);
+            Role role = SessionRole(session);
+            GMPackSplitResult reply = new GMPackSplitResult();
+            reply.m_PackID = request.m_PackID;
+            reply.m_Grid = request.m_Grid;
+            reply.m_GMID = request.m_GMID;
+            reply.m_Count = request.m_Count;
+            List<GMObject> changed = new List<GMObject>();
+            lock (stateLock)
+            {
+                Item source = role != null ? role.items.Find(item => item.id == request.m_GMID && item.bag == request.m_PackID) : null;
+                int free = 0;
+                while (role != null && role.items.Exists(item => item.bag == request.m_PackID && item.grid == free))
+                    free++;
+                if (source == null)
+                    reply.m_Result = (int)ModuleResult.E_GRID_NULL;
+                else if (request.m_Count <= 0 || request.m_Count >= source.count)
+                    reply.m_Result = (int)ModuleResult.E_NOENOUGH_OBJ;
+                else if (free >= bagGrids)
+                    reply.m_Result = (int)ModuleResult.E_BAGFULL;
+                else
+                {
+                    source.count -= request.m_Count;
+                    AddItem(role, source.typeId, source.bag, request.m_Count);
+                    Item split = role.items[role.items.Count - 1];
+                    split.grid = free;
+                    reply.m_NewGrid = free;
+                    reply.m_NewGMID = split.id;
+                    changed.Add(BagObject(source));
+                    changed.Add(BagObject(split));
+                }
+            }
+            foreach (GMObject obj in changed)
+                session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            session.Send(GameMessage.GM_PACK_SPLIT_RETURN, reply);
+        }
+
+        static GMObject BagObject(Item item)
+        {
+            GMObject obj = new GMObject();
+            obj.m_GMID = item.id;
+            obj.m_TypeID = item.typeId;
+            obj.m_PackID = item.bag;
+            obj.m_Grid = item.grid;
+            obj.m_Count = item.count;
+            return obj;
         }
     }
 }

@@ -100,6 +100,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockSystems);
+            Logic.Handle(GameMessage.GM_PACK_SPLIT, BagSplit);
             Logic.Handle(GameMessage.GM_PACK_TIDY, BagTidy);
 
             Login.Start(settings.host, settings.loginPort);

@@ -9,9 +9,11 @@ public class BagTests
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
     const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
     const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+    const string Details = "FTSceneManager/FTSceneMain/ui_scene_role_info_material_details_ui/Camera/Anchor/Panel out_details/details/";
+    const string Slider = "FTSceneManager/FTSceneMain/ui_scene_role_info_select_slider/Camera/Panel/";
 
     [Fact]
-    public void TheBagButtonShowsTheRolesItemsAndTheirCounts()
+    public void TheBagButtonShowsTheRolesItemsAndASplitStackGoesToTheFirstFreeGrid()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -25,6 +27,15 @@ public class BagTests
             StartPathTests.RunUntilShown(Page + "dragobject 1/ico: texture 1305710001");
             Assert.Contains(Page + "dragobject 0/ico: texture 1305610001", Player.Screen());
             Assert.Contains(Page + "dragobject 0/Label: label \"5\"", Player.Screen());
+
+            // The potion's details, and one potion split off the stack to the first free grid.
+            StartPathTests.Do("click " + Page + "dragobject 0");
+            StartPathTests.RunUntilShown(Details + "first/Label name: label \"[FFFFFF]Small Healing Potion\"");
+            StartPathTests.Do("click " + Details + "btn/split");
+            StartPathTests.RunUntilShown(Slider + "text/lb-para2-value: label \"1\"");
+            StartPathTests.Do("click " + Slider + "dialog/btn-ok");
+            StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
+            Assert.Contains(Page + "dragobject 0/Label: label \"4\"", Player.Screen());
         }
         finally
         {

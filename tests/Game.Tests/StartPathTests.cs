@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using GameServer;
 using UnityEngine;
@@ -48,6 +51,53 @@ public class StartPathTests
         return Path.Combine(folder, "001_FallenTitan/data/game.sql");
     }
 
+    static Dictionary<FieldInfo, object> firstStatics;
+    static Dictionary<FieldInfo, object[]> firstEntries;
+
+    // Each start is as in a new process: the client's static fields go back to what they held at
+    // the first start, lists and tables to their first entries.
+    static void ResetClientStatics()
+    {
+        bool first = firstStatics == null;
+        if (first)
+        {
+            firstStatics = new Dictionary<FieldInfo, object>();
+            firstEntries = new Dictionary<FieldInfo, object[]>();
+        }
+        foreach (Type type in typeof(GTUpdateManager).Assembly.GetTypes())
+        {
+            if (type.IsGenericTypeDefinition) continue;
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (field.IsLiteral || field.IsInitOnly) continue;
+                if (first)
+                {
+                    object value = field.GetValue(null);
+                    firstStatics[field] = value;
+                    ArrayList entries = new ArrayList();
+                    if (value is IDictionary)
+                        foreach (DictionaryEntry entry in (IDictionary)value) entries.Add(entry);
+                    else if (value is IList && !(value is Array))
+                        entries.AddRange((IList)value);
+                    firstEntries[field] = entries.ToArray();
+                    continue;
+                }
+                object firstValue = firstStatics[field];
+                field.SetValue(null, firstValue);
+                if (firstValue is IDictionary)
+                {
+                    ((IDictionary)firstValue).Clear();
+                    foreach (DictionaryEntry entry in firstEntries[field]) ((IDictionary)firstValue).Add(entry.Key, entry.Value);
+                }
+                else if (firstValue is IList && !(firstValue is Array))
+                {
+                    ((IList)firstValue).Clear();
+                    foreach (object item in firstEntries[field]) ((IList)firstValue).Add(item);
+                }
+            }
+        }
+    }
+
     // The servers in-process and the player's first scene, up to the login window.
     public static GameServers StartServersAndPlayer()
     {
@@ -56,6 +106,7 @@ public class StartPathTests
         GameServers servers = new GameServers();
         servers.Start(settings);
         FrameLoop.Reset();
+        ResetClientStatics();
         Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
 
         // The update has fetched the package and unpacked game.db, then the login scene opens.
