@@ -110,6 +110,9 @@ namespace GameServer
 
         public int Port { get; private set; }
 
+        // The clients connected now.
+        public int SessionCount { get { lock (sessions) return sessions.Count; } }
+
         public PacketServer(string name)
         {
             this.name = name;

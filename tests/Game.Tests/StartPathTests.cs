@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Loader;
 using System.Threading;
 using GameServer;
-using UnityEngine;
-using UnityPlayer;
-using ZalveFen;
 using Xunit;
 
 // The start, as the two programs join it: the servers in-process on free ports, the player's first
@@ -17,28 +18,63 @@ public class StartPathTests
     const string CreateRole = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
     public const string CityHead = "FTSceneManager/FTSceneMain/ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
 
+    // Each start plays in a fresh load of the client, the stand-ins and the player, as each run of
+    // the program is a process of its own: the client keeps its state in statics. The servers and
+    // the libraries stay in the test's own load.
+    sealed class ProgramLoad : AssemblyLoadContext
+    {
+        static readonly string[] Fresh = { "Assembly-CSharp", "UnityEngine", "NGUI", "Plugins", "PBMessage", "PBMessageSerializer", "UnityPlayer" };
+
+        protected override Assembly Load(AssemblyName name)
+        {
+            return Fresh.Contains(name.Name) ? LoadFromAssemblyPath(Path.Combine(AppContext.BaseDirectory, name.Name + ".dll")) : null;
+        }
+    }
+
+    static Type player;
+    static Type frameLoop;
+
+    static object Call(Type type, string method, params object[] arguments)
+    {
+        return type.GetMethod(method, arguments.Select(argument => argument is TextWriter ? typeof(TextWriter) : argument.GetType()).ToArray()).Invoke(null, arguments);
+    }
+
+    // What the player sees, a line an object (see Player.Screen).
+    public static List<string> Screen()
+    {
+        return (List<string>)Call(player, "Screen");
+    }
+
+    // Runs frames for that much game time.
+    public static void RunFor(float seconds)
+    {
+        Call(frameLoop, "RunFor", seconds);
+    }
+
     // Runs frames until the condition holds; sleeps only while the servers' replies travel.
     public static void RunUntil(Func<bool> condition, string step)
     {
         Stopwatch watch = Stopwatch.StartNew();
-        while (!FrameLoop.RunUntil(condition, FrameLoop.FrameTime))
+        while (!(bool)Call(frameLoop, "RunUntil", condition, frameLoop.GetField("FrameTime").GetValue(null)))
         {
-            Assert.True(watch.ElapsedMilliseconds < 30000, "never arrived: " + step + "\n" + string.Join("\n", Player.Screen()));
+            Assert.True(watch.ElapsedMilliseconds < 30000, "never arrived: " + step + "\n" + string.Join("\n", Screen()));
             Thread.Sleep(5);
         }
     }
 
     public static void RunUntilShown(string line)
     {
-        RunUntil(() => Player.Screen().Contains(line), line);
+        RunUntil(() => Screen().Contains(line), line);
     }
 
     public static void Do(string command)
     {
         StringWriter output = new StringWriter();
-        Player.Command(command, output);
+        Call(player, "Command", command, output);
         Assert.Equal(string.Empty, output.ToString());
     }
+
+    static string dataFolder;
 
     static string GameSql()
     {
@@ -55,16 +91,17 @@ public class StartPathTests
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
         GameServers servers = new GameServers();
         servers.Start(settings);
-        FrameLoop.Reset();
-        Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
+        Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
+        player = program.GetType("UnityPlayer.Player");
+        frameLoop = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("UnityEngine")).GetType("UnityEngine.FrameLoop");
+        dataFolder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+        Call(player, "Start", dataFolder, settings);
 
-        // The update has fetched the package and unpacked game.db, then the login scene opens.
-        RunUntil(() => GTSceneManager.GetManager() != null && GTSceneManager.GetManager().GetCurrentScene() is FTSceneNewLogin
-            && GTSceneManager.GetManager().GetCurrentScene().IsLoaded
-            && FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Login) != null
-            && FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Login).IsConnected(), "the login scene");
+        // The update has fetched the package and unpacked game.db, the login scene has opened and
+        // its connection to the account server is up.
         RunUntilShown(Login + "Btn/Button (Login)/Sprite (login_txt_4): sprite 012");
-        FrameLoop.Frame(); // the window's Start hooks its buttons
+        RunUntil(() => servers.Login.SessionCount > 0, "the login connection");
+        Call(frameLoop, "Frame"); // the window's Start hooks its buttons
         return servers;
     }
 
@@ -78,7 +115,7 @@ public class StartPathTests
         RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
 
         Do("click " + area);
-        FrameLoop.RunFor(1f); // the start button takes no second click within a second of the login scene's start
+        RunFor(1f); // the start button takes no second click within a second of the login scene's start
         Do("click " + Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
         RunUntilShown(CreateRole + "Panel/Anchor-bottom/Input (Name): input \"\"");
 
@@ -94,7 +131,7 @@ public class StartPathTests
         GameServers servers = StartServersAndPlayer();
         try
         {
-            Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "game.db")));
+            Assert.True(File.Exists(Path.Combine(dataFolder, "persistent", "game.db")));
 
             // An account name shorter than LoginNormal allows is refused by the client itself.
             Do("type " + Login + "Input/Input (Account) ab");
@@ -104,9 +141,9 @@ public class StartPathTests
 
             // The city's head shows the new role's profession, level and money as the server gave them.
             EnterCity("hero01", "Aria");
-            Assert.Contains(CityHead + "head_btn: sprite profession_2", Player.Screen());
-            Assert.Contains(CityHead + "ResUI/Gold/Label: label \"1,000\"", Player.Screen());
-            FrameLoop.RunFor(4f); // past the three seconds after the first HP change, which hide only a blood bar
+            Assert.Contains(CityHead + "head_btn: sprite profession_2", Screen());
+            Assert.Contains(CityHead + "ResUI/Gold/Label: label \"1,000\"", Screen());
+            RunFor(4f); // past the three seconds after the first HP change, which hide only a blood bar
             RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Aria\"");
         }
         finally
