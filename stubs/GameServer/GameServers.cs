@@ -99,6 +99,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
+            Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
