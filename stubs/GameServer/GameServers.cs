@@ -504,6 +504,8 @@ namespace GameServer
             entry.type = (int)CharacterType.CT_Player;
             entry.typeId = role.profession;
             entry.sceneID = settings.citySceneId;
+            // Head, jacket, pants and weapon: nothing worn.
+            entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);

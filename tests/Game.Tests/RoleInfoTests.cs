@@ -1,5 +1,4 @@
 using GameServer;
-using UnityPlayer;
 using Xunit;
 
 // The role window from the city's head button (NPG_EQUIP): the role's own data as the server gave it.
@@ -16,10 +15,10 @@ public class RoleInfoTests
             StartPathTests.EnterCity("viewer01", "Viewa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
             StartPathTests.RunUntilShown(Property + "first/name: label \"Viewa\"");
-            Assert.Contains(Property + "first/level: label \"1\"", Player.Screen());
-            Assert.Contains(Property + "first/profession: label \"professional 1\"", Player.Screen());
+            Assert.Contains(Property + "first/level: label \"1\"", StartPathTests.Screen());
+            Assert.Contains(Property + "first/profession: label \"professional 1\"", StartPathTests.Screen());
             // Experience 0 of the 100 that level 1 needs, then the HP (100 a level) of the role's login data.
-            Assert.Contains(Property + "second/Label property: label \"0\n100\n[FFFFFF]100\n[FFFFFF]0\n[FFFFFF]0\n[FFFFFF]0\n\"", Player.Screen());
+            Assert.Contains(Property + "second/Label property: label \"0\n100\n[FFFFFF]100\n[FFFFFF]0\n[FFFFFF]0\n[FFFFFF]0\n\"", StartPathTests.Screen());
         }
         finally
         {
