@@ -99,6 +99,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_SKILL_UPGRADE, SkillUpgrade);
+            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockedSystems);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -409,14 +411,7 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has learned no skills, set no hot keys and owns no pet yet; its fashion is shown.
-        void Skills(Session session, GTNetPacket packet)
-        {
-            GM_SkillList reply = new GM_SkillList();
-            reply.roleid = session.roleId;
-            session.Send(GameMessage.GM_READ_SKILLINFO_RETURN, reply);
-        }
-
+        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
         void SkillHotKeys(Session session, GTNetPacket packet)
         {
             GM_HotKeyList reply = new GM_HotKeyList();

@@ -1,0 +1,117 @@
+// Stands in for the logic server's skill requests: each role's skill levels over its profession's skills (game.sql's type_skill), and the functions it may open.
+using System;
+using System.Collections.Generic;
+using Microsoft.Data.Sqlite;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        class SkillRow
+        {
+            public int id;
+            public int skillType;
+            public int upgradeLevel;
+        }
+
+        // The level each role has raised each skill to, by role id and skill id; a skill not named is unlearned.
+        readonly Dictionary<int, Dictionary<int, int>> skillLevels = new Dictionary<int, Dictionary<int, int>>();
+
+        // A profession's skills, read from the game data that the client reads too.
+        List<SkillRow> ProfessionSkills(int profession)
+        {
+            List<SkillRow> rows = new List<SkillRow>();
+            using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
+            {
+                connection.Open();
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
+                    command.ExecuteNonQuery();
+                    command.CommandText = "SELECT id, skilltype, upgradelevel FROM type_skill WHERE profession = $profession";
+                    command.Parameters.AddWithValue("$profession", profession);
+                    using (SqliteDataReader reader = command.ExecuteReader())
+                        while (reader.Read())
+                            rows.Add(new SkillRow { id = reader.GetInt32(0), skillType = reader.GetInt32(1), upgradeLevel = reader.GetInt32(2) });
+                }
+            }
+            return rows;
+        }
+
+        // A skill is unlocked once the role's level reaches the skill's; a learned one (level above 0) may go up.
+        GM_Skill SkillData(Role role, SkillRow row)
+        {
+            Dictionary<int, int> levels;
+            int level = 0;
+            lock (stateLock)
+                if (skillLevels.TryGetValue(role.id, out levels))
+                    levels.TryGetValue(row.id, out level);
+            GM_Skill skill = new GM_Skill();
+            skill.skillid = row.id;
+            skill.level = level;
+            skill.skilltype = row.skillType;
+            skill.isunlock = role.level >= row.upgradeLevel ? 1 : 0;
+            skill.canup = level > 0 ? 1 : 0;
+            return skill;
+        }
+
+        // Every skill of the role's profession with its state.
+        void Skills(Session session, GTNetPacket packet)
+        {
+            GM_SkillList reply = new GM_SkillList();
+            reply.roleid = session.roleId;
+            Role role = SessionRole(session);
+            if (role != null)
+                foreach (SkillRow row in ProfessionSkills(role.profession))
+                    reply.skillinfos.Add(SkillData(role, row));
+            reply.count = reply.skillinfos.Count;
+            session.Send(GameMessage.GM_READ_SKILLINFO_RETURN, reply);
+        }
+
+        // The skill goes up one level. ERROR_SKILLERROR: not a skill of the role's profession;
+        // ERROR_LVLESS: the role's level is below the skill's.
+        void SkillUpgrade(Session session, GTNetPacket packet)
+        {
+            GM_SkillUpgrade request = Session.Read<GM_SkillUpgrade>(packet);
+            GM_SkillUpgradeResult reply = new GM_SkillUpgradeResult();
+            reply.skillid = request.skillid;
+            Role role = SessionRole(session);
+            SkillRow row = role != null ? ProfessionSkills(role.profession).Find(skill => skill.id == request.skillid) : null;
+            if (row == null)
+            {
+                reply.result = (int)SKILLRESULT.ERROR_SKILLERROR;
+            }
+            else if (role.level < row.upgradeLevel)
+            {
+                reply.result = (int)SKILLRESULT.ERROR_LVLESS;
+            }
+            else
+            {
+                lock (stateLock)
+                {
+                    Dictionary<int, int> levels;
+                    if (!skillLevels.TryGetValue(role.id, out levels))
+                        skillLevels[role.id] = levels = new Dictionary<int, int>();
+                    int level;
+                    levels.TryGetValue(row.id, out level);
+                    levels[row.id] = level + 1;
+                }
+                reply.newskilldata = SkillData(role, row);
+                reply.skilllv = reply.newskilldata.level;
+            }
+            session.Send(GameMessage.GM_SKILL_UPGRADE_RETURN, reply);
+        }
+
+        // The stand-in keeps no unlock progress: every function of the game is open.
+        void UnlockedSystems(Session session, GTNetPacket packet)
+        {
+            GM_UnlockSystemList reply = new GM_UnlockSystemList();
+            foreach (SYSTEM_UNLOCK_LIST system in Enum.GetValues(typeof(SYSTEM_UNLOCK_LIST)))
+                reply.enumID.Add((int)system);
+            reply.count = reply.enumID.Count;
+            session.Send(GameMessage.GM_UNLOCKSYSTEMLIST_RETURN, reply);
+        }
+    }
+}
