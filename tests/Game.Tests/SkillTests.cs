@@ -1,27 +1,34 @@
-using System;
 using GameServer;
-using UnityPlayer;
-using UnityEngine;
 using Xunit;
 
 // The skill window from the city's menu: the role's profession's skills, and one raised through the server.
 public class SkillTests
 {
-    const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
+    const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
+    const string Skill = "FTSceneManager/FTSceneMain/ui_scene_newskill_ui/Camera/Panel/skill/";
 
     [Fact]
-    public void SkillWindowShowsTheProfessionsSkillsAndRaisesOne()
+    public void SkillWindowShowsTheMagesSkillsAndRaisesTheFirst()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
             StartPathTests.EnterCity("skiller01", "Skilla");
-            FrameLoop.RunFor(2f);
-            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
-            FrameLoop.RunFor(1f);
-            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/skill");
-            FrameLoop.RunFor(3f);
-            Console.WriteLine(string.Join("\n", Player.Screen()));
+            StartPathTests.RunUntil(() => Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_SKILL, false), "the server's unlock list");
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/skill");
+
+            // The mage's main skills from type_skill; the first is chosen, not learned yet.
+            StartPathTests.RunUntilShown(Skill + "MainSkillPanel/MainSkillParent/skill11001/skillname: label \"Fire Bolt\"");
+            StartPathTests.RunUntilShown(Skill + "MainSkillPanel/MainSkillParent/skill11003/skillname: label \"Meteor\"");
+            StartPathTests.RunUntilShown(Skill + "Passive Skills/Mainskill/state2/Btn_learnskill/Label1: label \"skill_tips 2\"");
+
+            // Learned, then raised: the level the server gives back shows.
+            string upgrade = "click " + Skill + "Passive Skills/Mainskill/state2/Btn_learnskill";
+            StartPathTests.Do(upgrade);
+            StartPathTests.RunUntilShown(Skill + "Passive Skills/Mainskill/state2/Btn_learnskill/Label: label \"skill_tips 3\"");
+            StartPathTests.Do(upgrade);
+            StartPathTests.RunUntilShown(Skill + "Passive Skills/Mainskill/state1/currentlevel: label \"2\"");
         }
         finally
         {
