@@ -199,7 +199,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            // The real time since the process started runs on.
+            // Game time starts again; the real time since the process started runs on.
             time = 0f;
             frameCount = 0;
             timeScale = 1f;
