@@ -12,32 +12,37 @@ namespace GameServer
         class SkillRow
         {
             public int id;
+            public int profession;
             public int skillType;
             public int upgradeLevel;
         }
 
+        // type_skill, read once from the game data that the client reads too.
+        List<SkillRow> skillRows;
         // The level each role has raised each skill to, by role id and skill id; a skill not named is unlearned.
         readonly Dictionary<int, Dictionary<int, int>> skillLevels = new Dictionary<int, Dictionary<int, int>>();
 
-        // A profession's skills, read from the game data that the client reads too.
         List<SkillRow> ProfessionSkills(int profession)
         {
-            List<SkillRow> rows = new List<SkillRow>();
-            using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
+            lock (stateLock)
+                if (skillRows == null)
                 {
-                    command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
-                    command.ExecuteNonQuery();
-                    command.CommandText = "SELECT id, skilltype, upgradelevel FROM type_skill WHERE profession = $profession";
-                    command.Parameters.AddWithValue("$profession", profession);
-                    using (SqliteDataReader reader = command.ExecuteReader())
-                        while (reader.Read())
-                            rows.Add(new SkillRow { id = reader.GetInt32(0), skillType = reader.GetInt32(1), upgradeLevel = reader.GetInt32(2) });
+                    skillRows = new List<SkillRow>();
+                    using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
+                    {
+                        connection.Open();
+                        using (SqliteCommand command = connection.CreateCommand())
+                        {
+                            command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
+                            command.ExecuteNonQuery();
+                            command.CommandText = "SELECT id, profession, skilltype, upgradelevel FROM type_skill";
+                            using (SqliteDataReader reader = command.ExecuteReader())
+                                while (reader.Read())
+                                    skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3) });
+                        }
+                    }
                 }
-            }
-            return rows;
+            return skillRows.FindAll(row => row.profession == profession);
         }
 
         // A skill is unlocked once the role's level reaches the skill's; a learned one (level above 0) may go up.
