@@ -101,6 +101,7 @@ namespace GameServer
             // The jobs' requests (one partial file each).
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
             Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
+            Logic.Handle(GameMessage.GM_SKILL_UPGRADE, SkillUpgrade);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -411,14 +412,7 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has learned no skills, set no hot keys and owns no pet yet; its fashion is shown.
-        void Skills(Session session, GTNetPacket packet)
-        {
-            GM_SkillList reply = new GM_SkillList();
-            reply.roleid = session.roleId;
-            session.Send(GameMessage.GM_READ_SKILLINFO_RETURN, reply);
-        }
-
+        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
         void SkillHotKeys(Session session, GTNetPacket packet)
         {
             GM_HotKeyList reply = new GM_HotKeyList();

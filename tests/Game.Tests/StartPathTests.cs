@@ -33,10 +33,17 @@ public class StartPathTests
 
     static Type player;
     static Type frameLoop;
+    static Assembly client;
 
     static object Call(Type type, string method, params object[] arguments)
     {
         return type.GetMethod(method, arguments.Select(argument => argument is TextWriter ? typeof(TextWriter) : argument.GetType()).ToArray()).Invoke(null, arguments);
+    }
+
+    // A static method of the running program's client (its own load, not the test's).
+    public static object ClientCall(string type, string method, params object[] arguments)
+    {
+        return Call(client.GetType(type), method, arguments);
     }
 
     // What the player sees, a line an object (see Player.Screen).
@@ -94,6 +101,7 @@ public class StartPathTests
         Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
         player = program.GetType("UnityPlayer.Player");
         frameLoop = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("UnityEngine")).GetType("UnityEngine.FrameLoop");
+        client = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("Assembly-CSharp"));
         dataFolder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         Call(player, "Start", dataFolder, settings);
 
@@ -123,6 +131,8 @@ public class StartPathTests
         Do("click " + CreateRole + "select_role/select_role_check/Checkbox_1");
         Do("click " + CreateRole + "Panel/Anchor-bottom/Button (Create)");
         RunUntilShown(CityHead + "Level/Label: label \"1\"");
+        // The main menu's buttons answer once the server's list of opened functions is in.
+        RunUntil(() => (bool)ClientCall("Guide_Model", "SystemIsUnlock", (int)SYSTEM_UNLOCK_LIST.NPG_SKILL, false), "the list of opened functions");
     }
 
     [Fact]
