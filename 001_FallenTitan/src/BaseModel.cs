@@ -164,7 +164,7 @@ public class BaseModel
     /// </summary>
     public bool CallMethod(string function, object arg)
     {
-        MethodInfo method = FindMethod(function);
+        MethodInfo method = FindMethod(function, arg);
         if (method == null)
         {
             return false;
@@ -195,18 +195,24 @@ public class BaseModel
 
     /// <summary>
     /// The method of that name, with no parameter or one, that the model's class declares (or
-    /// else the nearest base class).
+    /// else the nearest base class); of its overloads, the one whose parameter takes arg.
     /// </summary>
-    public MethodInfo FindMethod(string function)
+    public MethodInfo FindMethod(string function, object arg = null)
     {
         for (Type type = GetType(); type != typeof(object); type = type.BaseType)
         {
+            MethodInfo found = null;
             foreach (MethodInfo method in type.GetMethods(MethodFlags | BindingFlags.DeclaredOnly))
             {
-                if (method.Name == function && method.GetParameters().Length <= 1)
+                if (method.Name == function && method.GetParameters().Length <= 1
+                    && (found == null || method.GetParameters().Length == 1 && method.GetParameters()[0].ParameterType.IsInstanceOfType(arg)))
                 {
-                    return method;
+                    found = method;
                 }
+            }
+            if (found != null)
+            {
+                return found;
             }
         }
         return null;

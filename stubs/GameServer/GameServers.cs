@@ -100,6 +100,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockSystemList);
+            Logic.Handle(GameMessage.GM_ALL_SYSTEM_SET_REQUEST, AllSystemSet);
+            Logic.Handle(GameMessage.GM_SET_SYSTEM_REQUEST, SetSystem);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -199,8 +199,8 @@ namespace UnityEngine
 
         internal static void Reset()
         {
+            // Game time starts again; the real time since the process started runs on.
             time = 0f;
-            realtimeSinceStartup = 0f;
             frameCount = 0;
             timeScale = 1f;
         }

@@ -63,7 +63,7 @@ namespace UnityEngine
                 {
                     loaded[path] = prefab = GameObject.NewAsset(name);
                     // The scripts a prefab holds: "<path>.prefab" names one class a line, on the root or,
-                    // after "child/path: ", on that child, followed by the script's field=value pairs.
+                    // after "child/path: ", on that child, followed by the script's field=value pairs (public or serialized fields, as the editor keeps them).
                     foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
                         if (File.Exists(Path.Combine(root, path + ".prefab")))
                             foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
@@ -79,12 +79,16 @@ namespace UnityEngine
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
-                                holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                                // A widget-kit part (e.g. a button's UIButtonMessage) leaves the others of its kit made on demand.
+                                if (added.GetType().Assembly.GetName().Name != "NGUI")
+                                    holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
-                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
-                                    field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                                    // An object field names the object by its path from the prefab's root ("/" for the root).
+                                    field.SetValue(added, field.FieldType == typeof(GameObject) ? ((GameObject)prefab).transform.Find(pair[1]).gameObject
+                                        : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }
                             }
                 }

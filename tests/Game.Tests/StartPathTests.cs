@@ -48,13 +48,25 @@ public class StartPathTests
         return Path.Combine(folder, "001_FallenTitan/data/game.sql");
     }
 
+    // The client keeps what it read at its first start (UrlKeeper's servers) for the life of the
+    // process, as the engine keeps statics: later starts take the first one's ports.
+    static ServerSettings firstSettings;
+
     // The servers in-process and the player's first scene, up to the login window.
     public static GameServers StartServersAndPlayer()
     {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
+        if (firstSettings != null)
+        {
+            settings.resourcePort = firstSettings.resourcePort;
+            settings.loginPort = firstSettings.loginPort;
+            settings.logicPort = firstSettings.logicPort;
+            settings.chatPort = firstSettings.chatPort;
+        }
         GameServers servers = new GameServers();
         servers.Start(settings);
+        firstSettings = firstSettings ?? settings;
         FrameLoop.Reset();
         Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
 

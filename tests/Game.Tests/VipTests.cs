@@ -5,7 +5,10 @@ using Xunit;
 // The VIP and settings windows, opened from the city's main menu.
 public class VipTests
 {
+    const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
     const string Vip = "FTSceneManager/FTSceneMain/ui_scene_vip_ui/Camera/Panel/";
+    const string Menu = "FTSceneManager/FTSceneMain/ui_scene_system_ui_system/Camera/Panel/Anchor/center/";
+    const string Set = "FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/";
 
     // The VIP badge opens the window: the role's level and the experience to the next one from the
     // server's reply and type_vip, each level's privileges from type_vipdiscribe.
@@ -24,6 +27,41 @@ public class VipTests
             StartPathTests.Do("click " + Vip + "vip_detail/list/table/2");
             StartPathTests.RunUntilShown(Vip + "vip_detail/content/left/text/text: label \"1.Fatigue cap raised to 1402.Mystery shop opens\"");
             Assert.Contains(Vip + "vip_detail/content/left/title/vip/2 number: label \"2\"", Player.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    static void OpenSettings()
+    {
+        StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+        StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+        StartPathTests.RunUntilShown(Menu + "Checkbox7/Label: label \"set title\"");
+        StartPathTests.Do("click " + Menu + "Checkbox7");
+        StartPathTests.RunUntilShown(Set + "bk/title: label \"set title\"");
+    }
+
+    // The other players' pets are shown until the player switches them off; closing the window
+    // sends the change, and the server's answer is what the window shows when opened again.
+    [Fact]
+    public void SettingsWindowShowsATogglesNewStateAsTheServerKeptIt()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("setter01", "Seta");
+            OpenSettings();
+            Assert.Contains(Set + "center/SET_SHOWPET/Button/open: sprite set_open", Player.Screen());
+
+            StartPathTests.Do("click " + Set + "center/SET_SHOWPET/Button");
+            StartPathTests.Do("click " + Set + "bk/close");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"setting success\"");
+
+            OpenSettings();
+            Assert.Contains(Set + "center/SET_SHOWPET/Button/close: sprite set_close", Player.Screen());
+            Assert.DoesNotContain(Set + "center/SET_SHOWPET/Button/open: sprite set_open", Player.Screen());
         }
         finally
         {
