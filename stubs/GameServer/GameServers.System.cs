@@ -1,4 +1,4 @@
-// Stands in for the logic server's part in the main menu's systems: the list of unlocked systems and the role's settings.
+// Stands in for the logic server's part in the system settings: each role's settings, kept while the server runs.
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -10,16 +10,6 @@ namespace GameServer
         // Each role's settings by option id (SystemSetType): 0 on, 1 off; option 6 is the number of
         // players shown on screen.
         readonly Dictionary<int, int[]> systemSets = new Dictionary<int, int[]>();
-
-        // The stand-in keeps no unlock progress: every main-menu system is open.
-        void UnlockSystemList(Session session, GTNetPacket packet)
-        {
-            GM_UnlockSystemList reply = new GM_UnlockSystemList();
-            for (int system = (int)SYSTEM_UNLOCK_LIST.NPG_PLAYERPROPERTY; system < (int)SYSTEM_UNLOCK_LIST.NPG_COUNT; system++)
-                reply.enumID.Add(system);
-            reply.count = reply.enumID.Count;
-            session.Send(GameMessage.GM_UNLOCKSYSTEMLIST_RETURN, reply);
-        }
 
         int[] SystemSets(Session session)
         {

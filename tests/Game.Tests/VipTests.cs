@@ -1,5 +1,4 @@
 using GameServer;
-using UnityPlayer;
 using Xunit;
 
 // The VIP and settings windows, opened from the city's main menu.
@@ -22,11 +21,11 @@ public class VipTests
             StartPathTests.Do("click " + StartPathTests.CityHead + "Vip");
             StartPathTests.RunUntilShown(Vip + "vip_detail/content/left/text/text: label \"1.Fatigue cap raised to 1202.Tree shop opens\"");
             StartPathTests.RunUntilShown(Vip + "vip_exp/noFullLevel/inform/moreCharge: label \"VIP_text1 100\"");
-            Assert.Contains(Vip + "vip_exp/noFullLevel/level/num: label \"0\"", Player.Screen());
+            Assert.Contains(Vip + "vip_exp/noFullLevel/level/num: label \"0\"", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Vip + "vip_detail/list/table/2");
             StartPathTests.RunUntilShown(Vip + "vip_detail/content/left/text/text: label \"1.Fatigue cap raised to 1402.Mystery shop opens\"");
-            Assert.Contains(Vip + "vip_detail/content/left/title/vip/2 number: label \"2\"", Player.Screen());
+            Assert.Contains(Vip + "vip_detail/content/left/title/vip/2 number: label \"2\"", StartPathTests.Screen());
         }
         finally
         {
@@ -53,15 +52,15 @@ public class VipTests
         {
             StartPathTests.EnterCity("setter01", "Seta");
             OpenSettings();
-            Assert.Contains(Set + "center/SET_SHOWPET/Button/open: sprite set_open", Player.Screen());
+            Assert.Contains(Set + "center/SET_SHOWPET/Button/open: sprite set_open", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Set + "center/SET_SHOWPET/Button");
             StartPathTests.Do("click " + Set + "bk/close");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"setting success\"");
 
             OpenSettings();
-            Assert.Contains(Set + "center/SET_SHOWPET/Button/close: sprite set_close", Player.Screen());
-            Assert.DoesNotContain(Set + "center/SET_SHOWPET/Button/open: sprite set_open", Player.Screen());
+            Assert.Contains(Set + "center/SET_SHOWPET/Button/close: sprite set_close", StartPathTests.Screen());
+            Assert.DoesNotContain(Set + "center/SET_SHOWPET/Button/open: sprite set_open", StartPathTests.Screen());
         }
         finally
         {
