@@ -102,6 +102,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
             Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
             Logic.Handle(GameMessage.GM_SKILL_UPGRADE, SkillUpgrade);
+            Logic.Handle(GameMessage.GM_ALL_SYSTEM_SET_REQUEST, AllSystemSet);
+            Logic.Handle(GameMessage.GM_SET_SYSTEM_REQUEST, SetSystem);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -63,7 +63,7 @@ namespace UnityEngine
                 {
                     loaded[path] = prefab = GameObject.NewAsset(name);
                     // The scripts a prefab holds: "<path>.prefab" names one class a line, on the root or,
-                    // after "child/path: ", on that child, followed by the script's field=value pairs.
+                    // after "child/path: ", on that child, followed by the script's field=value pairs (public or serialized fields, as the editor keeps them).
                     foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
                         if (File.Exists(Path.Combine(root, path + ".prefab")))
                             foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
@@ -85,7 +85,7 @@ namespace UnityEngine
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
-                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
+                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
                                     // An object field names the object by its path from the prefab's root ("/" for the root).
                                     field.SetValue(added, field.FieldType == typeof(GameObject) ? ((GameObject)prefab).transform.Find(pair[1]).gameObject
                                         : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
