@@ -1,3 +1,6 @@
+using System.IO;
+using System.Reflection;
+using System.Runtime.Loader;
 using GameServer;
 using UnityEngine;
 using UnityPlayer;
@@ -8,8 +11,30 @@ public class HelpTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
 
+    // The game as a new process starts it: the client, the stand-ins and these tests loaded afresh,
+    // so no static state of an earlier start in this process is seen (xunit's own classes are shared).
+    class FreshStart : AssemblyLoadContext
+    {
+        static readonly string folder = Path.GetDirectoryName(typeof(HelpTests).Assembly.Location);
+
+        protected override Assembly Load(AssemblyName name)
+        {
+            string file = Path.Combine(folder, name.Name + ".dll");
+            return name.Name.StartsWith("xunit") || !File.Exists(file) ? null : LoadFromAssemblyPath(file);
+        }
+
+        public static void Run(string test)
+        {
+            MethodInfo method = new FreshStart().LoadFromAssemblyPath(typeof(HelpTests).Assembly.Location).GetType(nameof(HelpTests)).GetMethod(test, BindingFlags.NonPublic | BindingFlags.Static);
+            try { method.Invoke(null, null); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+    }
+
     [Fact]
-    public void HelpButtonShowsTheTopicsTextFromTheGameData()
+    public void HelpButtonShowsTheTopicsTextFromTheGameData() { FreshStart.Run(nameof(HelpButton)); }
+
+    static void HelpButton()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -29,7 +54,9 @@ public class HelpTests
     }
 
     [Fact]
-    public void ActivityHallShowsItsUnlockedEntriesAndClosesOnTheOneChosen()
+    public void ActivityHallShowsItsUnlockedEntriesAndClosesOnTheOneChosen() { FreshStart.Run(nameof(ActivityHall)); }
+
+    static void ActivityHall()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
