@@ -263,4 +263,4 @@ INSERT INTO type_wishland VALUES (1,0),(2,20),(3,50);
 INSERT INTO type_wishseed VALUES (1,1,100,300,5),(2,2,500,1500,10),(3,3,2000,6000,20);
 INSERT INTO type_smallsecretary VALUES (1,1,'Clear the first chapter''s copies to open the next.',3,1);
 INSERT INTO type_smallsecretarymapping VALUES ('name',1,'Clear dungeons'),('menu',1,'Getting stronger'),('advertisement',1,'Ways to raise your fighting power');
-INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.');
+INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.'),(17,'Relics\tClimb the tower floor by floor; each floor cleared gives its reward.');
