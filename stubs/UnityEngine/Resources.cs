@@ -79,12 +79,16 @@ namespace UnityEngine
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
-                                holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                                // A widget-kit part (e.g. a button's UIButtonMessage) leaves the others of its kit made on demand.
+                                if (added.GetType().Assembly.GetName().Name != "NGUI")
+                                    holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
                                     System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
-                                    field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                                    // An object field names the object by its path from the prefab's root ("/" for the root).
+                                    field.SetValue(added, field.FieldType == typeof(GameObject) ? ((GameObject)prefab).transform.Find(pair[1]).gameObject
+                                        : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }
                             }
                 }

@@ -2,7 +2,7 @@ using System;
 using GameServer;
 using Xunit;
 
-// Help and the activity hall, opened from the city's buttons.
+// Help, the activity hall and the ways to grow stronger, opened from the city's buttons.
 public class HelpTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -42,6 +42,26 @@ public class HelpTests
             StartPathTests.Do("click " + Main + "ui_scene_relics_ui/Camera/Panel/help");
             StartPathTests.RunUntilShown(Main + "ui_scene_help_ui/Camera/Panel/Anchor/Panel/Label: label \"Relics      Climb the tower floor by floor; each floor cleared gives its reward.\"");
             Assert.ThrowsAny<Exception>(() => StartPathTests.Do("click " + relics));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void StrongerButtonShowsTheWaysToGrowAndClosesOnTheOneChosen()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("grow01", "Growa");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "Figth_Val/fight_up_btn");
+            string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Grow Up Stronger CurBattlePoint\"";
+            StartPathTests.RunUntilShown(battlePoint);
+
+            StartPathTests.Do("click " + Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/funContent/btnTable/forge");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Contains(battlePoint), "the forge instead of the ways to grow");
         }
         finally
         {
