@@ -1,7 +1,5 @@
-// Stands in for the game's logic server: the bag's requests (split, tidy) and the unlock list of the main menu's systems.
+// Stands in for the game's logic server: the bag's requests (split, tidy).
 using System.Collections.Generic;
-using System.IO;
-using Microsoft.Data.Sqlite;
 using PBMessage;
 using ZalveFen;
 
@@ -9,29 +7,6 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // The systems (type_systemfunction of the game data) that the role's level has unlocked.
-        void UnlockSystems(Session session, GTNetPacket packet)
-        {
-            Role role = SessionRole(session);
-            GM_UnlockSystemList reply = new GM_UnlockSystemList();
-            using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = File.ReadAllText(settings.gameSql);
-                    command.ExecuteNonQuery();
-                    command.CommandText = "select id from type_systemfunction where unlocklevel <= $level";
-                    command.Parameters.AddWithValue("$level", role != null ? role.level : 0);
-                    using (SqliteDataReader reader = command.ExecuteReader())
-                        while (reader.Read())
-                            reply.enumID.Add(reader.GetInt32(0));
-                }
-            }
-            reply.count = reply.enumID.Count;
-            session.Send(GameMessage.GM_UNLOCKSYSTEMLIST_RETURN, reply);
-        }
-
         // The bag's items move up to its first grids, in their order; every grid is then told to
         // the client, and the tidy's result.
         void BagTidy(Session session, GTNetPacket packet)

@@ -99,7 +99,11 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
-            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockSystems);
+            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
+            Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
+            Logic.Handle(GameMessage.GM_SKILL_UPGRADE, SkillUpgrade);
+            Logic.Handle(GameMessage.GM_ALL_SYSTEM_SET_REQUEST, AllSystemSet);
+            Logic.Handle(GameMessage.GM_SET_SYSTEM_REQUEST, SetSystem);
             Logic.Handle(GameMessage.GM_PACK_SPLIT, BagSplit);
             Logic.Handle(GameMessage.GM_PACK_TIDY, BagTidy);
 
@@ -412,14 +416,7 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has learned no skills, set no hot keys and owns no pet yet; its fashion is shown.
-        void Skills(Session session, GTNetPacket packet)
-        {
-            GM_SkillList reply = new GM_SkillList();
-            reply.roleid = session.roleId;
-            session.Send(GameMessage.GM_READ_SKILLINFO_RETURN, reply);
-        }
-
+        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
         void SkillHotKeys(Session session, GTNetPacket packet)
         {
             GM_HotKeyList reply = new GM_HotKeyList();
@@ -505,6 +502,8 @@ namespace GameServer
             entry.type = (int)CharacterType.CT_Player;
             entry.typeId = role.profession;
             entry.sceneID = settings.citySceneId;
+            // Head, jacket, pants and weapon: nothing worn.
+            entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);

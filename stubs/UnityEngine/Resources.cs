@@ -63,7 +63,7 @@ namespace UnityEngine
                 {
                     loaded[path] = prefab = GameObject.NewAsset(name);
                     // The scripts a prefab holds: "<path>.prefab" names one class a line, on the root or,
-                    // after "child/path: ", on that child, followed by the script's field=value pairs.
+                    // after "child/path: ", on that child, followed by the script's field=value pairs (public or serialized fields, as the editor keeps them).
                     foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
                         if (File.Exists(Path.Combine(root, path + ".prefab")))
                             foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
@@ -79,15 +79,16 @@ namespace UnityEngine
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
-                                // The client's scripts (not the engine's or the widget kit's) are the ones a placeholder holds only as listed.
-                                if (added is MonoBehaviour && added.GetType().Assembly.GetName().Name == "Assembly-CSharp")
+                                // A widget-kit part (e.g. a button's UIButtonMessage) leaves the others of its kit made on demand.
+                                if (added.GetType().Assembly.GetName().Name != "NGUI")
                                     holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
-                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
-                                    // An object field names an object of the prefab: a path below the script's own object, or from the root after '/'.
-                                    Transform named = typeof(Object).IsAssignableFrom(field.FieldType) ? (pair[1].StartsWith("/") ? ((GameObject)prefab).transform : holder.transform).Find(pair[1]) : null;
+                                    System.Reflection.FieldInfo field = added.GetType().GetField(pair[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                                    // An object field (an object or one of its components) names the object by its path from the
+                                    // prefab's root ("/" for the root), or from the script's own object after "./".
+                                    Transform named = typeof(Object).IsAssignableFrom(field.FieldType) ? (pair[1].StartsWith("./") ? holder.transform.Find(pair[1].Substring(2)) : ((GameObject)prefab).transform.Find(pair[1])) : null;
                                     field.SetValue(added, named != null ? (field.FieldType == typeof(GameObject) ? named.gameObject : (object)named.GetComponent(field.FieldType))
                                         : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }

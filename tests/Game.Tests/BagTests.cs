@@ -1,6 +1,4 @@
 using GameServer;
-using UnityEngine;
-using UnityPlayer;
 using Xunit;
 
 // The bag, as the player opens it from the city's menu: the items the server holds for the role.
@@ -25,8 +23,8 @@ public class BagTests
             StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
             StartPathTests.RunUntilShown(Page + "dragobject 1/ico: texture 1305710001");
-            Assert.Contains(Page + "dragobject 0/ico: texture 1305610001", Player.Screen());
-            Assert.Contains(Page + "dragobject 0/Label: label \"5\"", Player.Screen());
+            Assert.Contains(Page + "dragobject 0/ico: texture 1305610001", StartPathTests.Screen());
+            Assert.Contains(Page + "dragobject 0/Label: label \"5\"", StartPathTests.Screen());
 
             // The potion's details, and one potion split off the stack to the first free grid.
             StartPathTests.Do("click " + Page + "dragobject 0");
@@ -35,7 +33,7 @@ public class BagTests
             StartPathTests.RunUntilShown(Slider + "text/lb-para2-value: label \"1\"");
             StartPathTests.Do("click " + Slider + "dialog/btn-ok");
             StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
-            Assert.Contains(Page + "dragobject 0/Label: label \"4\"", Player.Screen());
+            Assert.Contains(Page + "dragobject 0/Label: label \"4\"", StartPathTests.Screen());
         }
         finally
         {

@@ -1,0 +1,71 @@
+using System;
+using GameServer;
+using Xunit;
+
+// Help, the activity hall and the ways to grow stronger, opened from the city's buttons.
+public class HelpTests
+{
+    const string Main = "FTSceneManager/FTSceneMain/";
+
+    [Fact]
+    public void HelpButtonShowsTheTopicsTextFromTheGameData()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("helper01", "Hela");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "Vip");
+            StartPathTests.RunFor(1f); // the window opens and its Start hooks its buttons
+            StartPathTests.Do("click " + Main + "ui_scene_vip_ui/Camera/Panel/help");
+            // The VIP topic's row of type_systemremark, its "\t" shown as spaces.
+            StartPathTests.RunUntilShown(Main + "ui_scene_help_ui/Camera/Panel/Anchor/Panel/Label: label \"VIP      Top up diamonds to raise your VIP level and open more privileges.\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void ActivityHallOpensTheChosenEntryAndCloses()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("hall01", "Halla");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
+            StartPathTests.RunFor(1f);
+            string relics = Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_4";
+            StartPathTests.Do("click " + relics);
+            StartPathTests.RunFor(1f);
+            // The relics window is open (its help reads the relics topic), and the hall has closed.
+            StartPathTests.Do("click " + Main + "ui_scene_relics_ui/Camera/Panel/help");
+            StartPathTests.RunUntilShown(Main + "ui_scene_help_ui/Camera/Panel/Anchor/Panel/Label: label \"Relics      Climb the tower floor by floor; each floor cleared gives its reward.\"");
+            Assert.ThrowsAny<Exception>(() => StartPathTests.Do("click " + relics));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void StrongerButtonShowsTheWaysToGrowAndClosesOnTheOneChosen()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("grow01", "Growa");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "Figth_Val/fight_up_btn");
+            string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Grow Up Stronger CurBattlePoint\"";
+            StartPathTests.RunUntilShown(battlePoint);
+
+            StartPathTests.Do("click " + Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/funContent/btnTable/forge");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Contains(battlePoint), "the forge instead of the ways to grow");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
