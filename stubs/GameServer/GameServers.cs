@@ -99,6 +99,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockSystemList);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -158,14 +158,17 @@ namespace UnityEngine
 
         // Finds a descendant by a path of child names ("a/b/c"). A blank placeholder makes the
         // children it lacks.
-        public Transform Find(string name)
+        public Transform Find(string name) { return Find(name, true); }
+
+        // make: a placeholder makes the children it lacks; otherwise only held children are found.
+        internal Transform Find(string name, bool make)
         {
             Transform t = this;
             foreach (string part in name.Split('/'))
             {
                 if (part.Length == 0) continue;
                 Transform next = t.children.Find(c => c.name == part);
-                if (next == null && t.gameObject.placeholder)
+                if (next == null && make && t.gameObject.placeholder)
                 {
                     GameObject child = new GameObject(part, false);
                     child.placeholder = true;

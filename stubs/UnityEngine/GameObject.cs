@@ -260,13 +260,15 @@ namespace UnityEngine
         {
             string[] parts = name.TrimStart('/').Split('/');
             bool fromRoot = name.StartsWith("/");
-            foreach (GameObject go in all.ToArray())
-            {
-                if (go.name != parts[0] || !go.activeInHierarchy || (fromRoot && go.transform.parent != null)) continue;
-                if (parts.Length == 1) return go;
-                Transform found = go.transform.Find(name.TrimStart('/').Substring(parts[0].Length + 1));
-                if (found != null && found.gameObject.activeInHierarchy) return found.gameObject;
-            }
+            // An object the path already reaches comes first; only then does a placeholder make it.
+            foreach (bool make in new bool[] { false, true })
+                foreach (GameObject go in all.ToArray())
+                {
+                    if (go.name != parts[0] || !go.activeInHierarchy || (fromRoot && go.transform.parent != null)) continue;
+                    if (parts.Length == 1) return go;
+                    Transform found = go.transform.Find(name.TrimStart('/').Substring(parts[0].Length + 1), make);
+                    if (found != null && found.gameObject.activeInHierarchy) return found.gameObject;
+                }
             return null;
         }
 
