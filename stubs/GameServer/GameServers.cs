@@ -99,7 +99,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
-            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, UnlockSystemList);
+            Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
+            Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -503,6 +504,8 @@ namespace GameServer
             entry.type = (int)CharacterType.CT_Player;
             entry.typeId = role.profession;
             entry.sceneID = settings.citySceneId;
+            // Head, jacket, pants and weapon: nothing worn.
+            entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
