@@ -216,6 +216,8 @@ namespace UnityEngine
                     stack.Push((IEnumerator)current);
                     continue;
                 }
+                // A coroutine that has already ended is no wait: the engine goes on at once.
+                if (current is Coroutine && ((Coroutine)current).done) continue;
                 waitingFor = current;
                 yieldFrame = Time.frameCount;
                 if (current is WaitForSeconds) resumeTime = Time.time + ((WaitForSeconds)current).seconds;
