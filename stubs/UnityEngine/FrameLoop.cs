@@ -83,16 +83,8 @@ namespace UnityEngine
         {
             WWW.FinishPending();
             Time.Advance(FrameTime);
-            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-            foreach (GameObject go in GameObject.all.ToArray())
-                foreach (Component c in go.components)
-                    if (c is MonoBehaviour) behaviours.Add((MonoBehaviour)c);
-            foreach (MonoBehaviour b in behaviours)
-                if (b.running && !b.started && !b.destroyed)
-                {
-                    b.started = true;
-                    b.CallMessage("Start", null, true);
-                }
+            List<MonoBehaviour> behaviours = Behaviours();
+            RunStarts(behaviours);
             Call(behaviours, "FixedUpdate");
             Call(behaviours, "Update");
             foreach (InvokeCall call in invokes.ToArray())
@@ -111,6 +103,29 @@ namespace UnityEngine
                 {
                     destroys.Remove(pair);
                     if (pair.Key) pair.Key.DestroyNow();
+                }
+        }
+
+        static List<MonoBehaviour> Behaviours()
+        {
+            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+            foreach (GameObject go in GameObject.all.ToArray())
+                foreach (Component c in go.components)
+                    if (c is MonoBehaviour) behaviours.Add((MonoBehaviour)c);
+            return behaviours;
+        }
+
+        // The Start of each behaviour that has not started, which the engine calls before the
+        // frame's updates, and so before the input that NGUI's camera reads in its Update.
+        public static void RunStarts() { RunStarts(Behaviours()); }
+
+        static void RunStarts(List<MonoBehaviour> behaviours)
+        {
+            foreach (MonoBehaviour b in behaviours)
+                if (b.running && !b.started && !b.destroyed)
+                {
+                    b.started = true;
+                    b.CallMessage("Start", null, true);
                 }
         }
 

@@ -60,6 +60,7 @@ namespace UnityPlayer
                     return true;
                 case "click":
                     {
+                        FrameLoop.RunStarts();
                         GameObject go = Find(argument);
                         if (go == null)
                             output.WriteLine("no object " + argument);
