@@ -95,10 +95,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session)));
             Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
             Logic.Handle(GameMessage.GM_READ_SKILL_HOTKEY, SkillHotKeys);
-            Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
+            Logic.Handle(GameMessage.GM_ROLE_ACCEPT_TASK_REQUEST, AcceptTask);
+            Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -438,12 +440,6 @@ namespace GameServer
             GM_PlayerFriendPack reply = new GM_PlayerFriendPack();
             reply.playerid = session.roleId;
             return reply;
-        }
-
-        // No task has been given out yet.
-        void Tasks(Session session, GTNetPacket packet)
-        {
-            session.Send(GameMessage.GM_REQUEST_PLAYERTASK_RETURN, new GMTaskCollect());
         }
 
         void Vip(Session session, GTNetPacket packet)

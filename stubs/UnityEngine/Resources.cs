@@ -83,8 +83,12 @@ namespace UnityEngine
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
+                                    // A value goes on up to the next field=value (a path may hold spaces).
+                                    while (i + 1 < words.Length && !words[i + 1].Contains("=")) pair[1] += " " + words[++i];
                                     System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
-                                    field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                                    // An object field names an object of the prefab by its path from the root.
+                                    if (field.FieldType == typeof(GameObject)) field.SetValue(added, ((GameObject)prefab).transform.Find(pair[1]).gameObject);
+                                    else field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }
                             }
                 }

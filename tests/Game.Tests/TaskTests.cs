@@ -1,0 +1,43 @@
+using GameServer;
+using UnityPlayer;
+using Xunit;
+
+// Quests, as the player meets them: the server gives the new role its first quest, the city's
+// tracker and the quest window (main-menu button) show it, the player accepts it and hands it in.
+public class TaskTests
+{
+    const string City = "FTSceneManager/FTSceneMain/ui/Camera/";
+    const string Window = "FTSceneManager/FTSceneMain/ui_scene_task_ui/Camera/";
+
+    [Fact]
+    public void TheNewRolesQuestShowsAndIsAcceptedAndHandedIn()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("quester01", "Questa");
+            string row = City + "taskQuick/taskList/taskPanel/allTask/1";
+            StartPathTests.RunUntilShown(row + "/name: label \"[FF0000]The Captain's Call\"");
+
+            // The tracker's quest not yet accepted opens the quest window on it.
+            StartPathTests.Do("click " + row);
+            StartPathTests.RunUntilShown(Window + "Panel Left/Anchor/Options/Page/Panel Blue/Panel Clip/Grid/lv001task_1/Checkbox/name: label \"The Captain's Call\"");
+            Assert.Contains(Window + "Panel Right/Group/Panel Clip/descripe: label \"Captain Aldric waits for you at the town gate.\"", Player.Screen());
+            Assert.Contains(Window + "Panel Right/Group/Panel Clip/Table/reward1/gold/Label: label \" x 100\"", Player.Screen());
+
+            // Accepted, the talk quest has nothing left to do: it is ready to hand in.
+            StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_accept");
+            StartPathTests.RunUntilShown(Window + "Panel Right/Group/Btn/Button_Auto/Label: label \"task complete\"");
+            StartPathTests.RunUntilShown(row + "/name: label \"[1EFF00]The Captain's Call\"");
+
+            // Handed in: its money reaches the role and the next quest takes its place.
+            StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_Auto");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,100\"");
+            StartPathTests.RunUntilShown(row + "/name: label \"[FF0000]Wolves at the Gate\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
