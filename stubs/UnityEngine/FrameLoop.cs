@@ -197,10 +197,10 @@ namespace UnityEngine
             realtimeSinceStartup += frameTime;
         }
 
+        // The time since the process started goes on: the client keeps such times in its statics.
         internal static void Reset()
         {
             time = 0f;
-            realtimeSinceStartup = 0f;
             frameCount = 0;
             timeScale = 1f;
         }

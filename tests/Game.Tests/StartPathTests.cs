@@ -56,6 +56,8 @@ public class StartPathTests
         GameServers servers = new GameServers();
         servers.Start(settings);
         FrameLoop.Reset();
+        // The client reads its server settings once a process; each start brings new ports.
+        typeof(GTUpdateManager).Assembly.GetType("UrlKeeper").GetField("p_Singleton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
 
         // The update has fetched the package and unpacked game.db, then the login scene opens.
