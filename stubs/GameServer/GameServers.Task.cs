@@ -134,8 +134,9 @@ namespace GameServer
                     roleTasks[role.id].Remove(task);
                     role.money += task.m_Money;
                     role.exp += task.m_EXP;
-                    int index = System.Array.FindIndex(QuestLine(), quest => quest.m_TaskID == task.m_TaskID);
-                    if (index + 1 < QuestLine().Length)
+                    GMTask[] line = QuestLine();
+                    int index = System.Array.FindIndex(line, quest => quest.m_TaskID == task.m_TaskID);
+                    if (index + 1 < line.Length)
                         next = GiveQuest(role, index + 1);
                 }
             }

@@ -3,7 +3,7 @@ using UnityPlayer;
 using Xunit;
 
 // Quests, as the player meets them: the server gives the new role its first quest, the city's
-// tracker and the quest window (main-menu button) show it, the player accepts it and hands it in.
+// tracker shows it and opens the quest window on it, the player accepts it there and hands it in.
 public class TaskTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/";
