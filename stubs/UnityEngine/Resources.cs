@@ -85,6 +85,8 @@ namespace UnityEngine
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
+                                    // A value goes on up to the next field=value (a path may hold spaces).
+                                    while (i + 1 < words.Length && !words[i + 1].Contains("=")) pair[1] += " " + words[++i];
                                     System.Reflection.FieldInfo field = added.GetType().GetField(pair[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
                                     // An object field (an object or one of its components) names the object by its path from the
                                     // prefab's root ("/" for the root), or from the script's own object after "./".

@@ -5,21 +5,22 @@ using Xunit;
 // Talking to an NPC of the city: a tap on the icon over the NPC opens its dialogue with its name and greeting from game.db.
 public class NpcTests
 {
-    const string Chart = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/Panel/npc-chart/";
+    const string Store = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/Panel/npc-store/";
 
     [Fact]
-    public void TappingTheCaptainOpensHisDialogueWithHisGreeting()
+    public void TappingTheMerchantOpensHerDialogueWithHerGreeting()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
             StartPathTests.EnterCity("talker01", "Talka");
-            // The captain's label (its path holds the NPC's instance id) shows his function icon from type_npc.
-            string captainIcon = null;
-            StartPathTests.RunUntil(() => (captainIcon = StartPathTests.Screen().FirstOrDefault(line => line.Contains("/TopShowManager/TopUi_CT_Npc_") && line.EndsWith("/funcIcon: sprite func_task"))) != null, "the captain's icon");
-            StartPathTests.Do("click " + captainIcon.Substring(0, captainIcon.IndexOf(": ")));
-            StartPathTests.RunUntilShown(Chart + "header/header-name: label \"Captain Aldric\"");
-            Assert.Contains(Chart + "AnchorBottomLeft/lb-content: label \"The forest is not safe. Will you help us?\"", StartPathTests.Screen());
+            // The merchant's label (its path holds the NPC's instance id) shows her function icon from type_npc;
+            // the captain, who holds the role's first quest, opens his quest instead of a greeting.
+            string merchantIcon = null;
+            StartPathTests.RunUntil(() => (merchantIcon = StartPathTests.Screen().FirstOrDefault(line => line.Contains("/TopShowManager/TopUi_CT_Npc_") && line.EndsWith("/funcIcon: sprite func_shop"))) != null, "the merchant's icon");
+            StartPathTests.Do("click " + merchantIcon.Substring(0, merchantIcon.IndexOf(": ")));
+            StartPathTests.RunUntilShown(Store + "header/header-name: label \"Mira the Merchant\"");
+            Assert.Contains(Store + "AnchorBottomLeft/lb-content: label \"Potions and supplies, friend. Take a look.\"", StartPathTests.Screen());
         }
         finally
         {
