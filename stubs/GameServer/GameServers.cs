@@ -99,6 +99,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
+            Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -424,11 +426,13 @@ namespace GameServer
             session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
         }
 
-        // Nobody has written to the role yet.
+        // The role's inbox (GameServers.Mail.cs).
         void Mails(Session session, GTNetPacket packet)
         {
             GM_PlayerMailPack reply = new GM_PlayerMailPack();
             reply.roleId = session.roleId;
+            lock (stateLock)
+                reply.mails.AddRange(Mailbox(session.roleId));
             session.Send(GameMessage.GM_MAIL_REQUEST_RETURN, reply);
         }
 

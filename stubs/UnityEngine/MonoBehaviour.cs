@@ -216,6 +216,8 @@ namespace UnityEngine
                     stack.Push((IEnumerator)current);
                     continue;
                 }
+                // A coroutine that has already ended (one that ran to its end at its start) holds nothing up.
+                if (current is Coroutine && ((Coroutine)current).done) continue;
                 waitingFor = current;
                 yieldFrame = Time.frameCount;
                 if (current is WaitForSeconds) resumeTime = Time.time + ((WaitForSeconds)current).seconds;

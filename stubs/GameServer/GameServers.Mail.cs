@@ -1,0 +1,78 @@
+// Stands in for the logic server's mail: each role's inbox, which starts with a welcome mail from
+// the system, the reading of a mail and the collecting of its attachments into the role's bags.
+using System;
+using System.Collections.Generic;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        readonly Dictionary<int, List<GM_Mail>> mailboxes = new Dictionary<int, List<GM_Mail>>();
+        ulong nextMailId = 1;
+
+        // The role's inbox (under stateLock). A role's first look finds the welcome mail: type 0
+        // (from the system), state 1 (unread), with five potions of the consumable bag attached.
+        List<GM_Mail> Mailbox(int roleId)
+        {
+            List<GM_Mail> mails;
+            if (!mailboxes.TryGetValue(roleId, out mails))
+            {
+                GM_Mail welcome = new GM_Mail();
+                welcome.gmid = nextMailId++;
+                welcome.roleId = roleId;
+                welcome.name = "System";
+                welcome.subject = "Welcome to the city";
+                welcome.word = "Welcome, hero. Take these potions for your first journey.";
+                welcome.time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                welcome.state = 1;
+                welcome.type = 0;
+                GM_MailItem potions = new GM_MailItem();
+                potions.gmid = nextItemId++;
+                potions.typeId = 1305610001;
+                potions.num = 5;
+                welcome.items.Add(potions);
+                mailboxes[roleId] = mails = new List<GM_Mail> { welcome };
+            }
+            return mails;
+        }
+
+        // Marks the mail read; the client awaits no reply.
+        void ReadMail(Session session, GTNetPacket packet)
+        {
+            GM_MailOperate request = Session.Read<GM_MailOperate>(packet);
+            lock (stateLock)
+            {
+                GM_Mail mail = Mailbox(session.roleId).Find(m => (long)m.gmid == request.gmid);
+                if (mail != null)
+                    mail.state = 0;
+            }
+        }
+
+        // Moves every attachment of the mail into the role's consumable bag. Result 1: no such mail
+        // or nothing attached; otherwise userData names the mail as "gmid;".
+        void CollectMailItems(Session session, GTNetPacket packet)
+        {
+            GM_MailOperate request = Session.Read<GM_MailOperate>(packet);
+            GM_Result reply = new GM_Result();
+            lock (stateLock)
+            {
+                Role role = roles.Find(r => r.id == session.roleId);
+                GM_Mail mail = Mailbox(session.roleId).Find(m => (long)m.gmid == request.gmid);
+                if (role == null || mail == null || mail.items.Count == 0)
+                {
+                    reply.m_Result = 1;
+                }
+                else
+                {
+                    foreach (GM_MailItem item in mail.items)
+                        AddItem(role, item.typeId, 13, item.num);
+                    mail.items.Clear();
+                    reply.userData = mail.gmid + ";";
+                }
+            }
+            session.Send(GameMessage.GM_GET_ALL_ITEM_RETURN, reply);
+        }
+    }
+}

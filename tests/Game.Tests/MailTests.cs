@@ -1,0 +1,35 @@
+using GameServer;
+using UnityPlayer;
+using Xunit;
+
+// The city's mail button opens the inbox, which lists the server's welcome mail under its day; the
+// mail opens on its text and its attached potions.
+public class MailTests
+{
+    const string Detail = "FTSceneManager/FTSceneMain/ui_scene_email_emailDetail/Camera/Panel/Anchor/";
+
+    [Fact]
+    public void TheWelcomeMailIsListedAndReadFromTheCity()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("mailer01", "Maila");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/email_btn");
+            string subject = "/Label: label \"Welcome to the city\"";
+            StartPathTests.RunUntil(() => Player.Screen().Exists(line => line.EndsWith(subject)), "the welcome mail in the list");
+            string row = Player.Screen().Find(line => line.EndsWith(subject));
+            Assert.StartsWith("FTSceneManager/FTSceneMain/ui_scene_email_ui/Camera/Panel/Anchor/Panel/offset/", row);
+
+            StartPathTests.Do("click " + row.Substring(0, row.Length - subject.Length));
+            StartPathTests.RunUntilShown(Detail + "Panel/offset/Label: label \"Welcome, hero. Take these potions for your first journey.\"");
+            Assert.Contains(Detail + "bk/title: label \"Welcome to the city\"", Player.Screen());
+            Assert.Contains(Detail + "Panel/offset/attach/offset/0/Texture: texture 1305610001", Player.Screen());
+            Assert.Contains(Detail + "Panel/offset/attach/offset/0/Label (num): label \"5\"", Player.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
