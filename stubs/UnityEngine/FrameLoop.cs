@@ -159,7 +159,7 @@ namespace UnityEngine
             return path;
         }
 
-        // Destroys every object of the scene and starts time anew (between tests).
+        // Destroys every object of the scene (between tests); the clock runs on.
         public static void Reset()
         {
             foreach (GameObject root in Roots()) root.DestroyNow();
@@ -197,11 +197,9 @@ namespace UnityEngine
             realtimeSinceStartup += frameTime;
         }
 
+        // The clock runs on, as it does for the whole process; only the scale starts anew.
         internal static void Reset()
         {
-            time = 0f;
-            realtimeSinceStartup = 0f;
-            frameCount = 0;
             timeScale = 1f;
         }
     }

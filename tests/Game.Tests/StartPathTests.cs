@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using GameServer;
 using UnityEngine;
@@ -56,6 +57,7 @@ public class StartPathTests
         GameServers servers = new GameServers();
         servers.Start(settings);
         FrameLoop.Reset();
+        Forget("UrlKeeper", "p_Singleton");
         Player.Start(Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N")), settings);
 
         // The update has fetched the package and unpacked game.db, then the login scene opens.
@@ -66,6 +68,12 @@ public class StartPathTests
         RunUntilShown(Login + "Btn/Button (Login)/Sprite (login_txt_4): sprite 012");
         FrameLoop.Frame(); // the window's Start hooks its buttons
         return servers;
+    }
+
+    // A client singleton from an earlier start in this process, which a new process has not made yet.
+    static void Forget(string type, string field)
+    {
+        typeof(GTUpdateManager).Assembly.GetType(type).GetField(field, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
     }
 
     // Login, area and a new role of the second profession, up to the city's head.
