@@ -63,7 +63,8 @@ namespace UnityEngine
                 {
                     loaded[path] = prefab = GameObject.NewAsset(name);
                     // The scripts a prefab holds: "<path>.prefab" names one class a line, on the root or,
-                    // after "child/path: ", on that child, followed by the script's field=value pairs.
+                    // after "child/path: ", on that child, followed by the script's field=value pairs;
+                    // a game object's value is its path in the prefab ("." for the root).
                     foreach (string root in new[] { Path.Combine(FrameLoop.DataFolder, "Resources"), Path.Combine(AppContext.BaseDirectory, "Resources") })
                         if (File.Exists(Path.Combine(root, path + ".prefab")))
                             foreach (string script in File.ReadAllLines(Path.Combine(root, path + ".prefab")))
@@ -79,12 +80,17 @@ namespace UnityEngine
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
-                                holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;
+                                // The first script named for an object tells whose scripts it lists.
+                                if (holder.namedScripts == null) holder.namedScripts = added.GetType().Assembly;
+                                if (((GameObject)prefab).namedScripts == null) ((GameObject)prefab).namedScripts = added.GetType().Assembly;
                                 for (int i = 1; i < words.Length; i++)
                                 {
                                     string[] pair = words[i].Split('=');
                                     System.Reflection.FieldInfo field = added.GetType().GetField(pair[0]);
-                                    field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+                                    if (field.FieldType == typeof(GameObject))
+                                        field.SetValue(added, pair[1] == "." ? prefab : ((GameObject)prefab).transform.Find(pair[1]).gameObject);
+                                    else
+                                        field.SetValue(added, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }
                             }
                 }
