@@ -56,9 +56,9 @@ namespace GameServer
         {
             GM_MailOperate request = Session.Read<GM_MailOperate>(packet);
             GM_Result reply = new GM_Result();
+            Role role = SessionRole(session);
             lock (stateLock)
             {
-                Role role = roles.Find(r => r.id == session.roleId);
                 GM_Mail mail = Mailbox(session.roleId).Find(m => (long)m.gmid == request.gmid);
                 if (role == null || mail == null || mail.items.Count == 0)
                 {
