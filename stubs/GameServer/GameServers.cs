@@ -108,6 +108,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
             Logic.Handle(GameMessage.GM_ROLE_ACCEPT_TASK_REQUEST, AcceptTask);
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
+            Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
+            Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -426,11 +428,13 @@ namespace GameServer
             session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
         }
 
-        // Nobody has written to the role yet.
+        // The role's inbox (GameServers.Mail.cs).
         void Mails(Session session, GTNetPacket packet)
         {
             GM_PlayerMailPack reply = new GM_PlayerMailPack();
             reply.roleId = session.roleId;
+            lock (stateLock)
+                reply.mails.AddRange(Mailbox(session.roleId));
             session.Send(GameMessage.GM_MAIL_REQUEST_RETURN, reply);
         }
 
