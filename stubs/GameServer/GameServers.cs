@@ -110,6 +110,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
+            Logic.Handle(GameMessage.GM_GET_NPC_OBJECTLIST_REQUEST_FROM_CLIENT, NpcGoods);
+            Logic.Handle(GameMessage.GM_GS_GET_NPC_SELL_LIST_REQUEST_FROM_CLIENT, NpcSoldList);
+            Logic.Handle(GameMessage.GM_GS_GET_NPC_BUY_REQUEST_FROM_CLIENT, NpcBuy);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
