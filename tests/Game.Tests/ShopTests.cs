@@ -3,15 +3,18 @@ using GameServer;
 using Xunit;
 
 // The merchant's shop, as the player meets it: her store button opens the shop on the goods the
-// server lists for her, and a potion bought there costs the role its price in money.
+// server lists for her, and a potion bought there costs the role its price in money and lands in its bag.
 public class ShopTests
 {
     const string Talk = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/";
     const string Row = "FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/Camera/Anchor/shop_panel/drag_panel/item_table/item0/";
     const string Count = "FTSceneManager/FTSceneMain/ui_dialog-select-num_dialog-select-num/Camera/";
+    const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
+    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
+    const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
 
     [Fact]
-    public void TheMerchantSellsAPotionForItsPriceInMoney()
+    public void TheMerchantSellsAPotionForItsPriceInMoneyIntoTheBag()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -33,6 +36,13 @@ public class ShopTests
             StartPathTests.Do("click " + Count + "Panel/dialog/btn-ok");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"980\"");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith("FTSceneManager/FTSceneMain/PromptMessage: ") && line.Contains("[Small Healing Potion]1")), "the purchase's prompt");
+
+            // The bag's consumables: the bought potion as a stack of its own after the role's two.
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/bag");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
+            StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
+            StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
         }
         finally
         {
