@@ -91,8 +91,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, (session, packet) => session.Send(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, new GM_HideFashionReturn()));
             Logic.Handle(GameMessage.GM_MAIL_REQUEST, Mails);
             Logic.Handle(GameMessage.GM_NEWPET_DATA_REQUEST, (session, packet) => session.Send(GameMessage.GM_NEWPET_DATA_RETURN, new GM_NewPetInfoList()));
-            Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session)));
-            Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session)));
+            Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session, friendLists)));
+            Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session, blacklists)));
             Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
             Logic.Handle(GameMessage.GM_READ_SKILL_HOTKEY, SkillHotKeys);
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
@@ -110,6 +110,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
+            Logic.Handle(GameMessage.GM_GET_PLAYER_ID_BY_NAME_REQUEST, SearchPlayer);
+            Logic.Handle(GameMessage.GM_ADD_FRIEND_REQUEST, AddFriend);
+            Logic.Handle(GameMessage.GM_GS_GET_DELETE_FRIEND_REQUEST_FROM_CLIENT, DeleteFriend);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -438,11 +441,14 @@ namespace GameServer
             session.Send(GameMessage.GM_MAIL_REQUEST_RETURN, reply);
         }
 
-        // The role has made no friends and blocked nobody yet.
-        static GM_PlayerFriendPack Friends(Session session)
+        // The role's friends, or the roles it blocked (GameServers.Friend.cs).
+        GM_PlayerFriendPack Friends(Session session, Dictionary<int, List<int>> lists)
         {
             GM_PlayerFriendPack reply = new GM_PlayerFriendPack();
             reply.playerid = session.roleId;
+            lock (stateLock)
+                foreach (int id in Listed(lists, session.roleId))
+                    reply.friends.Add(FriendOf(roles.Find(role => role.id == id)));
             return reply;
         }
 

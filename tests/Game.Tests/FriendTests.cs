@@ -1,0 +1,48 @@
+using GameServer;
+using Xunit;
+
+// The city's friend button opens the friend window; the search finds another player's role by name,
+// its row's menu adds it as a friend, and the friend list then shows it until it is removed.
+public class FriendTests
+{
+    const string Window = "FTSceneManager/FTSceneMain/ui_scene_friend_ui/Camera/Panel/anchor/";
+    const string Table = Window + "button_childpanel/drag_panel/table/";
+
+    [Fact]
+    public void ARoleFoundByNameIsAddedToTheFriendListAndRemoved()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            int other = servers.AddRole("friend02", "Friendb", 2);
+            StartPathTests.EnterCity("friend01", "Frienda");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
+
+            StartPathTests.Do("click " + Window + "button_childpanel/searchfriend");
+            StartPathTests.Do("type " + Window + "panel_search/Input Friendb");
+            StartPathTests.Do("click " + Window + "panel_search/Btn_search");
+            StartPathTests.RunUntilShown(Table + "item" + other + "/name/value: label \"Friendb\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("/name/value: label \"Frienda\""));
+
+            // The row's menu adds the role; the server's answer is told, and the friend tab counts and lists the friend.
+            StartPathTests.Do("click " + Table + "item" + other);
+            StartPathTests.Do("click " + Window + "poppanel/button_add_friend");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"friend_tip 0\"");
+            StartPathTests.Do("click " + Window + "button_childpanel/myfriend");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"1/99\"");
+            Assert.Contains(Table + "item" + other + "/name/value: label \"Friendb\"", StartPathTests.Screen());
+            Assert.Contains(Table + "item" + other + "/name/head: sprite profession_2", StartPathTests.Screen());
+
+            StartPathTests.Do("click " + Table + "item" + other);
+            StartPathTests.Do("click " + Window + "poppanel/button_delete_friend");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Table + "item" + other));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
