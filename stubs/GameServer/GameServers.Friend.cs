@@ -1,5 +1,6 @@
 // Stands in for the logic server's friends: each role's friend list and blacklist, the search for
-// roles by name, and the adding and removing of friends.
+// roles by name, the list of roles offered as friends, and the adding and removing of friends and
+// blocked roles.
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -10,6 +11,8 @@ namespace GameServer
     {
         readonly Dictionary<int, List<int>> friendLists = new Dictionary<int, List<int>>();
         readonly Dictionary<int, List<int>> blacklists = new Dictionary<int, List<int>>();
+        // The friends a role may have, as the friend window counts them.
+        const int maxFriends = 99;
 
         // A role of its own account, as another player makes one (the first area). Its id.
         public int AddRole(string accountName, string roleName, int profession)
@@ -99,6 +102,90 @@ namespace GameServer
             GM_DeleteId reply = new GM_DeleteId();
             reply.deleteid = request.request;
             session.Send(GameMessage.GM_GS_SEND_DELETE_FRIEND_RETURN_TO_CLIENT, reply);
+        }
+
+        // Up to ten other roles, neither friends nor blocked yet; leftFriendCount: the friends the
+        // role may still add.
+        void PlayerList(Session session, GTNetPacket packet)
+        {
+            GM_PlayerDataList reply = new GM_PlayerDataList();
+            lock (stateLock)
+            {
+                List<int> friends = Listed(friendLists, session.roleId);
+                foreach (Role role in roles)
+                    if (reply.datalist.Count < 10 && role.id != session.roleId && !friends.Contains(role.id) && !Listed(blacklists, session.roleId).Contains(role.id))
+                    {
+                        GM_PlayerData data = new GM_PlayerData();
+                        data.playerid = role.id;
+                        data.name = role.name;
+                        data.profession = role.profession;
+                        data.level = role.level;
+                        reply.datalist.Add(data);
+                    }
+                reply.leftFriendCount = maxFriends - friends.Count;
+            }
+            reply.count = reply.datalist.Count;
+            session.Send(GameMessage.GM_GET_PLAYER_LIST_RETURN, reply);
+        }
+
+        // Each chosen role that is no friend yet becomes one, and follows as a new friend.
+        // Result 1: none of them did.
+        void AddFriends(Session session, GTNetPacket packet)
+        {
+            GM_AddPlayerList request = Session.Read<GM_AddPlayerList>(packet);
+            List<GM_Friend> added = new List<GM_Friend>();
+            lock (stateLock)
+            {
+                List<int> friends = Listed(friendLists, session.roleId);
+                foreach (int id in request.playerid)
+                {
+                    Role role = roles.Find(r => r.id == id);
+                    if (role != null && role.id != session.roleId && !friends.Contains(id) && friends.Count < maxFriends)
+                    {
+                        friends.Add(id);
+                        added.Add(FriendOf(role));
+                    }
+                }
+            }
+            GM_Result reply = new GM_Result();
+            reply.m_Result = added.Count > 0 ? 0 : 1;
+            session.Send(GameMessage.GM_ADD_LIST_FRIENDS_RETURN, reply);
+            foreach (GM_Friend friend in added)
+                session.Send(GameMessage.GM_GS_SEND_FRIEND_TO_CLIENT, friend);
+        }
+
+        // The role leaves the friend list for the blacklist, and follows as blocked.
+        void AddBlacklist(Session session, GTNetPacket packet)
+        {
+            GM_Request request = Session.Read<GM_Request>(packet);
+            GM_Friend blocked = null;
+            lock (stateLock)
+            {
+                Role role = roles.Find(r => r.id == request.request);
+                List<int> blacklist = Listed(blacklists, session.roleId);
+                if (role != null && role.id != session.roleId && !blacklist.Contains(role.id))
+                {
+                    Listed(friendLists, session.roleId).Remove(role.id);
+                    blacklist.Add(role.id);
+                    blocked = FriendOf(role);
+                }
+            }
+            if (blocked != null)
+                session.Send(GameMessage.GM_GS_SEND_BLACKLIST_TO_CLIENT, blocked);
+        }
+
+        // Sends the unblocked role's id back; nothing when the role was not blocked.
+        void DeleteBlacklist(Session session, GTNetPacket packet)
+        {
+            GM_Request request = Session.Read<GM_Request>(packet);
+            bool removed;
+            lock (stateLock)
+                removed = Listed(blacklists, session.roleId).Remove(request.request);
+            if (!removed)
+                return;
+            GM_DeleteId reply = new GM_DeleteId();
+            reply.deleteid = request.request;
+            session.Send(GameMessage.GM_GS_SEND_DELETE_BLACKLIST_RETURN_TO_CLIENT, reply);
         }
     }
 }

@@ -113,6 +113,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_PLAYER_ID_BY_NAME_REQUEST, SearchPlayer);
             Logic.Handle(GameMessage.GM_ADD_FRIEND_REQUEST, AddFriend);
             Logic.Handle(GameMessage.GM_GS_GET_DELETE_FRIEND_REQUEST_FROM_CLIENT, DeleteFriend);
+            Logic.Handle(GameMessage.GM_GET_PLAYER_LIST_REQUEST, PlayerList);
+            Logic.Handle(GameMessage.GM_ADD_LIST_FRIENDS_REQUEST, AddFriends);
+            Logic.Handle(GameMessage.GM_GS_GET_ADD_BLACKLIST_REQUEST_FROM_CLIENT, AddBlacklist);
+            Logic.Handle(GameMessage.GM_GS_GET_DELETE_BLACKLIST_REQUEST_FROM_CLIENT, DeleteBlacklist);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

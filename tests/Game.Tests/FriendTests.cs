@@ -7,6 +7,7 @@ public class FriendTests
 {
     const string Window = "FTSceneManager/FTSceneMain/ui_scene_friend_ui/Camera/Panel/anchor/";
     const string Table = Window + "button_childpanel/drag_panel/table/";
+    const string AddWindow = "FTSceneManager/FTSceneMain/ui_scene_friend_add_friend/Camera/Panel/";
 
     [Fact]
     public void ARoleFoundByNameIsAddedToTheFriendListAndRemoved()
@@ -39,6 +40,44 @@ public class FriendTests
             StartPathTests.Do("click " + Window + "poppanel/button_delete_friend");
             StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Table + "item" + other));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    // The add-friend window offers the other role; the checked one becomes a friend, which the
+    // row's menu then blocks: it leaves the friend list for the blacklist, where it is unblocked.
+    [Fact]
+    public void AnOfferedRoleIsAddedFromTheAddFriendWindowThenBlockedAndUnblocked()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            int other = servers.AddRole("friend02", "Friendb", 2);
+            StartPathTests.EnterCity("friend01", "Frienda");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
+
+            StartPathTests.Do("click " + Window + "button_childpanel/button_add_friend");
+            string row = AddWindow + "friendPanel/itemlist/item" + other;
+            StartPathTests.RunUntilShown(row + "/name: label \"Friendb\"");
+            StartPathTests.Do("click " + row + "/Checkbox");
+            StartPathTests.Do("click " + AddWindow + "btn_add");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"1/99\"");
+            Assert.Contains(Table + "item" + other + "/name/value: label \"Friendb\"", StartPathTests.Screen());
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(row));
+
+            StartPathTests.Do("click " + Table + "item" + other);
+            StartPathTests.Do("click " + Window + "poppanel/button_add_balcklist");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
+            StartPathTests.Do("click " + Window + "button_childpanel/blacklist");
+            StartPathTests.RunUntilShown(Table + "item" + other + "/name/value: label \"Friendb\"");
+            StartPathTests.Do("click " + Table + "item" + other);
+            StartPathTests.Do("click " + Window + "pop_blackist_panel/button_delete");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Table + "item" + other)), "the unblocked role gone");
         }
         finally
         {
