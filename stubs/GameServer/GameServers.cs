@@ -451,8 +451,9 @@ namespace GameServer
             GM_PlayerFriendPack reply = new GM_PlayerFriendPack();
             reply.playerid = session.roleId;
             lock (stateLock)
-                foreach (int id in Listed(lists, session.roleId))
-                    reply.friends.Add(FriendOf(roles.Find(role => role.id == id)));
+                foreach (Role role in roles)
+                    if (Listed(lists, session.roleId).Contains(role.id))
+                        reply.friends.Add(FriendOf(role));
             return reply;
         }
 

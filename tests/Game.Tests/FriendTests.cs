@@ -21,8 +21,12 @@ public class FriendTests
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
             StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
 
+            // A name no role holds finds nobody; a part of a name finds the other role, not the player's own.
             StartPathTests.Do("click " + Window + "button_childpanel/searchfriend");
-            StartPathTests.Do("type " + Window + "panel_search/Input Friendb");
+            StartPathTests.Do("type " + Window + "panel_search/Input Nobody");
+            StartPathTests.Do("click " + Window + "panel_search/Btn_search");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"friend_search 1\"");
+            StartPathTests.Do("type " + Window + "panel_search/Input Friend");
             StartPathTests.Do("click " + Window + "panel_search/Btn_search");
             StartPathTests.RunUntilShown(Table + "item" + other + "/name/value: label \"Friendb\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("/name/value: label \"Frienda\""));
