@@ -91,8 +91,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, (session, packet) => session.Send(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, new GM_HideFashionReturn()));
             Logic.Handle(GameMessage.GM_MAIL_REQUEST, Mails);
             Logic.Handle(GameMessage.GM_NEWPET_DATA_REQUEST, (session, packet) => session.Send(GameMessage.GM_NEWPET_DATA_RETURN, new GM_NewPetInfoList()));
-            Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session)));
-            Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session)));
+            Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session, friendLists)));
+            Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session, blacklists)));
             Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
             Logic.Handle(GameMessage.GM_READ_SKILL_HOTKEY, SkillHotKeys);
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
@@ -113,6 +113,13 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_NPC_OBJECTLIST_REQUEST_FROM_CLIENT, NpcGoods);
             Logic.Handle(GameMessage.GM_GS_GET_NPC_SELL_LIST_REQUEST_FROM_CLIENT, NpcSoldList);
             Logic.Handle(GameMessage.GM_GS_GET_NPC_BUY_REQUEST_FROM_CLIENT, NpcBuy);
+            Logic.Handle(GameMessage.GM_GET_PLAYER_ID_BY_NAME_REQUEST, SearchPlayer);
+            Logic.Handle(GameMessage.GM_ADD_FRIEND_REQUEST, AddFriend);
+            Logic.Handle(GameMessage.GM_GS_GET_DELETE_FRIEND_REQUEST_FROM_CLIENT, DeleteFriend);
+            Logic.Handle(GameMessage.GM_GET_PLAYER_LIST_REQUEST, PlayerList);
+            Logic.Handle(GameMessage.GM_ADD_LIST_FRIENDS_REQUEST, AddFriends);
+            Logic.Handle(GameMessage.GM_GS_GET_ADD_BLACKLIST_REQUEST_FROM_CLIENT, AddBlacklist);
+            Logic.Handle(GameMessage.GM_GS_GET_DELETE_BLACKLIST_REQUEST_FROM_CLIENT, DeleteBlacklist);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -441,11 +448,15 @@ namespace GameServer
             session.Send(GameMessage.GM_MAIL_REQUEST_RETURN, reply);
         }
 
-        // The role has made no friends and blocked nobody yet.
-        static GM_PlayerFriendPack Friends(Session session)
+        // The role's friends, or the roles it blocked (GameServers.Friend.cs).
+        GM_PlayerFriendPack Friends(Session session, Dictionary<int, List<int>> lists)
         {
             GM_PlayerFriendPack reply = new GM_PlayerFriendPack();
             reply.playerid = session.roleId;
+            lock (stateLock)
+                foreach (Role role in roles)
+                    if (Listed(lists, session.roleId).Contains(role.id))
+                        reply.friends.Add(FriendOf(role));
             return reply;
         }
 
