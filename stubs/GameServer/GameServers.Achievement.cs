@@ -73,7 +73,7 @@ namespace GameServer
         }
 
         // Result 1: no such achievement, not complete or already claimed. Otherwise the role gets
-        // the achievement's objectnum in bind diamonds.
+        // the achievement's objectnum in diamonds (the window counts the claimed ones' objectnum).
         void AchievementReward(Session session, GTNetPacket packet)
         {
             GM_RewardRequest request = Session.Read<GM_RewardRequest>(packet);

@@ -77,8 +77,9 @@ namespace UnityEngine
                                     line = line.Substring(colon + 2).Trim();
                                 }
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                                // "child/path: Transform": the object holds just what the list names below it (e.g. a table's
-                                // item template), so that a script asking for any other child finds none, as in a real prefab.
+                                // "child/path: Transform", after the lines below that path: the object holds just the children named
+                                // so far (e.g. a table's item template) and makes nothing on demand, so a script asking for another
+                                // child finds none, as in a real prefab.
                                 if (words.Length == 1 && words[0] == "Transform") { holder.placeholder = false; continue; }
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
