@@ -120,6 +120,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ADD_LIST_FRIENDS_REQUEST, AddFriends);
             Logic.Handle(GameMessage.GM_GS_GET_ADD_BLACKLIST_REQUEST_FROM_CLIENT, AddBlacklist);
             Logic.Handle(GameMessage.GM_GS_GET_DELETE_BLACKLIST_REQUEST_FROM_CLIENT, DeleteBlacklist);
+            Logic.Handle(GameMessage.GM_SUCCESS_REQUEST, Achievements);
+            Logic.Handle(GameMessage.GM_REWARD_REQUEST, AchievementReward);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
