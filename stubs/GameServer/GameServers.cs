@@ -43,8 +43,8 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: equipment, material, clothes, consumable, task, chips) and its grid count.
-        static readonly int[] bags = { 10, 11, 12, 13, 14, 19 };
+        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips) and its grid count.
+        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -110,6 +110,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
+            Logic.Handle(GameMessage.GM_PACK_EQUIP, Equip);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

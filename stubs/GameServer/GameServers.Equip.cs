@@ -1,0 +1,83 @@
+// Stands in for the logic server's equipping: an equipment of the bag goes to the worn bag at its
+// place (game.sql's type_equip), and what was worn there takes its grid in the bag.
+using System.Collections.Generic;
+using Microsoft.Data.Sqlite;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // type_equip's place of each equipment, read once from the game data that the client reads too.
+        Dictionary<int, int> equipPlaces;
+
+        int EquipPlace(int typeId)
+        {
+            lock (stateLock)
+                if (equipPlaces == null)
+                {
+                    equipPlaces = new Dictionary<int, int>();
+                    using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
+                    {
+                        connection.Open();
+                        using (SqliteCommand command = connection.CreateCommand())
+                        {
+                            command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
+                            command.ExecuteNonQuery();
+                            command.CommandText = "SELECT id, equipplace FROM type_equip";
+                            using (SqliteDataReader reader = command.ExecuteReader())
+                                while (reader.Read())
+                                    equipPlaces[reader.GetInt32(0)] = reader.GetInt32(1);
+                        }
+                    }
+                }
+            int place;
+            return equipPlaces.TryGetValue(typeId, out place) ? place : -1;
+        }
+
+        // Both changed grids are told to the client, then the result. E_GRID_NULL: no such item
+        // in the bag's grid; E_INVALIDTYPE: not an equipment.
+        void Equip(Session session, GTNetPacket packet)
+        {
+            GMEquipObject request = Session.Read<GMEquipObject>(packet);
+            Role role = SessionRole(session);
+            GMEquipObjectResult reply = new GMEquipObjectResult();
+            reply.m_PackID = request.m_PackID;
+            reply.m_Grid = request.m_Grid;
+            reply.m_GMID = request.m_GMID;
+            List<GMObject> changed = new List<GMObject>();
+            Item item = null;
+            if (role != null)
+                lock (stateLock)
+                    item = role.items.Find(other => other.id == request.m_GMID && other.bag == request.m_PackID && other.grid == request.m_Grid);
+            int place = item != null ? EquipPlace(item.typeId) : -1;
+            if (item == null)
+                reply.m_Result = (int)ModuleResult.E_GRID_NULL;
+            else if (place < 0)
+                reply.m_Result = (int)ModuleResult.E_INVALIDTYPE;
+            else
+                lock (stateLock)
+                {
+                    Item worn = role.items.Find(other => other.bag == (int)BagType.BT_Dress && other.grid == place);
+                    GMObject emptied = BagObject(item);
+                    emptied.m_Count = 0;
+                    if (worn != null)
+                    {
+                        worn.bag = item.bag;
+                        worn.grid = item.grid;
+                        reply.m_ExchGMID = worn.id;
+                        changed.Add(BagObject(worn));
+                    }
+                    else
+                        changed.Add(emptied);
+                    item.bag = (int)BagType.BT_Dress;
+                    item.grid = place;
+                    changed.Add(BagObject(item));
+                }
+            foreach (GMObject obj in changed)
+                session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            session.Send(GameMessage.GM_PACK_EQUIP_RETURN, reply);
+        }
+    }
+}
