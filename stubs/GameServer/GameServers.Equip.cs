@@ -1,5 +1,6 @@
-// Stands in for the logic server's equipping: an equipment of the bag goes to the worn bag at its
-// place (game.sql's type_equip), and what was worn there takes its grid in the bag.
+// Stands in for the logic server's equipping and using of the bag's items: an equipment of the bag
+// goes to the worn bag at its place (game.sql's type_equip), and what was worn there takes its grid
+// in the bag; a used item leaves its stack one fewer.
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
 using PBMessage;
@@ -78,6 +79,38 @@ namespace GameServer
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             session.Send(GameMessage.GM_PACK_EQUIP_RETURN, reply);
+        }
+
+        // One of the stack is used up; its grid is told to the client (a count of 0 empties it),
+        // then the result. E_GRID_NULL: no such item in the bag's grid.
+        void UseItem(Session session, GTNetPacket packet)
+        {
+            GM_UseRequest request = Session.Read<GM_UseRequest>(packet);
+            Role role = SessionRole(session);
+            GM_UseResult reply = new GM_UseResult();
+            reply.m_RoleID = session.roleId;
+            reply.m_PackID = request.m_PackID;
+            reply.m_Grid = request.m_Grid;
+            reply.m_GMID = request.m_GMID;
+            GMObject changed = null;
+            if (role != null)
+                lock (stateLock)
+                {
+                    Item item = role.items.Find(other => other.id == request.m_GMID && other.bag == request.m_PackID && other.grid == request.m_Grid);
+                    if (item != null)
+                    {
+                        item.count--;
+                        if (item.count == 0)
+                            role.items.Remove(item);
+                        reply.typeId = item.typeId;
+                        changed = BagObject(item);
+                    }
+                }
+            if (changed == null)
+                reply.m_Result = (int)ModuleResult.E_GRID_NULL;
+            else
+                session.Send(GameMessage.GM_PACK_NOTIFY, changed);
+            session.Send(GameMessage.GM_USE_ITEM_REQUEST_RETURN, reply);
         }
     }
 }

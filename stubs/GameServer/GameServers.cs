@@ -111,6 +111,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
             Logic.Handle(GameMessage.GM_PACK_EQUIP, Equip);
+            Logic.Handle(GameMessage.GM_USE_ITEM_REQUEST, UseItem);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -1,14 +1,19 @@
 using GameServer;
 using Xunit;
 
-// The role window from the city's head button, with the bag beside it: the role's weapon put on
-// from its details in the bag, which the server moves to the worn bag; the window shows it worn.
+// The bag's items put to use: the role's weapon put on from the bag beside the role window (the city's
+// head button), which the server moves to the worn bag, so the window shows it worn; a healing
+// potion used from the bag's consumables, which the server takes one off.
 public class EquipTests
 {
+    const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
     const string Outfit = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel outfit/";
-    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_bagui/Panel bag_goods/";
+    const string RoleBag = "FTSceneManager/FTSceneMain/ui_scene_role_info_bagui/Panel bag_goods/";
+    const string RolePage = RoleBag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
     const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
-    const string Details = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_details_ui/Camera/Anchor/Panel out_details/";
+    const string PotionDetails = "FTSceneManager/FTSceneMain/ui_scene_role_info_material_details_ui/Camera/Anchor/Panel out_details/details/";
+    const string EquipDetails = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_details_ui/Camera/Anchor/Panel out_details/";
 
     [Fact]
     public void TheWandIsPutOnFromTheBagBesideTheRoleWindow()
@@ -18,13 +23,39 @@ public class EquipTests
         {
             StartPathTests.EnterCity("equipper01", "Equipa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            StartPathTests.RunUntilShown(RolePage + "dragobject 0/ico: texture 1100000003");
+
+            StartPathTests.Do("click " + RolePage + "dragobject 0");
+            StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
+            StartPathTests.Do("click " + EquipDetails + "btn/equip");
+            StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
+            Assert.DoesNotContain(RolePage + "dragobject 0/ico: texture 1100000003", StartPathTests.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void AHealingPotionIsUsedFromTheBagAndTheStackDrops()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("user01", "Usa");
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/bag");
             StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
+            StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/Label: label \"5\"");
 
             StartPathTests.Do("click " + Page + "dragobject 0");
-            StartPathTests.RunUntilShown(Details + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
-            StartPathTests.Do("click " + Details + "btn/equip");
-            StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
-            Assert.DoesNotContain(Page + "dragobject 0/ico: texture 1100000003", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(PotionDetails + "first/Label name: label \"[FFFFFF]Small Healing Potion\"");
+            StartPathTests.Do("click " + PotionDetails + "btn/use");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"Use to restore 200 HP.\"");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/Label: label \"4\"");
+            Assert.Contains(Page + "dragobject 0/ico: texture 1305610001", StartPathTests.Screen());
         }
         finally
         {
