@@ -43,8 +43,8 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: equipment, material, clothes, consumable, task, chips) and its grid count.
-        static readonly int[] bags = { 10, 11, 12, 13, 14, 19 };
+        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips) and its grid count.
+        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -122,6 +122,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GS_GET_DELETE_BLACKLIST_REQUEST_FROM_CLIENT, DeleteBlacklist);
             Logic.Handle(GameMessage.GM_SUCCESS_REQUEST, Achievements);
             Logic.Handle(GameMessage.GM_REWARD_REQUEST, AchievementReward);
+            Logic.Handle(GameMessage.GM_PACK_EQUIP, Equip);
+            Logic.Handle(GameMessage.GM_USE_ITEM_REQUEST, UseItem);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
