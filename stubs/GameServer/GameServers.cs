@@ -90,7 +90,6 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_PACK_REQUEST, Bags);
             Logic.Handle(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, (session, packet) => session.Send(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, new GM_HideFashionReturn()));
             Logic.Handle(GameMessage.GM_MAIL_REQUEST, Mails);
-            Logic.Handle(GameMessage.GM_NEWPET_DATA_REQUEST, (session, packet) => session.Send(GameMessage.GM_NEWPET_DATA_RETURN, new GM_NewPetInfoList()));
             Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session)));
             Logic.Handle(GameMessage.GM_GS_GET_BLACKLIST_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_BLACKLIST_DATA_TO_CLIENT, Friends(session)));
             Logic.Handle(GameMessage.GM_READ_SKILLINFO, Skills);
@@ -110,6 +109,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
+            Logic.Handle(GameMessage.GM_NEWPET_DATA_REQUEST, PetList);
+            Logic.Handle(GameMessage.GM_NEWPET_PETINFO_REQUEST, PetDetail);
+            Logic.Handle(GameMessage.GM_NEWPET_UPLEVEL_REQUEST, PetUpLevel);
+            Logic.Handle(GameMessage.GM_NEWPET_FIGHT_REQUEST, PetFight);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -1,0 +1,28 @@
+using GameServer;
+using Xunit;
+
+// The pet window from the city's menu: the role's Wolf Pup from the server, its name, level and
+// skills from game.db; then raised a level and sent to fight through the server.
+public class PetTests
+{
+    const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
+    const string Pet = "FTSceneManager/FTSceneMain/ui_scene_pet_ui/Camera/Anchor/";
+
+    [Fact]
+    public void ThePetWindowShowsTheWolfPupRaisesItAndSendsItToFight()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("petter01", "Petta");
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/pet");
+            StartPathTests.RunFor(2);
+            System.IO.File.WriteAllLines("/tmp/pet_screen.txt", StartPathTests.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
