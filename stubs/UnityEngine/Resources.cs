@@ -70,6 +70,12 @@ namespace UnityEngine
                             {
                                 string line = script.Trim();
                                 GameObject holder = (GameObject)prefab;
+                                // "child/path:" alone: that object holds only the children the list names before (it makes no others).
+                                if (line.EndsWith(":"))
+                                {
+                                    holder.transform.Find(line.Substring(0, line.Length - 1)).gameObject.placeholder = false;
+                                    continue;
+                                }
                                 int colon = line.IndexOf(": ", StringComparison.Ordinal);
                                 if (colon >= 0)
                                 {

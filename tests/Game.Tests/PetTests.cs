@@ -17,6 +17,8 @@ public class PetTests
             StartPathTests.EnterCity("petter01", "Petta");
             StartPathTests.Do("click " + City + "ui_btn");
             StartPathTests.Do("click " + City + "UI/Grid/pet");
+            StartPathTests.RunUntilShown(Pet + "PetPanel/PetList/1606410001/name: label \"pet_color 0Wolf Pup\"");
+            StartPathTests.Do("click " + Pet + "PetPanel/PetList/1606410001");
             StartPathTests.RunFor(2);
             System.IO.File.WriteAllLines("/tmp/pet_screen.txt", StartPathTests.Screen());
         }
