@@ -19,7 +19,9 @@ public class PetTests
             StartPathTests.Do("click " + City + "UI/Grid/pet");
             StartPathTests.RunUntilShown(Pet + "PetPanel/PetList/1606410001/name: label \"pet_color 0Wolf Pup\"");
             StartPathTests.Do("click " + Pet + "PetPanel/PetList/1606410001");
-            StartPathTests.RunFor(2);
+            StartPathTests.RunUntilShown(Pet + "PetInfoPanel/PetAttribute/attribute/level: label \"1\"");
+            StartPathTests.Do("click " + Pet + "PetInfoPanel/PetCompose/group1/Btn_Experience");
+            StartPathTests.RunFor(4);
             System.IO.File.WriteAllLines("/tmp/pet_screen.txt", StartPathTests.Screen());
         }
         finally
