@@ -82,4 +82,41 @@ public class UICamera : MonoBehaviour
 		currentTouch.pressed = null;
 		currentTouchID = -1;
 	}
+
+	/// <summary>
+	/// A drag of the object onto another as the camera reports it: the touch presses the first,
+	/// moves from its screen point to the other's (a pixel at least) with OnDrag, releases it and
+	/// drops it on the other.
+	/// </summary>
+	static public void Drag (GameObject go, GameObject onto)
+	{
+		if (go == null || onto == null) return;
+		UICamera cam = NGUITools.FindInParents<UICamera>(go);
+		if (cam != null) currentCamera = cam.cachedCamera;
+		Vector2 from = currentCamera != null ? (Vector2)currentCamera.WorldToScreenPoint(go.transform.position) : Vector2.zero;
+		Vector2 to = currentCamera != null ? (Vector2)currentCamera.WorldToScreenPoint(onto.transform.position) : Vector2.zero;
+		if (to == from) to.x += 1f;
+		currentTouchID = 0;
+		currentTouch.pos = from;
+		currentTouch.current = go;
+		currentTouch.pressed = go;
+		currentTouch.dragged = go;
+		currentTouch.delta = Vector2.zero;
+		currentTouch.totalDelta = Vector2.zero;
+		hoveredObject = go;
+		Notify(go, "OnPress", true);
+		selectedObject = go;
+		currentTouch.dragStarted = true;
+		currentTouch.delta = currentTouch.totalDelta = to - from;
+		currentTouch.pos = lastTouchPosition = to;
+		Notify(go, "OnDrag", currentTouch.delta);
+		currentTouch.current = onto;
+		hoveredObject = onto;
+		Notify(go, "OnPress", false);
+		Notify(onto, "OnDrop", go);
+		currentTouch.dragStarted = false;
+		currentTouch.pressed = null;
+		currentTouch.dragged = null;
+		currentTouchID = -1;
+	}
 }

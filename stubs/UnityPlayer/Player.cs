@@ -70,6 +70,24 @@ namespace UnityPlayer
                             UICamera.Click(go);
                         return true;
                     }
+                case "drag":
+                    {
+                        // Two paths, either of which may hold spaces: the first split at which both name objects.
+                        FrameLoop.RunStarts();
+                        GameObject go = null, onto = null;
+                        for (int space = argument.IndexOf(' '); space > 0 && onto == null; space = argument.IndexOf(' ', space + 1))
+                        {
+                            go = Find(argument.Substring(0, space));
+                            onto = go != null ? Find(argument.Substring(space + 1)) : null;
+                        }
+                        if (onto == null)
+                            output.WriteLine("no objects " + argument);
+                        else if (!Clickable(go) || !Clickable(onto))
+                            output.WriteLine("cannot drag " + argument + " (hidden or switched off)");
+                        else
+                            UICamera.Drag(go, onto);
+                        return true;
+                    }
                 case "type":
                     {
                         // The path may hold spaces: the text is what follows the longest path that names an object.
@@ -88,7 +106,7 @@ namespace UnityPlayer
                         return true;
                     }
                 default:
-                    output.WriteLine("commands: click PATH, type PATH TEXT, screen, wait SECONDS, quit");
+                    output.WriteLine("commands: click PATH, drag PATH ONTO_PATH, type PATH TEXT, screen, wait SECONDS, quit");
                     return true;
             }
         }

@@ -22,6 +22,9 @@ public class PetTests
             StartPathTests.RunUntilShown(Pet + "PetInfoPanel/PetAttribute/attribute/level: label \"1\"");
             StartPathTests.Do("click " + Pet + "PetInfoPanel/PetCompose/group1/Btn_Experience");
             StartPathTests.RunFor(4);
+            StartPathTests.Do("click " + Pet + "PetInfoPanel/Btn_close");
+            StartPathTests.Do("drag " + Pet + "PetPanel/PetList/1606410001/icon " + Pet + "PetFightPanel/group_A");
+            StartPathTests.RunFor(2);
             System.IO.File.WriteAllLines("/tmp/pet_screen.txt", StartPathTests.Screen());
         }
         finally
