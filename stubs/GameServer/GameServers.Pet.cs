@@ -122,14 +122,20 @@ namespace GameServer
             else
             {
                 int slot = request.type == 1 ? request.team : 0;
-                foreach (Pet other in RolePets(role))
-                    if (other != pet && slot != 0 && other.fightSlot == slot)
-                    {
-                        other.fightSlot = 0;
-                        SendPetChange(session, 5, other);
-                    }
-                pet.fightSlot = slot;
-                SendPetChange(session, 5, pet);
+                List<Pet> changed = new List<Pet>();
+                lock (stateLock)
+                {
+                    foreach (Pet other in RolePets(role))
+                        if (other != pet && slot != 0 && other.fightSlot == slot)
+                        {
+                            other.fightSlot = 0;
+                            changed.Add(other);
+                        }
+                    pet.fightSlot = slot;
+                    changed.Add(pet);
+                }
+                foreach (Pet each in changed)
+                    SendPetChange(session, 5, each);
             }
             session.Send(GameMessage.GM_NEWPET_FIGHT_RETURN, reply);
         }
