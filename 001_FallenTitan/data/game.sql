@@ -265,3 +265,4 @@ INSERT INTO type_smallsecretary VALUES (1,1,'Clear the first chapter''s copies t
 INSERT INTO type_smallsecretarymapping VALUES ('name',1,'Clear dungeons'),('menu',1,'Getting stronger'),('advertisement',1,'Ways to raise your fighting power');
 INSERT INTO type_systemfunction VALUES (10,'NPC Store',-1,13,1,1);
 INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.'),(17,'Relics\tClimb the tower floor by floor; each floor cleared gives its reward.');
+INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
