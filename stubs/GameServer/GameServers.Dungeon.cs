@@ -12,6 +12,7 @@ namespace GameServer
         static readonly int[] chapterCopies = { 1101, 1102, 1103 };
         const int difficulties = 3;
         const int openDifficulties = 2;
+        const int copyLocked = 5;
 
         void FBSectionInfo(Session session, GTNetPacket packet)
         {
@@ -32,6 +33,48 @@ namespace GameServer
                 reply.sectionInfo.Add(info);
             }
             session.Send(GameMessage.GM_FBSECTION_INFO_RETURN, reply);
+        }
+
+        // Result 0 (CR_OK) for a copy the role may enter, with the battle server that holds it;
+        // 5 (the prompt "dungeon ret 5": not unlocked) for the others.
+        void PVEBattle(Session session, GTNetPacket packet)
+        {
+            GM_BattlePVE_Request request = Session.Read<GM_BattlePVE_Request>(packet);
+            GM_BattleFBServerInfo reply = new GM_BattleFBServerInfo();
+            reply.result = request.PVESceneID == chapterCopies[0] && request.hardlevel < openDifficulties ? (int)CommonResult.CR_OK : copyLocked;
+            reply.FBID = (uint)request.PVESceneID;
+            reply.FBServerID = 1;
+            reply.hardlevel = (uint)request.hardlevel;
+            session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
+        }
+
+        // The role enters the copy's scene, alone, in a normal battle.
+        void LoginFB(Session session, GTNetPacket packet)
+        {
+            GM_LoginFBServer request = Session.Read<GM_LoginFBServer>(packet);
+            Role role = SessionRole(session);
+            GM_LoginFBServerResult reply = new GM_LoginFBServerResult();
+            reply.fbtypeID = request.FBID;
+            reply.fbid = request.FBID;
+            reply.fbserverid = 1;
+            reply.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            if (role != null)
+            {
+                GM_NetRoleAction myself = new GM_NetRoleAction();
+                myself.id = role.id;
+                myself.type = (int)CharacterType.CT_Player;
+                myself.sceneID = (int)request.FBID;
+                myself.fbid = request.FBID;
+                myself.name = role.name;
+                myself.professionalid = (uint)role.profession;
+                myself.hp = myself.hpnow = (uint)(100 * role.level);
+                reply.m_myself.Add(myself);
+            }
+            else
+            {
+                reply.result = 1;
+            }
+            session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
         }
     }
 }

@@ -111,6 +111,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
             Logic.Handle(GameMessage.GM_FBSECTION_INFO_REQUEST, FBSectionInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_PVEBATTLE, PVEBattle);
+            Logic.Handle(GameMessage.GM_LOGINFB_REQUEST, LoginFB);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

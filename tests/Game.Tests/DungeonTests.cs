@@ -18,7 +18,12 @@ public class DungeonTests
             StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
             StartPathTests.RunUntilShown(Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox/Label: label \"1.Forest Edge\"");
             StartPathTests.Do("click " + Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox");
-            StartPathTests.RunFor(1f);
+            StartPathTests.RunUntilShown(Main + "ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
+            StartPathTests.Do("click " + Main + "ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/Panel/Table/1101");
+            StartPathTests.Do("click " + Main + "ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/enter_btn");
+            StartPathTests.RunUntilShown(Main + "ui_scene_chooseFB_ui/Camera/ChooseDiff/Title: label \"Forest Edge\"");
+            StartPathTests.Do("click " + Main + "ui_scene_chooseFB_ui/Camera/ChooseDiff/btnsTable/EnterFB");
+            StartPathTests.RunFor(3f);
             foreach (string line in StartPathTests.Screen()) Console.WriteLine("SCREEN " + line);
         }
         finally
