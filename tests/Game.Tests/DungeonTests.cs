@@ -1,12 +1,15 @@
-using System;
+using System.Linq;
 using GameServer;
 using Xunit;
 
-// A story dungeon: the gold's ways to get it lead to the dungeon chooser, which shows chapter 1's
-// copies; the first is entered through the server.
+// A story dungeon, reached as the client offers it: the gold's "not enough" dialog lists the ways to
+// get gold (type_objectguid), whose "Forest Edge" opens the dungeon chooser on chapter 1's copies;
+// the first copy is chosen, its difficulty panel shows its game.db remark, and the player enters it
+// through the server (PVE battle request, dungeon login) into the copy's scene.
 public class DungeonTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
+    const string Chooser = Main + "ui_scene_chooseFB_ui/Camera/";
 
     [Fact]
     public void TheFirstCopyOfTheChapterIsChosenAndEntered()
@@ -16,15 +19,25 @@ public class DungeonTests
         {
             StartPathTests.EnterCity("diver01", "Diva");
             StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
-            StartPathTests.RunUntilShown(Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox/Label: label \"1.Forest Edge\"");
-            StartPathTests.Do("click " + Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox");
-            StartPathTests.RunUntilShown(Main + "ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
-            StartPathTests.Do("click " + Main + "ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/Panel/Table/1101");
-            StartPathTests.Do("click " + Main + "ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/enter_btn");
-            StartPathTests.RunUntilShown(Main + "ui_scene_chooseFB_ui/Camera/ChooseDiff/Title: label \"Forest Edge\"");
-            StartPathTests.Do("click " + Main + "ui_scene_chooseFB_ui/Camera/ChooseDiff/btnsTable/EnterFB");
-            StartPathTests.RunFor(3f);
-            foreach (string line in StartPathTests.Screen()) Console.WriteLine("SCREEN " + line);
+            string way = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox";
+            StartPathTests.RunUntilShown(way + "/Label: label \"1.Forest Edge\"");
+            StartPathTests.Do("click " + way);
+
+            // The chapter's copies, by the server's chapter info, with the role's stars.
+            StartPathTests.RunUntilShown(Chooser + "ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
+            Assert.Contains(Chooser + "ChooseChapter/offset/Panel/Table/1102/name: label \"Wolf Den\"", StartPathTests.Screen());
+            Assert.Contains(Chooser + "ChooseChapter/offset/Panel/Table/1103/name: label \"Ruined Watchtower\"", StartPathTests.Screen());
+            Assert.Contains(Chooser + "ChooseChapter/offset/title: label \"The Dark Forest\"", StartPathTests.Screen());
+            Assert.Contains(Chooser + "Body/Anchor_TopLeft/offset/Star/Label: label \"0/495\"", StartPathTests.Screen());
+
+            StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/Panel/Table/1101");
+            StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/enter_btn");
+            StartPathTests.RunUntilShown(Chooser + "ChooseDiff/Title: label \"Forest Edge\"");
+            Assert.Contains(Chooser + "ChooseDiff/Label_TipDes: label \"Wolves roam the edge of the forest.\"", StartPathTests.Screen());
+
+            // The server lets the role in; the copy's scene takes the city's place.
+            StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Any(line => line.StartsWith(Chooser)), "the copy's scene");
         }
         finally
         {
