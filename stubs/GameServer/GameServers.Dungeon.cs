@@ -48,7 +48,7 @@ namespace GameServer
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
         }
 
-        // The role enters the copy's scene, alone, in a normal battle.
+        // The role enters the copy's scene, alone, in a normal battle, and comes into sight there.
         void LoginFB(Session session, GTNetPacket packet)
         {
             GM_LoginFBServer request = Session.Read<GM_LoginFBServer>(packet);
@@ -75,6 +75,19 @@ namespace GameServer
                 reply.result = 1;
             }
             session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
+            if (role == null)
+                return;
+            // The role itself comes into sight in the copy, as in the city.
+            GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
+            entry.id = role.id;
+            entry.name = role.name;
+            entry.type = (int)CharacterType.CT_Player;
+            entry.typeId = role.profession;
+            entry.sceneID = (int)request.FBID;
+            entry.fashionInfo.AddRange(new int[4]);
+            GM_EnterScene sight = new GM_EnterScene();
+            sight.entryInfo.Add(entry);
+            session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
         }
     }
 }

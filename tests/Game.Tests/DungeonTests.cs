@@ -38,6 +38,8 @@ public class DungeonTests
             // The server lets the role in; the copy's scene takes the city's place.
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Any(line => line.StartsWith(Chooser)), "the copy's scene");
+            StartPathTests.RunFor(5f);
+            foreach (string line in StartPathTests.Screen()) System.Console.WriteLine("SCREEN " + line);
         }
         finally
         {
