@@ -13,6 +13,8 @@ namespace GameServer
         const int difficulties = 3;
         const int openDifficulties = 2;
         const int copyLocked = 5;
+        // The player class type ids start at 1000000 in profession order (FallenTitan.Player.profession).
+        const int playerTypeIds = 1000000;
 
         void FBSectionInfo(Session session, GTNetPacket packet)
         {
@@ -82,7 +84,7 @@ namespace GameServer
             entry.id = role.id;
             entry.name = role.name;
             entry.type = (int)CharacterType.CT_Player;
-            entry.typeId = role.profession;
+            entry.typeId = playerTypeIds + role.profession;
             entry.sceneID = (int)request.FBID;
             entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();

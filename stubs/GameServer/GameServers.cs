@@ -503,7 +503,7 @@ namespace GameServer
             entry.id = role.id;
             entry.name = role.name;
             entry.type = (int)CharacterType.CT_Player;
-            entry.typeId = role.profession;
+            entry.typeId = playerTypeIds + role.profession;
             entry.sceneID = settings.citySceneId;
             // Head, jacket, pants and weapon: nothing worn.
             entry.fashionInfo.AddRange(new int[4]);

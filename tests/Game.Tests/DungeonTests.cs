@@ -5,7 +5,7 @@ using Xunit;
 // A story dungeon, reached as the client offers it: the gold's "not enough" dialog lists the ways to
 // get gold (type_objectguid), whose "Forest Edge" opens the dungeon chooser on chapter 1's copies;
 // the first copy is chosen, its difficulty panel shows its game.db remark, and the player enters it
-// through the server (PVE battle request, dungeon login) into the copy's scene.
+// through the server (PVE battle request, dungeon login) into the copy's scene and its battle HUD.
 public class DungeonTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -35,11 +35,13 @@ public class DungeonTests
             StartPathTests.RunUntilShown(Chooser + "ChooseDiff/Title: label \"Forest Edge\"");
             Assert.Contains(Chooser + "ChooseDiff/Label_TipDes: label \"Wolves roam the edge of the forest.\"", StartPathTests.Screen());
 
-            // The server lets the role in; the copy's scene takes the city's place.
+            // The server lets the role in; the copy's scene takes the city's place, with the battle HUD
+            // (its head shows the role's health and level) instead of the city's (gold, diamonds).
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
-            StartPathTests.RunUntil(() => !StartPathTests.Screen().Any(line => line.StartsWith(Chooser)), "the copy's scene");
-            StartPathTests.RunFor(5f);
-            foreach (string line in StartPathTests.Screen()) System.Console.WriteLine("SCREEN " + line);
+            string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith(head + "hp_label: label ")), "the battle HUD");
+            Assert.Contains(head + "Level/Label: label \"1\"", StartPathTests.Screen());
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Chooser) || line.StartsWith(head + "ResUI/"));
         }
         finally
         {

@@ -106,6 +106,7 @@ namespace FallenTitan
         protected override void parseData(GM_RoleEntryInfo data)
         {
             base.parseData(data);
+            m_TypeId = data.typeId;
             m_GangName = data.gangName;
             m_TitleId = data.titleId;
             m_VipLv = data.viplv;
