@@ -8,7 +8,7 @@ namespace GameServer
     public partial class GameServers
     {
         // Chapter 1's copies (copychoose.txt, type_copy): a new role may enter the first, in its
-        // normal and hard difficulty, and has no stars yet; the others open with stars.
+        // normal and hard difficulty, and has no stars yet; the others stay closed.
         static readonly int[] chapterCopies = { 1101, 1102, 1103 };
         const int difficulties = 3;
         const int openDifficulties = 2;
@@ -60,25 +60,22 @@ namespace GameServer
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
             reply.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
-            if (role != null)
-            {
-                GM_NetRoleAction myself = new GM_NetRoleAction();
-                myself.id = role.id;
-                myself.type = (int)CharacterType.CT_Player;
-                myself.sceneID = (int)request.FBID;
-                myself.fbid = request.FBID;
-                myself.name = role.name;
-                myself.professionalid = (uint)role.profession;
-                myself.hp = myself.hpnow = (uint)(100 * role.level);
-                reply.m_myself.Add(myself);
-            }
-            else
+            if (role == null)
             {
                 reply.result = 1;
-            }
-            session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
-            if (role == null)
+                session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
                 return;
+            }
+            GM_NetRoleAction myself = new GM_NetRoleAction();
+            myself.id = role.id;
+            myself.type = (int)CharacterType.CT_Player;
+            myself.sceneID = (int)request.FBID;
+            myself.fbid = request.FBID;
+            myself.name = role.name;
+            myself.professionalid = (uint)role.profession;
+            myself.hp = myself.hpnow = (uint)(100 * role.level);
+            reply.m_myself.Add(myself);
+            session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
             // The role itself comes into sight in the copy, as in the city.
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
             entry.id = role.id;
