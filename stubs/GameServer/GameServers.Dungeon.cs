@@ -76,7 +76,7 @@ namespace GameServer
             myself.hp = myself.hpnow = (uint)(100 * role.level);
             reply.m_myself.Add(myself);
             session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
-            // The role itself comes into sight in the copy, as in the city.
+            // The role itself comes into sight in the copy, as in the city, with its health for the fight.
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
             entry.id = role.id;
             entry.name = role.name;
@@ -84,6 +84,11 @@ namespace GameServer
             entry.typeId = playerTypeIds + role.profession;
             entry.sceneID = (int)request.FBID;
             entry.fashionInfo.AddRange(new int[4]);
+            GM_BattleRoleInfo fight = new GM_BattleRoleInfo();
+            fight.roleId = role.id;
+            fight.level = (uint)role.level;
+            fight.maxHp = fight.hp = (uint)(100 * role.level);
+            entry.fullInfo.Add(fight);
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);

@@ -1,4 +1,3 @@
-using System.Linq;
 using GameServer;
 using Xunit;
 
@@ -36,10 +35,10 @@ public class DungeonTests
             Assert.Contains(Chooser + "ChooseDiff/Label_TipDes: label \"Wolves roam the edge of the forest.\"", StartPathTests.Screen());
 
             // The server lets the role in; the copy's scene takes the city's place, with the battle HUD
-            // (its head shows the role's health and level) instead of the city's (gold, diamonds).
+            // (its head shows the role's health from the server and its level) instead of the city's (gold, diamonds).
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
             string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith(head + "hp_label: label ")), "the battle HUD");
+            StartPathTests.RunUntilShown(head + "hp_label: label \"100/100\"");
             Assert.Contains(head + "Level/Label: label \"1\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Chooser) || line.StartsWith(head + "ResUI/"));
         }
