@@ -127,6 +127,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_NEWPET_PETINFO_REQUEST, PetDetail);
             Logic.Handle(GameMessage.GM_NEWPET_UPLEVEL_REQUEST, PetUpLevel);
             Logic.Handle(GameMessage.GM_NEWPET_FIGHT_REQUEST, PetFight);
+            Logic.Handle(GameMessage.GM_FBSECTION_INFO_REQUEST, FBSectionInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_PVEBATTLE, PVEBattle);
+            Logic.Handle(GameMessage.GM_LOGINFB_REQUEST, LoginFB);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -521,7 +524,7 @@ namespace GameServer
             entry.id = role.id;
             entry.name = role.name;
             entry.type = (int)CharacterType.CT_Player;
-            entry.typeId = role.profession;
+            entry.typeId = playerTypeIds + role.profession;
             entry.sceneID = settings.citySceneId;
             // Head, jacket, pants and weapon: nothing worn.
             entry.fashionInfo.AddRange(new int[4]);

@@ -1,0 +1,97 @@
+// Stands in for the logic server's story dungeons: the chapters' copies the role may enter, and the
+// way into a copy (the copy's battle server, then the copy's scene with the role in it).
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // Chapter 1's copies (copychoose.txt, type_copy): a new role may enter the first, in its
+        // normal and hard difficulty, and has no stars yet; the others stay closed.
+        static readonly int[] chapterCopies = { 1101, 1102, 1103 };
+        const int difficulties = 3;
+        const int openDifficulties = 2;
+        const int copyLocked = 5;
+        // The player class type ids start at 1000000 in profession order (FallenTitan.Player.profession).
+        const int playerTypeIds = 1000000;
+
+        void FBSectionInfo(Session session, GTNetPacket packet)
+        {
+            GM_FBSection_OpenResult reply = new GM_FBSection_OpenResult();
+            reply.curChapter = 1;
+            foreach (int copy in chapterCopies)
+            {
+                GM_FBSection_Info info = new GM_FBSection_Info();
+                info.copyID = copy;
+                info.canEnter = copy == chapterCopies[0] ? 1 : 0;
+                for (int difficulty = 0; difficulty < difficulties; difficulty++)
+                {
+                    GM_FBSection_Difficulty state = new GM_FBSection_Difficulty();
+                    state.dif = difficulty;
+                    state.isUnlock = info.canEnter == 1 && difficulty < openDifficulties ? 1 : 0;
+                    info.info.Add(state);
+                }
+                reply.sectionInfo.Add(info);
+            }
+            session.Send(GameMessage.GM_FBSECTION_INFO_RETURN, reply);
+        }
+
+        // Result 0 (CR_OK) for a copy the role may enter, with the battle server that holds it;
+        // 5 (the prompt "dungeon ret 5": not unlocked) for the others.
+        void PVEBattle(Session session, GTNetPacket packet)
+        {
+            GM_BattlePVE_Request request = Session.Read<GM_BattlePVE_Request>(packet);
+            GM_BattleFBServerInfo reply = new GM_BattleFBServerInfo();
+            reply.result = request.PVESceneID == chapterCopies[0] && request.hardlevel < openDifficulties ? (int)CommonResult.CR_OK : copyLocked;
+            reply.FBID = (uint)request.PVESceneID;
+            reply.FBServerID = 1;
+            reply.hardlevel = (uint)request.hardlevel;
+            session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
+        }
+
+        // The role enters the copy's scene, alone, in a normal battle, and comes into sight there.
+        void LoginFB(Session session, GTNetPacket packet)
+        {
+            GM_LoginFBServer request = Session.Read<GM_LoginFBServer>(packet);
+            Role role = SessionRole(session);
+            GM_LoginFBServerResult reply = new GM_LoginFBServerResult();
+            reply.fbtypeID = request.FBID;
+            reply.fbid = request.FBID;
+            reply.fbserverid = 1;
+            reply.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            if (role == null)
+            {
+                reply.result = 1;
+                session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
+                return;
+            }
+            GM_NetRoleAction myself = new GM_NetRoleAction();
+            myself.id = role.id;
+            myself.type = (int)CharacterType.CT_Player;
+            myself.sceneID = (int)request.FBID;
+            myself.fbid = request.FBID;
+            myself.name = role.name;
+            myself.professionalid = (uint)role.profession;
+            myself.hp = myself.hpnow = (uint)(100 * role.level);
+            reply.m_myself.Add(myself);
+            session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
+            // The role itself comes into sight in the copy, as in the city, with its health for the fight.
+            GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
+            entry.id = role.id;
+            entry.name = role.name;
+            entry.type = (int)CharacterType.CT_Player;
+            entry.typeId = playerTypeIds + role.profession;
+            entry.sceneID = (int)request.FBID;
+            entry.fashionInfo.AddRange(new int[4]);
+            GM_BattleRoleInfo fight = new GM_BattleRoleInfo();
+            fight.roleId = role.id;
+            fight.level = (uint)role.level;
+            fight.maxHp = fight.hp = (uint)(100 * role.level);
+            entry.fullInfo.Add(fight);
+            GM_EnterScene sight = new GM_EnterScene();
+            sight.entryInfo.Add(entry);
+            session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
+        }
+    }
+}
