@@ -37,6 +37,12 @@ namespace UnityEngine
             MethodInfo method = FindMethod(GetType(), methodName);
             if (method == null) return false;
             ParameterInfo[] parameters = method.GetParameters();
+            // Of a method's overloads, the engine calls the one whose parameter takes the value.
+            if (value != null && parameters.Length == 1 && !parameters[0].ParameterType.IsInstanceOfType(value))
+            {
+                method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { value.GetType() }, null) ?? method;
+                parameters = method.GetParameters();
+            }
             object[] arguments = null;
             if (parameters.Length == 1)
             {
