@@ -112,6 +112,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
             Logic.Handle(GameMessage.GM_REQUEST_RANKLIST, RankList);
             Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
+            Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

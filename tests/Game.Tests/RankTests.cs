@@ -35,4 +35,53 @@ public class RankTests
             servers.Stop();
         }
     }
+
+    const string Menu = "FTSceneManager/FTSceneMain/ui_scene_system_ui_system/Camera/Panel/Anchor/center/";
+    const string Select = "FTSceneManager/FTSceneLoginRole/ui_scene_login_select_role_ui/Camera/Panel/";
+    const string Create = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
+    const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";
+
+    // The system menu's switch role, confirmed: the server takes the role out and the select role
+    // window lists the account's roles.
+    static void SwitchRole(string firstRole)
+    {
+        StartPathTests.RunFor(1.5f); // the client takes the next city only 1.5 s after the last
+        StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+        StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+        StartPathTests.RunUntilShown(Menu + "Checkbox5/Label: label \"switch role title\"");
+        StartPathTests.Do("click " + Menu + "Checkbox5");
+        StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"sure switch role\"");
+        StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+        StartPathTests.RunUntilShown(Select + "role_list/role_0/Label (name): label \"" + firstRole + "\"");
+    }
+
+    // From the city the player goes back to the role list, makes a second role and plays it, then
+    // switches back to the first one, which the city then shows.
+    [Fact]
+    public void SwitchingRolesGoesBackToTheRoleListAndIntoTheCityWithTheRoleChosen()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("switcher01", "Switcha");
+            SwitchRole("Switcha");
+            StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Create)");
+            StartPathTests.RunUntilShown(Create + "Panel/Anchor-bottom/Input (Name): input \"\"");
+            StartPathTests.Do("type " + Create + "Panel/Anchor-bottom/Input (Name) Switchb");
+            StartPathTests.Do("click " + Create + "select_role/select_role_check/Checkbox_1");
+            StartPathTests.Do("click " + Create + "Panel/Anchor-bottom/Button (Create)");
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_2/name: label \"[00FF00]Switchb\"");
+
+            SwitchRole("Switcha");
+            Assert.Contains(Select + "role_list/role_1/Label (name): label \"Switchb\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Select + "role_list/role_0");
+            StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Enter)");
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Switchb"));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
 }

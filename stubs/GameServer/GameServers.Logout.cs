@@ -1,0 +1,37 @@
+// Stands in for the logic server's part in switching roles: the role leaves the game and the
+// connection goes back to the account's role list.
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // The reply's content goes unread, but the client drops a reply with no body: a plain
+        // result. The account's roles in the role's area follow, for the select role window.
+        void LogoutToRoleList(Session session, GTNetPacket packet)
+        {
+            Role left = SessionRole(session);
+            session.roleId = 0;
+            session.Send(GameMessage.GM_LOGOUT_TO_ROLE_LIST_RETURN, new GM_Result());
+            if (left == null)
+                return;
+            GMRoleListEx list = new GMRoleListEx();
+            list.m_Account = left.accountId;
+            list.m_Area = left.area;
+            lock (stateLock)
+                foreach (Role role in roles)
+                    if (role.accountId == left.accountId && role.area == left.area)
+                    {
+                        GMRoleSimpleInfEx info = new GMRoleSimpleInfEx();
+                        info.m_Roleid = role.id;
+                        info.m_Name = role.name;
+                        info.m_Profession = role.profession;
+                        info.m_LV = role.level;
+                        list.m_RoleSimpleInf.Add(info);
+                    }
+            list.m_Count = list.m_RoleSimpleInf.Count;
+            session.Send(GameMessage.GM_ROLELIST_RETURN, list);
+        }
+    }
+}
