@@ -2,7 +2,7 @@ using GameServer;
 using Xunit;
 
 // The rankings, opened from the city's hall menu: the server's level ranking first, then its gang
-// ranking.
+// ranking. And the system menu's switch role, back to the role list and into the city again.
 public class RankTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
