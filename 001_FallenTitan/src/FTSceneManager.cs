@@ -6,7 +6,7 @@ using ZalveFen;
 /// <summary>
 /// The game's scene manager. It waits, switched off, in the first scene until GTUpdateManager has
 /// brought the resources up to date and switches it on; it then opens FIRST_SCENE_TYPE and runs the
-/// per-frame work of the models and the wait spinner.
+/// per-frame work of the models, the wait spinner and the client events' (un)registrations.
 /// The role fields below describe a role to play without a server ("role see"): set roleName (and
 /// the rest) and a scene runs with that role locally; sceneName opens that scene directly.
 /// </summary>
@@ -62,6 +62,7 @@ public class FTSceneManager : GTSceneManager
     {
         ModelManager.GetModelManager().Update();
         Wait.update();
+        ClientEvent.singleton().update();
     }
 
     public bool isRoleSee()
