@@ -130,6 +130,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FBSECTION_INFO_REQUEST, FBSectionInfo);
             Logic.Handle(GameMessage.GM_REQUEST_PVEBATTLE, PVEBattle);
             Logic.Handle(GameMessage.GM_LOGINFB_REQUEST, LoginFB);
+            Logic.Handle(GameMessage.GM_REQUEST_RANKLIST, RankList);
+            Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
+            Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
