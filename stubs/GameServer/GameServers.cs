@@ -110,6 +110,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);
             Logic.Handle(GameMessage.GM_READ_MAIL_REQUEST, ReadMail);
             Logic.Handle(GameMessage.GM_GET_ALL_ITEM_REQUEST, CollectMailItems);
+            Logic.Handle(GameMessage.GM_SEND_CHAT_WORD, ChatWord);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

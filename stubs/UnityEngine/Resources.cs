@@ -76,6 +76,10 @@ namespace UnityEngine
                                     holder = holder.transform.Find(line.Substring(0, colon)).gameObject;
                                     line = line.Substring(colon + 2).Trim();
                                 }
+                                // "inactive": the object is switched off in the prefab; "fixed": it holds only the children named so far (clones
+                                // the game adds go under it, and a look for one it lacks finds none).
+                                if (line == "inactive") { holder.SetActive(false); continue; }
+                                if (line == "fixed") { holder.placeholder = false; continue; }
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;

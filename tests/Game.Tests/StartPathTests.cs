@@ -133,6 +133,8 @@ public class StartPathTests
         RunUntilShown(CityHead + "Level/Label: label \"1\"");
         // The main menu's buttons answer once the server's list of opened functions is in.
         RunUntil(() => (bool)ClientCall("Guide_Model", "SystemIsUnlock", (int)SYSTEM_UNLOCK_LIST.NPG_SKILL, false), "the list of opened functions");
+        // The city's main UI shows while the scene still loads; the windows open once the role stands in it.
+        RunUntil(() => Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]" + role + "\"")), "the role in the city");
     }
 
     [Fact]
