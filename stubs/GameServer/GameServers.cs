@@ -133,6 +133,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_RANKLIST, RankList);
             Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
             Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
+            Logic.Handle(GameMessage.GM_SEND_CHAT_WORD, ChatWord);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -76,6 +76,8 @@ namespace UnityEngine
                                     holder = holder.transform.Find(line.Substring(0, colon)).gameObject;
                                     line = line.Substring(colon + 2).Trim();
                                 }
+                                // "inactive": the object is switched off in the prefab.
+                                if (line == "inactive") { holder.SetActive(false); continue; }
                                 string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                 // "child/path: Transform", after the lines below that path: the object holds just the children named
                                 // so far (e.g. a table's item template) and makes nothing on demand, so a script asking for another
