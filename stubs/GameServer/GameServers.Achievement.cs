@@ -2,7 +2,6 @@
 // with the role's progress toward it, and the claiming of a complete one's reward.
 using System;
 using System.Collections.Generic;
-using Microsoft.Data.Sqlite;
 using PBMessage;
 using ZalveFen;
 
@@ -31,19 +30,8 @@ namespace GameServer
             if (achievementRows == null)
             {
                 achievementRows = new List<AchievementRow>();
-                using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
-                {
-                    connection.Open();
-                    using (SqliteCommand command = connection.CreateCommand())
-                    {
-                        command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
-                        command.ExecuteNonQuery();
-                        command.CommandText = "SELECT id, achive_type, oper_num, objectnum FROM type_achievement";
-                        using (SqliteDataReader reader = command.ExecuteReader())
-                            while (reader.Read())
-                                achievementRows.Add(new AchievementRow { id = reader.GetInt32(0), type = reader.GetInt32(1), operNum = reader.GetInt32(2), objectNum = reader.GetInt32(3) });
-                    }
-                }
+                ReadGameData("SELECT id, achive_type, oper_num, objectnum FROM type_achievement",
+                    reader => achievementRows.Add(new AchievementRow { id = reader.GetInt32(0), type = reader.GetInt32(1), operNum = reader.GetInt32(2), objectNum = reader.GetInt32(3) }));
             }
             HashSet<int> claimed;
             if (!claimedAchievements.TryGetValue(role.id, out claimed))

@@ -2,7 +2,6 @@
 // goes to the worn bag at its place (game.sql's type_equip), and what was worn there takes its grid
 // in the bag; a used item leaves its stack one fewer.
 using System.Collections.Generic;
-using Microsoft.Data.Sqlite;
 using PBMessage;
 using ZalveFen;
 
@@ -19,19 +18,7 @@ namespace GameServer
                 if (equipPlaces == null)
                 {
                     equipPlaces = new Dictionary<int, int>();
-                    using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
-                    {
-                        connection.Open();
-                        using (SqliteCommand command = connection.CreateCommand())
-                        {
-                            command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
-                            command.ExecuteNonQuery();
-                            command.CommandText = "SELECT id, equipplace FROM type_equip";
-                            using (SqliteDataReader reader = command.ExecuteReader())
-                                while (reader.Read())
-                                    equipPlaces[reader.GetInt32(0)] = reader.GetInt32(1);
-                        }
-                    }
+                    ReadGameData("SELECT id, equipplace FROM type_equip", reader => equipPlaces[reader.GetInt32(0)] = reader.GetInt32(1));
                 }
             int place;
             return equipPlaces.TryGetValue(typeId, out place) ? place : -1;

@@ -19,28 +19,14 @@ namespace GameServer
         // data that the client reads too.
         bool ObjectRow(int typeId, out string name, out int price, out int kind)
         {
-            name = null;
-            price = kind = 0;
-            using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
-                    command.ExecuteNonQuery();
-                    command.CommandText = "SELECT name, buygold, kind FROM type_object WHERE id = $id";
-                    command.Parameters.AddWithValue("$id", typeId);
-                    using (SqliteDataReader reader = command.ExecuteReader())
-                    {
-                        if (!reader.Read())
-                            return false;
-                        name = reader.GetString(0);
-                        price = reader.GetInt32(1);
-                        kind = reader.GetInt32(2);
-                        return true;
-                    }
-                }
-            }
+            (string name, int price, int kind)? row = null;
+            ReadGameData("SELECT name, buygold, kind FROM type_object WHERE id = $id",
+                reader => row = (reader.GetString(0), reader.GetInt32(1), reader.GetInt32(2)),
+                new SqliteParameter("$id", typeId));
+            name = row?.name;
+            price = row?.price ?? 0;
+            kind = row?.kind ?? 0;
+            return row != null;
         }
 
         // The goods the NPC sells.

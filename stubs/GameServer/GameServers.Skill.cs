@@ -1,7 +1,6 @@
 // Stands in for the logic server's skill requests: each role's skill levels over its profession's skills (game.sql's type_skill), and the functions it may open.
 using System;
 using System.Collections.Generic;
-using Microsoft.Data.Sqlite;
 using PBMessage;
 using ZalveFen;
 
@@ -28,19 +27,8 @@ namespace GameServer
                 if (skillRows == null)
                 {
                     skillRows = new List<SkillRow>();
-                    using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
-                    {
-                        connection.Open();
-                        using (SqliteCommand command = connection.CreateCommand())
-                        {
-                            command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
-                            command.ExecuteNonQuery();
-                            command.CommandText = "SELECT id, profession, skilltype, upgradelevel FROM type_skill";
-                            using (SqliteDataReader reader = command.ExecuteReader())
-                                while (reader.Read())
-                                    skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3) });
-                        }
-                    }
+                    ReadGameData("SELECT id, profession, skilltype, upgradelevel FROM type_skill",
+                        reader => skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3) }));
                 }
             return skillRows.FindAll(row => row.profession == profession);
         }

@@ -417,6 +417,26 @@ namespace GameServer
                 return roles.Find(role => role.id == session.roleId);
         }
 
+        // Each row of a query over the game data (game.sql, which the client's game.db holds too),
+        // handed to read; the query's values are parameters.
+        void ReadGameData(string query, Action<Microsoft.Data.Sqlite.SqliteDataReader> read, params Microsoft.Data.Sqlite.SqliteParameter[] parameters)
+        {
+            using (Microsoft.Data.Sqlite.SqliteConnection connection = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=:memory:"))
+            {
+                connection.Open();
+                using (Microsoft.Data.Sqlite.SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
+                    command.ExecuteNonQuery();
+                    command.CommandText = query;
+                    command.Parameters.AddRange(parameters);
+                    using (Microsoft.Data.Sqlite.SqliteDataReader reader = command.ExecuteReader())
+                        while (reader.Read())
+                            read(reader);
+                }
+            }
+        }
+
         void Bags(Session session, GTNetPacket packet)
         {
             Role role = SessionRole(session);
