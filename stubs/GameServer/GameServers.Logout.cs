@@ -16,22 +16,7 @@ namespace GameServer
             session.Send(GameMessage.GM_LOGOUT_TO_ROLE_LIST_RETURN, new GM_Result());
             if (left == null)
                 return;
-            GMRoleListEx list = new GMRoleListEx();
-            list.m_Account = left.accountId;
-            list.m_Area = left.area;
-            lock (stateLock)
-                foreach (Role role in roles)
-                    if (role.accountId == left.accountId && role.area == left.area)
-                    {
-                        GMRoleSimpleInfEx info = new GMRoleSimpleInfEx();
-                        info.m_Roleid = role.id;
-                        info.m_Name = role.name;
-                        info.m_Profession = role.profession;
-                        info.m_LV = role.level;
-                        list.m_RoleSimpleInf.Add(info);
-                    }
-            list.m_Count = list.m_RoleSimpleInf.Count;
-            session.Send(GameMessage.GM_ROLELIST_RETURN, list);
+            session.Send(GameMessage.GM_ROLELIST_RETURN, AccountRoles(left.accountId, left.area));
         }
     }
 }

@@ -293,12 +293,18 @@ namespace GameServer
         {
             GMRoleListRequest request = Session.Read<GMRoleListRequest>(packet);
             session.accountId = request.m_accountID;
+            session.Send(GameMessage.GM_ROLELIST_RETURN, AccountRoles(request.m_accountID, request.m_area));
+        }
+
+        // The roles an account holds in an area.
+        GMRoleListEx AccountRoles(int accountId, int area)
+        {
             GMRoleListEx reply = new GMRoleListEx();
-            reply.m_Account = request.m_accountID;
-            reply.m_Area = request.m_area;
+            reply.m_Account = accountId;
+            reply.m_Area = area;
             lock (stateLock)
                 foreach (Role role in roles)
-                    if (role.accountId == request.m_accountID && role.area == request.m_area)
+                    if (role.accountId == accountId && role.area == area)
                     {
                         GMRoleSimpleInfEx info = new GMRoleSimpleInfEx();
                         info.m_Roleid = role.id;
@@ -308,7 +314,7 @@ namespace GameServer
                         reply.m_RoleSimpleInf.Add(info);
                     }
             reply.m_Count = reply.m_RoleSimpleInf.Count;
-            session.Send(GameMessage.GM_ROLELIST_RETURN, reply);
+            return reply;
         }
 
         // A name no role holds yet, made from the profession asked for.
