@@ -97,6 +97,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
+            Logic.Handle(GameMessage.GM_DAYREWARD_ACHIEVE_REQUEST, ClaimDayReward);
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
             Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
             Logic.Handle(GameMessage.GM_SKILL_UPGRADE, SkillUpgrade);
