@@ -134,6 +134,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
             Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
             Logic.Handle(GameMessage.GM_SEND_CHAT_WORD, ChatWord);
+            Logic.Handle(GameMessage.GM_REQUEST_SHOPKIND_LIST, MallKinds);
+            Logic.Handle(GameMessage.GM_REQUEST_HOTLIMIT_TIME, MallFlashSaleTime);
+            Logic.Handle(GameMessage.GM_REQUEST_SHOPLIST, MallGoods);
+            Logic.Handle(GameMessage.GM_REQUEST_BUY, MallBuy);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
