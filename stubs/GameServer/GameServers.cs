@@ -134,6 +134,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
             Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
             Logic.Handle(GameMessage.GM_SEND_CHAT_WORD, ChatWord);
+            Logic.Handle(GameMessage.GM_OPEN_GANG_REQUEST, OpenGang);
+            Logic.Handle(GameMessage.GM_REQUEST_CREATE_GANG, CreateGang);
+            Logic.Handle(GameMessage.GM_REQUEST_JOIN_GANG, JoinGang);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

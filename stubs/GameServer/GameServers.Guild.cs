@@ -1,0 +1,165 @@
+// Stands in for the logic server's guilds: the list of guilds, founding one (for 200 diamonds, as
+// the apply window asks) and applying to join one.
+using System.Collections.Generic;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        class Gang
+        {
+            public long id;
+            public string name;
+            public int leaderId;
+            public string leaderName;
+            public List<int> members = new List<int>();
+            public List<int> applicants = new List<int>();
+        }
+
+        readonly List<Gang> gangs = new List<Gang>();
+        // The connection each role last asked for the guild list on.
+        readonly Dictionary<int, Session> gangSessions = new Dictionary<int, Session>();
+        long nextGangId = 1;
+        const int gangPrice = 200;
+        const int gangMaxMembers = 30;
+
+        // Diamonds given to a role (as a game master gives them); an online role is told.
+        public void AddGold(string roleName, long gold)
+        {
+            Session session;
+            GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
+            lock (stateLock)
+            {
+                Role role = roles.Find(r => r.name == roleName);
+                role.gold += gold;
+                notify.property = 16;
+                notify.value = role.gold;
+                gangSessions.TryGetValue(role.id, out session);
+            }
+            if (session != null)
+                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+        }
+
+        // A guild another player's role founded and leads. Its id.
+        public long AddGang(int leaderId, string name)
+        {
+            lock (stateLock)
+            {
+                Gang gang = new Gang();
+                gang.id = nextGangId++;
+                gang.name = name;
+                gang.leaderId = leaderId;
+                gang.leaderName = roles.Find(r => r.id == leaderId).name;
+                gang.members.Add(leaderId);
+                gangs.Add(gang);
+                return gang.id;
+            }
+        }
+
+        // A guild as the lists show it; rank: its place in the list.
+        GM_GangInfo GangInfo(Gang gang, int roleId)
+        {
+            GM_GangInfo info = new GM_GangInfo();
+            info.gmid = gang.id;
+            info.rank = gangs.IndexOf(gang) + 1;
+            info.name = gang.name;
+            info.leaderName = gang.leaderName;
+            info.lv = 1;
+            info.memberNum = gang.members.Count;
+            info.maxMember = gangMaxMembers;
+            // 0: the role has applied to it.
+            info.isApply = gang.applicants.Contains(roleId) ? 0 : 1;
+            return info;
+        }
+
+        // Every guild; a role in a guild then gets its own guild too.
+        void OpenGang(Session session, GTNetPacket packet)
+        {
+            GM_AllGangInfo reply = new GM_AllGangInfo();
+            reply.roleId = session.roleId;
+            GM_MyGang mine = null;
+            lock (stateLock)
+            {
+                gangSessions[session.roleId] = session;
+                foreach (Gang gang in gangs)
+                {
+                    reply.gang.Add(GangInfo(gang, session.roleId));
+                    if (gang.members.Contains(session.roleId))
+                    {
+                        mine = new GM_MyGang();
+                        mine.roleId = session.roleId;
+                        mine.baseInfo = GangInfo(gang, session.roleId);
+                        mine.notice = string.Empty;
+                        foreach (int member in gang.members)
+                        {
+                            Role role = roles.Find(r => r.id == member);
+                            GM_GangRole gangRole = new GM_GangRole();
+                            gangRole.roleId = role.id;
+                            gangRole.name = role.name;
+                            gangRole.lv = role.level;
+                            gangRole.vocation = role.profession;
+                            mine.roles.Add(gangRole);
+                        }
+                    }
+                }
+            }
+            session.Send(GameMessage.GM_ALL_GANG_INFO_RETURN, reply);
+            if (mine != null)
+                session.Send(GameMessage.GM_MY_GANG_INFO_RETURN, mine);
+        }
+
+        // Result -1: the role is in a guild already; -3: the name is taken; -100: too few diamonds.
+        // Else the role leads the new guild and pays for it.
+        void CreateGang(Session session, GTNetPacket packet)
+        {
+            GM_CreateGang request = Session.Read<GM_CreateGang>(packet);
+            GM_Result reply = new GM_Result();
+            Role role = SessionRole(session);
+            lock (stateLock)
+            {
+                if (role == null || gangs.Exists(gang => gang.members.Contains(role.id)))
+                    reply.m_Result = -1;
+                else if (gangs.Exists(gang => gang.name == request.name))
+                    reply.m_Result = -3;
+                else if (role.gold < gangPrice)
+                    reply.m_Result = -100;
+                else
+                {
+                    AddGang(role.id, request.name);
+                    foreach (Gang other in gangs)
+                        other.applicants.Remove(role.id);
+                    role.gold -= gangPrice;
+                }
+            }
+            session.Send(GameMessage.GM_REQUEST_CREATE_GANG_RETURN, reply);
+            if (reply.m_Result != 0)
+                return;
+            GM_CommonLONG64ChangeNotify gold = new GM_CommonLONG64ChangeNotify();
+            gold.property = 16;
+            gold.value = role.gold;
+            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, gold);
+        }
+
+        // The role applies to the guild; its leader is not asked here. Result -1: no such guild;
+        // -2: the role is in a guild already. userData: the guild's id.
+        void JoinGang(Session session, GTNetPacket packet)
+        {
+            GM_GmidRequest request = Session.Read<GM_GmidRequest>(packet);
+            GM_Result reply = new GM_Result();
+            reply.userData = request.gmid.ToString();
+            lock (stateLock)
+            {
+                Gang gang = gangs.Find(g => g.id == request.gmid);
+                if (gang == null)
+                    reply.m_Result = -1;
+                else if (gangs.Exists(g => g.members.Contains(session.roleId)))
+                    reply.m_Result = -2;
+                else if (!gang.applicants.Contains(session.roleId))
+                    gang.applicants.Add(session.roleId);
+            }
+            session.Send(GameMessage.GM_REQUEST_JOIN_GANG_RETURN, reply);
+        }
+    }
+}

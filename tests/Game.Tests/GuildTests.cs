@@ -1,0 +1,51 @@
+using GameServer;
+using Xunit;
+
+// The hall menu's guild button opens the server's guild list; the player applies to another role's
+// guild there, then founds one with a typed name for 200 diamonds, and the guild's own window opens
+// with it.
+public class GuildTests
+{
+    const string Main = "FTSceneManager/FTSceneMain/";
+    const string Apply = Main + "ui_scene_union_apply/Camera/Panel/";
+    const string Dialog = Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
+    const string Detail = Main + "ui_scene_union_ui/Camera/Panel/Index/Detail/name_table/";
+
+    [Fact]
+    public void AppliesToAListedGuildThenFoundsOneThatOpensItsOwnWindow()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            long gang = servers.AddGang(servers.AddRole("guilder02", "Guildb", 2), "Ironclad");
+            StartPathTests.EnterCity("guilder01", "Guilda");
+            servers.AddGold("Guilda", 100);
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"200\"");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            string row = Apply + "Panel-content/grid/0000000001/";
+            StartPathTests.RunUntilShown(row + "name: label \"Ironclad\"");
+            Assert.Contains(row + "boss: label \"Guildb\"", StartPathTests.Screen());
+            Assert.Contains(row + "number: label \"1/30\"", StartPathTests.Screen());
+
+            // The application is kept: the row's button turns to the applied look.
+            StartPathTests.Do("click " + row + "apply_" + gang);
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union apply error 1\"");
+            Assert.Contains(row + "apply_" + gang + "/text: label \"applay no\"", StartPathTests.Screen());
+
+            StartPathTests.Do("click " + Apply + "btn-create");
+            StartPathTests.Do("type " + Apply + "Panel-Common/Panel-Confirm/Dialog/Input Stoneguard");
+            StartPathTests.Do("click " + Apply + "Panel-Common/Panel-Confirm/Dialog/btn-ok");
+            StartPathTests.RunUntilShown(Dialog + "Label text: label \"union isok\"");
+            StartPathTests.Do("click " + Dialog + "btnOK");
+            StartPathTests.RunUntilShown(Detail + "name: label \"Stoneguard\"");
+            Assert.Contains(Detail + "boss: label \"Guilda\"", StartPathTests.Screen());
+            Assert.Contains(Detail + "rank: label \"2\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"0\"", StartPathTests.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
