@@ -40,7 +40,7 @@ namespace GameServer
             session.Send(GameMessage.GM_REQUEST_RANKLIST_RETURN, reply);
         }
 
-        // The stand-in keeps no gangs: the gang ranking is empty and the role is in none.
+        // The stand-in ranks no gangs: the gang ranking is empty and gives the role no place.
         void GangRankList(Session session, GTNetPacket packet)
         {
             session.Send(GameMessage.GM_RETURN_GANGRANK, new GM_GangRank());

@@ -140,6 +140,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_HOTLIMIT_TIME, MallFlashSaleTime);
             Logic.Handle(GameMessage.GM_REQUEST_SHOPLIST, MallGoods);
             Logic.Handle(GameMessage.GM_REQUEST_BUY, MallBuy);
+            Logic.Handle(GameMessage.GM_OPEN_GANG_REQUEST, OpenGang);
+            Logic.Handle(GameMessage.GM_REQUEST_CREATE_GANG, CreateGang);
+            Logic.Handle(GameMessage.GM_REQUEST_JOIN_GANG, JoinGang);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
