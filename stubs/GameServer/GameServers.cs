@@ -127,6 +127,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_NEWPET_PETINFO_REQUEST, PetDetail);
             Logic.Handle(GameMessage.GM_NEWPET_UPLEVEL_REQUEST, PetUpLevel);
             Logic.Handle(GameMessage.GM_NEWPET_FIGHT_REQUEST, PetFight);
+            Logic.Handle(GameMessage.GM_EQUIP_ALL_FORGE_REQUEST, AllForges);
+            Logic.Handle(GameMessage.GM_EQUIP_FORGE_REQUEST, Forge);
             Logic.Handle(GameMessage.GM_FBSECTION_INFO_REQUEST, FBSectionInfo);
             Logic.Handle(GameMessage.GM_REQUEST_PVEBATTLE, PVEBattle);
             Logic.Handle(GameMessage.GM_LOGINFB_REQUEST, LoginFB);

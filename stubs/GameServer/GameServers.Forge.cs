@@ -1,0 +1,114 @@
+// Stands in for the logic server's forging of equipment: each equipment's forge level, and a forge
+// that takes the level's Reinforce Stones (game.sql's type_forging forging_cost, as the client
+// counts them) from the consumable bag and raises the level by one.
+using System.Collections.Generic;
+using Microsoft.Data.Sqlite;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        const int ReinforceStone = 1307130003;
+
+        // The forge level of each equipment (by its id); none is level 0.
+        readonly Dictionary<long, int> forgeLevels = new Dictionary<long, int>();
+
+        // type_forging's forging_cost of the equipment's level, or -1 past its last level.
+        int ForgeCost(int typeId, int level)
+        {
+            using (SqliteConnection connection = new SqliteConnection("Data Source=:memory:"))
+            {
+                connection.Open();
+                using (SqliteCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
+                    command.ExecuteNonQuery();
+                    command.CommandText = "SELECT forging_cost FROM type_forging WHERE equipid = $equipid AND forginglevel = $level";
+                    command.Parameters.AddWithValue("$equipid", typeId);
+                    command.Parameters.AddWithValue("$level", level);
+                    object cost = command.ExecuteScalar();
+                    return cost == null ? -1 : System.Convert.ToInt32(cost);
+                }
+            }
+        }
+
+        GM_Forge_Equipment ForgeEquipment(Item item)
+        {
+            GM_Forge_Equipment equipment = new GM_Forge_Equipment();
+            equipment.equipgmid = item.id;
+            equipment.typeid = item.typeId;
+            int level;
+            forgeLevels.TryGetValue(item.id, out level);
+            equipment.level = level;
+            return equipment;
+        }
+
+        // The forge levels of the role's worn and carried equipment.
+        void AllForges(Session session, GTNetPacket packet)
+        {
+            Role role = SessionRole(session);
+            GM_ALL_Forge reply = new GM_ALL_Forge();
+            if (role != null)
+                lock (stateLock)
+                    foreach (Item item in role.items)
+                        if (item.bag == (int)BagType.BT_Dress || item.bag == (int)BagType.BT_Equip)
+                            reply.equipments.Add(ForgeEquipment(item));
+            reply.count = reply.equipments.Count;
+            session.Send(GameMessage.GM_EQUIP_ALL_FORGE_RETURN, reply);
+        }
+
+        // A plain forge (type 1): the next level's stones leave the consumable bag's stacks, each
+        // changed stack is told to the client, then the result 1 with the equipment's new level.
+        // 6: too few stones; 3: no such equipment or no next level.
+        void Forge(Session session, GTNetPacket packet)
+        {
+            GM_Forge request = Session.Read<GM_Forge>(packet);
+            Role role = SessionRole(session);
+            GM_Forge_Return reply = new GM_Forge_Return();
+            List<GMObject> changed = new List<GMObject>();
+            Item equip = null;
+            if (role != null)
+                lock (stateLock)
+                    equip = role.items.Find(item => item.id == request.equipgmid && (item.bag == (int)BagType.BT_Dress || item.bag == (int)BagType.BT_Equip));
+            int level = 0;
+            if (equip != null)
+                lock (stateLock)
+                    forgeLevels.TryGetValue(equip.id, out level);
+            int cost = equip != null ? ForgeCost(equip.typeId, level + 1) : -1;
+            if (cost < 0)
+                reply.result = 3;
+            else
+                lock (stateLock)
+                {
+                    List<Item> stones = role.items.FindAll(item => item.typeId == ReinforceStone && item.bag == (int)BagType.BT_Consumable);
+                    int owned = 0;
+                    foreach (Item stone in stones)
+                        owned += stone.count;
+                    if (owned < cost)
+                        reply.result = 6;
+                    else
+                    {
+                        foreach (Item stone in stones)
+                        {
+                            int taken = System.Math.Min(stone.count, cost);
+                            if (taken == 0)
+                                break;
+                            cost -= taken;
+                            stone.count -= taken;
+                            if (stone.count == 0)
+                                role.items.Remove(stone);
+                            changed.Add(BagObject(stone));
+                        }
+                        forgeLevels[equip.id] = level + 1;
+                        reply.result = 1;
+                        reply.equipment = ForgeEquipment(equip);
+                    }
+                }
+            foreach (GMObject obj in changed)
+                session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            session.Send(GameMessage.GM_EQUIP_FORGE_RETURN, reply);
+        }
+    }
+}
