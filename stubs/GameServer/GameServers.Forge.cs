@@ -1,6 +1,8 @@
 // Stands in for the logic server's forging of equipment: each equipment's forge level, and a forge
 // that takes the level's Reinforce Stones (game.sql's type_forging forging_cost, as the client
-// counts them) from the consumable bag and raises the level by one.
+// counts them) from the consumable bag and raises the level by one; and the quick buy that the
+// forge's "not enough" dialog offers: one of the item for its price (type_object buygold) in the
+// role's gold.
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
 using PBMessage;
@@ -109,6 +111,68 @@ namespace GameServer
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             session.Send(GameMessage.GM_EQUIP_FORGE_RETURN, reply);
+        }
+
+        // One of the item, its price in gold, and the buys left (times less havetimes).
+        GM_QuickBuy_Item QuickBuyItem(int typeId, out int kind)
+        {
+            string name;
+            int price;
+            if (!ObjectRow(typeId, out name, out price, out kind))
+                return null;
+            GM_QuickBuy_Item item = new GM_QuickBuy_Item();
+            item.objectid = typeId;
+            item.number = 1;
+            item.price = price;
+            item.times = 10;
+            return item;
+        }
+
+        // Result 1: no such item.
+        void QuickBuyPrice(Session session, GTNetPacket packet)
+        {
+            GM_QuickBuy_Request request = Session.Read<GM_QuickBuy_Request>(packet);
+            GM_QuickBuy_Price_Return reply = new GM_QuickBuy_Price_Return();
+            int kind;
+            reply.item = QuickBuyItem(request.objectid, out kind);
+            reply.result = reply.item == null ? 1 : 0;
+            session.Send(GameMessage.GM_QUICKBUY_PRICE_RETURN, reply);
+        }
+
+        // The price leaves the role's gold and the item goes to a new stack of its bag; the client
+        // is told the new grid and gold, then the result. 1: no such item; 2: too little gold.
+        void QuickBuy(Session session, GTNetPacket packet)
+        {
+            GM_QuickBuy_Request request = Session.Read<GM_QuickBuy_Request>(packet);
+            Role role = SessionRole(session);
+            GM_QuickBuy_Return reply = new GM_QuickBuy_Return();
+            int kind;
+            reply.item = QuickBuyItem(request.objectid, out kind);
+            GMObject added = null;
+            long gold = 0;
+            lock (stateLock)
+            {
+                if (role == null || reply.item == null)
+                    reply.result = 1;
+                else if (role.gold < reply.item.price)
+                    reply.result = 2;
+                else
+                {
+                    role.gold = gold = role.gold - reply.item.price;
+                    AddItem(role, request.objectid, kind, reply.item.number);
+                    added = BagObject(role.items[role.items.Count - 1]);
+                }
+            }
+            if (added != null)
+            {
+                session.Send(GameMessage.GM_PACK_NOTIFY, added);
+                // Property 16 of the common change notify: gold.
+                GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
+                notify.property = 16;
+                notify.value = gold;
+                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+            }
+            session.Send(GameMessage.GM_QUICKBUY_RETURN, reply);
         }
     }
 }

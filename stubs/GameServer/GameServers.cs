@@ -129,6 +129,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_NEWPET_FIGHT_REQUEST, PetFight);
             Logic.Handle(GameMessage.GM_EQUIP_ALL_FORGE_REQUEST, AllForges);
             Logic.Handle(GameMessage.GM_EQUIP_FORGE_REQUEST, Forge);
+            Logic.Handle(GameMessage.GM_QUICKBUY_PRICE_REQUEST, QuickBuyPrice);
+            Logic.Handle(GameMessage.GM_QUICKBUY_REQUEST, QuickBuy);
             Logic.Handle(GameMessage.GM_FBSECTION_INFO_REQUEST, FBSectionInfo);
             Logic.Handle(GameMessage.GM_REQUEST_PVEBATTLE, PVEBattle);
             Logic.Handle(GameMessage.GM_LOGINFB_REQUEST, LoginFB);
