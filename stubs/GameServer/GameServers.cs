@@ -134,6 +134,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
             Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
             Logic.Handle(GameMessage.GM_SEND_CHAT_WORD, ChatWord);
+            Logic.Handle(GameMessage.GM_WISHPOND_OPEN_REQUEST, WishPondOpen);
+            Logic.Handle(GameMessage.GM_WISHPOND_SEED_OPEN_SHOP_REQUEST, WishPondShop);
+            Logic.Handle(GameMessage.GM_WISHPOND_PLANT_REQUEST, WishPondPlant);
+            Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

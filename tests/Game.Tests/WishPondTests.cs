@@ -1,0 +1,40 @@
+using System.Linq;
+using GameServer;
+using Xunit;
+
+// The wish pond from the city's menu: the server's lands, the first empty and the next locked at
+// type_wishland's price; the seed the pond's shop offers (type_wishseed's price and reap), planted
+// on the empty land through the server, grows there for its four hours.
+public class WishPondTests
+{
+    const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
+    const string Pond = "FTSceneManager/FTSceneMain/ui_scene_tree_ui/";
+    const string Land = Pond + "pond/content/table/";
+    const string Seed = Pond + "seed/gold/refresh/left/";
+
+    [Fact]
+    public void ASeedPlantedOnTheEmptyLandGrows()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("wisher01", "Wisha");
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/tree");
+            StartPathTests.RunUntilShown(Land + "2/extend/name/count: label \"20\"");
+
+            StartPathTests.Do("click " + Land + "1");
+            StartPathTests.RunUntilShown(Seed + "1/2: label \"[FFFFFF]WishPond_SeedName 1\"");
+            Assert.Contains(Seed + "2/2/1num: label \"100\"", StartPathTests.Screen());
+            Assert.Contains(Seed + "3/2/1num: label \"300\"", StartPathTests.Screen());
+
+            StartPathTests.Do("click " + Pond + "seed/gold/btn_buy");
+            StartPathTests.RunUntilShown(Land + "1/growing/name/name: label \"[FFFFFF]WishPond_SeedName 1\"");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith(Land + "1/growing/time/time: label \"03:59:")), "the tree's countdown");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
