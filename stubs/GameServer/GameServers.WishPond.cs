@@ -1,6 +1,6 @@
 // Stands in for the logic server's wish pond: each role's lands (the first open, the others of
-// type_wishland locked), the seed its shop offers, a seed planted with its grow time and a ripe
-// tree harvested for the seed's reap of type_wishseed.
+// type_wishland locked), the seed its shop offers, a seed planted with its grow time, grown up at
+// once on request, and a ripe tree harvested for the seed's reap of type_wishseed.
 using System;
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
@@ -119,8 +119,27 @@ namespace GameServer
             session.Send(GameMessage.GM_WISHPOND_PLANT_RETURN, reply);
         }
 
+        // Grows a growing tree up at once. Result 1 with the ripe land; 2: nothing growing there.
+        void WishPondSpeedUp(Session session, GTNetPacket packet)
+        {
+            GM_SpeedUp_Request request = Session.Read<GM_SpeedUp_Request>(packet);
+            GM_SpeedUp_Return reply = new GM_SpeedUp_Return();
+            lock (stateLock)
+            {
+                Land land = Pond(session.roleId).Find(one => one.id == request.m_WishPondId);
+                reply.m_Result = land != null && LandInfo(land).m_WishState == landGrowing ? 1 : 2;
+                if (reply.m_Result == 1)
+                {
+                    land.ripeAt = DateTime.Now;
+                    reply.m_WishPondInfo = LandInfo(land);
+                }
+            }
+            session.Send(GameMessage.GM_WISHPOND_SPEEDUP_RETURN, reply);
+        }
+
         // Harvests a ripe tree: the seed's reap goes to the role's money and the land is empty
-        // again. Result 1 with the land and the reap (type 1, money); 2: nothing ripe there.
+        // again; the client is told the new money. Result 1 with the land and the reap (type 1, money);
+        // 2: nothing ripe there.
         void WishPondHarvest(Session session, GTNetPacket packet)
         {
             GM_WishPondHarvest_Request request = Session.Read<GM_WishPondHarvest_Request>(packet);
@@ -142,6 +161,9 @@ namespace GameServer
                     reply.m_WishPondHarvestInfo = new GM_WishPondHarvestInfo { m_WishPondHarvestType = 1, m_WishPondHarvestNum = reap };
                 }
             }
+            if (reply.m_Result == 1)
+                // Property 15 of the common change notify: money.
+                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, new GM_CommonLONG64ChangeNotify { property = 15, value = role.money });
             session.Send(GameMessage.GM_WISHPOND_HARVEST_RETURN, reply);
         }
     }

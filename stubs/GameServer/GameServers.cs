@@ -138,6 +138,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_SEED_OPEN_SHOP_REQUEST, WishPondShop);
             Logic.Handle(GameMessage.GM_WISHPOND_PLANT_REQUEST, WishPondPlant);
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
+            Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

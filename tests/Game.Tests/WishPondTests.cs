@@ -4,7 +4,8 @@ using Xunit;
 
 // The wish pond from the city's menu: the server's lands, the first empty and the next locked at
 // type_wishland's price; the seed the pond's shop offers (type_wishseed's price and reap), planted
-// on the empty land through the server, grows there for its four hours.
+// on the empty land through the server, grows there for its four hours; grown up at once, it is
+// harvested for the seed's reap in money.
 public class WishPondTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -13,7 +14,7 @@ public class WishPondTests
     const string Seed = Pond + "seed/gold/refresh/left/";
 
     [Fact]
-    public void ASeedPlantedOnTheEmptyLandGrows()
+    public void ASeedPlantedOnTheEmptyLandGrowsAndIsHarvested()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -31,6 +32,14 @@ public class WishPondTests
             StartPathTests.Do("click " + Pond + "seed/gold/btn_buy");
             StartPathTests.RunUntilShown(Land + "1/growing/name/name: label \"[FFFFFF]WishPond_SeedName 1\"");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith(Land + "1/growing/time/time: label \"03:59:")), "the tree's countdown");
+
+            StartPathTests.Do("click " + Land + "1/growing/time/btn_up");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"WishPond_tip 2\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+            StartPathTests.RunUntilShown(Land + "1/harvest/name/name: label \"[FFFFFF]WishPond_SeedName 1\"");
+            StartPathTests.Do("click " + Land + "1");
+            StartPathTests.RunUntilShown(Land + "1/xxx/num: label \"300\"");
+            StartPathTests.RunUntilShown(Pond + "CurrencyShow/Background/table1/num: label \"1,300\"");
         }
         finally
         {
