@@ -147,6 +147,11 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_OPEN_GANG_REQUEST, OpenGang);
             Logic.Handle(GameMessage.GM_REQUEST_CREATE_GANG, CreateGang);
             Logic.Handle(GameMessage.GM_REQUEST_JOIN_GANG, JoinGang);
+            Logic.Handle(GameMessage.GM_WISHPOND_OPEN_REQUEST, WishPondOpen);
+            Logic.Handle(GameMessage.GM_WISHPOND_SEED_OPEN_SHOP_REQUEST, WishPondShop);
+            Logic.Handle(GameMessage.GM_WISHPOND_PLANT_REQUEST, WishPondPlant);
+            Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
+            Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
