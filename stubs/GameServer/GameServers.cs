@@ -97,6 +97,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_TIRED_VALUE_BUY_DATA_REQUEST, StaminaBuyInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_BUY_TIREDVALUE, BuyStamina);
             Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
             Logic.Handle(GameMessage.GM_DAYREWARD_ACHIEVE_REQUEST, ClaimDayReward);
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
