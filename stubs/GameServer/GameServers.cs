@@ -43,8 +43,8 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips) and its grid count.
-        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19 };
+        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
+        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19, 100 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -104,6 +104,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SET_SYSTEM_REQUEST, SetSystem);
             Logic.Handle(GameMessage.GM_PACK_SPLIT, BagSplit);
             Logic.Handle(GameMessage.GM_PACK_TIDY, BagTidy);
+            Logic.Handle(GameMessage.GM_PACK_STOREOBJECT, StoreObject);
+            Logic.Handle(GameMessage.GM_PACK_RESTOREOBJECT, RestoreObject);
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERTASK, Tasks);
             Logic.Handle(GameMessage.GM_ROLE_ACCEPT_TASK_REQUEST, AcceptTask);
             Logic.Handle(GameMessage.GM_ROLE_COMMIT_TASK, CommitTask);

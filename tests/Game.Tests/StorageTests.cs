@@ -1,0 +1,39 @@
+using System.Linq;
+using GameServer;
+using Xunit;
+
+// The warehouse, as the player meets it: the storekeeper's button opens the bag beside the
+// warehouse, and a potion dragged from the bag onto a warehouse grid is stored by the server.
+public class StorageTests
+{
+    const string Talk = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/";
+    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
+    const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+    const string Storage = "FTSceneManager/FTSceneMain/ui_scene_role_info_Storage/Panel storagegoods/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+
+    [Fact]
+    public void APotionDraggedFromTheBagIsStoredInTheWarehouse()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("keeper01", "Keepa");
+            string keeperIcon = null;
+            StartPathTests.RunUntil(() => (keeperIcon = StartPathTests.Screen().FirstOrDefault(line => line.Contains("/TopShowManager/TopUi_CT_Npc_") && line.EndsWith("/funcIcon: sprite func_storage"))) != null, "the storekeeper's icon");
+            StartPathTests.Do("click " + keeperIcon.Substring(0, keeperIcon.IndexOf(": ")));
+            StartPathTests.RunUntilShown(Talk + "Panel-Store-btn/btn-weapon/icon: sprite 79");
+            StartPathTests.Do("click " + Talk + "Panel-Store-btn/btn-weapon");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
+            StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1305610001");
+
+            StartPathTests.Do("drag " + Page + "dragobject 0 " + Storage + "grid(Clone)_0_0");
+            StartPathTests.RunUntilShown(Storage + "dragobject 0/ico: texture 1305610001");
+            Assert.Contains(Storage + "dragobject 0/Label: label \"5\"", StartPathTests.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
