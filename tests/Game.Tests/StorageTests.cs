@@ -3,7 +3,8 @@ using GameServer;
 using Xunit;
 
 // The warehouse, as the player meets it: the storekeeper's button opens the bag beside the
-// warehouse, and a potion dragged from the bag onto a warehouse grid is stored by the server.
+// warehouse, and a potion dragged from the bag onto a warehouse grid is stored by the server,
+// and dragged back onto the bag it returns.
 public class StorageTests
 {
     const string Talk = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/";
@@ -12,7 +13,7 @@ public class StorageTests
     const string Storage = "FTSceneManager/FTSceneMain/ui_scene_role_info_Storage/Panel storagegoods/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
 
     [Fact]
-    public void APotionDraggedFromTheBagIsStoredInTheWarehouse()
+    public void APotionDraggedFromTheBagIsStoredInTheWarehouseAndTakenBack()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -30,6 +31,13 @@ public class StorageTests
             StartPathTests.Do("drag " + Page + "dragobject 0 " + Storage + "grid(Clone)_0_0");
             StartPathTests.RunUntilShown(Storage + "dragobject 0/ico: texture 1305610001");
             Assert.Contains(Storage + "dragobject 0/Label: label \"5\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(Page + "dragobject 1/ico: texture 1305710001");
+            Assert.DoesNotContain(Page + "dragobject 0/ico: texture 1305610001", StartPathTests.Screen());
+
+            // Taken back: dragged onto the bag, the potion returns to its first free grid.
+            StartPathTests.Do("drag " + Storage + "dragobject 0 " + Page + "grid(Clone)_0_0");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1305610001");
+            Assert.DoesNotContain(Storage + "dragobject 0/ico: texture 1305610001", StartPathTests.Screen());
         }
         finally
         {
