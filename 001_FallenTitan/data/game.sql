@@ -268,3 +268,4 @@ INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP
 INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20);
 INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0);
 INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
+INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);

@@ -147,6 +147,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_OPEN_GANG_REQUEST, OpenGang);
             Logic.Handle(GameMessage.GM_REQUEST_CREATE_GANG, CreateGang);
             Logic.Handle(GameMessage.GM_REQUEST_JOIN_GANG, JoinGang);
+            Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
