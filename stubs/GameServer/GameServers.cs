@@ -156,6 +156,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_PLANT_REQUEST, WishPondPlant);
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
+            Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
