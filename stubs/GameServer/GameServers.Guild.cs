@@ -16,6 +16,7 @@ namespace GameServer
             public string leaderName;
             public List<int> members = new List<int>();
             public List<int> applicants = new List<int>();
+            public string notice = string.Empty;
         }
 
         readonly List<Gang> gangs = new List<Gang>();
@@ -91,7 +92,7 @@ namespace GameServer
                         mine = new GM_MyGang();
                         mine.roleId = session.roleId;
                         mine.baseInfo = GangInfo(gang, session.roleId);
-                        mine.notice = string.Empty;
+                        mine.notice = gang.notice;
                         foreach (int member in gang.members)
                         {
                             Role role = roles.Find(r => r.id == member);

@@ -138,6 +138,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_LOGINFB_REQUEST, LoginFB);
             Logic.Handle(GameMessage.GM_REQUEST_RANKLIST, RankList);
             Logic.Handle(GameMessage.GM_REQUEST_GANGRANK, GangRankList);
+            Logic.Handle(GameMessage.GM_REQUEST_GANG_APPLY, GangApplicants);
+            Logic.Handle(GameMessage.GM_HANDLE_GANG_APPLY, HandleGangApply);
+            Logic.Handle(GameMessage.GM_CHANGE_GANG_NOTICE_REQUEST, ChangeGangNotice);
             Logic.Handle(GameMessage.GM_LOGOUT_TO_ROLE_LIST_REQUEST, LogoutToRoleList);
             Logic.Handle(GameMessage.GM_SEND_CHAT_WORD, ChatWord);
             Logic.Handle(GameMessage.GM_REQUEST_SHOPKIND_LIST, MallKinds);
