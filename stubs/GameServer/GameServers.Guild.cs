@@ -101,6 +101,8 @@ namespace GameServer
                             gangRole.name = role.name;
                             gangRole.lv = role.level;
                             gangRole.vocation = role.profession;
+                            // 0: the leader; 3: a member (as the client ranks one it accepts).
+                            gangRole.job = role.id == gang.leaderId ? 0 : 3;
                             mine.roles.Add(gangRole);
                         }
                     }
