@@ -17,8 +17,9 @@ public class StaminaTests
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"100/100\"");
             StartPathTests.Do("click " + StartPathTests.CityHead + "ScaleInfo/add");
             StartPathTests.RunUntilShown(Fatigue + "bar/value: label \"100/100\"");
-            Assert.Contains(Fatigue + "detail/price: label \"20\"", StartPathTests.Screen());
-            Assert.Contains(Fatigue + "detail/price1: label \"60\"", StartPathTests.Screen());
+            // The price and amount come with the server's buy data, which may arrive after the window opens.
+            StartPathTests.RunUntilShown(Fatigue + "detail/price: label \"20\"");
+            StartPathTests.RunUntilShown(Fatigue + "detail/price1: label \"60\"");
 
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");
