@@ -15,11 +15,16 @@ public class StaminaTests
         {
             StartPathTests.EnterCity("stamina01", "Stama");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"100/100\"");
+            // The window reads the server's buy data (sent after the city's login) when it opens.
+            StartPathTests.RunUntil(() =>
+            {
+                object buyData = StartPathTests.ClientCall("FBManage", "getInitialize");
+                return (int)buyData.GetType().GetField("now_diamond").GetValue(buyData) == 20;
+            }, "the server's stamina buy data");
             StartPathTests.Do("click " + StartPathTests.CityHead + "ScaleInfo/add");
             StartPathTests.RunUntilShown(Fatigue + "bar/value: label \"100/100\"");
-            // The price and amount come with the server's buy data, which may arrive after the window opens.
-            StartPathTests.RunUntilShown(Fatigue + "detail/price: label \"20\"");
-            StartPathTests.RunUntilShown(Fatigue + "detail/price1: label \"60\"");
+            Assert.Contains(Fatigue + "detail/price: label \"20\"", StartPathTests.Screen());
+            Assert.Contains(Fatigue + "detail/price1: label \"60\"", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");
