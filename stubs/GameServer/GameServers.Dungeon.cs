@@ -8,7 +8,7 @@ namespace GameServer
     public partial class GameServers
     {
         // Chapter 1's copies (copychoose.txt, type_copy): a new role may enter the first, in its
-        // normal and hard difficulty, and has no stars yet; the others stay closed.
+        // normal and hard difficulty, with the stars it has won (none for a new role); the others stay closed.
         static readonly int[] chapterCopies = { 1101, 1102, 1103 };
         const int difficulties = 3;
         const int openDifficulties = 2;
@@ -20,11 +20,16 @@ namespace GameServer
         {
             GM_FBSection_OpenResult reply = new GM_FBSection_OpenResult();
             reply.curChapter = 1;
+            Role role = SessionRole(session);
+            lock (stateLock)
+                reply.starNum = ChapterStars(role);
             foreach (int copy in chapterCopies)
             {
                 GM_FBSection_Info info = new GM_FBSection_Info();
                 info.copyID = copy;
                 info.canEnter = copy == chapterCopies[0] ? 1 : 0;
+                lock (stateLock)
+                    info.starNum = CopyStars(role, copy);
                 for (int difficulty = 0; difficulty < difficulties; difficulty++)
                 {
                     GM_FBSection_Difficulty state = new GM_FBSection_Difficulty();
