@@ -97,6 +97,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_QUERY_OTHERPLAYER, QueryOtherPlayer);
             Logic.Handle(GameMessage.GM_TIRED_VALUE_BUY_DATA_REQUEST, StaminaBuyInfo);
             Logic.Handle(GameMessage.GM_REQUEST_BUY_TIREDVALUE, BuyStamina);
             Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
