@@ -99,6 +99,7 @@ namespace GameServer
             // The jobs' requests (one partial file each).
             Logic.Handle(GameMessage.SM_FBSECTION_ADDREWARDINFO_REQUEST, ChapterRewards);
             Logic.Handle(GameMessage.GM_FBSECTION_GETADDREWARD_REQUEST, ClaimChapterReward);
+            Logic.Handle(GameMessage.GM_QUERY_OTHERPLAYER, QueryOtherPlayer);
             Logic.Handle(GameMessage.GM_TIRED_VALUE_BUY_DATA_REQUEST, StaminaBuyInfo);
             Logic.Handle(GameMessage.GM_REQUEST_BUY_TIREDVALUE, BuyStamina);
             Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
