@@ -272,3 +272,5 @@ INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5);
 INSERT INTO type_role_show VALUES (1105018,'Storekeeper Bran','CT_Npc',1105018,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
+INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);

@@ -97,6 +97,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_PLAYERVIP, Vip);
             Logic.Handle(GameMessage.GM_REQUEST_TIREDVALUE_INFO, TiredValue);
             // The jobs' requests (one partial file each).
+            Logic.Handle(GameMessage.GM_OPEN_VIPVENDOR_REQUEST, OpenVipVendor);
+            Logic.Handle(GameMessage.GM_USE_VIPVENDOR_REQUEST, UseVipVendor);
             Logic.Handle(GameMessage.GM_TIRED_VALUE_BUY_DATA_REQUEST, StaminaBuyInfo);
             Logic.Handle(GameMessage.GM_REQUEST_BUY_TIREDVALUE, BuyStamina);
             Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
