@@ -100,6 +100,8 @@ namespace GameServer
             Logic.Handle(GameMessage.SM_FBSECTION_ADDREWARDINFO_REQUEST, ChapterRewards);
             Logic.Handle(GameMessage.GM_FBSECTION_GETADDREWARD_REQUEST, ClaimChapterReward);
             Logic.Handle(GameMessage.GM_QUERY_OTHERPLAYER, QueryOtherPlayer);
+            Logic.Handle(GameMessage.GM_OPEN_VIPVENDOR_REQUEST, OpenVipVendor);
+            Logic.Handle(GameMessage.GM_USE_VIPVENDOR_REQUEST, UseVipVendor);
             Logic.Handle(GameMessage.GM_TIRED_VALUE_BUY_DATA_REQUEST, StaminaBuyInfo);
             Logic.Handle(GameMessage.GM_REQUEST_BUY_TIREDVALUE, BuyStamina);
             Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
