@@ -93,15 +93,22 @@ namespace GameServer
         // Sends the removed friend's id back; nothing when the role was no friend.
         void DeleteFriend(Session session, GTNetPacket packet)
         {
+            RemoveListed(session, packet, friendLists, GameMessage.GM_GS_SEND_DELETE_FRIEND_RETURN_TO_CLIENT);
+        }
+
+        // Takes the requested role off one of the session role's lists and sends its id back with
+        // the answer; nothing when the role was not on it.
+        void RemoveListed(Session session, GTNetPacket packet, Dictionary<int, List<int>> lists, GameMessage answer)
+        {
             GM_Request request = Session.Read<GM_Request>(packet);
             bool removed;
             lock (stateLock)
-                removed = Listed(friendLists, session.roleId).Remove(request.request);
+                removed = Listed(lists, session.roleId).Remove(request.request);
             if (!removed)
                 return;
             GM_DeleteId reply = new GM_DeleteId();
             reply.deleteid = request.request;
-            session.Send(GameMessage.GM_GS_SEND_DELETE_FRIEND_RETURN_TO_CLIENT, reply);
+            session.Send(answer, reply);
         }
 
         // Up to ten other roles, neither friends nor blocked yet; leftFriendCount: the friends the
@@ -177,15 +184,7 @@ namespace GameServer
         // Sends the unblocked role's id back; nothing when the role was not blocked.
         void DeleteBlacklist(Session session, GTNetPacket packet)
         {
-            GM_Request request = Session.Read<GM_Request>(packet);
-            bool removed;
-            lock (stateLock)
-                removed = Listed(blacklists, session.roleId).Remove(request.request);
-            if (!removed)
-                return;
-            GM_DeleteId reply = new GM_DeleteId();
-            reply.deleteid = request.request;
-            session.Send(GameMessage.GM_GS_SEND_DELETE_BLACKLIST_RETURN_TO_CLIENT, reply);
+            RemoveListed(session, packet, blacklists, GameMessage.GM_GS_SEND_DELETE_BLACKLIST_RETURN_TO_CLIENT);
         }
     }
 }
