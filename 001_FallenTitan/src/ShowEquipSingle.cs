@@ -23,10 +23,10 @@ public class ShowEquipSingle : MonoBehaviour
             {
                 Utility.SetTexture(type_obj, icon.GetComponent<UITexture>());
             }
-            SetLabel("Label name", type_obj.colorName);
-            SetLabel("Label level", type_obj.m_usedlevel.ToString());
+            Helper.ChangeLabeText(transform, "Label name", type_obj.colorName);
+            Helper.ChangeLabeText(transform, "Label level", type_obj.m_usedlevel.ToString());
         }
-        SetLabel("Label score", bo.BattleScore.ToString());
+        Helper.ChangeLabeText(transform, "Label score", bo.BattleScore.ToString());
         Transform checkbox = transform.Find("Checkbox");
         if (checkbox != null)
         {
@@ -40,20 +40,6 @@ public class ShowEquipSingle : MonoBehaviour
         if (equiplist != null && m_bagobject != null)
         {
             equiplist.Init(m_bagobject.GMID);
-        }
-    }
-
-    private void SetLabel(string path, string text)
-    {
-        Transform find = transform.Find(path);
-        if (find == null)
-        {
-            return;
-        }
-        UILabel label = find.GetComponent<UILabel>();
-        if (label != null)
-        {
-            label.text = text;
         }
     }
 }

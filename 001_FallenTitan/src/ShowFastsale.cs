@@ -41,22 +41,8 @@ public class ShowFastsale : MonoBehaviour
         {
             Utility.SetTexture(type_obj, icon.GetComponent<UITexture>());
         }
-        SetLabel("Label name", type_obj.colorName);
-        SetLabel("Label num", obj.Count.ToString());
-        SetLabel("Label price", (type_obj.m_sellgold * obj.Count).ToString());
-    }
-
-    private void SetLabel(string path, string text)
-    {
-        Transform find = transform.Find(path);
-        if (find == null)
-        {
-            return;
-        }
-        UILabel label = find.GetComponent<UILabel>();
-        if (label != null)
-        {
-            label.text = text;
-        }
+        Helper.ChangeLabeText(transform, "Label name", type_obj.colorName);
+        Helper.ChangeLabeText(transform, "Label num", obj.Count.ToString());
+        Helper.ChangeLabeText(transform, "Label price", (type_obj.m_sellgold * obj.Count).ToString());
     }
 }

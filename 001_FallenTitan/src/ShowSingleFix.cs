@@ -49,21 +49,7 @@ public class ShowSingleFix : MonoBehaviour
         {
             Utility.SetTexture(type_obj, icon.GetComponent<UITexture>());
         }
-        SetLabel("Label name", type_obj.colorName);
-        SetLabel("Label durable", nowdurable + "/" + maxdurable);
-    }
-
-    private void SetLabel(string path, string text)
-    {
-        Transform find = transform.Find(path);
-        if (find == null)
-        {
-            return;
-        }
-        UILabel label = find.GetComponent<UILabel>();
-        if (label != null)
-        {
-            label.text = text;
-        }
+        Helper.ChangeLabeText(transform, "Label name", type_obj.colorName);
+        Helper.ChangeLabeText(transform, "Label durable", nowdurable + "/" + maxdurable);
     }
 }

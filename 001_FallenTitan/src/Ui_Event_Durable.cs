@@ -46,9 +46,9 @@ public class Ui_Event_Durable : MonoBehaviour
     public void ShowDurableValue(List<uint> equipIds, int current, int max, int spend, RepaireType type)
     {
         m_type = type;
-        SetLabel("Label count", equipIds == null ? "0" : equipIds.Count.ToString());
-        SetLabel("Label durable", current + "/" + max);
-        SetLabel("Label money", spend.ToString());
+        Helper.ChangeLabeText(transform, "Label count", equipIds == null ? "0" : equipIds.Count.ToString());
+        Helper.ChangeLabeText(transform, "Label durable", current + "/" + max);
+        Helper.ChangeLabeText(transform, "Label money", spend.ToString());
     }
 
     private void OnSure(GameObject go)
@@ -81,20 +81,6 @@ public class Ui_Event_Durable : MonoBehaviour
         if (window != null)
         {
             GTWindowManager.CloseWindow(ref window);
-        }
-    }
-
-    private void SetLabel(string path, string text)
-    {
-        Transform find = transform.Find(path);
-        if (find == null)
-        {
-            return;
-        }
-        UILabel label = find.GetComponent<UILabel>();
-        if (label != null)
-        {
-            label.text = text;
         }
     }
 }
