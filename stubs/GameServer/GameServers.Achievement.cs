@@ -83,11 +83,7 @@ namespace GameServer
             session.Send(GameMessage.GM_REWARD_RETURN, reply);
             if (reply.result != 0)
                 return;
-            // Property id of the common change notify: diamonds 16.
-            GM_CommonLONG64ChangeNotify gold = new GM_CommonLONG64ChangeNotify();
-            gold.property = 16;
-            gold.value = role.gold;
-            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, gold);
+            SendChange(session, PropertyGold, role.gold);
         }
     }
 }

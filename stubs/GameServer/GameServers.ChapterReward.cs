@@ -83,11 +83,7 @@ namespace GameServer
             session.Send(GameMessage.SM_FBSECTION_ADDREWARDINFO_RETURN, reply);
             if (reply.result != 1)
                 return;
-            // Property 15 of the common change notify: money.
-            GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
-            notify.property = 15;
-            notify.value = money;
-            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+            SendChange(session, PropertyMoney, money);
         }
     }
 }

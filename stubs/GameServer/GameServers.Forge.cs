@@ -157,11 +157,7 @@ namespace GameServer
             if (added != null)
             {
                 session.Send(GameMessage.GM_PACK_NOTIFY, added);
-                // Property 16 of the common change notify: gold.
-                GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
-                notify.property = 16;
-                notify.value = gold;
-                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+                SendChange(session, PropertyGold, gold);
             }
             session.Send(GameMessage.GM_QUICKBUY_RETURN, reply);
         }

@@ -30,17 +30,16 @@ namespace GameServer
         public void AddGold(string roleName, long gold)
         {
             Session session;
-            GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
+            long total;
             lock (stateLock)
             {
                 Role role = roles.Find(r => r.name == roleName);
                 role.gold += gold;
-                notify.property = 16;
-                notify.value = role.gold;
+                total = role.gold;
                 gangSessions.TryGetValue(role.id, out session);
             }
             if (session != null)
-                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+                SendChange(session, PropertyGold, total);
         }
 
         // A guild another player's role founded and leads. Its id.
@@ -139,10 +138,7 @@ namespace GameServer
             session.Send(GameMessage.GM_REQUEST_CREATE_GANG_RETURN, reply);
             if (reply.m_Result != 0)
                 return;
-            GM_CommonLONG64ChangeNotify gold = new GM_CommonLONG64ChangeNotify();
-            gold.property = 16;
-            gold.value = role.gold;
-            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, gold);
+            SendChange(session, PropertyGold, role.gold);
         }
 
         // The role applies to the guild; its leader is not asked here. Result -1: no such guild;

@@ -97,11 +97,7 @@ namespace GameServer
             if (added != null)
             {
                 session.Send(GameMessage.GM_PACK_NOTIFY, added);
-                // Property 15 of the common change notify: money.
-                GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
-                notify.property = 15;
-                notify.value = money;
-                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+                SendChange(session, PropertyMoney, money);
             }
             session.Send(GameMessage.SM_GS_SEND_NPC_BUY_RETURN_TO_CLIENT, reply);
         }

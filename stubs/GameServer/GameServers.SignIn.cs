@@ -66,11 +66,7 @@ namespace GameServer
             session.Send(GameMessage.GM_DAYREWARD_ACHIEVE_RETURN, reply);
             if (reply.m_result != 0)
                 return;
-            // Property 15 of the common change notify: money.
-            GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
-            notify.property = 15;
-            notify.value = money;
-            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+            SendChange(session, PropertyMoney, money);
         }
     }
 }

@@ -66,10 +66,7 @@ namespace GameServer
                 stamina.property = 9;
                 stamina.value = role.tiredValue;
                 session.Send(GameMessage.GM_NOTIFY_CHANGE_int32, stamina);
-                GM_CommonLONG64ChangeNotify diamonds = new GM_CommonLONG64ChangeNotify();
-                diamonds.property = 16;
-                diamonds.value = role.gold;
-                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, diamonds);
+                SendChange(session, PropertyGold, role.gold);
             }
             session.Send(GameMessage.GM_RETURN_BUY_TIREDVALUE, reply);
         }

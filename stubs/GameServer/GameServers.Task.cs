@@ -143,15 +143,8 @@ namespace GameServer
             session.Send(GameMessage.GM_ROLE_COMMIT_TASK_RETURN, reply);
             if (reply.m_byte != 0)
                 return;
-            // Property ids of the common change notify: money 15, experience 18.
-            GM_CommonLONG64ChangeNotify money = new GM_CommonLONG64ChangeNotify();
-            money.property = 15;
-            money.value = role.money;
-            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, money);
-            GM_CommonLONG64ChangeNotify exp = new GM_CommonLONG64ChangeNotify();
-            exp.property = 18;
-            exp.value = role.exp;
-            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, exp);
+            SendChange(session, PropertyMoney, role.money);
+            SendChange(session, PropertyExp, role.exp);
             if (next != null)
                 session.Send(GameMessage.GM_ROLE_ALLOC_TASK_RETURN, next);
         }

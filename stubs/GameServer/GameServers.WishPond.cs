@@ -153,7 +153,7 @@ namespace GameServer
             }
             if (reply.m_Result == 1)
                 // Property 15 of the common change notify: money.
-                session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, new GM_CommonLONG64ChangeNotify { property = 15, value = role.money });
+                SendChange(session, PropertyMoney, role.money);
             session.Send(GameMessage.GM_WISHPOND_HARVEST_RETURN, reply);
         }
     }

@@ -454,6 +454,21 @@ namespace GameServer
                 return roles.Find(role => role.id == session.roleId);
         }
 
+        // Property ids of the common change notify, as the client's Role_BaseInfo reads them (its
+        // gold is what the city shows as diamonds).
+        const int PropertyMoney = 15;
+        const int PropertyGold = 16;
+        const int PropertyExp = 18;
+
+        // Tells the client a role's new amount of a property.
+        static void SendChange(Session session, int property, long value)
+        {
+            GM_CommonLONG64ChangeNotify notify = new GM_CommonLONG64ChangeNotify();
+            notify.property = property;
+            notify.value = value;
+            session.Send(GameMessage.GM_NOTIFY_CHANGE_LONG64, notify);
+        }
+
         // Each row of a query over the game data (game.sql, which the client's game.db holds too),
         // handed to read; the query's values are parameters.
         void ReadGameData(string query, Action<Microsoft.Data.Sqlite.SqliteDataReader> read, params Microsoft.Data.Sqlite.SqliteParameter[] parameters)
