@@ -52,9 +52,7 @@ namespace GameServer
             lock (stateLock)
             {
                 Item source = role != null ? role.items.Find(item => item.id == request.m_GMID && item.bag == request.m_PackID) : null;
-                int free = 0;
-                while (role != null && role.items.Exists(item => item.bag == request.m_PackID && item.grid == free))
-                    free++;
+                int free = role != null ? FreeGrid(role, request.m_PackID) : 0;
                 if (source == null)
                     reply.m_Result = (int)ModuleResult.E_GRID_NULL;
                 else if (request.m_Count <= 0 || request.m_Count >= source.count)
@@ -64,9 +62,7 @@ namespace GameServer
                 else
                 {
                     source.count -= request.m_Count;
-                    AddItem(role, source.typeId, source.bag, request.m_Count);
-                    Item split = role.items[role.items.Count - 1];
-                    split.grid = free;
+                    Item split = AddItem(role, source.typeId, source.bag, request.m_Count);
                     reply.m_NewGrid = free;
                     reply.m_NewGMID = split.id;
                     changed.Add(BagObject(source));

@@ -150,8 +150,7 @@ namespace GameServer
                 else
                 {
                     role.gold = gold = role.gold - reply.item.price;
-                    AddItem(role, request.objectid, kind, reply.item.number);
-                    added = BagObject(role.items[role.items.Count - 1]);
+                    added = BagObject(AddItem(role, request.objectid, kind, reply.item.number));
                 }
             }
             if (added != null)

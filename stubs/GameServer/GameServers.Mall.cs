@@ -79,8 +79,7 @@ namespace GameServer
                         if (role.gold >= price)
                         {
                             role.gold -= price;
-                            AddItem(role, goods[1], kind, buy.mount);
-                            added = BagObject(role.items[role.items.Count - 1]);
+                            added = BagObject(AddItem(role, goods[1], kind, buy.mount));
                             result.m_result = 0;
                         }
                     }

@@ -86,8 +86,7 @@ namespace GameServer
                 else
                 {
                     role.money = money = role.money - price;
-                    AddItem(role, goods[1], kind, request.objectnum);
-                    added = BagObject(role.items[role.items.Count - 1]);
+                    added = BagObject(AddItem(role, goods[1], kind, request.objectnum));
                     reply.name = name;
                     reply.num = request.objectnum;
                     reply.currencyType = 0;

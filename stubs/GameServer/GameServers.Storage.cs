@@ -53,9 +53,7 @@ namespace GameServer
                 int price, bag = storageBag;
                 if (restore && !ObjectRow(source.typeId, out name, out price, out bag))
                     return (int)ModuleResult.E_GRID_NULL;
-                int free = 0;
-                while (role.items.Exists(item => item.bag == bag && item.grid == free))
-                    free++;
+                int free = FreeGrid(role, bag);
                 if (free >= bagGrids)
                     return (int)ModuleResult.E_BAGFULL;
                 Item moved = source;
@@ -63,8 +61,7 @@ namespace GameServer
                 {
                     source.count -= count;
                     changed.Add(BagObject(source));
-                    AddItem(role, source.typeId, bag, count);
-                    moved = role.items[role.items.Count - 1];
+                    moved = AddItem(role, source.typeId, bag, count);
                 }
                 else
                 {

@@ -436,15 +436,26 @@ namespace GameServer
             session.Send(GameMessage.GM_ROLE_LOGIN_RETURN, reply);
         }
 
-        void AddItem(Role role, int typeId, int bag, int count)
+        // A new stack at the bag's first free grid.
+        Item AddItem(Role role, int typeId, int bag, int count)
         {
             Item item = new Item();
             item.id = nextItemId++;
             item.typeId = typeId;
             item.bag = bag;
-            item.grid = role.items.FindAll(other => other.bag == bag).Count;
+            item.grid = FreeGrid(role, bag);
             item.count = count;
             role.items.Add(item);
+            return item;
+        }
+
+        // The bag's first grid that holds nothing.
+        static int FreeGrid(Role role, int bag)
+        {
+            int free = 0;
+            while (role.items.Exists(item => item.bag == bag && item.grid == free))
+                free++;
+            return free;
         }
 
         // The role that logged in on this connection.
