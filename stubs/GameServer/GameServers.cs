@@ -49,6 +49,9 @@ namespace GameServer
         const int tiredValueMax = 100;
 
         readonly object stateLock = new object();
+        // The game data that the jobs' handlers read, in memory (see ReadGameData).
+        readonly object gameDataLock = new object();
+        Microsoft.Data.Sqlite.SqliteConnection gameData;
         readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
         readonly List<Role> roles = new List<Role>();
         int nextAccountId = 10001;
@@ -185,6 +188,9 @@ namespace GameServer
             Login.Stop();
             Logic.Stop();
             Chat.Stop();
+            lock (gameDataLock)
+                if (gameData != null)
+                    gameData.Dispose();
         }
 
         void VerifyVersion(Session session, GTNetPacket packet)
@@ -481,16 +487,23 @@ namespace GameServer
         }
 
         // Each row of a query over the game data (game.sql, which the client's game.db holds too),
-        // handed to read; the query's values are parameters.
+        // handed to read; the query's values are parameters. The data is built in memory once.
         void ReadGameData(string query, Action<Microsoft.Data.Sqlite.SqliteDataReader> read, params Microsoft.Data.Sqlite.SqliteParameter[] parameters)
         {
-            using (Microsoft.Data.Sqlite.SqliteConnection connection = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=:memory:"))
+            lock (gameDataLock)
             {
-                connection.Open();
-                using (Microsoft.Data.Sqlite.SqliteCommand command = connection.CreateCommand())
+                if (gameData == null)
                 {
-                    command.CommandText = System.IO.File.ReadAllText(settings.gameSql);
-                    command.ExecuteNonQuery();
+                    gameData = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=:memory:");
+                    gameData.Open();
+                    using (Microsoft.Data.Sqlite.SqliteCommand build = gameData.CreateCommand())
+                    {
+                        build.CommandText = System.IO.File.ReadAllText(settings.gameSql);
+                        build.ExecuteNonQuery();
+                    }
+                }
+                using (Microsoft.Data.Sqlite.SqliteCommand command = gameData.CreateCommand())
+                {
                     command.CommandText = query;
                     command.Parameters.AddRange(parameters);
                     using (Microsoft.Data.Sqlite.SqliteDataReader reader = command.ExecuteReader())
