@@ -9,19 +9,13 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // type_equip's place of each equipment, read once from the game data that the client reads too.
-        Dictionary<int, int> equipPlaces;
-
+        // type_equip's place of the equipment, from the game data that the client reads too; -1 for
+        // what is no equipment.
         int EquipPlace(int typeId)
         {
-            lock (stateLock)
-                if (equipPlaces == null)
-                {
-                    equipPlaces = new Dictionary<int, int>();
-                    ReadGameData("SELECT id, equipplace FROM type_equip", reader => equipPlaces[reader.GetInt32(0)] = reader.GetInt32(1));
-                }
-            int place;
-            return equipPlaces.TryGetValue(typeId, out place) ? place : -1;
+            int place = -1;
+            ReadGameData("SELECT equipplace FROM type_equip WHERE id = $id", reader => place = reader.GetInt32(0), new Microsoft.Data.Sqlite.SqliteParameter("$id", typeId));
+            return place;
         }
 
         // Both changed grids are told to the client, then the result. E_GRID_NULL: no such item
