@@ -213,7 +213,13 @@ namespace UnityEngine
                 if (!moved)
                 {
                     stack.Pop();
-                    if (stack.Count == 0) done = true;
+                    if (stack.Count == 0)
+                    {
+                        done = true;
+                        // The engine goes on with a coroutine that waits for this one in the same frame.
+                        foreach (Coroutine waiting in FrameLoop.coroutines.ToArray())
+                            if (waiting.waitingFor == this && !waiting.done) waiting.Step();
+                    }
                     continue;
                 }
                 object current = top.Current;

@@ -19,6 +19,7 @@ public class ForgeTests
             StartPathTests.EnterCity("forger01", "Forga");
             StartPathTests.Do("click " + City + "ui_btn");
             StartPathTests.Do("click " + City + "UI/Grid/forge");
+            StartPathTests.RunFor(1f); // the window loads
             StartPathTests.Do("click " + Forge + "left/equip_btn");
             StartPathTests.RunUntilShown(Forge + "optEquip/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
             StartPathTests.Do("click " + Forge + "optEquip/Panel/grid/0");
@@ -32,6 +33,8 @@ public class ForgeTests
             StartPathTests.Do("click " + QuickBuy + "btn_buy");
             StartPathTests.RunUntilShown(Forge + "left/consume/text: label \"[00FF00]1/1\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"0\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + QuickBuy + "btn_close");
+            StartPathTests.RunUntilClosed(QuickBuy);
 
             // The forge takes the stone; the wand shows level 1 and the next level's bonus.
             StartPathTests.Do("click " + Forge + "left/forge_btn");

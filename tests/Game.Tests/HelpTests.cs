@@ -18,7 +18,17 @@ public class HelpTests
             StartPathTests.RunFor(1f); // the window opens and its Start hooks its buttons
             StartPathTests.Do("click " + Main + "ui_scene_vip_ui/Camera/Panel/help");
             // The VIP topic's row of type_systemremark, its "\t" shown as spaces.
-            StartPathTests.RunUntilShown(Main + "ui_scene_help_ui/Camera/Panel/Anchor/Panel/Label: label \"VIP      Top up diamonds to raise your VIP level and open more privileges.\"");
+            string topic = Main + "ui_scene_help_ui/Camera/Panel/Anchor/Panel/Label: label \"VIP      Top up diamonds to raise your VIP level and open more privileges.\"";
+            StartPathTests.RunUntilShown(topic);
+            // Each window closes by its own button, and the help opens again.
+            StartPathTests.Do("click " + Main + "ui_scene_help_ui/Camera/Panel/Anchor Top/close");
+            StartPathTests.Do("click " + Main + "ui_scene_vip_ui/Camera/Panel/return");
+            StartPathTests.RunUntilClosed(Main + "ui_scene_vip_ui/");
+            StartPathTests.RunUntilClosed(Main + "ui_scene_help_ui/");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "Vip");
+            StartPathTests.RunFor(1f);
+            StartPathTests.Do("click " + Main + "ui_scene_vip_ui/Camera/Panel/help");
+            StartPathTests.RunUntilShown(topic);
         }
         finally
         {
@@ -57,11 +67,17 @@ public class HelpTests
         {
             StartPathTests.EnterCity("grow01", "Growa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "Figth_Val/fight_up_btn");
-            string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Grow Up Stronger CurBattlePoint\"";
+            string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Battle Point 0\"";
             StartPathTests.RunUntilShown(battlePoint);
 
+            // The forge opens in place of the ways to grow, and the role window opens after it.
             StartPathTests.Do("click " + Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/funContent/btnTable/forge");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Contains(battlePoint), "the forge instead of the ways to grow");
+            StartPathTests.RunFor(1f);
+            StartPathTests.Do("click " + Main + "ui_scene_forge_ui/Camera/Anchor/Panel/left/equip_btn");
+            StartPathTests.RunUntilShown(Main + "ui_scene_forge_ui/Camera/Anchor/Panel/optEquip/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            StartPathTests.RunUntilShown(Main + "ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel property/Panel/first/name: label \"Growa\"");
         }
         finally
         {

@@ -18,6 +18,7 @@ public class ProfileTests
             StartPathTests.EnterCity("viewer02", "Lookra");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunFor(1f); // the window loads
             StartPathTests.Do("click " + Friend + "button_childpanel/searchfriend");
             StartPathTests.Do("type " + Friend + "panel_search/Input Viewed");
             StartPathTests.Do("click " + Friend + "panel_search/Btn_search");

@@ -153,6 +153,8 @@ namespace ZalveFen
 
         public static IEnumerator CreateGameObjectAsyncFromResource(GameObjectHolder holder, string path, bool cache)
         {
+            // An asynchronous load ends on a later frame, never within the frame that asked for it.
+            yield return null;
             holder.obj = Instantiate(Resources.Load(StripExtension(path), typeof(GameObject)));
             yield break;
         }
