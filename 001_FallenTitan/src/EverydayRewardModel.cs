@@ -147,7 +147,7 @@ class EverydayRewardModel : BaseModel
             {
                 eord = ui.gameObject.AddComponent<EverydayRewardDialog>();
             }
-            eord.Init(rewardSuccess);
+            eord.Init(rewardSuccess, GTWindowManager.closeWindow);
         }
     }
 

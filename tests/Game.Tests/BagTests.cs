@@ -34,6 +34,8 @@ public class BagTests
             StartPathTests.Do("click " + Slider + "dialog/btn-ok");
             StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
             Assert.Contains(Page + "dragobject 0/Label: label \"4\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Bag + "Image Button close");
+            StartPathTests.RunUntilClosed(Bag);
         }
         finally
         {

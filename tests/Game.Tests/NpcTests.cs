@@ -21,6 +21,8 @@ public class NpcTests
             StartPathTests.Do("click " + merchantIcon.Substring(0, merchantIcon.IndexOf(": ")));
             StartPathTests.RunUntilShown(Store + "header/header-name: label \"Mira the Merchant\"");
             Assert.Contains(Store + "AnchorBottomLeft/lb-content: label \"Potions and supplies, friend. Take a look.\"", StartPathTests.Screen());
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/btn-close");
+            StartPathTests.RunUntilClosed(Store);
         }
         finally
         {

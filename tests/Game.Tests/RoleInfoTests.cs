@@ -19,6 +19,13 @@ public class RoleInfoTests
             Assert.Contains(Property + "first/profession: label \"professional 1\"", StartPathTests.Screen());
             // Experience 0 of the 100 that level 1 needs, then the HP (100 a level) of the role's login data.
             Assert.Contains(Property + "second/Label property: label \"0\n100\n[FFFFFF]100\n[FFFFFF]0\n[FFFFFF]0\n[FFFFFF]0\n\"", StartPathTests.Screen());
+
+            // The role window and the bag beside it close by their buttons, and the head opens them again.
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Button close");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_bagui/Panel bag_goods/Image Button close");
+            StartPathTests.RunUntilClosed(Property);
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            StartPathTests.RunUntilShown(Property + "first/name: label \"Viewa\"");
         }
         finally
         {

@@ -26,6 +26,8 @@ public class SignInTests
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Label: label \"You signed in today and received 200 Gold.\"");
             StartPathTests.RunUntilShown(Row + "Button/bk1/Label: label \"everyday reward unArriveTime\"");
             Assert.Contains(Row + "Sprite (di): sprite label_3_1", StartPathTests.Screen());
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Button");
+            StartPathTests.RunUntilClosed("FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/");
         }
         finally
         {

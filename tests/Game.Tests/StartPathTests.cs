@@ -74,6 +74,12 @@ public class StartPathTests
         RunUntil(() => Screen().Contains(line), line);
     }
 
+    // Runs frames until nothing of the window (its path's objects) shows any more.
+    public static void RunUntilClosed(string window)
+    {
+        RunUntil(() => !Screen().Exists(line => line.StartsWith(window)), "the window closed: " + window);
+    }
+
     public static void Do(string command)
     {
         StringWriter output = new StringWriter();
