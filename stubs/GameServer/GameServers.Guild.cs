@@ -26,22 +26,6 @@ namespace GameServer
         const int gangPrice = 200;
         const int gangMaxMembers = 30;
 
-        // Diamonds given to a role (as a game master gives them); an online role is told.
-        public void AddGold(string roleName, long gold)
-        {
-            Session session;
-            long total;
-            lock (stateLock)
-            {
-                Role role = roles.Find(r => r.name == roleName);
-                role.gold += gold;
-                total = role.gold;
-                gangSessions.TryGetValue(role.id, out session);
-            }
-            if (session != null)
-                SendChange(session, PropertyGold, total);
-        }
-
         // A guild another player's role founded and leads. Its id.
         public long AddGang(int leaderId, string name)
         {

@@ -389,10 +389,13 @@ namespace GameServer
                     role.name = request.m_RoleName;
                     role.profession = request.m_RoleProfession;
                     // A new role starts with its profession's weapon (type_object: warrior, mage,
-                    // archer, saint weapons are 1100000001, 3, 5, 7) and a few potions.
+                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' gold,
+                    // diamonds and goods.
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
-                    AddItem(role, 1305610001, 13, 5);
-                    AddItem(role, 1305710001, 13, 5);
+                    role.money = settings.newRoleGold;
+                    role.gold = settings.newRoleDiamonds;
+                    foreach (ServerSettings.Goods goods in settings.newRoleGoods)
+                        AddItem(role, goods.typeId, goods.bag, goods.count);
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }

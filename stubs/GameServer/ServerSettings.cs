@@ -29,6 +29,23 @@ namespace GameServer
         public int citySceneId { get; set; } = 1;
         public List<Area> areas { get; set; } = new List<Area>();
 
+        public class Goods
+        {
+            public int typeId { get; set; }
+            // The bag it goes into (10 equipment, 11 material, 13 consumable, …).
+            public int bag { get; set; }
+            public int count { get; set; }
+        }
+
+        // What a new role starts with besides its profession's weapon: gold, diamonds and goods.
+        public long newRoleGold { get; set; } = 1000;
+        public long newRoleDiamonds { get; set; } = 1000;
+        public List<Goods> newRoleGoods { get; set; } = new List<Goods>
+        {
+            new Goods { typeId = 1305610001, bag = 13, count = 5 },
+            new Goods { typeId = 1305710001, bag = 13, count = 5 },
+        };
+
         public static ServerSettings Load(string path)
         {
             ServerSettings settings = JsonSerializer.Deserialize<ServerSettings>(File.ReadAllText(path));

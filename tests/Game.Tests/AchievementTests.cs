@@ -28,7 +28,7 @@ public class AchievementTests
             StartPathTests.Do("click " + Table + "item1/info/button_reward");
             StartPathTests.RunUntilShown(Table + "item1/info/State: label \"Achievement_Btn 3\"");
             StartPathTests.RunUntilShown(Window + "Progress Bar/progressvalue: label \"10/30\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"110\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"1,010\"", StartPathTests.Screen());
             Assert.DoesNotContain(Table + "item1/info/goodsinfo: label \"10\"", StartPathTests.Screen());
             Assert.DoesNotContain(Window + "Achieve_Level/showcount/count: label \"1\"", StartPathTests.Screen());
         }

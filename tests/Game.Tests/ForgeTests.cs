@@ -32,7 +32,7 @@ public class ForgeTests
             StartPathTests.RunUntilShown(QuickBuy + "tips/label_diamond: label \"100\"");
             StartPathTests.Do("click " + QuickBuy + "btn_buy");
             StartPathTests.RunUntilShown(Forge + "left/consume/text: label \"[00FF00]1/1\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"0\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"900\"", StartPathTests.Screen());
             StartPathTests.Do("click " + QuickBuy + "btn_close");
             StartPathTests.RunUntilClosed(QuickBuy);
 

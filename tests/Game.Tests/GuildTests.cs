@@ -19,8 +19,6 @@ public class GuildTests
         {
             long gang = servers.AddGang(servers.AddRole("guilder02", "Guildb", 2), "Ironclad");
             StartPathTests.EnterCity("guilder01", "Guilda");
-            servers.AddGold("Guilda", 100);
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"200\"");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             string row = Apply + "Panel-content/grid/0000000001/";
@@ -41,7 +39,7 @@ public class GuildTests
             StartPathTests.RunUntilShown(Detail + "name: label \"Stoneguard\"");
             Assert.Contains(Detail + "boss: label \"Guilda\"", StartPathTests.Screen());
             Assert.Contains(Detail + "rank: label \"2\"", StartPathTests.Screen());
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"0\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"800\"", StartPathTests.Screen());
         }
         finally
         {

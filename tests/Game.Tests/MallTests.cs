@@ -22,11 +22,11 @@ public class MallTests
             Assert.Contains(Table + "0000000001/2/name: label \"30\"", StartPathTests.Screen());
             Assert.Contains(Table + "0000000000/name: label \"[FFFFFF]Reinforce Stone\"", StartPathTests.Screen());
 
-            // One gift box bought: the server takes its 30 of the role's 100 diamonds.
+            // One gift box bought: the server takes its 30 of the role's 1,000 diamonds.
             StartPathTests.Do("click " + Table + "0000000001/2");
             StartPathTests.RunUntilShown(Count + "Panel/text/lb-para3-value: label \"30\"");
             StartPathTests.Do("click " + Count + "Panel/dialog/btn-ok");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"70\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"970\"");
         }
         finally
         {

@@ -28,7 +28,7 @@ public class StaminaTests
 
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"", StartPathTests.Screen());
         }
         finally
         {

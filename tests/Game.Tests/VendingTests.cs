@@ -18,7 +18,7 @@ public class VendingTests
             string machineIcon = null;
             StartPathTests.RunUntil(() => (machineIcon = StartPathTests.Screen().FirstOrDefault(line => line.Contains("/TopShowManager/TopUi_CT_Npc_") && line.EndsWith("/funcIcon: sprite func_vip"))) != null, "the machine's icon");
             StartPathTests.Do("click " + machineIcon.Substring(0, machineIcon.IndexOf(": ")));
-            StartPathTests.RunUntilShown(Machine + "Panel/left_panel/rest/Label: label \"vip_machine 1  100\"");
+            StartPathTests.RunUntilShown(Machine + "Panel/left_panel/rest/Label: label \"vip_machine 1  1000\"");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith(Machine + "Panel/left_panel/reward/name: label ") && line.Contains("Potion x ")), "a good under the pointer");
 
             StartPathTests.Do("click " + Machine + "Panel/left_panel/button_start");
