@@ -1,6 +1,7 @@
 // Stands in for the logic server's wish pond: each role's lands (the first open, the others of
-// type_wishland locked), the seed its shop offers, a seed planted with its grow time, grown up at
-// once on request, and a ripe tree harvested for the seed's reap of type_wishseed.
+// type_wishland locked, each opened for its diamonds), the seed its shop offers, a seed bought for
+// its price and planted with its grow time, grown up at once for diamonds, and a ripe tree
+// harvested for the seed's reap of type_wishseed.
 using System;
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
@@ -86,45 +87,83 @@ namespace GameServer
             session.Send(GameMessage.GM_WISHPOND_SEED_OPEN_SHOP_RETURN, reply);
         }
 
-        // Plants the seed (0: the one the shop offers) on an empty land of the role. Result 1 with
-        // the growing land; 2: no empty land of that id.
+        // Plants the seed (0: the one the shop offers), bought for its type_wishseed price in money,
+        // on an empty land of the role. Result 1 with the growing land; 2: no empty land of that
+        // id; 3: too little money.
         void WishPondPlant(Session session, GTNetPacket packet)
         {
             GM_WishPondPlant_Request request = Session.Read<GM_WishPondPlant_Request>(packet);
             int seed = request.m_WishSeedType == 0 ? shopSeed : request.m_WishSeedType;
             int growSeconds = WishRow("type_wishseed", "level", seed) * growSecondsPerLevel;
+            int price = WishRow("type_wishseed", "price", seed);
+            Role role = SessionRole(session);
             GM_WishPondPlant_Return reply = new GM_WishPondPlant_Return();
             lock (stateLock)
             {
                 Land land = Pond(session.roleId).Find(one => one.id == request.m_WishPondId);
-                reply.m_Result = land != null && land.state == landEmpty && growSeconds > 0 ? 1 : 2;
+                reply.m_Result = land == null || land.state != landEmpty || growSeconds <= 0 ? 2 : role.money < price ? 3 : 1;
                 if (reply.m_Result == 1)
                 {
+                    role.money -= price;
                     land.state = landGrowing;
                     land.seed = seed;
                     land.ripeAt = DateTime.Now.AddSeconds(growSeconds);
                     reply.m_WishPondInfo = LandInfo(land);
                 }
             }
+            if (reply.m_Result == 1)
+                SendChange(session, PropertyMoney, role.money);
             session.Send(GameMessage.GM_WISHPOND_PLANT_RETURN, reply);
         }
 
-        // Grows a growing tree up at once. Result 1 with the ripe land; 2: nothing growing there.
+        // Grows a growing tree up at once for a diamond each started ten minutes left, the price
+        // the client asks (TreeLocalManager.GetDiamondByTime). Result 1 with the ripe land; 2:
+        // nothing growing there; 3: too few diamonds.
         void WishPondSpeedUp(Session session, GTNetPacket packet)
         {
             GM_SpeedUp_Request request = Session.Read<GM_SpeedUp_Request>(packet);
+            Role role = SessionRole(session);
             GM_SpeedUp_Return reply = new GM_SpeedUp_Return();
             lock (stateLock)
             {
                 Land land = Pond(session.roleId).Find(one => one.id == request.m_WishPondId);
-                reply.m_Result = land != null && LandInfo(land).m_WishState == landGrowing ? 1 : 2;
+                GM_WishPondInfo info = land != null ? LandInfo(land) : null;
+                int price = info != null ? (info.m_LeftTime + 599) / 600 : 0;
+                reply.m_Result = info == null || info.m_WishState != landGrowing ? 2 : role.gold < price ? 3 : 1;
                 if (reply.m_Result == 1)
                 {
+                    role.gold -= price;
                     land.ripeAt = DateTime.Now;
                     reply.m_WishPondInfo = LandInfo(land);
                 }
             }
+            if (reply.m_Result == 1)
+                SendChange(session, PropertyGold, role.gold);
             session.Send(GameMessage.GM_WISHPOND_SPEEDUP_RETURN, reply);
+        }
+
+        // Opens the first locked land for its type_wishland diamonds. Result 1 with the empty
+        // land; 2: not the first locked land; 3: too few diamonds.
+        void WishPondExtend(Session session, GTNetPacket packet)
+        {
+            GM_WishPondExtend_Request request = Session.Read<GM_WishPondExtend_Request>(packet);
+            int price = WishRow("type_wishland", "expenddiamond", request.m_WishPondId);
+            Role role = SessionRole(session);
+            GM_WishPondExtend_Return reply = new GM_WishPondExtend_Return();
+            lock (stateLock)
+            {
+                Land land = Pond(session.roleId).Find(one => one.state == landLocked);
+                reply.m_Result = land == null || land.id != request.m_WishPondId ? 2 : role.gold < price ? 3 : 1;
+                if (reply.m_Result == 1)
+                {
+                    role.gold -= price;
+                    land.state = landEmpty;
+                    reply.m_WishPondInfo = LandInfo(land);
+                }
+            }
+            if (reply.m_Result == 1)
+                SendChange(session, PropertyGold, role.gold);
+            session.Send(GameMessage.GM_WISHPOND_EXTEND_RETURN, reply);
         }
 
         // Harvests a ripe tree: the seed's reap goes to the role's money and the land is empty

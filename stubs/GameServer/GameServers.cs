@@ -167,6 +167,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_PLANT_REQUEST, WishPondPlant);
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
+            Logic.Handle(GameMessage.GM_WISHPOND_EXTEND_REQUEST, WishPondExtend);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
 
             Login.Start(settings.host, settings.loginPort);
