@@ -14,6 +14,13 @@ namespace GameServer
             public int profession;
             public int skillType;
             public int upgradeLevel;
+            public int skillPos;
+        }
+
+        // The gold a skill's next level costs: a plain rule of the stand-in, 100 for each level.
+        static int SkillGold(int nextLevel)
+        {
+            return 100 * nextLevel;
         }
 
         // type_skill, read once from the game data that the client reads too.
@@ -27,8 +34,8 @@ namespace GameServer
                 if (skillRows == null)
                 {
                     skillRows = new List<SkillRow>();
-                    ReadGameData("SELECT id, profession, skilltype, upgradelevel FROM type_skill",
-                        reader => skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3) }));
+                    ReadGameData("SELECT id, profession, skilltype, upgradelevel, skillpos FROM type_skill",
+                        reader => skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3), skillPos = reader.GetInt32(4) }));
                 }
             return skillRows.FindAll(row => row.profession == profession);
         }
@@ -47,6 +54,7 @@ namespace GameServer
             skill.skilltype = row.skillType;
             skill.isunlock = role.level >= row.upgradeLevel ? 1 : 0;
             skill.canup = level > 0 ? 1 : 0;
+            skill.needgold = SkillGold(level + 1);
             return skill;
         }
 
@@ -63,8 +71,10 @@ namespace GameServer
             session.Send(GameMessage.GM_READ_SKILLINFO_RETURN, reply);
         }
 
-        // The skill goes up one level. ERROR_SKILLERROR: not a skill of the role's profession;
-        // ERROR_LVLESS: the role's level is below the skill's.
+        // The skill goes up one level for its gold. ERROR_SKILLERROR: not a skill of the role's
+        // profession; ERROR_LVLESS: the role's level is below the skill's or, for a main skill in a
+        // slot (as the client counts it, Skill_Model.IsNeedTips), below the level it would reach;
+        // ERROR_GOLDLESS: too little gold.
         void SkillUpgrade(Session session, GTNetPacket packet)
         {
             GM_SkillUpgrade request = Session.Read<GM_SkillUpgrade>(packet);
@@ -89,10 +99,22 @@ namespace GameServer
                         skillLevels[role.id] = levels = new Dictionary<int, int>();
                     int level;
                     levels.TryGetValue(row.id, out level);
-                    levels[row.id] = level + 1;
+                    if (row.skillType == 0 && row.skillPos >= 0 && level + 1 > role.level)
+                        reply.result = (int)SKILLRESULT.ERROR_LVLESS;
+                    else if (role.money < SkillGold(level + 1))
+                        reply.result = (int)SKILLRESULT.ERROR_GOLDLESS;
+                    else
+                    {
+                        role.money -= SkillGold(level + 1);
+                        levels[row.id] = level + 1;
+                    }
                 }
-                reply.newskilldata = SkillData(role, row);
-                reply.skilllv = reply.newskilldata.level;
+                if (reply.result == 0)
+                {
+                    SendChange(session, PropertyMoney, role.money);
+                    reply.newskilldata = SkillData(role, row);
+                    reply.skilllv = reply.newskilldata.level;
+                }
             }
             session.Send(GameMessage.GM_SKILL_UPGRADE_RETURN, reply);
         }
