@@ -17,6 +17,10 @@ namespace GameServer
             public List<int> members = new List<int>();
             public List<int> applicants = new List<int>();
             public string notice = string.Empty;
+            // The ranks of members other than the leader (1: vice leader, 2: elder); 3 (member) when unset.
+            public Dictionary<int, int> jobs = new Dictionary<int, int>();
+            // What happened in the guild, newest first.
+            public List<GM_GangLog> logs = new List<GM_GangLog>();
         }
 
         readonly List<Gang> gangs = new List<Gang>();
@@ -100,8 +104,7 @@ namespace GameServer
                             gangRole.name = role.name;
                             gangRole.lv = role.level;
                             gangRole.vocation = role.profession;
-                            // 0: the leader; 3: a member (as the client ranks one it accepts).
-                            gangRole.job = role.id == gang.leaderId ? 0 : 3;
+                            gangRole.job = Job(gang, role.id);
                             mine.roles.Add(gangRole);
                         }
                     }

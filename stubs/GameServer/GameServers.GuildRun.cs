@@ -1,5 +1,7 @@
-// Stands in for the logic server's running of a guild by its leader: the applicants, accepting or
-// refusing one, and the guild's notice.
+// Stands in for the logic server's running of a guild: the applicants, accepting or refusing one,
+// the guild's notice, the members' ranks, kicking one out, handing the lead on, quitting, inviting
+// a role and the guild's log.
+using System;
 using PBMessage;
 using ZalveFen;
 
@@ -84,11 +86,7 @@ namespace GameServer
                 {
                     gang.applicants.Remove(request.operId);
                     if (request.isAgree == 0)
-                    {
-                        gang.members.Add(request.operId);
-                        foreach (Gang other in gangs)
-                            other.applicants.Remove(request.operId);
-                    }
+                        AddToGang(gang, request.operId);
                 }
             }
             session.Send(GameMessage.GM_HANDLE_GANG_APPLY_RETURN, reply);
@@ -110,6 +108,163 @@ namespace GameServer
                     gang.notice = request.notice;
             }
             session.Send(GameMessage.GM_CHANGE_GANG_NOTICE_RETURN, reply);
+        }
+
+        // A guild's member role, as another player's role in it. Its id.
+        public int AddGangMember(long gangId, string accountName, string roleName, int profession)
+        {
+            int roleId = AddRole(accountName, roleName, profession);
+            lock (stateLock)
+                AddToGang(gangs.Find(g => g.id == gangId), roleId);
+            return roleId;
+        }
+
+        // The role joins the guild as a member and leaves its other applications (under stateLock).
+        void AddToGang(Gang gang, int roleId)
+        {
+            gang.members.Add(roleId);
+            foreach (Gang other in gangs)
+                other.applicants.Remove(roleId);
+            GangLog(gang, RoleName(roleId) + " joined the guild");
+        }
+
+        // The role's rank in its guild: 0 the leader, 1 vice leader, 2 elder, 3 member (under stateLock).
+        static int Job(Gang gang, int roleId)
+        {
+            int job;
+            return roleId == gang.leaderId ? 0 : gang.jobs.TryGetValue(roleId, out job) ? job : 3;
+        }
+
+        string RoleName(int roleId)
+        {
+            return roles.Find(r => r.id == roleId).name;
+        }
+
+        static void GangLog(Gang gang, string text)
+        {
+            GM_GangLog log = new GM_GangLog();
+            log.log = text;
+            log.time = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+            gang.logs.Insert(0, log);
+        }
+
+        // The guild of the session's role and the member operId of it, when the role ranks above
+        // the member (under stateLock); else the result: -1 no such guild or member, -2 the rank is
+        // too low.
+        Gang GangOver(Session session, int operId, out int result)
+        {
+            Gang gang = RoleGang(session.roleId);
+            result = gang == null || operId == session.roleId || !gang.members.Contains(operId) ? -1
+                : Job(gang, session.roleId) >= Job(gang, operId) ? -2 : 0;
+            return result == 0 ? gang : null;
+        }
+
+        // A member's new rank (1 to 3), given by a role ranking above both the member's rank and the
+        // new one. Result: the member's id, userData its new rank; -1, -2 as GangOver.
+        void ChangeGangJob(Session session, GTNetPacket packet)
+        {
+            GM_GangRoleOperate request = Session.Read<GM_GangRoleOperate>(packet);
+            GM_Result reply = new GM_Result();
+            reply.userData = request.job.ToString();
+            lock (stateLock)
+            {
+                int result;
+                Gang gang = GangOver(session, request.operId, out result);
+                if (gang != null && (request.job < 1 || request.job > 3 || Job(gang, session.roleId) >= request.job))
+                    result = -2;
+                reply.m_Result = result == 0 ? request.operId : result;
+                if (result == 0)
+                {
+                    gang.jobs[request.operId] = request.job;
+                    GangLog(gang, RoleName(request.operId) + " is now rank " + request.job);
+                }
+            }
+            session.Send(GameMessage.GM_GANG_ROLE_JOB_CHANGE_RETURN, reply);
+        }
+
+        // A member put out of the guild by a role ranking above it, which is told if it is online.
+        // Result: the member's id; -1, -2 as GangOver.
+        void KickOutGang(Session session, GTNetPacket packet)
+        {
+            GM_GangRoleOperate request = Session.Read<GM_GangRoleOperate>(packet);
+            GM_Result reply = new GM_Result();
+            Session kicked = null;
+            lock (stateLock)
+            {
+                int result;
+                Gang gang = GangOver(session, request.operId, out result);
+                reply.m_Result = result == 0 ? request.operId : result;
+                if (result == 0)
+                {
+                    gang.members.Remove(request.operId);
+                    gang.jobs.Remove(request.operId);
+                    GangLog(gang, RoleName(request.operId) + " was put out");
+                    gangSessions.TryGetValue(request.operId, out kicked);
+                }
+            }
+            session.Send(GameMessage.GM_KICK_OUT_GANG_RETURN, reply);
+            if (kicked != null)
+                kicked.SendEmpty(GameMessage.GM_NOTIFY_KICKED_OUT_GANG);
+        }
+
+        // The leader hands the guild on to a member and becomes a member. Result: the new leader's
+        // id; -1 as GangOver; -2 the role does not lead the guild.
+        void ChangeGangLeader(Session session, GTNetPacket packet)
+        {
+            GM_GangRoleOperate request = Session.Read<GM_GangRoleOperate>(packet);
+            GM_Result reply = new GM_Result();
+            lock (stateLock)
+            {
+                int result;
+                Gang gang = GangOver(session, request.operId, out result);
+                if (gang != null && gang.leaderId != session.roleId)
+                    result = -2;
+                reply.m_Result = result == 0 ? request.operId : result;
+                if (result == 0)
+                {
+                    gang.leaderId = request.operId;
+                    gang.leaderName = RoleName(request.operId);
+                    gang.jobs.Remove(request.operId);
+                    gang.jobs[session.roleId] = 3;
+                    GangLog(gang, gang.leaderName + " leads the guild now");
+                }
+            }
+            session.Send(GameMessage.GM_CHANGE_LEADER_RETURN, reply);
+        }
+
+        // The role leaves its guild. Result 0; -1: the role is in no guild; -2: it leads the guild
+        // (it hands the guild on first).
+        void QuitGang(Session session, GTNetPacket packet)
+        {
+            GM_Result reply = new GM_Result();
+            lock (stateLock)
+            {
+                Gang gang = RoleGang(session.roleId);
+                reply.m_Result = gang == null ? -1 : gang.leaderId == session.roleId ? -2 : 0;
+                if (reply.m_Result == 0)
+                {
+                    gang.members.Remove(session.roleId);
+                    gang.jobs.Remove(session.roleId);
+                    GangLog(gang, RoleName(session.roleId) + " left the guild");
+                }
+            }
+            session.Send(GameMessage.GM_QUIT_GANG_RETURN, reply);
+        }
+
+        // The guild's log, newest first.
+        void GangLogs(Session session, GTNetPacket packet)
+        {
+            GM_AllGangLog reply = new GM_AllGangLog();
+            lock (stateLock)
+            {
+                Gang gang = RoleGang(session.roleId);
+                if (gang != null)
+                {
+                    reply.gmid = gang.id;
+                    reply.logs.AddRange(gang.logs);
+                }
+            }
+            session.Send(GameMessage.GM_GANG_LOG_RETURN, reply);
         }
     }
 }

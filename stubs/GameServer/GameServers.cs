@@ -168,6 +168,18 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Job 70: running a guild; job 67: requests and invitations between roles.
+            Logic.Handle(GameMessage.GM_GANG_ROLE_JOB_CHANGE, ChangeGangJob);
+            Logic.Handle(GameMessage.GM_REQUEST_KICK_OUT_GANG, KickOutGang);
+            Logic.Handle(GameMessage.GM_CHANGE_LEADER_REQUEST, ChangeGangLeader);
+            Logic.Handle(GameMessage.GM_QUIT_GANG_REQUEST, QuitGang);
+            Logic.Handle(GameMessage.GM_GANG_LOG_REQUEST, GangLogs);
+            Logic.Handle(GameMessage.GM_INVITE_JOIN_GANG_REQUEST, InviteToGang);
+            Logic.Handle(GameMessage.GM_INVITE_ME_JOIN_GANG_REQUEST, GangInvites);
+            Logic.Handle(GameMessage.GM_REFUSE_REQUEST, AnswerGangInvite);
+            Logic.Handle(GameMessage.GM_GET_ADD_FRIEND_INFO_REQUEST, FriendRequests);
+            Logic.Handle(GameMessage.GM_ASK_ADD_FRIEND_REQUEST_ANSWER, AnswerFriendRequest);
+            Logic.Handle(GameMessage.GM_REMOVE_MESSAGE, RemoveNotice);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

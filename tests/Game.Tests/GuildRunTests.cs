@@ -2,10 +2,15 @@ using GameServer;
 using Xunit;
 
 // The leader of a guild sees another role's application on the log tab, accepts it and finds the
-// role in the member list; the leader's new notice is kept and shown.
+// role in the member list; the leader's new notice is kept and shown. A leader invites a role,
+// ranks, kicks and hands the guild on to its members, reads the guild's log and quits.
 public class GuildRunTests
 {
-    const string Panel = "FTSceneManager/FTSceneMain/ui_scene_union_ui/Camera/Panel/";
+    const string Main = "FTSceneManager/FTSceneMain/";
+    const string Panel = Main + "ui_scene_union_ui/Camera/Panel/";
+    const string Table = Panel + "Index/AllPlayers/Panel/Table/";
+    const string Function = Panel + "Index/Function/table/";
+    const string Ok = Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK";
 
     [Fact]
     public void LeaderAcceptsAnApplicantAndChangesTheNotice()
@@ -35,6 +40,74 @@ public class GuildRunTests
             StartPathTests.Do("type " + message + "Input Raid at dusk");
             StartPathTests.Do("click " + message + "update_btn");
             StartPathTests.RunUntilShown(message + "news: label \"Raid at dusk\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void LeaderInvitesRanksKicksHandsOnAndQuits()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("leader03", "Leadc");
+            long gang = servers.AddGang("Leadc", "Dawnguard");
+            int vice = servers.AddGangMember(gang, "leader04", "Leadd", 2);
+            int kicked = servers.AddGangMember(gang, "leader05", "Leade", 3);
+            int invited = servers.AddRole("leader06", "Leadf", 1);
+
+            // The friend window's row menu invites a found role.
+            string friend = Main + "ui_scene_friend_ui/Camera/Panel/anchor/";
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.Do("click " + friend + "button_childpanel/searchfriend");
+            StartPathTests.Do("type " + friend + "panel_search/Input Leadf");
+            StartPathTests.Do("click " + friend + "panel_search/Btn_search");
+            StartPathTests.RunUntilShown(friend + "button_childpanel/drag_panel/table/item" + invited + "/name/value: label \"Leadf\"");
+            StartPathTests.Do("click " + friend + "button_childpanel/drag_panel/table/item" + invited);
+            StartPathTests.Do("click " + friend + "poppanel/button_invite_union");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"Leadfunion invite 0\"");
+
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Table + vice + "/job: label \"job 4\"");
+            Assert.Contains(Table + kicked + "/job: label \"job 4\"", StartPathTests.Screen());
+            string own = StartPathTests.Screen().Find(line => line.StartsWith(Table) && line.EndsWith(": label \"Leadc\"")).Substring(Table.Length).Split('/')[0];
+            Assert.Contains(Table + own + "/job: label \"job 1\"", StartPathTests.Screen());
+
+            // The leader makes one member vice leader (rank 1) and puts the other out.
+            StartPathTests.Do("click " + Table + vice + "/collider");
+            StartPathTests.Do("click " + Function + "3_1_" + vice);
+            StartPathTests.RunUntilShown(Table + vice + "/job: label \"job 2\"");
+            StartPathTests.Do("click " + Table + kicked + "/collider");
+            StartPathTests.Do("click " + Function + "4_" + kicked);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Table + kicked + "/")), "the member put out");
+
+            StartPathTests.Do("click " + Panel + "Kind/log_btn");
+            StartPathTests.RunUntilShown(Panel + "Union_log/Log/Panel/Table/0000000000/text: label \"Leade was put out\"");
+            Assert.Contains(Panel + "Union_log/Log/Panel/Table/0000000001/text: label \"Leadd is now rank 1\"", StartPathTests.Screen());
+            Assert.Contains(Panel + "Union_log/Log/Panel/Table/0000000002/text: label \"Leadc invited Leadf\"", StartPathTests.Screen());
+
+            // Handed on, the leader is a member, whose menu offers no rank change for the new leader.
+            StartPathTests.Do("click " + Panel + "Kind/index_btn");
+            StartPathTests.Do("click " + Table + vice + "/collider");
+            StartPathTests.Do("click " + Function + "7_" + vice);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(Table + own + "/job: label \"job 4\"");
+            Assert.Contains(Table + vice + "/job: label \"job 1\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Table + vice + "/collider");
+            Assert.Contains(Function + "2_" + vice + ": sprite union_function", StartPathTests.Screen());
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Function + "3_1_") || line.StartsWith(Function + "5_2_") || line.StartsWith(Function + "6_3_"));
+
+            StartPathTests.Do("click " + Table + own + "/collider");
+            StartPathTests.Do("click " + Function + "4_" + own);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union quit error 1\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Panel));
         }
         finally
         {
