@@ -24,7 +24,8 @@ namespace GameServer
         }
 
         readonly List<Gang> gangs = new List<Gang>();
-        // The connection each role last asked for the guild list on.
+        // The connection each role last asked for the guild list, its friend requests or its guild
+        // invitations on.
         readonly Dictionary<int, Session> gangSessions = new Dictionary<int, Session>();
         long nextGangId = 1;
         const int gangPrice = 200;

@@ -61,6 +61,7 @@ namespace GameServer
             SM_MessageSourceAllRecord all = new SM_MessageSourceAllRecord();
             lock (stateLock)
             {
+                gangSessions[session.roleId] = session;
                 foreach (int from in Listed(friendRequests, session.roleId))
                     asks.Add(FriendAsk(from, session.roleId));
                 List<GM_NewMessage> mine;
@@ -173,7 +174,10 @@ namespace GameServer
         {
             GM_AllInviteData reply = new GM_AllInviteData();
             lock (stateLock)
+            {
+                gangSessions[session.roleId] = session;
                 reply.invites.AddRange(gangInvites.FindAll(i => i.operId == session.roleId));
+            }
             reply.count = reply.invites.Count;
             session.Send(GameMessage.GM_INVITE_ME_JOIN_GANG_RETURN, reply);
         }
