@@ -274,3 +274,5 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Job 71: the diamonds each guild level takes.
+INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);

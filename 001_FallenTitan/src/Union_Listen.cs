@@ -1118,7 +1118,7 @@ public class Union_Listen : MonoBehaviour {
     private void OpenInput()
     {
         PlayAudio(true);
-        Transform input_field = transform.Find("HonorPanel");
+        Transform input_field = transform.Find("InputPanel");
         if (input_field != null)
         {
             DisplayGameObject(input_field.gameObject);

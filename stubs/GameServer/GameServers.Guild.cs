@@ -19,6 +19,8 @@ namespace GameServer
             public string notice = string.Empty;
             // The ranks of members other than the leader (1: vice leader, 2: elder); 3 (member) when unset.
             public Dictionary<int, int> jobs = new Dictionary<int, int>();
+            // The diamonds given to the guild, which raise its level (type_gang).
+            public int exp;
             // What happened in the guild, newest first.
             public List<GM_GangLog> logs = new List<GM_GangLog>();
         }
@@ -71,7 +73,8 @@ namespace GameServer
             info.rank = gangs.IndexOf(gang) + 1;
             info.name = gang.name;
             info.leaderName = gang.leaderName;
-            info.lv = 1;
+            int nextExp;
+            info.lv = GangLevel(gang.exp, out nextExp);
             info.memberNum = gang.members.Count;
             info.maxMember = gangMaxMembers;
             // 0: the role has applied to it.
@@ -97,6 +100,12 @@ namespace GameServer
                         mine.roleId = session.roleId;
                         mine.baseInfo = GangInfo(gang, session.roleId);
                         mine.notice = gang.notice;
+                        mine.exp = gang.exp;
+                        int nextExp;
+                        GangLevel(gang.exp, out nextExp);
+                        mine.nextExp = nextExp;
+                        mine.richies = GangRich(gangRiches, session.roleId);
+                        mine.hisRichies = GangRich(gangRichTotals, session.roleId);
                         foreach (int member in gang.members)
                         {
                             Role role = roles.Find(r => r.id == member);
@@ -106,6 +115,8 @@ namespace GameServer
                             gangRole.lv = role.level;
                             gangRole.vocation = role.profession;
                             gangRole.job = Job(gang, role.id);
+                            gangRole.richies = GangRich(gangRiches, role.id);
+                            gangRole.hisRichies = GangRich(gangRichTotals, role.id);
                             mine.roles.Add(gangRole);
                         }
                     }

@@ -180,6 +180,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_ADD_FRIEND_INFO_REQUEST, FriendRequests);
             Logic.Handle(GameMessage.GM_ASK_ADD_FRIEND_REQUEST_ANSWER, AnswerFriendRequest);
             Logic.Handle(GameMessage.GM_REMOVE_MESSAGE, RemoveNotice);
+            // Job 71: guild donations.
+            Logic.Handle(GameMessage.GM_GANG_PRESENT_REQUEST, DonateToGang);
+            Logic.Handle(GameMessage.GM_GANG_PRESENT_RANK_REQUEST, GangDonors);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -447,6 +450,7 @@ namespace GameServer
                     reply.money = role.money;
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
+                    reply.gang_rich = GangRich(gangRiches, role.id);
                     reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }

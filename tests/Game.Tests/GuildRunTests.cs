@@ -3,7 +3,8 @@ using Xunit;
 
 // The leader of a guild sees another role's application on the log tab, accepts it and finds the
 // role in the member list; the leader's new notice is kept and shown. A leader invites a role,
-// ranks, kicks and hands the guild on to its members, reads the guild's log and quits.
+// ranks, kicks and hands the guild on to its members, reads the guild's log and quits. A member's
+// donation raises its contribution and leads the guild's donors.
 public class GuildRunTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -108,6 +109,50 @@ public class GuildRunTests
             StartPathTests.Do("click " + Ok);
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union quit error 1\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Panel));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void MemberDonatesDiamondsAndLeadsTheDonors()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("donor01", "Donora");
+            long gang = servers.AddGang("Donora", "Goldleaf");
+            servers.AddGangMember(gang, "donor02", "Donorb", 2);
+            StartPathTests.RunFor(1);
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/exp: label \"0/100\"");
+
+            // More diamonds than the role holds: the client's own no-money dialog.
+            string input = Panel + "Index/InputPanel/";
+            string noMoney = Main + "ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/";
+            StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
+            StartPathTests.Do("type " + input + "Input 500");
+            StartPathTests.Do("click " + input + "OK");
+            StartPathTests.RunUntilShown(noMoney + "tips/Label: label \"NoMoney Tip Why Limit\"");
+            StartPathTests.Do("click " + noMoney + "close");
+
+            StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
+            StartPathTests.Do("type " + input + "Input 40");
+            StartPathTests.Do("click " + input + "OK");
+            StartPathTests.RunUntilShown(Panel + "Index/Contribution_panel/my_honor_label: label \"40\"");
+            Assert.Contains(Panel + "Index/Detail/name_table/exp: label \"40/100\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"60\"");
+
+            string donors = Panel + "Union_log/HonorPanel/Details/offset/template(Clone)/";
+            StartPathTests.Do("click " + Panel + "Kind/log_btn");
+            StartPathTests.Do("click " + Panel + "Union_log/honor_btn");
+            StartPathTests.RunUntilShown(donors + "name: label \"Donora\"");
+            Assert.Contains(donors + "honor: label \"40\"", StartPathTests.Screen());
+            Assert.Contains(donors + "name: label \"Donorb\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Panel + "Union_log/HonorPanel/close");
         }
         finally
         {
