@@ -276,3 +276,6 @@ INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,''
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
 -- Job 71: the diamonds each guild level takes.
 INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
+-- Job 72: the guild skills, each level's text and the contribution it takes to the next.
+INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
+INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);

@@ -19,6 +19,18 @@ namespace GameServer
             return rich;
         }
 
+        // The role's new guild contribution, told to its client.
+        void SendGangRich(Session session, int roleId)
+        {
+            GM_UpdateGangRichies riches = new GM_UpdateGangRichies();
+            lock (stateLock)
+            {
+                riches.richies = GangRich(gangRiches, roleId);
+                riches.hisrich = GangRich(gangRichTotals, roleId);
+            }
+            session.Send(GameMessage.GM_NOTIFY_GANG_RICHIES_CHANG, riches);
+        }
+
         // The guild level its diamonds reach (type_gang: the diamonds each level takes), and those
         // the next level takes (0 at the top).
         int GangLevel(int exp, out int nextExp)
@@ -43,7 +55,6 @@ namespace GameServer
         {
             GM_GangPresent request = Session.Read<GM_GangPresent>(packet);
             GM_PresentResult reply = new GM_PresentResult();
-            GM_UpdateGangRichies riches = new GM_UpdateGangRichies();
             Role role = SessionRole(session);
             lock (stateLock)
             {
@@ -56,11 +67,9 @@ namespace GameServer
                 {
                     role.gold -= request.value;
                     gang.exp += request.value;
-                    gangRiches[role.id] = riches.richies = GangRich(gangRiches, role.id) + request.value;
-                    gangRichTotals[role.id] = riches.hisrich = GangRich(gangRichTotals, role.id) + request.value;
+                    gangRiches[role.id] = reply.present = GangRich(gangRiches, role.id) + request.value;
+                    gangRichTotals[role.id] = reply.hisPresent = GangRich(gangRichTotals, role.id) + request.value;
                     GangLog(gang, role.name + " gave " + request.value + " diamonds");
-                    reply.present = riches.richies;
-                    reply.hisPresent = riches.hisrich;
                     reply.gangExp = gang.exp;
                     int nextExp;
                     reply.gangLv = GangLevel(gang.exp, out nextExp);
@@ -71,7 +80,7 @@ namespace GameServer
             if (reply.result != 0)
                 return;
             SendChange(session, PropertyGold, role.gold);
-            session.Send(GameMessage.GM_NOTIFY_GANG_RICHIES_CHANG, riches);
+            SendGangRich(session, role.id);
         }
 
         // The members of the role's guild by all they gave, the most first.

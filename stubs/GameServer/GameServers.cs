@@ -183,6 +183,12 @@ namespace GameServer
             // Job 71: guild donations.
             Logic.Handle(GameMessage.GM_GANG_PRESENT_REQUEST, DonateToGang);
             Logic.Handle(GameMessage.GM_GANG_PRESENT_RANK_REQUEST, GangDonors);
+            // Job 72: guild skills and the guild shop.
+            Logic.Handle(GameMessage.GM_GANG_SKILL_REQUEST, GangSkills);
+            Logic.Handle(GameMessage.GM_GANG_SKILL_LVUP_REQUEST, GangSkillUp);
+            Logic.Handle(GameMessage.GM_NEWGANGSTORE_OPEN_REQUEST, GangShop);
+            Logic.Handle(GameMessage.GM_NEWGANGSTORE_REFRESH_REQUEST, RefreshGangShop);
+            Logic.Handle(GameMessage.GM_NEWGANGSTORE_BUY_REQUEST, BuyFromGangShop);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -4,7 +4,8 @@ using Xunit;
 // The leader of a guild sees another role's application on the log tab, accepts it and finds the
 // role in the member list; the leader's new notice is kept and shown. A leader invites a role,
 // ranks, kicks and hands the guild on to its members, reads the guild's log and quits. A member's
-// donation raises its contribution and leads the guild's donors.
+// donation raises its contribution and leads the guild's donors; the contribution raises a guild
+// skill and buys from the guild shop, whose offer diamonds refresh.
 public class GuildRunTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -153,6 +154,57 @@ public class GuildRunTests
             Assert.Contains(donors + "honor: label \"40\"", StartPathTests.Screen());
             Assert.Contains(donors + "name: label \"Donorb\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Panel + "Union_log/HonorPanel/close");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void ContributionRaisesASkillAndBuysFromTheGuildShop()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("skiller01", "Skilla");
+            servers.AddGang("Skilla", "Oakheart");
+            StartPathTests.RunFor(1);
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Oakheart\"");
+
+            // Without contribution the client refuses the skill's level.
+            string skills = Panel + "Skills/";
+            string row = skills + "Panel/Table/0000000000/";
+            StartPathTests.Do("click " + Panel + "Kind/skill_btn");
+            StartPathTests.RunUntilShown(row + "name: label \"Guild Vigor\"");
+            StartPathTests.Do("click " + row + "0_1");
+            StartPathTests.RunUntilShown(skills + "Skill_panel/diamond/price: label \"10\"");
+            StartPathTests.Do("click " + skills + "Skill_panel/upgrade_btn");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union warn 12\"");
+
+            StartPathTests.Do("click " + Panel + "Kind/index_btn");
+            StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
+            StartPathTests.Do("type " + Panel + "Index/InputPanel/Input 30");
+            StartPathTests.Do("click " + Panel + "Index/InputPanel/OK");
+            StartPathTests.RunUntilShown(Panel + "Index/Contribution_panel/my_honor_label: label \"30\"");
+            StartPathTests.Do("click " + Panel + "Kind/skill_btn");
+            StartPathTests.Do("click " + skills + "Skill_panel/upgrade_btn");
+            StartPathTests.RunUntilShown(row + "lv: label \"1\"");
+            Assert.Contains(skills + "Skill_panel/now_detail: label \"Max HP +50\"", StartPathTests.Screen());
+            Assert.Contains(skills + "valuenum: label \"20\"", StartPathTests.Screen());
+
+            string shop = Panel + "UnionShop/";
+            StartPathTests.Do("click " + Panel + "Kind/shop_btn");
+            StartPathTests.RunUntilShown(shop + "Dragpanel/List/2/price: label \"5\"");
+            StartPathTests.Do("click " + shop + "Dragpanel/List/1/Image Button");
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(shop + "BG/valuenum: label \"15\"");
+            StartPathTests.Do("click " + shop + "Btn_Refresh");
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(shop + "Dragpanel/List/2/price: label \"20\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"60\"");
         }
         finally
         {
