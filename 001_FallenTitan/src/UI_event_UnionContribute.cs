@@ -109,7 +109,7 @@ public class UI_event_UnionContribute : MonoBehaviour
         string itemName = string.Empty;
         string str_tip = Localization.Localize("union FB tips 3");
         bool result = true;//需要设置成不可按状态
-        if (info.isUnlock == 0)//当其为==0的时候表示还未解锁
+        if (info.isUnlock != 0)//当其为==0的时候表示还未解锁
             result = false;
         GangModuleID id =(GangModuleID) info.moduleid;
         // Module ids that are not in ModuleManager are ignored.

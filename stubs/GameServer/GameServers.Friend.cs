@@ -30,12 +30,12 @@ namespace GameServer
             }
         }
 
-        // The role ids of one of the role's lists (under stateLock).
-        static List<int> Listed(Dictionary<int, List<int>> lists, int roleId)
+        // One of the role's lists (under stateLock): role ids, or times.
+        static List<T> Listed<T>(Dictionary<int, List<T>> lists, int roleId)
         {
-            List<int> listed;
+            List<T> listed;
             if (!lists.TryGetValue(roleId, out listed))
-                lists[roleId] = listed = new List<int>();
+                lists[roleId] = listed = new List<T>();
             return listed;
         }
 

@@ -189,6 +189,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_NEWGANGSTORE_OPEN_REQUEST, GangShop);
             Logic.Handle(GameMessage.GM_NEWGANGSTORE_REFRESH_REQUEST, RefreshGangShop);
             Logic.Handle(GameMessage.GM_NEWGANGSTORE_BUY_REQUEST, BuyFromGangShop);
+            // Job 73: the guild's activities, its blessings and its life tree.
+            Logic.Handle(GameMessage.GM_GANGMODULELOCKINFO_REQUEST, GangModules);
+            Logic.Handle(GameMessage.GM_GANGBLESS_LIST_REQUEST, Blessings);
+            Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
+            Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
+            Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

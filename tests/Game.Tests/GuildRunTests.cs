@@ -5,7 +5,8 @@ using Xunit;
 // role in the member list; the leader's new notice is kept and shown. A leader invites a role,
 // ranks, kicks and hands the guild on to its members, reads the guild's log and quits. A member's
 // donation raises its contribution and leads the guild's donors; the contribution raises a guild
-// skill and buys from the guild shop, whose offer diamonds refresh.
+// skill and buys from the guild shop, whose offer diamonds refresh. The activity tab opens the
+// blessings, of which a member gives one a day, and the life tree, which grows as it is watered.
 public class GuildRunTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -205,6 +206,53 @@ public class GuildRunTests
             StartPathTests.Do("click " + Ok);
             StartPathTests.RunUntilShown(shop + "Dragpanel/List/2/price: label \"20\"");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"60\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void MemberGivesABlessingAndWatersTheLifeTree()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("prayer01", "Praya");
+            servers.AddGang("Praya", "Ashgrove");
+            StartPathTests.RunFor(1);
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Ashgrove\"");
+
+            // A guild of level 1 has its boss locked.
+            string activities = Panel + "UnionActivity/DragPanel/Parent/";
+            StartPathTests.Do("click " + Panel + "Kind/fight_btn");
+            StartPathTests.RunUntilShown(activities + "item3/Label: label \"union FB tips 3\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(activities + "item2/Label"));
+
+            string pray = Main + "ui_scene_union_pray/Camera/Anchor/Panel/";
+            StartPathTests.Do("click " + activities + "item2");
+            StartPathTests.RunUntilShown(pray + "Right/item2/Btn_Pray/Label: label \"union pray title[FFFFFF]( 0/1 )\"");
+            StartPathTests.Do("click " + pray + "Right/item2/Btn_Pray");
+            StartPathTests.RunUntilShown(pray + "Left/PrayRecord/record0: label \"Praya gave a Blessing\"");
+            Assert.Contains(pray + "Right/item2/Btn_Pray/Label: label \"union pray title[FFFFFF]( 1/1 )\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"");
+            StartPathTests.Do("click " + pray + "Right/item1/Btn_Pray");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union pray result 2\"");
+            StartPathTests.Do("click " + pray + "Btn_close");
+
+            string tree = Main + "ui_scene_union_LifeTree/Camera/Anchor/Panel/";
+            StartPathTests.Do("click " + activities + "item1");
+            StartPathTests.RunUntilShown(tree + "exp: label \"[00FF00]0[-]/100\"");
+            StartPathTests.Do("click " + tree + "Btn_guangai");
+            StartPathTests.RunUntilShown(tree + "exp: label \"[00FF00]10[-]/100\"");
+            Assert.Contains(tree + "SuccessShow/reward1/Label: label \"x5\"", StartPathTests.Screen());
+            Assert.Contains(tree + "SuccessShow/reward2/icon: sprite icon_32", StartPathTests.Screen());
+            // Until the pause is over the watering button waits with its countdown.
+            Assert.Contains(tree + "CouldTime: label \"union lifetree 1\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + tree + "Btn_close");
         }
         finally
         {
