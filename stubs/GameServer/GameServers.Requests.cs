@@ -192,21 +192,39 @@ namespace GameServer
             lock (stateLock)
             {
                 GM_InviteData invite = gangInvites.Find(i => i.roleId == request.roleId && i.operId == session.roleId && i.gangGmid == request.gangGmid);
-                if (invite == null)
-                    return;
-                gangInvites.Remove(invite);
-                Gang gang = gangs.Find(g => g.id == invite.gangGmid);
-                if (request.flag == 0 && gang != null && RoleGang(session.roleId) == null)
-                {
-                    AddToGang(gang, session.roleId);
-                    joined = new GM_Result();
-                    joined.userData = gang.name;
-                }
-                else if (request.flag != 0)
-                    Notice(invite.roleId, invite.operName + " refused to join " + invite.gangName);
+                if (invite != null)
+                    joined = AnswerGangInvite(invite, request.flag);
             }
             if (joined != null)
                 session.Send(GameMessage.GM_GANG_APPLY_HANDLE_NOTIFY, joined);
+        }
+
+        // Another player's role refuses the guild invitations it holds, as its client would.
+        public void RefuseGangInvites(string roleName)
+        {
+            lock (stateLock)
+            {
+                int roleId = roles.Find(r => r.name == roleName).id;
+                foreach (GM_InviteData invite in gangInvites.FindAll(i => i.operId == roleId))
+                    AnswerGangInvite(invite, 1);
+            }
+        }
+
+        // The invitation answered (under stateLock); the notice of joining, or null.
+        GM_Result AnswerGangInvite(GM_InviteData invite, int flag)
+        {
+            gangInvites.Remove(invite);
+            Gang gang = gangs.Find(g => g.id == invite.gangGmid);
+            if (flag == 0 && gang != null && RoleGang(invite.operId) == null)
+            {
+                AddToGang(gang, invite.operId);
+                GM_Result joined = new GM_Result();
+                joined.userData = gang.name;
+                return joined;
+            }
+            if (flag != 0)
+                Notice(invite.roleId, invite.operName + " refused to join " + invite.gangName);
+            return null;
         }
 
         // A system notice for the role, sent at once if it is online (under stateLock).

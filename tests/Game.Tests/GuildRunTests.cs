@@ -3,7 +3,8 @@ using Xunit;
 
 // The leader of a guild sees another role's application on the log tab, accepts it and finds the
 // role in the member list; the leader's new notice is kept and shown. A leader invites a role,
-// ranks, kicks and hands the guild on to its members, reads the guild's log and quits. A member's
+// ranks, kicks and hands the guild on to its members, reads the guild's log and quits; a refused
+// invitation leaves the leader a system notice. A member's
 // donation raises its contribution and leads the guild's donors; the contribution raises a guild
 // skill and buys from the guild shop, whose offer diamonds refresh. The activity tab opens the
 // blessings, of which a member gives one a day, and the life tree, which grows as it is watered.
@@ -73,6 +74,16 @@ public class GuildRunTests
             StartPathTests.Do("click " + friend + "button_childpanel/drag_panel/table/item" + invited);
             StartPathTests.Do("click " + friend + "poppanel/button_invite_union");
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"Leadfunion invite 0\"");
+
+            // The invited role refuses: the notice button shows the leader's system notice of it.
+            servers.RefuseGangInvites("Leadf");
+            string notice = Main + "ui/Camera/Panel/RightTop_AnChor/Notice_btn";
+            string info = Main + "ui_scene_information_source_ui/Camera/Panel/Anchor/";
+            StartPathTests.RunUntilShown(notice + ": sprite main_notice");
+            StartPathTests.Do("click " + notice);
+            StartPathTests.Do("click " + info + "check_panel/check_system");
+            StartPathTests.RunUntilShown(info + "system_info/info_panel/table/item1/label_request/Label: label \"Leadf refused to join Dawnguard\"");
+            StartPathTests.Do("click " + info + "Btn_return");
 
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
