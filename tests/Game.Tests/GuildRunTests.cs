@@ -67,6 +67,7 @@ public class GuildRunTests
             string friend = Main + "ui_scene_friend_ui/Camera/Panel/anchor/";
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunUntilShown(friend + "button_childpanel/nearfriend/Label: label \"friend_near\"");
             StartPathTests.Do("click " + friend + "button_childpanel/searchfriend");
             StartPathTests.Do("type " + friend + "panel_search/Input Leadf");
             StartPathTests.Do("click " + friend + "panel_search/Btn_search");
@@ -81,6 +82,7 @@ public class GuildRunTests
             string info = Main + "ui_scene_information_source_ui/Camera/Panel/Anchor/";
             StartPathTests.RunUntilShown(notice + ": sprite main_notice");
             StartPathTests.Do("click " + notice);
+            StartPathTests.RunUntilShown(info + "check_panel/check_system/Label: label \"information_table 4\"");
             StartPathTests.Do("click " + info + "check_panel/check_system");
             StartPathTests.RunUntilShown(info + "system_info/info_panel/table/item1/label_request/Label: label \"Leadf refused to join Dawnguard\"");
             StartPathTests.Do("click " + info + "Btn_return");

@@ -35,7 +35,7 @@ public class RequestTests
             StartPathTests.Do("click " + invitation + "/button_refuse");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(invitation));
             StartPathTests.Do("click " + Info + "Btn_return");
-            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Info)), "the window closed");
+            StartPathTests.RunUntilClosed(Info);
 
             string friends = Main + "ui_scene_friend_ui/Camera/Panel/anchor/";
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
