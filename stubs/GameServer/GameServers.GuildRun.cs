@@ -9,29 +9,12 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // A guild the online role founded (as the apply window does); the role is told of it as
-        // when it asks for the guild list. Its id.
-        public long AddGang(string leaderName, string name)
-        {
-            long id;
-            Session session;
-            lock (stateLock)
-            {
-                int leaderId = roles.Find(r => r.name == leaderName).id;
-                id = AddGang(leaderId, name);
-                gangSessions.TryGetValue(leaderId, out session);
-            }
-            if (session != null)
-                OpenGang(session, null);
-            return id;
-        }
-
         // Another player's role applies to the guild. Its id.
-        public int AddGangApplicant(long gangId, string accountName, string roleName, int profession)
+        public int AddGangApplicant(string gangName, string accountName, string roleName, int profession)
         {
             int roleId = AddRole(accountName, roleName, profession);
             lock (stateLock)
-                gangs.Find(g => g.id == gangId).applicants.Add(roleId);
+                gangs.Find(g => g.name == gangName).applicants.Add(roleId);
             return roleId;
         }
 
@@ -111,11 +94,11 @@ namespace GameServer
         }
 
         // A guild's member role, as another player's role in it. Its id.
-        public int AddGangMember(long gangId, string accountName, string roleName, int profession)
+        public int AddGangMember(string gangName, string accountName, string roleName, int profession)
         {
             int roleId = AddRole(accountName, roleName, profession);
             lock (stateLock)
-                AddToGang(gangs.Find(g => g.id == gangId), roleId);
+                AddToGang(gangs.Find(g => g.name == gangName), roleId);
             return roleId;
         }
 

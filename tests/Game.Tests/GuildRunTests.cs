@@ -23,9 +23,8 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("leader01", "Leada");
-            long gang = servers.AddGang("Leada", "Sunward");
-            int applicant = servers.AddGangApplicant(gang, "leader02", "Leadb", 2);
-            StartPathTests.RunFor(1);
+            GuildTests.FoundGuild("Sunward");
+            int applicant = servers.AddGangApplicant("Sunward", "leader02", "Leadb", 2);
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Sunward\"");
@@ -58,9 +57,9 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("leader03", "Leadc");
-            long gang = servers.AddGang("Leadc", "Dawnguard");
-            int vice = servers.AddGangMember(gang, "leader04", "Leadd", 2);
-            int kicked = servers.AddGangMember(gang, "leader05", "Leade", 3);
+            GuildTests.FoundGuild("Dawnguard");
+            int vice = servers.AddGangMember("Dawnguard", "leader04", "Leadd", 2);
+            int kicked = servers.AddGangMember("Dawnguard", "leader05", "Leade", 3);
             int invited = servers.AddRole("leader06", "Leadf", 1);
 
             // The friend window's row menu invites a found role.
@@ -138,9 +137,8 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("donor01", "Donora");
-            long gang = servers.AddGang("Donora", "Goldleaf");
-            servers.AddGangMember(gang, "donor02", "Donorb", 2);
-            StartPathTests.RunFor(1);
+            GuildTests.FoundGuild("Goldleaf");
+            servers.AddGangMember("Goldleaf", "donor02", "Donorb", 2);
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/exp: label \"0/100\"");
@@ -149,7 +147,7 @@ public class GuildRunTests
             string input = Panel + "Index/InputPanel/";
             string noMoney = Main + "ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/";
             StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
-            StartPathTests.Do("type " + input + "Input 500");
+            StartPathTests.Do("type " + input + "Input 5000");
             StartPathTests.Do("click " + input + "OK");
             StartPathTests.RunUntilShown(noMoney + "tips/Label: label \"NoMoney Tip Why Limit\"");
             StartPathTests.Do("click " + noMoney + "close");
@@ -159,7 +157,7 @@ public class GuildRunTests
             StartPathTests.Do("click " + input + "OK");
             StartPathTests.RunUntilShown(Panel + "Index/Contribution_panel/my_honor_label: label \"40\"");
             Assert.Contains(Panel + "Index/Detail/name_table/exp: label \"40/100\"", StartPathTests.Screen());
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"60\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"760\"");
 
             string donors = Panel + "Union_log/HonorPanel/Details/offset/template(Clone)/";
             StartPathTests.Do("click " + Panel + "Kind/log_btn");
@@ -182,8 +180,7 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("skiller01", "Skilla");
-            servers.AddGang("Skilla", "Oakheart");
-            StartPathTests.RunFor(1);
+            GuildTests.FoundGuild("Oakheart");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Oakheart\"");
@@ -218,7 +215,7 @@ public class GuildRunTests
             StartPathTests.Do("click " + shop + "Btn_Refresh");
             StartPathTests.Do("click " + Ok);
             StartPathTests.RunUntilShown(shop + "Dragpanel/List/2/price: label \"20\"");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"60\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"760\"");
         }
         finally
         {
@@ -233,8 +230,7 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("prayer01", "Praya");
-            servers.AddGang("Praya", "Ashgrove");
-            StartPathTests.RunFor(1);
+            GuildTests.FoundGuild("Ashgrove");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Ashgrove\"");
@@ -251,7 +247,7 @@ public class GuildRunTests
             StartPathTests.Do("click " + pray + "Right/item2/Btn_Pray");
             StartPathTests.RunUntilShown(pray + "Left/PrayRecord/record0: label \"Praya gave a Blessing\"");
             Assert.Contains(pray + "Right/item2/Btn_Pray/Label: label \"union pray title[FFFFFF]( 1/1 )\"", StartPathTests.Screen());
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"780\"");
             StartPathTests.Do("click " + pray + "Right/item1/Btn_Pray");
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union pray result 2\"");
             StartPathTests.Do("click " + pray + "Btn_close");

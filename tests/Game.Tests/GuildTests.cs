@@ -11,6 +11,23 @@ public class GuildTests
     const string Dialog = Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
     const string Detail = Main + "ui_scene_union_ui/Camera/Panel/Index/Detail/name_table/";
 
+    // Founds a guild by play from the city: the hall menu's guild button, create, the name, OK;
+    // the guild's own window opens with it and closes by its return button.
+    public static void FoundGuild(string name)
+    {
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+        StartPathTests.RunFor(1f); // the window loads
+        StartPathTests.Do("click " + Apply + "btn-create");
+        StartPathTests.Do("type " + Apply + "Panel-Common/Panel-Confirm/Dialog/Input " + name);
+        StartPathTests.Do("click " + Apply + "Panel-Common/Panel-Confirm/Dialog/btn-ok");
+        StartPathTests.RunUntilShown(Dialog + "Label text: label \"union isok\"");
+        StartPathTests.Do("click " + Dialog + "btnOK");
+        StartPathTests.RunUntilShown(Detail + "name: label \"" + name + "\"");
+        StartPathTests.Do("click " + Main + "ui_scene_union_ui/Camera/Panel/return");
+        StartPathTests.RunUntilClosed(Main + "ui_scene_union_ui/");
+    }
+
     [Fact]
     public void AppliesToAListedGuildThenFoundsOneThatOpensItsOwnWindow()
     {
