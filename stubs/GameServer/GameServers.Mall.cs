@@ -15,15 +15,21 @@ namespace GameServer
         };
 
         // The tabs, each under the root (father -1) with the count of its goods.
+        // The client looks the hot items (1012) and the flash sale (SecondSystem.Shop_LimitBuy) up
+        // after each purchase: they are listed, with the goods they have.
         void MallKinds(Session session, GTNetPacket packet)
         {
             GM_ShopKindReturn reply = new GM_ShopKindReturn();
-            GM_ShopKindInfo kind = new GM_ShopKindInfo();
-            kind.id = 1011;
-            kind.name = "Comprehensive";
-            kind.fatherID = -1;
-            kind.count = (uint)System.Array.FindAll(mallGoods, goods => goods[2] == 1011).Length;
-            reply.shopKindinfo.Add(kind);
+            string[] names = { "Comprehensive", "Hot", "Flash Sale" };
+            for (int id = 1011; id <= 1013; id++)
+            {
+                GM_ShopKindInfo kind = new GM_ShopKindInfo();
+                kind.id = (uint)id;
+                kind.name = names[id - 1011];
+                kind.fatherID = -1;
+                kind.count = (uint)System.Array.FindAll(mallGoods, goods => goods[2] == id).Length;
+                reply.shopKindinfo.Add(kind);
+            }
             session.Send(GameMessage.GM_REQUEST_SHOPKIND_LIST_RETURN, reply);
         }
 

@@ -85,6 +85,9 @@ namespace UnityEngine
                                 if (words.Length == 1 && words[0] == "Transform") { holder.placeholder = false; continue; }
                                 Component added = words.Length > 0 ? holder.AddComponent(words[0]) : null;
                                 if (added == null) continue;
+                                // The editor keeps a script's curve field as a curve, never null: a blank one (missing art) unless set.
+                                foreach (System.Reflection.FieldInfo curve in added.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                                    if (curve.FieldType == typeof(AnimationCurve) && curve.GetValue(added) == null) curve.SetValue(added, new AnimationCurve());
                                 // A widget-kit part (e.g. a button's UIButtonMessage) leaves the others of its kit made on demand.
                                 if (added.GetType().Assembly.GetName().Name != "NGUI")
                                     holder.namedScripts = ((GameObject)prefab).namedScripts = added.GetType().Assembly;

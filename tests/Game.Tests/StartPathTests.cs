@@ -101,7 +101,7 @@ public class StartPathTests
     public static GameServers StartServersAndPlayer()
     {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
-        settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
+        settings.areas.Add(new ServerSettings.Area { id = 1, name = "Dawn" });
         GameServers servers = new GameServers();
         servers.Start(settings);
         Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
