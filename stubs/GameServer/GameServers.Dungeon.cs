@@ -81,6 +81,7 @@ namespace GameServer
             myself.hp = myself.hpnow = (uint)(100 * role.level);
             reply.m_myself.Add(myself);
             session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
+            Leave(session);
             // The role itself comes into sight in the copy, as in the city, with its health for the fight.
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
             entry.id = role.id;

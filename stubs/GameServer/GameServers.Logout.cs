@@ -12,6 +12,7 @@ namespace GameServer
         void LogoutToRoleList(Session session, GTNetPacket packet)
         {
             Role left = SessionRole(session);
+            Leave(session);
             session.roleId = 0;
             session.Send(GameMessage.GM_LOGOUT_TO_ROLE_LIST_RETURN, new GM_Result());
             if (left == null)

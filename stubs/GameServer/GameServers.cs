@@ -168,6 +168,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Job 9: walk around, see other players (GameServers.Walk.cs).
+            Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
+            Logic.Disconnected += Leave;
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -631,6 +634,7 @@ namespace GameServer
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
+            Appear(session, entry);
         }
 
         // The chat (voice) server's address, as "host:port".

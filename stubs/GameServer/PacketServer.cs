@@ -110,6 +110,9 @@ namespace GameServer
 
         public int Port { get; private set; }
 
+        // Told of each client that goes.
+        public event Action<Session> Disconnected;
+
         // The clients connected now.
         public int SessionCount { get { lock (sessions) return sessions.Count; } }
 
@@ -139,7 +142,13 @@ namespace GameServer
             Session[] all;
             lock (sessions)
                 all = sessions.ToArray();
-            foreach (Session session in all)
+            SendTo(all, command, message);
+        }
+
+        // The same message to each of these clients; one gone meanwhile is passed over.
+        public static void SendTo<T>(IEnumerable<Session> to, GameMessage command, T message)
+        {
+            foreach (Session session in to)
             {
                 try { session.Send(command, message); }
                 catch (SocketException) { }
@@ -207,6 +216,8 @@ namespace GameServer
             lock (sessions)
                 sessions.Remove(session);
             session.Close();
+            if (Disconnected != null)
+                Disconnected(session);
             Log("client disconnected");
         }
 

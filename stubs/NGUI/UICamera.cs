@@ -119,4 +119,52 @@ public class UICamera : MonoBehaviour
 		currentTouch.dragged = null;
 		currentTouchID = -1;
 	}
+
+	/// <summary>
+	/// A finger goes down on the object and stays there: the engine's input holds it at the
+	/// object's screen point, and the object gets OnPress(true) with currentTouch there.
+	/// </summary>
+	static public void Press (GameObject go)
+	{
+		if (go == null) return;
+		UICamera cam = NGUITools.FindInParents<UICamera>(go);
+		if (cam != null) currentCamera = cam.cachedCamera;
+		currentTouchID = 0;
+		currentTouch.pos = lastTouchPosition = currentCamera != null ? (Vector2)currentCamera.WorldToScreenPoint(go.transform.position) : Vector2.zero;
+		currentTouch.current = go;
+		currentTouch.pressed = go;
+		currentTouch.delta = Vector2.zero;
+		currentTouch.totalDelta = Vector2.zero;
+		hoveredObject = go;
+		Input.SetFinger(true, currentTouch.pos);
+		Notify(go, "OnPress", true);
+		selectedObject = go;
+	}
+
+	/// <summary>The held finger moves by so many pixels: the pressed object gets OnDrag with the move.</summary>
+	static public void Move (Vector2 delta)
+	{
+		GameObject go = currentTouch.pressed;
+		if (go == null) return;
+		currentTouch.dragged = go;
+		currentTouch.dragStarted = true;
+		currentTouch.delta = delta;
+		currentTouch.totalDelta += delta;
+		currentTouch.pos = lastTouchPosition = currentTouch.pos + delta;
+		Input.mousePosition = currentTouch.pos;
+		Notify(go, "OnDrag", delta);
+	}
+
+	/// <summary>The finger is lifted: the pressed object gets OnPress(false).</summary>
+	static public void Release ()
+	{
+		GameObject go = currentTouch.pressed;
+		if (go == null) return;
+		Input.SetFinger(false, currentTouch.pos);
+		Notify(go, "OnPress", false);
+		currentTouch.dragStarted = false;
+		currentTouch.pressed = null;
+		currentTouch.dragged = null;
+		currentTouchID = -1;
+	}
 }

@@ -73,17 +73,29 @@ namespace UnityEngine
         AutoRotation
     }
 
-    // No mouse or keys unless the start feeds them.
+    // No keys; the start's finger, as the engine reports a single touch: the left mouse button at
+    // mousePosition, held from the frame after it goes down to the frame after it is lifted.
     public static class Input
     {
+        static bool fingerDown;
+        static int fingerFrame = -1;
+
         public static Vector3 mousePosition { get; set; }
         public static bool anyKey { get; set; }
         public static bool anyKeyDown { get; set; }
         public static int touchCount { get { return 0; } }
         public static bool multiTouchEnabled { get; set; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && fingerDown; }
+        public static bool GetMouseButtonDown(int button) { return GetMouseButton(button) && Time.frameCount == fingerFrame; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && !fingerDown && Time.frameCount == fingerFrame; }
+
+        // The finger goes down (or is lifted) at the screen point; the next frame sees it.
+        public static void SetFinger(bool down, Vector3 position)
+        {
+            fingerDown = down;
+            fingerFrame = Time.frameCount + 1;
+            mousePosition = position;
+        }
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
         public static bool GetKeyUp(KeyCode key) { return false; }

@@ -88,6 +88,32 @@ namespace UnityPlayer
                             UICamera.Drag(go, onto);
                         return true;
                     }
+                case "press":
+                    {
+                        // A finger down on the object, held while frames run, until release.
+                        FrameLoop.RunStarts();
+                        GameObject go = Find(argument);
+                        if (go == null)
+                            output.WriteLine("no object " + argument);
+                        else if (!Clickable(go))
+                            output.WriteLine("cannot press " + argument + " (hidden or switched off)");
+                        else
+                            UICamera.Press(go);
+                        return true;
+                    }
+                case "move":
+                    {
+                        // The held finger moves by X and Y pixels (up is +Y).
+                        string[] by = argument.Split(' ');
+                        if (UICamera.currentTouch.pressed == null)
+                            output.WriteLine("no finger is down");
+                        else
+                            UICamera.Move(new Vector2(float.Parse(by[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(by[by.Length - 1], System.Globalization.CultureInfo.InvariantCulture)));
+                        return true;
+                    }
+                case "release":
+                    UICamera.Release();
+                    return true;
                 case "type":
                     {
                         // The path may hold spaces: the text is what follows the longest path that names an object.
@@ -106,7 +132,7 @@ namespace UnityPlayer
                         return true;
                     }
                 default:
-                    output.WriteLine("commands: click PATH, drag PATH ONTO_PATH, type PATH TEXT, screen, wait SECONDS, quit");
+                    output.WriteLine("commands: click PATH, drag PATH ONTO_PATH, press PATH, move X Y, release, type PATH TEXT, screen, wait SECONDS, quit");
                     return true;
             }
         }

@@ -98,19 +98,51 @@ public class StartPathTests
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
         GameServers servers = new GameServers();
         servers.Start(settings);
+        otherPlayer = null;
+        StartPlayer(servers);
+        return servers;
+    }
+
+    // A player in a fresh load on the servers, up to the login window.
+    static void StartPlayer(GameServers servers)
+    {
+        int logins = servers.Login.SessionCount;
         Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
         player = program.GetType("UnityPlayer.Player");
         frameLoop = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("UnityEngine")).GetType("UnityEngine.FrameLoop");
         client = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("Assembly-CSharp"));
         dataFolder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
-        Call(player, "Start", dataFolder, settings);
+        Call(player, "Start", dataFolder, servers.Settings);
 
         // The update has fetched the package and unpacked game.db, the login scene has opened and
         // its connection to the account server is up.
         RunUntilShown(Login + "Btn/Button (Login)/Sprite (login_txt_4): sprite 012");
-        RunUntil(() => servers.Login.SessionCount > 0, "the login connection");
+        RunUntil(() => servers.Login.SessionCount > logins, "the login connection");
         Call(frameLoop, "Frame"); // the window's Start hooks its buttons
-        return servers;
+    }
+
+    static object[] otherPlayer;
+
+    // A second player on the same servers, in a load of its own as a second run of the program
+    // would be; the calls above reach it until SwitchPlayer hands them back to the first. Only the
+    // player they reach runs frames: the other waits, its replies queued.
+    public static void StartAnotherPlayer(GameServers servers)
+    {
+        SwitchPlayer();
+        StartPlayer(servers);
+    }
+
+    public static void SwitchPlayer()
+    {
+        object[] current = { player, frameLoop, client, dataFolder };
+        if (otherPlayer != null)
+        {
+            player = (Type)otherPlayer[0];
+            frameLoop = (Type)otherPlayer[1];
+            client = (Assembly)otherPlayer[2];
+            dataFolder = (string)otherPlayer[3];
+        }
+        otherPlayer = current;
     }
 
     // Login, area and a new role of the second profession, up to the city's head.

@@ -1,0 +1,84 @@
+// Stands in for the logic server's sight: the roles in a scene see each other come in, move and
+// leave, as the clients report their own roles' moves.
+using System.Collections.Generic;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // Each connection's role in sight, as it came in and where it last stood.
+        readonly Dictionary<Session, GM_RoleEntryInfo> inSight = new Dictionary<Session, GM_RoleEntryInfo>();
+
+        // The others in the role's scene see it come in, and it sees them.
+        void Appear(Session session, GM_RoleEntryInfo entry)
+        {
+            Leave(session);
+            GM_EnterScene them = new GM_EnterScene();
+            List<Session> others = new List<Session>();
+            lock (stateLock)
+            {
+                foreach (KeyValuePair<Session, GM_RoleEntryInfo> other in inSight)
+                    if (other.Value.sceneID == entry.sceneID)
+                    {
+                        others.Add(other.Key);
+                        them.entryInfo.Add(other.Value);
+                    }
+                inSight[session] = entry;
+            }
+            GM_EnterScene it = new GM_EnterScene();
+            it.entryInfo.Add(entry);
+            PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, it);
+            if (them.entryInfo.Count > 0)
+                session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, them);
+        }
+
+        // A move of the role, relayed as the client sent it to the others in its scene; the role
+        // is later shown to newcomers where it last stood.
+        void RoleAction(Session session, GTNetPacket packet)
+        {
+            GM_NetRoleAction action = Session.Read<GM_NetRoleAction>(packet);
+            GM_BattleAction relay = new GM_BattleAction();
+            relay.m_RoleInScene.Add(action);
+            List<Session> others = InSceneWith(session, entry =>
+            {
+                entry.posX = action.posX;
+                entry.posy = action.posY;
+            });
+            PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_ACTION, relay);
+        }
+
+        // The role goes out of sight of the others in its scene (it leaves the game or the scene).
+        void Leave(Session session)
+        {
+            GM_LeaveBattle role = null;
+            List<Session> others = InSceneWith(session, entry => role = new GM_LeaveBattle { roleID = entry.id, playerType = entry.type });
+            lock (stateLock)
+                inSight.Remove(session);
+            if (role == null)
+                return;
+            GM_RoleLeave leave = new GM_RoleLeave();
+            leave.leaveInfo.Add(role);
+            PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_LEAVESIGHT, leave);
+        }
+
+        // The other connections whose roles are in the scene of this one's; the role's entry is
+        // handed to use first. None when the role is in no scene.
+        List<Session> InSceneWith(Session session, System.Action<GM_RoleEntryInfo> use)
+        {
+            List<Session> others = new List<Session>();
+            lock (stateLock)
+            {
+                GM_RoleEntryInfo entry;
+                if (!inSight.TryGetValue(session, out entry))
+                    return others;
+                use(entry);
+                foreach (KeyValuePair<Session, GM_RoleEntryInfo> other in inSight)
+                    if (other.Key != session && other.Value.sceneID == entry.sceneID)
+                        others.Add(other.Key);
+            }
+            return others;
+        }
+    }
+}
