@@ -1,5 +1,5 @@
-// Stands in for the logic server's sight: the roles in a scene see each other come in, move and
-// leave, as the clients report their own roles' moves.
+// Stands in for the logic server's sight: the roles in the same scene of an area see each other
+// come in, move and leave, as the clients report their own roles' moves.
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -11,7 +11,7 @@ namespace GameServer
         // Each connection's role in sight, as it came in and where it last stood.
         readonly Dictionary<Session, GM_RoleEntryInfo> inSight = new Dictionary<Session, GM_RoleEntryInfo>();
 
-        // The others in the role's scene see it come in, and it sees them.
+        // The roles in sight see this one come in, and it sees them.
         void Appear(Session session, GM_RoleEntryInfo entry)
         {
             Leave(session);
@@ -20,7 +20,7 @@ namespace GameServer
             lock (stateLock)
             {
                 foreach (KeyValuePair<Session, GM_RoleEntryInfo> other in inSight)
-                    if (other.Value.sceneID == entry.sceneID)
+                    if (SeeEachOther(other.Value, entry))
                     {
                         others.Add(other.Key);
                         them.entryInfo.Add(other.Value);
@@ -34,14 +34,14 @@ namespace GameServer
                 session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, them);
         }
 
-        // A move of the role, relayed as the client sent it to the others in its scene; the role
+        // A move of the role, relayed as the client sent it to the roles in sight; the role
         // is later shown to newcomers where it last stood.
         void RoleAction(Session session, GTNetPacket packet)
         {
             GM_NetRoleAction action = Session.Read<GM_NetRoleAction>(packet);
             GM_BattleAction relay = new GM_BattleAction();
             relay.m_RoleInScene.Add(action);
-            List<Session> others = InSceneWith(session, entry =>
+            List<Session> others = InSightOf(session, entry =>
             {
                 entry.posX = action.posX;
                 entry.posy = action.posY;
@@ -49,11 +49,11 @@ namespace GameServer
             PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_ACTION, relay);
         }
 
-        // The role goes out of sight of the others in its scene (it leaves the game or the scene).
+        // The role goes out of sight (it leaves the game or the scene).
         void Leave(Session session)
         {
             GM_LeaveBattle role = null;
-            List<Session> others = InSceneWith(session, entry => role = new GM_LeaveBattle { roleID = entry.id, playerType = entry.type });
+            List<Session> others = InSightOf(session, entry => role = new GM_LeaveBattle { roleID = entry.id, playerType = entry.type });
             lock (stateLock)
                 inSight.Remove(session);
             if (role == null)
@@ -63,9 +63,15 @@ namespace GameServer
             PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_LEAVESIGHT, leave);
         }
 
-        // The other connections whose roles are in the scene of this one's; the role's entry is
+        // Two roles in sight: in the same scene of the same area.
+        bool SeeEachOther(GM_RoleEntryInfo one, GM_RoleEntryInfo other)
+        {
+            return one.sceneID == other.sceneID && roles.Find(role => role.id == one.id)?.area == roles.Find(role => role.id == other.id)?.area;
+        }
+
+        // The other connections whose roles are in sight of this one's; the role's entry is
         // handed to use first. None when the role is in no scene.
-        List<Session> InSceneWith(Session session, System.Action<GM_RoleEntryInfo> use)
+        List<Session> InSightOf(Session session, System.Action<GM_RoleEntryInfo> use)
         {
             List<Session> others = new List<Session>();
             lock (stateLock)
@@ -75,7 +81,7 @@ namespace GameServer
                     return others;
                 use(entry);
                 foreach (KeyValuePair<Session, GM_RoleEntryInfo> other in inSight)
-                    if (other.Key != session && other.Value.sceneID == entry.sceneID)
+                    if (other.Key != session && SeeEachOther(other.Value, entry))
                         others.Add(other.Key);
             }
             return others;

@@ -46,6 +46,12 @@ public class StartPathTests
         return Call(client.GetType(type), method, arguments);
     }
 
+    // A static method of the running program's engine stand-in.
+    public static object EngineCall(string type, string method, params object[] arguments)
+    {
+        return Call(frameLoop.Assembly.GetType(type), method, arguments);
+    }
+
     // What the player sees, a line an object (see Player.Screen).
     public static List<string> Screen()
     {
