@@ -94,18 +94,18 @@ CREATE TABLE type_wishproperty (wishcolor INTEGER, wishlevel INTEGER, propertyin
 CREATE TABLE type_wishupdateexp (wishcolor INTEGER, wishlevel INTEGER, totalexp INTEGER);
 INSERT INTO type_profession VALUES (0,0,'head_0'),(1,1,'head_1'),(2,2,'head_2'),(3,3,'head_3');
 INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
-(1,'Warrior',0,1,100,0,520,100,12,4,10,4,42,0,0,30,12,5,0,0,90,5,5,100,100,500,5,2,10,0,0,0,0,0,0,0,0),
-(2,'Warrior',0,2,250,100,600,110,14,4,12,5,48,0,0,35,14,5,0,0,91,5,5,100,100,500,6,2,10,0,0,0,0,0,0,0,0),
-(3,'Warrior',0,3,450,350,690,120,16,5,14,5,55,0,0,40,16,6,0,0,92,5,6,100,100,500,7,3,10,0,0,0,0,0,0,0,0),
-(1,'Mage',1,1,100,0,380,220,4,12,6,10,0,48,0,15,25,0,6,5,90,5,0,100,100,500,3,5,10,0,0,0,0,0,0,0,0),
-(2,'Mage',1,2,250,100,430,250,4,14,7,12,0,55,0,17,29,0,6,5,91,5,0,100,100,500,3,6,10,0,0,0,0,0,0,0,0),
-(3,'Mage',1,3,450,350,490,280,5,16,8,14,0,63,0,19,33,0,7,6,92,5,0,100,100,500,4,7,10,0,0,0,0,0,0,0,0),
-(1,'Archer',2,1,100,0,440,150,8,6,8,6,45,0,0,20,18,7,0,0,95,8,0,110,100,520,4,3,10,0,0,0,0,0,0,0,0),
-(2,'Archer',2,2,250,100,500,170,9,7,9,7,51,0,0,23,20,7,0,0,96,8,0,110,100,520,4,3,10,0,0,0,0,0,0,0,0),
-(3,'Archer',2,3,450,350,570,190,11,8,10,8,58,0,0,26,22,8,0,0,97,9,0,110,100,520,5,4,10,0,0,0,0,0,0,0,0),
-(1,'Saints',3,1,100,0,480,180,8,8,10,10,36,0,0,26,22,4,0,3,90,5,3,100,100,500,6,4,10,0,0,0,0,0,0,0,0),
-(2,'Saints',3,2,250,100,550,200,9,9,12,11,41,0,0,30,25,4,0,3,91,5,3,100,100,500,7,4,10,0,0,0,0,0,0,0,0),
-(3,'Saints',3,3,450,350,630,220,10,10,14,12,47,0,0,34,28,5,0,4,92,5,4,100,100,500,8,5,10,0,0,0,0,0,0,0,0);
+(1,'Warrior',0,1,100,0,520,100,12,4,10,4,42,0,0,30,12,5,0,0,500,5,5,10000,10000,10000,5,2,10,0,0,0,0,0,0,0,0),
+(2,'Warrior',0,2,250,100,600,110,14,4,12,5,48,0,0,35,14,5,0,0,635,5,5,10000,10000,10000,6,2,10,0,0,0,0,0,0,0,0),
+(3,'Warrior',0,3,450,350,690,120,16,5,14,5,55,0,0,40,16,6,0,0,769,5,6,10000,10000,10000,7,3,10,0,0,0,0,0,0,0,0),
+(1,'Mage',1,1,100,0,380,220,4,12,6,10,0,48,0,15,25,0,6,5,500,5,0,10000,10000,10000,3,5,10,0,0,0,0,0,0,0,0),
+(2,'Mage',1,2,250,100,430,250,4,14,7,12,0,55,0,17,29,0,6,5,635,5,0,10000,10000,10000,3,6,10,0,0,0,0,0,0,0,0),
+(3,'Mage',1,3,450,350,490,280,5,16,8,14,0,63,0,19,33,0,7,6,769,5,0,10000,10000,10000,4,7,10,0,0,0,0,0,0,0,0),
+(1,'Archer',2,1,100,0,440,150,8,6,8,6,45,0,0,20,18,7,0,0,500,8,0,11000,10000,10000,4,3,10,0,0,0,0,0,0,0,0),
+(2,'Archer',2,2,250,100,500,170,9,7,9,7,51,0,0,23,20,7,0,0,635,8,0,11000,10000,10000,4,3,10,0,0,0,0,0,0,0,0),
+(3,'Archer',2,3,450,350,570,190,11,8,10,8,58,0,0,26,22,8,0,0,769,9,0,11000,10000,10000,5,4,10,0,0,0,0,0,0,0,0),
+(1,'Saints',3,1,100,0,480,180,8,8,10,10,36,0,0,26,22,4,0,3,500,5,3,10000,10000,10000,6,4,10,0,0,0,0,0,0,0,0),
+(2,'Saints',3,2,250,100,550,200,9,9,12,11,41,0,0,30,25,4,0,3,635,5,3,10000,10000,10000,7,4,10,0,0,0,0,0,0,0,0),
+(3,'Saints',3,3,450,350,630,220,10,10,14,12,47,0,0,34,28,5,0,4,769,5,4,10000,10000,10000,8,5,10,0,0,0,0,0,0,0,0);
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1100000001,'Iron Spear',10,0,1,1,0,0,'1100000001',1,1,0,0,0,0,500,50,'0',1,1,0,'','A plain spear for a warrior.'),
 (1100000002,'Iron Breastplate',10,8,1,1,0,0,'1100000002',1,1,0,0,0,0,400,40,'0',1,1,0,'','Heavy armour for a warrior.'),
@@ -154,25 +154,25 @@ INSERT INTO type_openpackage VALUES (1,10,1),(2,20,1),(3,30,1);
 INSERT INTO type_objectguid VALUES (1307130003,'Forest Edge',1101,1,1);
 INSERT INTO type_attributehide VALUES (1,0,1),(3,0,1),(7,0,1),(9,0,1),(12,1,10);
 INSERT INTO type_skill VALUES
-(10001,0,0,-1,'Cleave','Strikes the enemies in front.',1,1,0,'CC_Skill_1',5),
-(10002,0,0,-1,'Whirlwind','Spins and hits everything around.',3,1,1,'CC_Skill_2',8),
-(10003,0,0,-1,'War Cry','A shout that weakens the enemies around.',5,2,2,'CC_Skill_3',15),
+(10001,0,0,-1,'Cleave','Strikes the enemies in front.',1,1,0,'CC_Skill_1',5000),
+(10002,0,0,-1,'Whirlwind','Spins and hits everything around.',3,1,1,'CC_Skill_2',8000),
+(10003,0,0,-1,'War Cry','A shout that weakens the enemies around.',5,2,2,'CC_Skill_3',15000),
 (10011,0,1,10001,'Sharp Edge','Cleave hits harder.',4,1,-3,'',0),
-(11001,1,0,-1,'Fire Bolt','Throws a bolt of fire.',1,1,0,'CC_Skill_1',4),
-(11002,1,0,-1,'Frost Nova','Freezes the enemies nearby.',3,1,1,'CC_Skill_2',10),
-(11003,1,0,-1,'Meteor','Calls a burning rock from the sky.',5,2,2,'CC_Skill_3',15),
+(11001,1,0,-1,'Fire Bolt','Throws a bolt of fire.',1,1,0,'CC_Skill_1',4000),
+(11002,1,0,-1,'Frost Nova','Freezes the enemies nearby.',3,1,1,'CC_Skill_2',10000),
+(11003,1,0,-1,'Meteor','Calls a burning rock from the sky.',5,2,2,'CC_Skill_3',15000),
 (11011,1,1,11001,'Kindling','Fire Bolt burns longer.',4,1,-3,'',0),
-(12001,2,0,-1,'Power Shot','A strong single arrow.',1,1,0,'CC_Skill_1',4),
-(12002,2,0,-1,'Multi Shot','Fires three arrows at once.',3,1,1,'CC_Skill_2',8),
-(12003,2,0,-1,'Arrow Rain','A rain of arrows on an area.',5,2,2,'CC_Skill_3',15),
+(12001,2,0,-1,'Power Shot','A strong single arrow.',1,1,0,'CC_Skill_1',4000),
+(12002,2,0,-1,'Multi Shot','Fires three arrows at once.',3,1,1,'CC_Skill_2',8000),
+(12003,2,0,-1,'Arrow Rain','A rain of arrows on an area.',5,2,2,'CC_Skill_3',15000),
 (12011,2,1,12001,'Steady Aim','Power Shot hits more often.',4,1,-3,'',0),
-(13001,3,0,-1,'Holy Strike','Strikes with holy light.',1,1,0,'CC_Skill_1',5),
-(13002,3,0,-1,'Healing Light','Heals the saint.',3,1,1,'CC_Skill_2',12),
-(13003,3,0,-1,'Judgement','Calls judgement on the enemies around.',5,2,2,'CC_Skill_3',15),
+(13001,3,0,-1,'Holy Strike','Strikes with holy light.',1,1,0,'CC_Skill_1',5000),
+(13002,3,0,-1,'Healing Light','Heals the saint.',3,1,1,'CC_Skill_2',12000),
+(13003,3,0,-1,'Judgement','Calls judgement on the enemies around.',5,2,2,'CC_Skill_3',15000),
 (13011,3,1,13001,'Devotion','Holy Strike costs less mana.',4,1,-3,'',0),
-(19001,1606410001,0,-1,'Bite','The pet bites its target.',1,0,0,'CC_Skill_1',4),
+(19001,1606410001,0,-1,'Bite','The pet bites its target.',1,0,0,'CC_Skill_1',4000),
 (19002,1606410001,1,-1,'Thick Fur','The pet takes less damage.',1,0,-3,'',0),
-(19003,1606410001,0,-1,'Pounce','The pet leaps at its target.',1,0,1,'CC_Skill_2',8);
+(19003,1606410001,0,-1,'Pounce','The pet leaps at its target.',1,0,1,'CC_Skill_2',8000);
 INSERT INTO type_skill_attribute VALUES
 (1,10001,1,1,10,'damage',1,120.0,20,0,'CC_BeAttack','0',0.5,'','','',0,0,'Deals 120% damage plus 20.'),
 (2,10001,2,1,12,'damage',1,130.0,30,0,'CC_BeAttack','0',0.5,'','','',0,0,'Deals 130% damage plus 30.'),
@@ -214,10 +214,10 @@ INSERT INTO type_copy_star VALUES
 (1103,1,1,'Clear the dungeon'),(1103,2,1,'Clear it within 180 seconds'),(1103,3,1,'Lose less than 30% of your HP');
 INSERT INTO type_copy_star_reward VALUES (1101,1,10),(1102,1,10),(1103,1,15);
 INSERT INTO type_monster (id,name,type,level,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
-(1208001,'Training Dummy',1,1,300,0,5,5,5,5,10,0,0,10,10,0,0,0,80,0,0,100,100,0,0,0,0,0,0,0,0,0,0,0,0),
-(1200101,'Forest Wolf',1,1,350,0,6,2,6,2,22,0,0,12,8,3,0,0,85,5,0,110,100,450,0,0,10,0,0,0,0,0,0,0,0),
-(1200102,'Bandit Scout',1,2,420,50,8,4,7,3,26,0,0,15,10,4,0,0,88,6,3,100,100,420,0,0,10,0,0,0,0,0,0,0,0),
-(1200103,'Bandit Chief',1,3,2400,200,15,8,15,8,45,0,0,30,20,6,0,5,92,5,10,100,100,400,10,5,30,0,0,0,0,0,0,0,0);
+(1208001,'Training Dummy',1,1,300,0,5,5,5,5,10,0,0,10,10,0,0,0,480,0,0,10000,10000,10000,0,0,0,0,0,0,0,0,0,0,0),
+(1200101,'Forest Wolf',1,1,350,0,6,2,6,2,22,0,0,12,8,3,0,0,480,5,0,11000,10000,10000,0,0,10,0,0,0,0,0,0,0,0),
+(1200102,'Bandit Scout',1,2,420,50,8,4,7,3,26,0,0,15,10,4,0,0,620,6,3,10000,10000,10000,0,0,10,0,0,0,0,0,0,0,0),
+(1200103,'Bandit Chief',1,3,2400,200,15,8,15,8,45,0,0,30,20,6,0,5,750,5,10,10000,10000,10000,10,5,30,0,0,0,0,0,0,0,0);
 INSERT INTO type_blood_volume VALUES (1,1),(2,1),(3,3);
 INSERT INTO type_npc VALUES
 (1105001,'Captain Aldric',2,'npc_1105001','name_1105001','func_task','map_npc_task','The forest is not safe. Will you help us?','Quests','Talk','Captain of the town guard'),

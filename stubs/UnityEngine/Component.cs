@@ -103,6 +103,8 @@ namespace UnityEngine
         public void SetParent(Transform parent, bool worldPositionStays)
         {
             if (parent == parentValue) return;
+            // As the engine does, a transform is never put under itself or under one of its children.
+            if (parent != null && parent.IsChildOf(this)) return;
             Vector3 worldPosition = position;
             Quaternion worldRotation = rotation;
             Vector3 worldScale = lossyScale;
