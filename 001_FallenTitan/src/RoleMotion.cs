@@ -288,14 +288,7 @@ public class RoleMotion : State
             return;
         }
         // The motion has played out: the end events run once and the machine goes on.
-        foreach (EventInfo one in m_Events.ToArray())
-        {
-            if (!one.called && one.time < 0)
-            {
-                one.called = true;
-                one.func(type, one.time);
-            }
-        }
+        callEndEvents();
         if (m_Machine.getCurrentState() == this)
         {
             if (m_Next == RoleMotionType.RMT_None || !m_Machine.gotoState((int)m_Next))
@@ -305,10 +298,27 @@ public class RoleMotion : State
         }
     }
 
+    /// <summary>
+    /// A motion left before it played out (a looping one always is) runs its end events here.
+    /// </summary>
     public override void end()
     {
         m_IsMoving = false;
         m_HasTempSpeed = false;
+        callEndEvents();
+    }
+
+    private void callEndEvents()
+    {
+        RoleMotionType type = (RoleMotionType)getType();
+        foreach (EventInfo one in m_Events.ToArray())
+        {
+            if (!one.called && one.time < 0)
+            {
+                one.called = true;
+                one.func(type, one.time);
+            }
+        }
     }
 
     /// <summary>
