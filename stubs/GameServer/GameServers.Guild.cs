@@ -17,30 +17,21 @@ namespace GameServer
             public List<int> members = new List<int>();
             public List<int> applicants = new List<int>();
             public string notice = string.Empty;
+            // The ranks of members other than the leader (1: vice leader, 2: elder); 3 (member) when unset.
+            public Dictionary<int, int> jobs = new Dictionary<int, int>();
+            // The diamonds given to the guild, which raise its level (type_gang).
+            public int exp;
+            // What happened in the guild, newest first.
+            public List<GM_GangLog> logs = new List<GM_GangLog>();
         }
 
         readonly List<Gang> gangs = new List<Gang>();
-        // The connection each role last asked for the guild list on.
+        // The connection each role last asked for the guild list, its friend requests or its guild
+        // invitations on.
         readonly Dictionary<int, Session> gangSessions = new Dictionary<int, Session>();
         long nextGangId = 1;
         const int gangPrice = 200;
         const int gangMaxMembers = 30;
-
-        // Diamonds given to a role (as a game master gives them); an online role is told.
-        public void AddGold(string roleName, long gold)
-        {
-            Session session;
-            long total;
-            lock (stateLock)
-            {
-                Role role = roles.Find(r => r.name == roleName);
-                role.gold += gold;
-                total = role.gold;
-                gangSessions.TryGetValue(role.id, out session);
-            }
-            if (session != null)
-                SendChange(session, PropertyGold, total);
-        }
 
         // A guild another player's role founded and leads. Its id.
         public long AddGang(int leaderId, string name)
@@ -66,7 +57,8 @@ namespace GameServer
             info.rank = gangs.IndexOf(gang) + 1;
             info.name = gang.name;
             info.leaderName = gang.leaderName;
-            info.lv = 1;
+            int nextExp;
+            info.lv = GangLevel(gang.exp, out nextExp);
             info.memberNum = gang.members.Count;
             info.maxMember = gangMaxMembers;
             // 0: the role has applied to it.
@@ -92,6 +84,12 @@ namespace GameServer
                         mine.roleId = session.roleId;
                         mine.baseInfo = GangInfo(gang, session.roleId);
                         mine.notice = gang.notice;
+                        mine.exp = gang.exp;
+                        int nextExp;
+                        GangLevel(gang.exp, out nextExp);
+                        mine.nextExp = nextExp;
+                        mine.richies = GangRich(gangRiches, session.roleId);
+                        mine.hisRichies = GangRich(gangRichTotals, session.roleId);
                         foreach (int member in gang.members)
                         {
                             Role role = roles.Find(r => r.id == member);
@@ -100,8 +98,9 @@ namespace GameServer
                             gangRole.name = role.name;
                             gangRole.lv = role.level;
                             gangRole.vocation = role.profession;
-                            // 0: the leader; 3: a member (as the client ranks one it accepts).
-                            gangRole.job = role.id == gang.leaderId ? 0 : 3;
+                            gangRole.job = Job(gang, role.id);
+                            gangRole.richies = GangRich(gangRiches, role.id);
+                            gangRole.hisRichies = GangRich(gangRichTotals, role.id);
                             mine.roles.Add(gangRole);
                         }
                     }

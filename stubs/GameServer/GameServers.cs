@@ -167,7 +167,35 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_PLANT_REQUEST, WishPondPlant);
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
+            Logic.Handle(GameMessage.GM_WISHPOND_EXTEND_REQUEST, WishPondExtend);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Job 70: running a guild; job 67: requests and invitations between roles.
+            Logic.Handle(GameMessage.GM_GANG_ROLE_JOB_CHANGE, ChangeGangJob);
+            Logic.Handle(GameMessage.GM_REQUEST_KICK_OUT_GANG, KickOutGang);
+            Logic.Handle(GameMessage.GM_CHANGE_LEADER_REQUEST, ChangeGangLeader);
+            Logic.Handle(GameMessage.GM_QUIT_GANG_REQUEST, QuitGang);
+            Logic.Handle(GameMessage.GM_GANG_LOG_REQUEST, GangLogs);
+            Logic.Handle(GameMessage.GM_INVITE_JOIN_GANG_REQUEST, InviteToGang);
+            Logic.Handle(GameMessage.GM_INVITE_ME_JOIN_GANG_REQUEST, GangInvites);
+            Logic.Handle(GameMessage.GM_REFUSE_REQUEST, AnswerGangInvite);
+            Logic.Handle(GameMessage.GM_GET_ADD_FRIEND_INFO_REQUEST, FriendRequests);
+            Logic.Handle(GameMessage.GM_ASK_ADD_FRIEND_REQUEST_ANSWER, AnswerFriendRequest);
+            Logic.Handle(GameMessage.GM_REMOVE_MESSAGE, RemoveNotice);
+            // Job 71: guild donations.
+            Logic.Handle(GameMessage.GM_GANG_PRESENT_REQUEST, DonateToGang);
+            Logic.Handle(GameMessage.GM_GANG_PRESENT_RANK_REQUEST, GangDonors);
+            // Job 72: guild skills and the guild shop.
+            Logic.Handle(GameMessage.GM_GANG_SKILL_REQUEST, GangSkills);
+            Logic.Handle(GameMessage.GM_GANG_SKILL_LVUP_REQUEST, GangSkillUp);
+            Logic.Handle(GameMessage.GM_NEWGANGSTORE_OPEN_REQUEST, GangShop);
+            Logic.Handle(GameMessage.GM_NEWGANGSTORE_REFRESH_REQUEST, RefreshGangShop);
+            Logic.Handle(GameMessage.GM_NEWGANGSTORE_BUY_REQUEST, BuyFromGangShop);
+            // Job 73: the guild's activities, its blessings and its life tree.
+            Logic.Handle(GameMessage.GM_GANGMODULELOCKINFO_REQUEST, GangModules);
+            Logic.Handle(GameMessage.GM_GANGBLESS_LIST_REQUEST, Blessings);
+            Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
+            Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
+            Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
@@ -392,10 +420,13 @@ namespace GameServer
                     role.name = request.m_RoleName;
                     role.profession = request.m_RoleProfession;
                     // A new role starts with its profession's weapon (type_object: warrior, mage,
-                    // archer, saint weapons are 1100000001, 3, 5, 7) and a few potions.
+                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' gold,
+                    // diamonds and goods.
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
-                    AddItem(role, 1305610001, 13, 5);
-                    AddItem(role, 1305710001, 13, 5);
+                    role.money = settings.newRoleGold;
+                    role.gold = settings.newRoleDiamonds;
+                    foreach (ServerSettings.Goods goods in settings.newRoleGoods)
+                        AddItem(role, goods.typeId, goods.bag, goods.count);
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }
@@ -438,6 +469,7 @@ namespace GameServer
                     reply.money = role.money;
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
+                    reply.gang_rich = GangRich(gangRiches, role.id);
                     reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }
