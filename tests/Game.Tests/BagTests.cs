@@ -26,14 +26,17 @@ public class BagTests
             Assert.Contains(Page + "dragobject 0/ico: texture 1305610001", StartPathTests.Screen());
             Assert.Contains(Page + "dragobject 0/Label: label \"5\"", StartPathTests.Screen());
 
-            // The potion's details, and one potion split off the stack to the first free grid.
+            // The potion's details, and two potions (the slider's arrow) split off the stack to the first free grid.
             StartPathTests.Do("click " + Page + "dragobject 0");
             StartPathTests.RunUntilShown(Details + "first/Label name: label \"[FFFFFF]Small Healing Potion\"");
             StartPathTests.Do("click " + Details + "btn/split");
             StartPathTests.RunUntilShown(Slider + "text/lb-para2-value: label \"1\"");
+            StartPathTests.Do("click " + Slider + "btn-right");
+            StartPathTests.RunUntilShown(Slider + "text/lb-para2-value: label \"2\"");
             StartPathTests.Do("click " + Slider + "dialog/btn-ok");
             StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
-            Assert.Contains(Page + "dragobject 0/Label: label \"4\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(Page + "dragobject 0/Label: label \"3\"");
+            Assert.Contains(Page + "dragobject 2/Label: label \"2\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Bag + "Image Button close");
             StartPathTests.RunUntilClosed(Bag);
         }
