@@ -26,6 +26,11 @@ public class RechargeManager
         return m_RechargeInfo;
     }
 
+    public void SetRechargeInfo(Dictionary<int, RechargeInfo> info)
+    {
+        m_RechargeInfo = info;
+    }
+
     public RechargeInfo GetRechargeInfoByID(int id)
     {
         RechargeInfo info = null;

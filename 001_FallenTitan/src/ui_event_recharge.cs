@@ -21,6 +21,7 @@ public class ui_event_recharge:MonoBehaviour {
 	{
 
 		Initdata();
+		RegisterMessage();
 	
 		SetVipInfo();
 		ShowAllRechargeItem();

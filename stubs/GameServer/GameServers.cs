@@ -168,6 +168,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
+            Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
+            Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
