@@ -171,6 +171,8 @@ namespace GameServer
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
+            Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
+            Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
