@@ -33,6 +33,11 @@ public class AdvanceModel : BaseModel
         }
     }
 
+    public override void OnPlayerLogin()
+    {
+        initNetwork();
+    }
+
     public override void OnPlayerLogout()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);

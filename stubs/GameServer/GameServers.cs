@@ -173,6 +173,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
             Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
             Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
+            Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
