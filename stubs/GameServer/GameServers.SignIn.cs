@@ -35,6 +35,8 @@ namespace GameServer
                 signIn.activeState = SignInState(session);
             GM_ActiveList reply = new GM_ActiveList();
             reply.activeDatas.Add(signIn);
+            lock (stateLock)
+                reply.activeDatas.AddRange(WelfareGifts(session));
             reply.count = reply.activeDatas.Count;
             session.Send(GameMessage.GM_DAYREWARD_LIST_RETURN, reply);
         }
@@ -45,6 +47,11 @@ namespace GameServer
             GM_Active request = Session.Read<GM_Active>(packet);
             GM_AchieveResult reply = new GM_AchieveResult();
             Role role = SessionRole(session);
+            if (request.activeID != signInActiveId)
+            {
+                ClaimWelfareGift(session, role, request);
+                return;
+            }
             long money = 0;
             lock (stateLock)
             {
@@ -59,6 +66,7 @@ namespace GameServer
                 else
                 {
                     signInDays[role.id] = DateTime.UtcNow.Date;
+                    signInCounts[role.id] = signInCounts.GetValueOrDefault(role.id) + 1;
                     role.money = money = role.money + signInMoney;
                     reply.m_describe = "You signed in today and received " + signInMoney + " Gold.";
                 }

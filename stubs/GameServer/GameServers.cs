@@ -174,6 +174,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
             Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
             Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
+            Logic.Handle(GameMessage.GM_DAYREWARD_DETAIL_REQUEST, DayRewardDetail);
+            Logic.Handle(GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST, ArenaRewardDetail);
+            Logic.Handle(GameMessage.GM_USE_KEY_REQUEST, UseGiftCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_OPEN_REQUEST, PhoneGiftOpen);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_GETCODE_REQUEST, PhoneGiftGetCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_VERICODE_REQUEST, PhoneGiftVerify);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

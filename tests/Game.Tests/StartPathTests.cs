@@ -81,6 +81,15 @@ public class StartPathTests
         Assert.Equal(string.Empty, output.ToString());
     }
 
+    // A command the player is refused (e.g. a click on a switched-off button): what the player says.
+    public static string Refused(string command)
+    {
+        StringWriter output = new StringWriter();
+        Call(player, "Command", command, output);
+        Assert.NotEqual(string.Empty, output.ToString());
+        return output.ToString();
+    }
+
     static string dataFolder;
 
     static string GameSql()

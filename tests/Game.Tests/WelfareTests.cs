@@ -1,0 +1,47 @@
+using GameServer;
+using Xunit;
+
+// The welfare window's other gifts: the VIP gifts and the level gifts open their detail windows with
+// the server's gift bags, the rating gift is claimed once through the server, and the seven days
+// gift, not due before seven sign-in days, cannot be claimed.
+public class WelfareTests
+{
+    const string Scene = "FTSceneManager/FTSceneMain/";
+    const string Rows = Scene + "ui_scene_edReward_ui/Camera/Panel/Anchor/Panel/offset/";
+
+    [Fact]
+    public void TheWelfareGiftsShowTheirDetailsAndTheRatingGiftIsClaimedOnce()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("welfare01", "Welfa");
+            StartPathTests.Do("click " + Scene + "ui/Camera/Panel/RightTop_AnChor/Grid/welfare");
+            StartPathTests.RunUntilShown(Rows + "803/Button/bk1/Label: label \"everyday reward unArriveTime\"");
+            Assert.Contains("cannot click", StartPathTests.Refused("click " + Rows + "803/Button"));
+
+            StartPathTests.Do("click " + Rows + "204/Button");
+            StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_vipGift/Camera/Panel/Anchor/Panel/offset/item/vip/Label: label \"VIP 2 Gift\"");
+            StartPathTests.Do("click " + Scene + "ui_scene_edReward_vipGift/Camera/Panel/Anchor/bk/return");
+            StartPathTests.Do("click " + Rows + "806/Button");
+            StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_detail/Camera/Panel/Anchor/Panel/offset/item/Label: label \"Level 10 Gift\"");
+            StartPathTests.Do("click " + Scene + "ui_scene_edReward_detail/Camera/Panel/Anchor/bk/return");
+
+            // The rating gift: its bag shown, claimed, and then no longer offered.
+            StartPathTests.Do("click " + Rows + "815/Button");
+            StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_appraise/Camera/Anchor/Panel/rewards/offset/reward/name: label \"[FFFFFF]Reinforce Stone\"");
+            StartPathTests.Do("click " + Scene + "ui_scene_edReward_appraise/Camera/Anchor/Panel/Button1");
+            StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Label: label \"Your gift is in your bags.\"");
+            StartPathTests.RunUntilShown(Rows + "815/Button/bk1/Label: label \"everyday reward unArriveTime\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Scene + "ui_scene_edReward_appraise") || line.StartsWith(Scene + "ui_scene_edReward_detail"));
+
+            StartPathTests.Do("click " + Scene + "ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/bk/return");
+            StartPathTests.Do("click " + Scene + "ui_scene_edReward_ui/Camera/Panel/Anchor/bk/return");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Scene + "ui_scene_edReward")), "the welfare windows closed");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
