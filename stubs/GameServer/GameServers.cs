@@ -180,6 +180,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_CELLPHONEGIFT_OPEN_REQUEST, PhoneGiftOpen);
             Logic.Handle(GameMessage.GM_CELLPHONEGIFT_GETCODE_REQUEST, PhoneGiftGetCode);
             Logic.Handle(GameMessage.GM_CELLPHONEGIFT_VERICODE_REQUEST, PhoneGiftVerify);
+            Logic.Handle(GameMessage.GM_WONDERFUL_LIST_REQUEST, WonderfulList);
+            Logic.Handle(GameMessage.GM_WONDERFUL_DATA_REQUEST, WonderfulData);
+            Logic.Handle(GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, WonderfulAchieve);
+            Logic.Handle(GameMessage.GM_WONDERFUL_BUY_REQUEST, WonderfulBuy);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

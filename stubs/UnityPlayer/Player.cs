@@ -124,19 +124,23 @@ namespace UnityPlayer
 
         // The object at a path of names from a root; a name may itself hold '/' (the windows are
         // named after their prefab paths).
+        // Of several objects at one path (copies of a template), one the player sees comes first.
         public static GameObject Find(string path)
         {
-            foreach (GameObject root in FrameLoop.Roots())
-            {
-                GameObject found = Find(root.transform, path);
-                if (found != null)
-                    return found;
-            }
+            foreach (bool shownOnly in new[] { true, false })
+                foreach (GameObject root in FrameLoop.Roots())
+                {
+                    GameObject found = Find(root.transform, path, shownOnly);
+                    if (found != null)
+                        return found;
+                }
             return null;
         }
 
-        static GameObject Find(Transform node, string path)
+        static GameObject Find(Transform node, string path, bool shownOnly)
         {
+            if (shownOnly && !node.gameObject.activeSelf)
+                return null;
             if (path == node.name)
                 return node.gameObject;
             if (!path.StartsWith(node.name + "/"))
@@ -144,7 +148,7 @@ namespace UnityPlayer
             string rest = path.Substring(node.name.Length + 1);
             for (int i = 0; i < node.childCount; i++)
             {
-                GameObject found = Find(node.GetChild(i), rest);
+                GameObject found = Find(node.GetChild(i), rest, shownOnly);
                 if (found != null)
                     return found;
             }
