@@ -20,7 +20,7 @@ public class ModelManager
         { "EmailModel", Model_Type.Model_Email },
         { "RankModel", Model_Type.Model_Rank },
         { "Plate_info_model", Model_Type.Model_plate },
-        { "RuggednessModel", Model_Type.Model_Ruggedness },
+        { "RuggednessModel", Model_Type.Model_test },
         { "UnionsModel", Model_Type.Model_Union },
         { "EverydayRewardModel", Model_Type.Model_EverydayReward },
         { "LoginRoleModel", Model_Type.Model_LoginRole },

@@ -184,6 +184,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WONDERFUL_DATA_REQUEST, WonderfulData);
             Logic.Handle(GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, WonderfulAchieve);
             Logic.Handle(GameMessage.GM_WONDERFUL_BUY_REQUEST, WonderfulBuy);
+            Logic.Handle(GameMessage.GM_GET_ONLINE_DATA, OnlineGift);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -1,0 +1,35 @@
+// Stands in for the logic server's online gift: a role that stays online for its interval is due a
+// gift; the server tells how long is left and what the gift holds.
+using System;
+using System.Collections.Generic;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // The online time the gift asks for, in seconds, and the gift (item, count).
+        const int onlineGiftSeconds = 30;
+        static readonly int[] onlineGift = { 1305610001, 3 };
+
+        // When each role came online, by role id: the first time its client asked for its online
+        // gift (the server keeps no logouts, so the time counts on across logins).
+        readonly Dictionary<int, DateTime> onlineSince = new Dictionary<int, DateTime>();
+
+        // lefttime: the seconds the role still has to stay online (0: the gift is due).
+        void OnlineGift(Session session, GTNetPacket packet)
+        {
+            GM_OnlineData reply = new GM_OnlineData();
+            lock (stateLock)
+            {
+                DateTime since;
+                if (!onlineSince.TryGetValue(session.roleId, out since))
+                    onlineSince[session.roleId] = since = DateTime.UtcNow;
+                reply.lefttime = Math.Max(0, onlineGiftSeconds - (int)(DateTime.UtcNow - since).TotalSeconds);
+            }
+            reply.objects.Add(new GM_RewardObject { objectid = onlineGift[0], count = (uint)onlineGift[1] });
+            session.Send(GameMessage.GM_GET_ONLINE_DATE_RETURN, reply);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using GameServer;
+using Xunit;
+
+// The online gift: the client counts down the online time the server says is left, and the city's
+// online gift button gets its mark once the gift is due, not before.
+public class OnlineGiftTests
+{
+    const string Mark = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/Grid/online/icon: sprite red_point";
+
+    [Fact]
+    public void TheOnlineGiftIsMarkedOnceItsTimeIsServed()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("online01", "Onla");
+            StartPathTests.RunFor(20f);
+            Assert.DoesNotContain(Mark, StartPathTests.Screen());
+            StartPathTests.RunFor(15f);
+            Assert.Contains(Mark, StartPathTests.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
