@@ -21,7 +21,7 @@ public class RechargeTests
 
             StartPathTests.Do("click " + Window + "DragPanel/Grid/2");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"no recharge\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"100\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"1,000\"", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Window + "Panel/bk/close");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Window)), "the window closed");

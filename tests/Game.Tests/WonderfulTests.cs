@@ -29,12 +29,12 @@ public class WonderfulTests
             StartPathTests.RunUntilShown(Scene + "PromptMessage: label \"everyday Reward_Success\"");
             StartPathTests.RunUntilShown(Days + "0_item/imgState: sprite signed");
 
-            // The hero investment: the cheaper plan bought with 50 of the role's 100 diamonds.
+            // The hero investment: the cheaper plan bought with 50 of the role's 1,000 diamonds.
             StartPathTests.Do("click " + Panel + "btnTitleUI/btnTablePanel/btnTable/hero");
             StartPathTests.RunUntilShown(Panel + "ActiveUI/hero/titleUI/Label_TitleDes: label \"Invest diamonds once; the plan pays its gifts as your level grows.\"");
             StartPathTests.Do("click " + Panel + "ActiveUI/hero/RewardUI/oneInvest/btn_Buy");
             StartPathTests.Do("click " + Scene + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"50\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"950\"");
             StartPathTests.RunUntilShown(Panel + "ActiveUI/hero/scaleUI/slider/thumb/labelDes: label \"LV1\"");
 
             StartPathTests.Do("click " + Panel + "close");
