@@ -196,6 +196,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
+            // Job 9: walk around, see other players (GameServers.Walk.cs).
+            Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
+            Logic.Disconnected += Leave;
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
@@ -680,6 +683,7 @@ namespace GameServer
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
+            Appear(session, entry);
         }
 
         // The chat (voice) server's address, as "host:port".
