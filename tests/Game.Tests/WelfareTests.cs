@@ -35,7 +35,7 @@ public class WelfareTests
             StartPathTests.RunUntilShown(Rows + "815/Button/bk1/Label: label \"everyday reward unArriveTime\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Scene + "ui_scene_edReward_appraise") || line.StartsWith(Scene + "ui_scene_edReward_detail"));
 
-            StartPathTests.Do("click " + Scene + "ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/bk/return");
+            StartPathTests.Do("click " + Scene + "ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Button");
             StartPathTests.Do("click " + Scene + "ui_scene_edReward_ui/Camera/Panel/Anchor/bk/return");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Scene + "ui_scene_edReward")), "the welfare windows closed");
         }
