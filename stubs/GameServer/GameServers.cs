@@ -199,6 +199,23 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
+            // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
+            Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
+            Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
+            Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
+            Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
+            Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
+            Logic.Handle(GameMessage.GM_DAYREWARD_DETAIL_REQUEST, DayRewardDetail);
+            Logic.Handle(GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST, ArenaRewardDetail);
+            Logic.Handle(GameMessage.GM_USE_KEY_REQUEST, UseGiftCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_OPEN_REQUEST, PhoneGiftOpen);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_GETCODE_REQUEST, PhoneGiftGetCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_VERICODE_REQUEST, PhoneGiftVerify);
+            Logic.Handle(GameMessage.GM_WONDERFUL_LIST_REQUEST, WonderfulList);
+            Logic.Handle(GameMessage.GM_WONDERFUL_DATA_REQUEST, WonderfulData);
+            Logic.Handle(GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, WonderfulAchieve);
+            Logic.Handle(GameMessage.GM_WONDERFUL_BUY_REQUEST, WonderfulBuy);
+            Logic.Handle(GameMessage.GM_GET_ONLINE_DATA, OnlineGift);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
