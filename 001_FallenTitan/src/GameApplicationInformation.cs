@@ -251,11 +251,18 @@ public class GameApplicationInformation
     }
 
     /// <summary>
-    /// After a logout the login window does not sign in again by itself.
+    /// Back to the login scene: the role leaves the game (the logic connection is dropped and the
+    /// models go, to start again once an area is chosen), and the login window then does not sign
+    /// in again by itself.
     /// </summary>
     public virtual void Logout()
     {
         m_logout = true;
+        FallenTitan.FTPlayerLocal.Instance().logout();
+        FallenTitan.FTClientManager.GetManager().Disconnect(FallenTitan.FTClientManager.ClientId.Logic);
+        ModelManager.GetModelManager().OnPlayerLogout();
+        ModelManager.GetModelManager().ClearModels();
+        GTSceneManager.GetManager().LoadAndGotoScene(typeof(FTSceneNewLogin), GTSceneManager.GetManager().GetCurrentScene(), null);
     }
 
     public bool bLogout()

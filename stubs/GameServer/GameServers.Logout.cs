@@ -1,5 +1,6 @@
-// Stands in for the logic server's part in switching roles: the role leaves the game and the
-// connection goes back to the account's role list.
+// Stands in for the logic server's part in switching roles and in the system menu's reset: the
+// role leaves the game and the connection goes back to the account's role list; a role stuck in a
+// city is put back on its start point.
 using PBMessage;
 using ZalveFen;
 
@@ -17,6 +18,17 @@ namespace GameServer
             if (left == null)
                 return;
             session.Send(GameMessage.GM_ROLELIST_RETURN, AccountRoles(left.accountId, left.area));
+        }
+
+        // The start point of the scene the request names, where a role coming into it stands (the
+        // sight entry of LoginScene: the ground's corner, 0,0); a scene that is no city of the
+        // settings gets no reply.
+        void SceneReset(Session session, GTNetPacket packet)
+        {
+            GM_RequestResetPos request = Session.Read<GM_RequestResetPos>(packet);
+            if (request.sceneID != settings.citySceneId)
+                return;
+            session.Send(GameMessage.GM_SCENE_RESET_RETURN, new GM_ReturnResetPos());
         }
     }
 }

@@ -168,6 +168,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Job 86: the system menu's reset of a stuck position.
+            Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -2,7 +2,8 @@ using GameServer;
 using Xunit;
 
 // The rankings, opened from the city's hall menu: the server's level ranking first, then its gang
-// ranking. And the system menu's switch role, back to the role list and into the city again.
+// ranking. And the system menu's switch role, back to the role list and into the city again; its
+// reset of a stuck position and its log out.
 public class RankTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
@@ -58,7 +59,7 @@ public class RankTests
     // From the city the player goes back to the role list, makes a second role and plays it, then
     // switches back to the first one, which the city then shows.
     [Fact]
-    public void SwitchingRolesGoesBackToTheRoleListAndIntoTheCityWithTheRoleChosen()
+    public void TheSystemMenuSwitchesRolesResetsAStuckPositionAndLogsOut()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -78,6 +79,37 @@ public class RankTests
             StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Enter)");
             StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Switchb"));
+
+            // The system menu's reset puts a role stuck away from the city's start point back on it
+            // (the server's start point, 0,0). The role is put off it by hand: it does not walk yet.
+            object local = StartPathTests.ClientCall("FallenTitan.FTPlayerLocal", "Instance");
+            local.GetType().GetMethod("initWithServerPos").Invoke(local, new object[] { 30f, 40f });
+            System.Func<float> serverX = () => (float)StartPathTests.ClientField("FallenTitan.FTPlayerLocal", "roleInfo", "m_playerposx");
+            Assert.Equal(30f, serverX());
+            StartPathTests.RunFor(1.5f);
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+            StartPathTests.RunUntilShown(Menu + "Checkbox4/Label: label \"reborn title\"");
+            StartPathTests.Do("click " + Menu + "Checkbox4");
+            StartPathTests.RunUntil(() => serverX() == 0f, "the role on the start point");
+
+            // The settings' log out, confirmed, goes back to the login window, which holds the
+            // account, and from there into the game again.
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+            StartPathTests.RunUntilShown(Menu + "Checkbox7/Label: label \"set title\"");
+            StartPathTests.Do("click " + Menu + "Checkbox7");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/bk/title: label \"set title\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/center/Button (logout)");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"are you sure logout\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"switcher01\"");
+            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
+            StartPathTests.RunUntilShown(StartPathTests.Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
+            StartPathTests.RunFor(1f);
+            StartPathTests.Do("click " + StartPathTests.Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
+            // The account's last role comes into the city again.
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
         }
         finally
         {

@@ -13,8 +13,8 @@ using Xunit;
 // scene, then update, login, area, role and city through the client's own classes.
 public class StartPathTests
 {
-    const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
-    const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
+    public const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
+    public const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
     const string CreateRole = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
     public const string CityHead = "FTSceneManager/FTSceneMain/ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
 
@@ -44,6 +44,13 @@ public class StartPathTests
     public static object ClientCall(string type, string method, params object[] arguments)
     {
         return Call(client.GetType(type), method, arguments);
+    }
+
+    // A static field of the running program's client, or a field of that field's value.
+    public static object ClientField(string type, string field, string member = null)
+    {
+        object value = client.GetType(type).GetField(field).GetValue(null);
+        return member == null ? value : value.GetType().GetField(member).GetValue(value);
     }
 
     // What the player sees, a line an object (see Player.Screen).
