@@ -124,7 +124,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306970001,'Wolf Pup Soulstone',16,97,2,1,0,0,'1306970001',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call a Wolf Pup.'),
 (1307130003,'Reinforce Stone',13,0,1,1,0,0,'1307130003',1,99,0,0,0,0,100,10,'0',1,0,0,'','Used to forge equipment.'),
 (1306750021,'Forge Scroll +15',11,0,3,10,0,0,'1306750021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Forges a weapon straight to +15.'),
-(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Coins of silver.'),
+(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,60,0,'0',0,0,0,'','Coins of silver.'),
 (1308530001,'Diamond',13,0,4,1,0,0,'1308530001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Precious diamonds.');
 INSERT INTO type_item VALUES (1305610001,10),(1305710001,10);
 INSERT INTO type_equip VALUES

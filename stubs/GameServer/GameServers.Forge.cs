@@ -104,7 +104,13 @@ namespace GameServer
             session.Send(GameMessage.GM_EQUIP_FORGE_RETURN, reply);
         }
 
-        // One of the item, its price in gold, and the buys left (times less havetimes).
+        // Silver, the client's quick buy of gold (GTDialogManager.QuickBuyObject.Gold): a buy adds
+        // this much to the role's money, not an item to its bag.
+        const int silver = 1308030001;
+        const int silverPerBuy = 10000;
+
+        // One of the item (or silverPerBuy of silver), its price in gold, and the buys left (times
+        // less havetimes).
         GM_QuickBuy_Item QuickBuyItem(int typeId, out int kind)
         {
             string name;
@@ -113,7 +119,7 @@ namespace GameServer
                 return null;
             GM_QuickBuy_Item item = new GM_QuickBuy_Item();
             item.objectid = typeId;
-            item.number = 1;
+            item.number = typeId == silver ? silverPerBuy : 1;
             item.price = price;
             item.times = 10;
             return item;
@@ -130,8 +136,9 @@ namespace GameServer
             session.Send(GameMessage.GM_QUICKBUY_PRICE_RETURN, reply);
         }
 
-        // The price leaves the role's gold and the item goes to a new stack of its bag; the client
-        // is told the new grid and gold, then the result. 1: no such item; 2: too little gold.
+        // The price leaves the role's gold and the item goes to a new stack of its bag (silver to
+        // its money); the client is told the new grid (or money) and gold, then the result. 1: no
+        // such item; 2: too little gold.
         void QuickBuy(Session session, GTNetPacket packet)
         {
             GM_QuickBuy_Request request = Session.Read<GM_QuickBuy_Request>(packet);
@@ -150,12 +157,18 @@ namespace GameServer
                 else
                 {
                     role.gold = gold = role.gold - reply.item.price;
-                    added = BagObject(AddItem(role, request.objectid, kind, reply.item.number));
+                    if (request.objectid == silver)
+                        role.money += reply.item.number;
+                    else
+                        added = BagObject(AddItem(role, request.objectid, kind, reply.item.number));
                 }
             }
             if (added != null)
-            {
                 session.Send(GameMessage.GM_PACK_NOTIFY, added);
+            if (reply.result == 0 && role != null)
+            {
+                if (request.objectid == silver)
+                    SendChange(session, PropertyMoney, role.money);
                 SendChange(session, PropertyGold, gold);
             }
             session.Send(GameMessage.GM_QUICKBUY_RETURN, reply);

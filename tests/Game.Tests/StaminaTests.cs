@@ -3,12 +3,13 @@ using Xunit;
 
 // Stamina bought from the city head's "+": the purchase window shows the role's stamina and the
 // server's price and amount; the buy takes the diamonds and the city head shows the new stamina.
+// Gold is bought with diamonds as well, until they run short.
 public class StaminaTests
 {
     const string Fatigue = "FTSceneManager/FTSceneMain/ui_scene_chooseFB_fatigue/Camera/Panel/";
 
     [Fact]
-    public void StaminaIsBoughtWithDiamonds()
+    public void StaminaAndGoldAreBoughtWithDiamonds()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -29,6 +30,21 @@ public class StaminaTests
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"", StartPathTests.Screen());
+
+            // Gold from the gold's "+": the quick buy of silver (10,000 gold for 60 diamonds, the
+            // server's price); a second buy, with 20 diamonds left, is refused.
+            string quickBuy = "FTSceneManager/FTSceneMain/ui_dialog_dialog_quickbuy/Camera/AnchorCenter/Panel/";
+            StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
+            StartPathTests.RunUntilShown(quickBuy + "tips/label_diamond: label \"60\"");
+            Assert.Contains(quickBuy + "tips/label_goods: label \"10000\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + quickBuy + "btn_buy");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"11,000\"");
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"20\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + quickBuy + "btn_buy");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"quickbuy_result 2\"");
+            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"11,000\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + quickBuy + "btn_close");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(quickBuy)), "the dialog closed");
         }
         finally
         {
