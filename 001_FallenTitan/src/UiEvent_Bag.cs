@@ -1927,6 +1927,10 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 		{
 			matDialogBtnDic.Add(FunctionButton.splitBtn, null);
 		}
+		if(delete == true)
+		{
+			matDialogBtnDic.Add(FunctionButton.loseBtn, null);
+		}
 
 		return matDialogBtnDic;
 	}

@@ -1,4 +1,4 @@
-// Stands in for the game's logic server: the bag's requests (split, tidy).
+// Stands in for the game's logic server: the bag's requests (split, tidy, discard).
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -72,6 +72,36 @@ namespace GameServer
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             session.Send(GameMessage.GM_PACK_SPLIT_RETURN, reply);
+        }
+
+        // The stack leaves the role's bag; its emptied grid is told to the client, then the result.
+        // E_GRID_NULL: no such item in the bag's grid.
+        void BagDelete(Session session, GTNetPacket packet)
+        {
+            GMPackDeleteObject request = Session.Read<GMPackDeleteObject>(packet);
+            Role role = SessionRole(session);
+            GMDelObjectResult reply = new GMDelObjectResult();
+            reply.m_PackID = request.m_PackID;
+            reply.m_Grid = request.m_Grid;
+            reply.m_GMID = request.m_GMID;
+            reply.m_Count = request.m_Count;
+            GMObject emptied = null;
+            if (role != null)
+                lock (stateLock)
+                {
+                    Item item = role.items.Find(other => other.id == request.m_GMID && other.bag == request.m_PackID && other.grid == request.m_Grid);
+                    if (item != null)
+                    {
+                        role.items.Remove(item);
+                        emptied = BagObject(item);
+                        emptied.m_Count = 0;
+                    }
+                }
+            if (emptied == null)
+                reply.m_Result = (int)ModuleResult.E_GRID_NULL;
+            else
+                session.Send(GameMessage.GM_PACK_NOTIFY, emptied);
+            session.Send(GameMessage.GM_PACK_DELOBJECT_RETURN, reply);
         }
 
         static GMObject BagObject(Item item)

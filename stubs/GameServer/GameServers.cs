@@ -170,6 +170,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
             // Job 86: the system menu's reset of a stuck position.
             Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
+            // Job 19: an item discarded from the bag.
+            Logic.Handle(GameMessage.GM_PACK_DELOBJECT, BagDelete);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
