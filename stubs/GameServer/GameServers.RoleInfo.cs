@@ -1,4 +1,5 @@
 // Stands in for the logic server's part in the role window: the systems the main menu may open and the equipment grades.
+using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
 
@@ -16,20 +17,24 @@ namespace GameServer
             session.Send(GameMessage.GM_UNLOCKSYSTEMLIST_RETURN, reply);
         }
 
-        // The role's equipment (worn or in the equipment bag), none of it raised yet: grade 0.
+        // The role's equipment (worn or in the equipment bag), each graded by the fight value of
+        // its type_equip row, as the client's PlayerBagManager.GetEquipGap weighs an equipment.
         void EquipGrades(Session session, GTNetPacket packet)
         {
             Role role = SessionRole(session);
-            GM_EquipGradeReturn reply = new GM_EquipGradeReturn();
+            List<Item> equipment = new List<Item>();
             if (role != null)
                 lock (stateLock)
-                    foreach (Item item in role.items)
-                        if (item.bag == (int)BagType.BT_Dress || item.bag == (int)BagType.BT_Equip)
-                        {
-                            GM_EquipGradeItem grade = new GM_EquipGradeItem();
-                            grade.gmid = item.id;
-                            reply.items.Add(grade);
-                        }
+                    equipment = role.items.FindAll(item => item.bag == (int)BagType.BT_Dress || item.bag == (int)BagType.BT_Equip);
+            GM_EquipGradeReturn reply = new GM_EquipGradeReturn();
+            foreach (Item item in equipment)
+            {
+                GM_EquipGradeItem grade = new GM_EquipGradeItem();
+                grade.gmid = item.id;
+                ReadGameData("SELECT (hp+mp+8*(phyattack+magattack)+3*(phydefense+magdefense)+40*(strength+intellect+stamina+spirit+indattack)) / 10 FROM type_equip WHERE id = $id",
+                    reader => grade.grade = reader.GetInt32(0), new Microsoft.Data.Sqlite.SqliteParameter("$id", item.typeId));
+                reply.items.Add(grade);
+            }
             session.Send(GameMessage.GM_EQUIP_GRADE_RETURN, reply);
         }
     }

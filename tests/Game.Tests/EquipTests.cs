@@ -24,6 +24,8 @@ public class EquipTests
             StartPathTests.EnterCity("equipper01", "Equipa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
             StartPathTests.RunUntilShown(RolePage + "dragobject 0/ico: texture 1100000003");
+            // The server's grade of the wand (its fight value) beats the nothing worn: the bag marks it.
+            StartPathTests.RunUntilShown(RolePage + "dragobject 0/Sprite kuang: sprite 112");
 
             StartPathTests.Do("click " + RolePage + "dragobject 0");
             StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
