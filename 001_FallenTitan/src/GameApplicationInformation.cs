@@ -229,8 +229,9 @@ public class GameApplicationInformation
     }
 
     /// <summary>
-    /// Creates that account to bind the trial account to: the login server is reached again and
-    /// the account made there.
+    /// Creates the account of the register window. With a trial account stored, it is the account
+    /// to bind the trial one to: the login server is reached again and the account made there;
+    /// otherwise it is made on the login connection, and then logged in with.
     /// </summary>
     public virtual void RegisterUserForBind(string account, string password)
     {
@@ -242,8 +243,8 @@ public class GameApplicationInformation
         CAccountPassword info = new CAccountPassword();
         info.m_account = account;
         info.m_password = password;
-        model.bRegistForBind = true;
-        model.notifyfunction("StartLoginServerAndRegist", info);
+        model.bRegistForBind = PlayerPrefs.GetString(LoginModel.m_login_TryAccount_key, string.Empty) != string.Empty;
+        model.notifyfunction(model.bRegistForBind ? "StartLoginServerAndRegist" : "SendAccountCreateMsg", info);
     }
 
     public virtual void uploadRoleInfo(int level, int money, string roleId, string roleName, int serverId, string servername, bool iscreaterole)

@@ -442,6 +442,8 @@ public class LoginNormal : LoginInterface
     }
     private void ClickToRegistUI()
     {
+        GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
+        GTWindowManager.OpenWindow(scene, "ui/scene_login/ui_Regist", GTWindow.WindowLayer.Dialog, typeof(RegistUIWindow));
     }
 	private void PlayAudio(bool isOpen){
 		if(isOpen){

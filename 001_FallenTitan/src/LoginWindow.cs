@@ -2,36 +2,38 @@ using UnityEngine;
 
 /// <summary>
 /// The account and password window (ui/scene_login/ui_login). LoginNormal fills and reads its
-/// inputs and switches its panels; the window hands the name of each button clicked on to
-/// m_click_event.
+/// inputs and switches its panels; the window hands each button clicked on to m_click_event, by
+/// the name LoginNormal.OnButtonClick takes it: the login panel's register button leads to the
+/// register window (ButtonRegist).
 /// </summary>
 public class LoginWindow : GTWindow
 {
     public delegate void ClickEvent(string btn_name);
     public ClickEvent m_click_event;
 
-    private static readonly string[] m_button_paths = new string[] {
-        "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Login)",
-        "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Register)",
+    private static readonly string[,] m_buttons = new string[,] {
+        { "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Login)", "Button (Login)" },
+        { "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Register)", "ButtonRegist" },
     };
 
     void Start()
     {
-        foreach (string path in m_button_paths)
+        for (int i = 0; i < m_buttons.GetLength(0); i++)
         {
-            Transform btn_transform = transform.Find(path);
+            Transform btn_transform = transform.Find(m_buttons[i, 0]);
+            string btn_name = m_buttons[i, 1];
             if (btn_transform != null)
             {
-                UIEventListener.Get(btn_transform.gameObject).onClick += OnButtonClick;
+                UIEventListener.Get(btn_transform.gameObject).onClick += obj => OnButtonClick(btn_name);
             }
         }
     }
 
-    void OnButtonClick(GameObject obj)
+    void OnButtonClick(string btn_name)
     {
         if (m_click_event != null)
         {
-            m_click_event(obj.name);
+            m_click_event(btn_name);
         }
     }
 }

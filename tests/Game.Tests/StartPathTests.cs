@@ -144,6 +144,41 @@ public class StartPathTests
         RunUntil(() => Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]" + role + "\"")), "the role in the city");
     }
 
+    // The login window's register button opens the register window: passwords that differ are
+    // refused by the client; a new name is made on the server and logged in with (the area list
+    // shows), after which the server refuses the same name again.
+    [Fact]
+    public void ANewAccountIsRegisteredAndLoggedInWith()
+    {
+        const string Regist = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_Regist/Camera/PanelRegister/AnchorCenter/Background/";
+        const string Dialog = "FTSceneManager/FTSceneNewLogin/ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
+        GameServers servers = StartServersAndPlayer();
+        try
+        {
+            Do("click " + Login + "Btn/Button (Register)");
+            RunUntilShown(Regist + "RegistUI/Input/Input (Account): input \"\"");
+            Do("type " + Regist + "RegistUI/Input/Input (Account) newbie01");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordFirst) secret1");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret2");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Dialog + "Label text: label \"password inconsistent\"");
+            Do("click " + Dialog + "btnOK");
+
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret1");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Dialog + "Label text: label \"account create error 1\"");
+            Do("click " + Dialog + "btnOK");
+            Do("click " + Regist + "Btn/Button (Cancel)");
+            RunUntil(() => !Screen().Exists(line => line.StartsWith(Regist)), "the register window closed");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
     [Fact]
     public void UpdateLoginAreaRoleAndCityFollowTheServersReplies()
     {
