@@ -5,7 +5,7 @@ using ZalveFen;
 
 /// <summary>
 /// Detail window for one mail. It shows formatted text and the attachment list, and lets the player
-/// collect the attachments.
+/// collect the attachments or delete the mail.
 /// </summary>
 public class UIEmailDetail : MonoBehaviour
 {
@@ -74,6 +74,7 @@ public class UIEmailDetail : MonoBehaviour
 		model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Email);
 		// The list view registers the same callback name, so both windows get each receive reply.
 		model.RegisterViewObject("OneKeyReciveAppdixReturn",gameObject);
+		model.RegisterViewObject("DelReceiveBoxEmailReturn",gameObject);
 	}
 
 	void OnDestroy()
@@ -274,6 +275,21 @@ public class UIEmailDetail : MonoBehaviour
 				UtilityDialogFactory.pos.z = -5f;
 				UtilityDialogFactory.ShowGoodsDialog((uint)list[index].TypeId,list[index].Num,null,false);
 			}
+		}
+	}
+
+	void DeleteEmail(GameObject go)
+	{
+		if(mail != null && model != null){
+			model.notifyfunction("DeleteEmail",(long)mail.gmid);
+		}
+	}
+
+	// The server's result of the delete; the list drops the mail on the server's delete notice.
+	void DelReceiveBoxEmailReturn(int result)
+	{
+		if(result == 0){
+			CloseWindow();
 		}
 	}
 

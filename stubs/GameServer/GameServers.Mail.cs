@@ -1,5 +1,6 @@
 // Stands in for the logic server's mail: each role's inbox, which starts with a welcome mail from
-// the system, the reading of a mail and the collecting of its attachments into the role's bags.
+// the system, the reading of a mail and the collecting of its attachments into the role's bags, a
+// mail deleted, and one sent from role to role.
 using System;
 using System.Collections.Generic;
 using PBMessage;
@@ -48,6 +49,62 @@ namespace GameServer
                 if (mail != null)
                     mail.state = 0;
             }
+        }
+
+        // The mail leaves the role's inbox: the client is told of the delete, then the result (1: no
+        // such mail).
+        void DeleteMail(Session session, GTNetPacket packet)
+        {
+            GM_MailOperate request = Session.Read<GM_MailOperate>(packet);
+            GM_Result reply = new GM_Result();
+            lock (stateLock)
+                reply.m_Result = Mailbox(session.roleId).RemoveAll(m => (long)m.gmid == request.gmid) > 0 ? 0 : 1;
+            if (reply.m_Result == 0)
+            {
+                GM_MailOperate deleted = new GM_MailOperate();
+                deleted.roleId = session.roleId;
+                deleted.gmid = request.gmid;
+                session.Send(GameMessage.GM_DELETE_MAIL, deleted);
+            }
+            session.Send(GameMessage.GM_DELETE_MAIL_RETURN, reply);
+        }
+
+        // Each mail goes to the inbox of the role it names, from the sender (type 1, a player's
+        // mail, unread); a receiver in the game is told of it at once. Result 1: no role of that
+        // name.
+        void SendMail(Session session, GTNetPacket packet)
+        {
+            GM_PlayerMailPack request = Session.Read<GM_PlayerMailPack>(packet);
+            Role sender = SessionRole(session);
+            GM_Result reply = new GM_Result();
+            List<GM_PlayerMailPack> arrived = new List<GM_PlayerMailPack>();
+            lock (stateLock)
+                foreach (GM_Mail written in request.mails)
+                {
+                    Role receiver = roles.Find(role => role.name == written.name);
+                    if (sender == null || receiver == null)
+                    {
+                        reply.m_Result = 1;
+                        continue;
+                    }
+                    GM_Mail mail = new GM_Mail();
+                    mail.gmid = nextMailId++;
+                    mail.roleId = receiver.id;
+                    mail.name = sender.name;
+                    mail.subject = written.subject;
+                    mail.word = written.word;
+                    mail.time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    mail.state = 1;
+                    mail.type = 1;
+                    Mailbox(receiver.id).Add(mail);
+                    GM_PlayerMailPack one = new GM_PlayerMailPack();
+                    one.roleId = receiver.id;
+                    one.mails.Add(mail);
+                    arrived.Add(one);
+                }
+            foreach (GM_PlayerMailPack one in arrived)
+                Logic.SendToRole(one.roleId, GameMessage.GM_GET_ONE_MAIL, one);
+            session.Send(GameMessage.GM_SEND_MAIL_RETURN, reply);
         }
 
         // Moves every attachment of the mail into the role's consumable bag. Result 1: no such mail

@@ -172,6 +172,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
             // Job 19: an item discarded from the bag.
             Logic.Handle(GameMessage.GM_PACK_DELOBJECT, BagDelete);
+            // Job 65: a mail deleted, a mail sent to another role.
+            Logic.Handle(GameMessage.GM_DELETE_MAIL_REQUEST, DeleteMail);
+            Logic.Handle(GameMessage.GM_SEND_MAIL_REQUEST, SendMail);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

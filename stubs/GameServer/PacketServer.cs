@@ -136,9 +136,20 @@ namespace GameServer
         // The same message to every client connected.
         public void SendToAll<T>(GameMessage command, T message)
         {
+            SendWhere(session => true, command, message);
+        }
+
+        // The message to the clients whose role is in the game under that id.
+        public void SendToRole<T>(int roleId, GameMessage command, T message)
+        {
+            SendWhere(session => session.roleId == roleId, command, message);
+        }
+
+        void SendWhere<T>(Predicate<Session> to, GameMessage command, T message)
+        {
             Session[] all;
             lock (sessions)
-                all = sessions.ToArray();
+                all = sessions.FindAll(to).ToArray();
             foreach (Session session in all)
             {
                 try { session.Send(command, message); }

@@ -39,4 +39,56 @@ public class MailTests
             servers.Stop();
         }
     }
+
+    const string Friend = "FTSceneManager/FTSceneMain/ui_scene_friend_ui/Camera/Panel/anchor/";
+    const string Write = List + "write/";
+
+    // A second role of the account writes to the first from the friend window's row: a mail with
+    // no text is refused by the client, the written one goes to the server. Back as the first role,
+    // the mail is in its inbox under the sender's name; opened, it is deleted and leaves the list.
+    [Fact]
+    public void AMailWrittenToAnotherRoleArrivesInItsInboxAndIsDeleted()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("mailer02", "Postra");
+            RankTests.SwitchToNewRole("Postra", "Postrb");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.Do("click " + Friend + "button_childpanel/searchfriend");
+            StartPathTests.Do("type " + Friend + "panel_search/Input Postra");
+            StartPathTests.Do("click " + Friend + "panel_search/Btn_search");
+            string name = "/name/value: label \"Postra\"";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith(name)), "the first role found");
+            string found = StartPathTests.Screen().Find(line => line.EndsWith(name));
+            StartPathTests.Do("click " + found.Substring(0, found.Length - name.Length));
+            StartPathTests.Do("click " + Friend + "poppanel/button_send_mail");
+            StartPathTests.RunUntilShown(Write + "Input (receiver): input \"Postra\"");
+
+            StartPathTests.Do("type " + Write + "Input (subject) Supplies");
+            StartPathTests.Do("click " + Write + "Button (send)");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"email no content\"");
+            StartPathTests.Do("type " + Write + "Input (content) Meet me at the gate.");
+            StartPathTests.Do("click " + Write + "Button (send)");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"email send result 0\"");
+
+            RankTests.SwitchRole("Postra");
+            RankTests.EnterListedRole(0, "Postra");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/email_btn");
+            string subject = "/Label: label \"Supplies\"";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith(subject)), "the mail in the list");
+            string row = StartPathTests.Screen().Find(line => line.EndsWith(subject));
+            StartPathTests.Do("click " + row.Substring(0, row.Length - subject.Length));
+            StartPathTests.RunUntilShown(Detail + "Panel/offset/Label: label \"Meet me at the gate.\"");
+            StartPathTests.RunUntilShown(row);
+            StartPathTests.Do("click " + Detail + "Button (delete)");
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.EndsWith(subject)), "the mail deleted");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Detail));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
 }

@@ -44,7 +44,7 @@ public class RankTests
 
     // The system menu's switch role, confirmed: the server takes the role out and the select role
     // window lists the account's roles.
-    static void SwitchRole(string firstRole)
+    internal static void SwitchRole(string firstRole)
     {
         StartPathTests.RunFor(1.5f); // the client takes the next city only 1.5 s after the last
         StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
@@ -56,6 +56,26 @@ public class RankTests
         StartPathTests.RunUntilShown(Select + "role_list/role_0/Label (name): label \"" + firstRole + "\"");
     }
 
+    // From the city to the role list, and into the city with a second role of the account.
+    internal static void SwitchToNewRole(string firstRole, string newRole)
+    {
+        SwitchRole(firstRole);
+        StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Create)");
+        StartPathTests.RunUntilShown(Create + "Panel/Anchor-bottom/Input (Name): input \"\"");
+        StartPathTests.Do("type " + Create + "Panel/Anchor-bottom/Input (Name) " + newRole);
+        StartPathTests.Do("click " + Create + "select_role/select_role_check/Checkbox_1");
+        StartPathTests.Do("click " + Create + "Panel/Anchor-bottom/Button (Create)");
+        StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_2/name: label \"[00FF00]" + newRole + "\"");
+    }
+
+    // The role at that row of the role list, into the city.
+    internal static void EnterListedRole(int row, string role)
+    {
+        StartPathTests.Do("click " + Select + "role_list/role_" + row);
+        StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Enter)");
+        StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_" + (row + 1) + "/name: label \"[00FF00]" + role + "\"");
+    }
+
     // From the city the player goes back to the role list, makes a second role and plays it, then
     // switches back to the first one, which the city then shows.
     [Fact]
@@ -65,19 +85,11 @@ public class RankTests
         try
         {
             StartPathTests.EnterCity("switcher01", "Switcha");
-            SwitchRole("Switcha");
-            StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Create)");
-            StartPathTests.RunUntilShown(Create + "Panel/Anchor-bottom/Input (Name): input \"\"");
-            StartPathTests.Do("type " + Create + "Panel/Anchor-bottom/Input (Name) Switchb");
-            StartPathTests.Do("click " + Create + "select_role/select_role_check/Checkbox_1");
-            StartPathTests.Do("click " + Create + "Panel/Anchor-bottom/Button (Create)");
-            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_2/name: label \"[00FF00]Switchb\"");
+            SwitchToNewRole("Switcha", "Switchb");
 
             SwitchRole("Switcha");
             Assert.Contains(Select + "role_list/role_1/Label (name): label \"Switchb\"", StartPathTests.Screen());
-            StartPathTests.Do("click " + Select + "role_list/role_0");
-            StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Enter)");
-            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
+            EnterListedRole(0, "Switcha");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Switchb"));
 
             // The system menu's reset puts a role stuck away from the city's start point back on it
