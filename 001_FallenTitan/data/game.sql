@@ -274,3 +274,7 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Job 10: the harbor, the second city, and its NPCs.
+INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
+INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);

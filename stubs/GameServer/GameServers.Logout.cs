@@ -20,13 +20,13 @@ namespace GameServer
             session.Send(GameMessage.GM_ROLELIST_RETURN, AccountRoles(left.accountId, left.area));
         }
 
-        // The start point of the scene the request names, where a role coming into it stands (the
-        // sight entry of LoginScene: the ground's corner, 0,0); a scene that is no city of the
-        // settings gets no reply.
+        // The start point of the role's city, where a role coming into it stands (the sight entry
+        // of LoginScene: the ground's corner, 0,0); a request for a scene that is not the role's
+        // city gets no reply.
         void SceneReset(Session session, GTNetPacket packet)
         {
             GM_RequestResetPos request = Session.Read<GM_RequestResetPos>(packet);
-            if (request.sceneID != settings.citySceneId)
+            if (request.sceneID != RoleCity(SessionRole(session)))
                 return;
             session.Send(GameMessage.GM_SCENE_RESET_RETURN, new GM_ReturnResetPos());
         }

@@ -175,6 +175,8 @@ namespace GameServer
             // Job 65: a mail deleted, a mail sent to another role.
             Logic.Handle(GameMessage.GM_DELETE_MAIL_REQUEST, DeleteMail);
             Logic.Handle(GameMessage.GM_SEND_MAIL_REQUEST, SendMail);
+            // Job 10: travel to another city.
+            Logic.Handle(GameMessage.GM_GOTO_SCENE, GotoScene);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -617,14 +619,14 @@ namespace GameServer
             session.Send(GameMessage.GM_CHECKTIME_RETURN, reply);
         }
 
-        // The city the role enters.
+        // The city the role enters (GameServers.Travel.cs).
         void LoginScene(Session session, GTNetPacket packet)
         {
+            Role role = SessionRole(session);
             GM_LoginSceneReturn reply = new GM_LoginSceneReturn();
-            reply.sceneID = settings.citySceneId;
+            reply.sceneID = RoleCity(role);
             session.Send(GameMessage.GM_LOGIN_SCENE_RETURN, reply);
             // The role itself comes into sight there.
-            Role role = SessionRole(session);
             if (role == null)
                 return;
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
@@ -632,7 +634,7 @@ namespace GameServer
             entry.name = role.name;
             entry.type = (int)CharacterType.CT_Player;
             entry.typeId = playerTypeIds + role.profession;
-            entry.sceneID = settings.citySceneId;
+            entry.sceneID = reply.sceneID;
             // Head, jacket, pants and weapon: nothing worn.
             entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();

@@ -77,8 +77,8 @@ namespace UnityEngine
             return true;
         }
 
-        // One frame in the engine's order: Start, FixedUpdate, Update, invokes, coroutines,
-        // LateUpdate, end-of-frame coroutines, destroys.
+        // One frame in the engine's order: Start, FixedUpdate, triggers, Update, invokes,
+        // coroutines, LateUpdate, end-of-frame coroutines, destroys.
         public static void Frame()
         {
             WWW.FinishPending();
@@ -86,6 +86,7 @@ namespace UnityEngine
             List<MonoBehaviour> behaviours = Behaviours();
             RunStarts(behaviours);
             Call(behaviours, "FixedUpdate");
+            Physics.StepTriggers();
             Call(behaviours, "Update");
             foreach (InvokeCall call in invokes.ToArray())
             {

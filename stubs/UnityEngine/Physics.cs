@@ -1,11 +1,13 @@
-// Stands in for the game engine's runtime API (UnityEngine): physics, kept as inert state; rays hit nothing.
+// Stands in for the game engine's runtime API (UnityEngine): physics, kept as state; rays hit nothing; a trigger tells of the colliders that come into its box.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+        public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
         public Vector3 ClosestPointOnBounds(Vector3 position)
         {
@@ -18,6 +20,16 @@ namespace UnityEngine
     {
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
+
+        public override Bounds bounds
+        {
+            get
+            {
+                Vector3 scale = transform.lossyScale;
+                Vector3 world = Vector3.Scale(size, scale);
+                return new Bounds(transform.position + Vector3.Scale(center, scale), new Vector3(Mathf.Abs(world.x), Mathf.Abs(world.y), Mathf.Abs(world.z)));
+            }
+        }
     }
 
     public sealed class SphereCollider : Collider
@@ -85,6 +97,37 @@ namespace UnityEngine
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5;
+
+        // The contacts of the last frame: a trigger and another collider whose bounds meet it.
+        static HashSet<KeyValuePair<Collider, Collider>> contacts = new HashSet<KeyValuePair<Collider, Collider>>();
+
+        // Each frame: a collider that comes into an active trigger's bounds sends OnTriggerEnter to
+        // the scripts of both objects, and one that leaves it OnTriggerExit.
+        internal static void StepTriggers()
+        {
+            List<Collider> colliders = new List<Collider>();
+            foreach (GameObject go in GameObject.all.ToArray())
+                if (go.Live)
+                    foreach (Component c in go.components)
+                        if (c is Collider && ((Collider)c).enabled) colliders.Add((Collider)c);
+            HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
+            foreach (Collider trigger in colliders)
+                if (trigger.isTrigger)
+                    foreach (Collider other in colliders)
+                        if (!other.isTrigger && other.gameObject != trigger.gameObject && trigger.bounds.Intersects(other.bounds))
+                            now.Add(new KeyValuePair<Collider, Collider>(trigger, other));
+            foreach (KeyValuePair<Collider, Collider> contact in now)
+                if (!contacts.Contains(contact)) Touch(contact, "OnTriggerEnter");
+            foreach (KeyValuePair<Collider, Collider> contact in contacts)
+                if (!now.Contains(contact) && contact.Key && contact.Value) Touch(contact, "OnTriggerExit");
+            contacts = now;
+        }
+
+        static void Touch(KeyValuePair<Collider, Collider> contact, string message)
+        {
+            contact.Key.gameObject.SendMessage(message, contact.Value, SendMessageOptions.DontRequireReceiver);
+            contact.Value.gameObject.SendMessage(message, contact.Key, SendMessageOptions.DontRequireReceiver);
+        }
 
         public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 

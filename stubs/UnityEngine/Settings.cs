@@ -157,6 +157,8 @@ namespace UnityEngine
         public bool isGrounded { get { return true; } }
         public Vector3 velocity { get; private set; }
 
+        public override Bounds bounds { get { return new Bounds(transform.position + center, new Vector3(2f * radius, height, 2f * radius)); } }
+
         public CollisionFlags Move(Vector3 motion)
         {
             transform.position += motion;
