@@ -124,7 +124,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306970001,'Wolf Pup Soulstone',16,97,2,1,0,0,'1306970001',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call a Wolf Pup.'),
 (1307130003,'Reinforce Stone',13,0,1,1,0,0,'1307130003',1,99,0,0,0,0,100,10,'0',1,0,0,'','Used to forge equipment.'),
 (1306750021,'Forge Scroll +15',11,0,3,10,0,0,'1306750021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Forges a weapon straight to +15.'),
-(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,60,0,'0',0,0,0,'','Coins of silver.'),
+(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,600,0,'0',0,0,0,'','Coins of silver.'),
 (1308530001,'Diamond',13,0,4,1,0,0,'1308530001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Precious diamonds.');
 INSERT INTO type_item VALUES (1305610001,10),(1305710001,10);
 INSERT INTO type_equip VALUES
@@ -278,3 +278,8 @@ INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
 INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
 INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);
+-- Job 71: the diamonds each guild level takes.
+INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
+-- Job 72: the guild skills, each level's text and the contribution it takes to the next.
+INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
+INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);

@@ -50,6 +50,8 @@ public class BagTests
             StartPathTests.RunUntilShown(Page + "dragobject 1/ico: texture 1305610001");
             Assert.Contains(Page + "dragobject 0/Label: label \"5\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Page + "dragobject 2/"));
+            StartPathTests.Do("click " + Bag + "Image Button close");
+            StartPathTests.RunUntilClosed(Bag);
         }
         finally
         {

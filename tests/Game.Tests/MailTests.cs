@@ -56,6 +56,7 @@ public class MailTests
             RankTests.SwitchToNewRole("Postra", "Postrb");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunUntilShown(Friend + "MaxFriendTips/count: label \"0/99\"");
             StartPathTests.Do("click " + Friend + "button_childpanel/searchfriend");
             StartPathTests.Do("type " + Friend + "panel_search/Input Postra");
             StartPathTests.Do("click " + Friend + "panel_search/Btn_search");

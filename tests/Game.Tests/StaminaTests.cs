@@ -29,22 +29,22 @@ public class StaminaTests
 
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"", StartPathTests.Screen());
 
-            // Gold from the gold's "+": the quick buy of silver (10,000 gold for 60 diamonds, the
-            // server's price); a second buy, with 20 diamonds left, is refused.
+            // Gold from the gold's "+": the quick buy of silver (10,000 gold for 600 diamonds, the
+            // server's price); a second buy, with 380 diamonds left, is refused.
             string quickBuy = "FTSceneManager/FTSceneMain/ui_dialog_dialog_quickbuy/Camera/AnchorCenter/Panel/";
             StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
-            StartPathTests.RunUntilShown(quickBuy + "tips/label_diamond: label \"60\"");
+            StartPathTests.RunUntilShown(quickBuy + "tips/label_diamond: label \"600\"");
             Assert.Contains(quickBuy + "tips/label_goods: label \"10000\"", StartPathTests.Screen());
             StartPathTests.Do("click " + quickBuy + "btn_buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"11,000\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"20\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"380\"", StartPathTests.Screen());
             StartPathTests.Do("click " + quickBuy + "btn_buy");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"quickbuy_result 2\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"11,000\"", StartPathTests.Screen());
             StartPathTests.Do("click " + quickBuy + "btn_close");
-            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(quickBuy)), "the dialog closed");
+            StartPathTests.RunUntilClosed(quickBuy);
         }
         finally
         {

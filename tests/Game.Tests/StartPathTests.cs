@@ -81,6 +81,12 @@ public class StartPathTests
         RunUntil(() => Screen().Contains(line), line);
     }
 
+    // Runs frames until nothing of the window (its path's objects) shows any more.
+    public static void RunUntilClosed(string window)
+    {
+        RunUntil(() => !Screen().Exists(line => line.StartsWith(window)), "the window closed: " + window);
+    }
+
     public static void Do(string command)
     {
         StringWriter output = new StringWriter();
@@ -171,7 +177,7 @@ public class StartPathTests
             RunUntilShown(Dialog + "Label text: label \"account create error 1\"");
             Do("click " + Dialog + "btnOK");
             Do("click " + Regist + "Btn/Button (Cancel)");
-            RunUntil(() => !Screen().Exists(line => line.StartsWith(Regist)), "the register window closed");
+            RunUntilClosed(Regist);
         }
         finally
         {
