@@ -196,6 +196,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
+            // Job 9: walk around, see other players (GameServers.Walk.cs).
+            Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
+            Logic.Disconnected += Leave;
             // Job 86: the system menu's reset of a stuck position.
             Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
             // Job 19: an item discarded from the bag.
@@ -672,6 +675,7 @@ namespace GameServer
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
+            Appear(session, entry);
         }
 
         // The chat (voice) server's address, as "host:port".

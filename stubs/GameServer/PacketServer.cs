@@ -39,7 +39,7 @@ namespace GameServer
             SendBody(command, new byte[0]);
         }
 
-        void SendBody(GameMessage command, byte[] body)
+        public void SendBody(GameMessage command, byte[] body)
         {
             GTNetPacket packet = new GTNetPacket((int)command, body.Length);
             packet.setData(body);
@@ -52,13 +52,26 @@ namespace GameServer
         // The request's message; a body that ends with the client's 4-byte check number is read without it.
         public static T Read<T>(GTNetPacket packet)
         {
-            int size = packet.Size();
-            if (BitConverter.ToUInt16(packet.getBuffer(), GTNetPacket.PACK_CODE_OFFSET) == 1)
-                size -= 4;
-            using (MemoryStream stream = new MemoryStream(packet.getBuffer(), GTNetPacket.PACK_HEAD_SIZE, size))
+            using (MemoryStream stream = new MemoryStream(packet.getBuffer(), GTNetPacket.PACK_HEAD_SIZE, BodySize(packet)))
             {
                 return (T)serializer.Deserialize(stream, null, typeof(T));
             }
+        }
+
+        // The request's raw body, without the check number.
+        public static byte[] Body(GTNetPacket packet)
+        {
+            byte[] body = new byte[BodySize(packet)];
+            Array.Copy(packet.getBuffer(), GTNetPacket.PACK_HEAD_SIZE, body, 0, body.Length);
+            return body;
+        }
+
+        static int BodySize(GTNetPacket packet)
+        {
+            int size = packet.Size();
+            if (BitConverter.ToUInt16(packet.getBuffer(), GTNetPacket.PACK_CODE_OFFSET) == 1)
+                size -= 4;
+            return size;
         }
 
         internal GTNetPacket Receive()
@@ -110,6 +123,9 @@ namespace GameServer
 
         public int Port { get; private set; }
 
+        // Told of each client that goes.
+        public event Action<Session> Disconnected;
+
         // The clients connected now.
         public int SessionCount { get { lock (sessions) return sessions.Count; } }
 
@@ -136,21 +152,25 @@ namespace GameServer
         // The same message to every client connected.
         public void SendToAll<T>(GameMessage command, T message)
         {
-            SendWhere(session => true, command, message);
+            Session[] all;
+            lock (sessions)
+                all = sessions.ToArray();
+            SendTo(all, command, message);
         }
 
         // The message to the clients whose role is in the game under that id.
         public void SendToRole<T>(int roleId, GameMessage command, T message)
         {
-            SendWhere(session => session.roleId == roleId, command, message);
-        }
-
-        void SendWhere<T>(Predicate<Session> to, GameMessage command, T message)
-        {
             Session[] all;
             lock (sessions)
-                all = sessions.FindAll(to).ToArray();
-            foreach (Session session in all)
+                all = sessions.FindAll(session => session.roleId == roleId).ToArray();
+            SendTo(all, command, message);
+        }
+
+        // The same message to each of these clients; one gone meanwhile is passed over.
+        public static void SendTo<T>(IEnumerable<Session> to, GameMessage command, T message)
+        {
+            foreach (Session session in to)
             {
                 try { session.Send(command, message); }
                 catch (SocketException) { }
@@ -218,6 +238,8 @@ namespace GameServer
             lock (sessions)
                 sessions.Remove(session);
             session.Close();
+            if (Disconnected != null)
+                Disconnected(session);
             Log("client disconnected");
         }
 
