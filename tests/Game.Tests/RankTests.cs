@@ -92,18 +92,19 @@ public class RankTests
             EnterListedRole(0, "Switcha");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Switchb"));
 
-            // The system menu's reset puts a role stuck away from the city's start point back on it
-            // (the server's start point, 0,0). The role is put off it by hand: it does not walk yet.
-            object local = StartPathTests.ClientCall("FallenTitan.FTPlayerLocal", "Instance");
-            local.GetType().GetMethod("initWithServerPos").Invoke(local, new object[] { 30f, 40f });
-            System.Func<float> serverX = () => (float)StartPathTests.ClientField("FallenTitan.FTPlayerLocal", "roleInfo", "m_playerposx");
-            Assert.Equal(30f, serverX());
-            StartPathTests.RunFor(1.5f);
+            // The system menu's reset puts a role that walked away (the joystick pulled down) back
+            // on the city's start point, where it came in.
+            float[] start = WalkTests.Ground("character 1");
+            StartPathTests.Do("press FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base");
+            StartPathTests.Do("move 0 -60");
+            StartPathTests.RunFor(0.5f);
+            StartPathTests.Do("release");
+            Assert.NotEqual(start, WalkTests.Ground("character 1"));
             StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
             StartPathTests.RunUntilShown(Menu + "Checkbox4/Label: label \"reborn title\"");
             StartPathTests.Do("click " + Menu + "Checkbox4");
-            StartPathTests.RunUntil(() => serverX() == 0f, "the role on the start point");
+            StartPathTests.RunUntil(() => System.Linq.Enumerable.SequenceEqual(start, WalkTests.Ground("character 1")), "the role on the start point");
 
             // The settings' log out, confirmed, goes back to the login window, which holds the
             // account, and from there into the game again.

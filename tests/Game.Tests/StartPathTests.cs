@@ -46,13 +46,6 @@ public class StartPathTests
         return Call(client.GetType(type), method, arguments);
     }
 
-    // A static field of the running program's client, or a field of that field's value.
-    public static object ClientField(string type, string field, string member = null)
-    {
-        object value = client.GetType(type).GetField(field).GetValue(null);
-        return member == null ? value : value.GetType().GetField(member).GetValue(value);
-    }
-
     // A static method of the running program's engine stand-in.
     public static object EngineCall(string type, string method, params object[] arguments)
     {

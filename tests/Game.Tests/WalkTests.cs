@@ -11,7 +11,7 @@ public class WalkTests
     const string Stick = "FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base";
 
     // Where the object of that name stands on the ground (x, z), in the current player's client.
-    static float[] Ground(string name)
+    internal static float[] Ground(string name)
     {
         object go = StartPathTests.EngineCall("UnityEngine.GameObject", "Find", name);
         object transform = go.GetType().GetProperty("transform").GetValue(go);
