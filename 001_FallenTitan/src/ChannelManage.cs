@@ -33,6 +33,8 @@ public class ChannelManage
     public bool is_connect = false;
     public bool is_play_center = false;
     public int nowPlay_Id = 0;
+    // The role's clips sent that the voice server has not yet told of.
+    public int records_to_send = 0;
 
     public List<GoodsDetail> sendGoods_list = new List<GoodsDetail>();
 
@@ -142,6 +144,7 @@ public class ChannelManage
         sendGoods_list.Clear();
         m_records.Clear();
         nowPlay_Id = 0;
+        records_to_send = 0;
         is_play_center = false;
         private_chat = false;
         private_name = string.Empty;
@@ -196,10 +199,10 @@ public class ChannelManage
     }
 
     /// <summary>
-    /// The voice chat connection may close once no clip waits to be played.
+    /// The voice chat connection may close once no clip waits to be played or to reach the server.
     /// </summary>
     public bool isChatDisConnect()
     {
-        return nowPlay_Id == 0 && !is_play_center;
+        return nowPlay_Id == 0 && !is_play_center && records_to_send == 0;
     }
 }

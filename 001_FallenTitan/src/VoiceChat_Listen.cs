@@ -27,6 +27,12 @@ public class VoiceChat_Listen : MonoBehaviour
     private bool is_next_send;    //是否下次还能发送
 
     private float runtime;  //声音服务器已存活的时间
+
+    // The microphone's rate for a clip: 16-bit samples, one channel.
+    private const int frequency = 8000;
+    private AudioClip record_clip;
+    // The clips recorded and not yet sent: the voice server's connection is made for them.
+    private List<KeyValuePair<GM_SendAudio, byte[]>> send_list = new List<KeyValuePair<GM_SendAudio, byte[]>>();
     void Start()
     {
         record_obj = transform.Find("record").gameObject;
@@ -113,29 +119,116 @@ public class VoiceChat_Listen : MonoBehaviour
             record_obj = transform.Find("record").gameObject;
         }
         record_obj.SetActive(true);
+        time = 0;
+        record_clip = Microphone.Start(null, false, (int)count_down_time, frequency);
         is_record = false;
         // Starts the cooldown at press time, so a cancelled recording still waits five seconds.
         is_send = false;
     }
 
+    /// <summary>
+    /// The microphone stops; what it heard, as 16-bit samples, is sent as one clip of the channel
+    /// the panel is on, which the voice server then tells every role of.
+    /// </summary>
     public void Record_OnRelease()
     {
+        if (record_clip == null)
+            return;
+        record_obj.SetActive(false);
+        int length = Microphone.GetPosition(null);
+        Microphone.End(null);
+        float[] samples = new float[length];
+        record_clip.GetData(samples, 0);
+        record_clip = null;
+        if (length <= 0)
+            return;
+        byte[] record_data = new byte[length * 2];
+        for (int i = 0; i < length; i++)
+        {
+            BitConverter.GetBytes((short)(samples[i] * short.MaxValue)).CopyTo(record_data, i * 2);
+        }
+        GM_GetAudio sendAudio = new GM_GetAudio();
+        sendAudio.channel = (int)ChannelManage.GetInterface().Id + 1;
+        sendAudio.vip = PlayerVipMessage.getInterface().getVip().m_viplv;
+        sendAudio.sendid = FTPlayerLocal.roleInfo.m_RoleID;
+        sendAudio.sendname = FTPlayerLocal.roleInfo.m_Name;
+        sendAudio.recvname = ChannelManage.GetInterface().private_name;
+        sendAudio.audioSecond = Mathf.Max(1, Mathf.RoundToInt((float)length / frequency));
+        sendOneRecord(sendAudio, record_data, true);
     }
     //接收服务器返回录音数据
     private void ReceiveOneRecord(GM_GetAudio sendAudio)
     {
+        ChannelManage cm = ChannelManage.GetInterface();
+        // The server has the role's own clip: the connection need not wait for it any more.
+        if (sendAudio.sendid == FTPlayerLocal.roleInfo.m_RoleID && cm.records_to_send > 0)
+        {
+            cm.records_to_send--;
+        }
+        cm.chat_num[0]++;
+        OneChatMessage msg = new OneChatMessage();
+        msg.Id = (ChannelType)(sendAudio.channel - 1);
+        msg.DisplayId = ChannelType.Comprehensive;
+        msg.message = GetNameDetail(sendAudio);
+        msg.is_new = true;
+        msg.itemId = cm.chat_num[0];
+        msg.is_vip = sendAudio.vip != 0;
+        msg.vip_grade = (int)sendAudio.vip;
+        msg.roleId = sendAudio.sendid;
+        msg.send_Name = sendAudio.sendname;
+        msg.private_name = sendAudio.recvname;
+        msg.m_record = new OneRecord();
+        msg.m_record.recordId = sendAudio.audioGmid;
+        msg.m_record.second = sendAudio.audioSecond;
+        msg.m_record.is_tell_sever = true;
+        cm.nofityMessage(msg);
     }
 
     private void sendOneRecord(GM_GetAudio sendAudio, byte[] record_data,bool is_tell_server)
     {
+        if (!is_tell_server)
+            return;
+        GM_SendAudio audio = new GM_SendAudio();
+        audio.roleId = sendAudio.sendid;
+        audio.areaId = FTPlayerLocal.areaId;
+        audio.channel = sendAudio.channel;
+        audio.receName = sendAudio.recvname;
+        audio.vip = sendAudio.vip;
+        audio.sendname = sendAudio.sendname;
+        audio.audioLength = record_data.Length;
+        audio.audioSecond = sendAudio.audioSecond;
+        send_list.Add(new KeyValuePair<GM_SendAudio, byte[]>(audio, record_data));
+        ChannelManage.GetInterface().records_to_send++;
+        if (!ChannelManage.GetInterface().is_connect)
+        {
+            model.notifyfunction("requestConnectRecordChat", null);
+        }
     }
 
+    // Once connected, the clips waiting go to the voice server: what they are, then their samples.
     private void SendRecordList() 
     {
+        foreach (KeyValuePair<GM_SendAudio, byte[]> clip in send_list)
+        {
+            model.notifyfunction("SendOneRecord", clip.Key);
+            model.notifyfunction("SendRecordData", clip.Value);
+        }
+        send_list.Clear();
     }
 
+    // The clip to play is read from the voice server, whose connection is made for it.
     private void PlayRecordList()
     {
+        if (ChannelManage.GetInterface().nowPlay_Id == 0)
+            return;
+        if (ChannelManage.GetInterface().recordState != null)
+        {
+            ChannelManage.GetInterface().recordState(ChannelManage.GetInterface().nowPlay_Id, RecordClick_Listen.RecordState.RecordState_play);
+        }
+        if (!ChannelManage.GetInterface().is_connect)
+        {
+            model.notifyfunction("requestConnectRecordChat", null);
+        }
     }
 
     //播放录音
@@ -163,7 +256,25 @@ public class VoiceChat_Listen : MonoBehaviour
     //执行播放录音
     private void playRecord(byte[] record_data) 
     {
-
+        OneRecord item = ChannelManage.GetInterface().GetNowRecord();
+        if (item == null)
+            return;
+        item.data = record_data;
+        float[] samples = new float[record_data.Length / 2];
+        for (int i = 0; i < samples.Length; i++)
+        {
+            samples[i] = BitConverter.ToInt16(record_data, i * 2) / (float)short.MaxValue;
+        }
+        AudioClip clip = AudioClip.Create("voice " + item.recordId, samples.Length, 1, frequency, false);
+        clip.SetData(samples, 0);
+        AudioSource source = GetComponent<AudioSource>();
+        if (source == null)
+        {
+            source = gameObject.AddComponent<AudioSource>();
+        }
+        source.clip = clip;
+        source.Play();
+        Invoke("playStop", clip.length);
     }
     private void playStop()
     {
@@ -178,7 +289,7 @@ public class VoiceChat_Listen : MonoBehaviour
         if (record_obj.activeSelf)
         {
             time += Time.deltaTime;
-            // time is never reset here, so the countdown carries on from the previous recording.
+            // time starts again at each press.
             float coudown_time = count_down_time - time;
             string Content = Localization.Localize("chat 0");
             string red_Content = "[ff0000]" + Mathf.RoundToInt(coudown_time).ToString();

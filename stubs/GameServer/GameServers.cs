@@ -208,6 +208,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SEND_MAIL_REQUEST, SendMail);
             // Job 10: travel to another city.
             Logic.Handle(GameMessage.GM_GOTO_SCENE, GotoScene);
+            // Job 63: voice clips, through the chat server.
+            Chat.Handle(GameMessage.GM_SEND_AUDIO_REQUEST, SendVoice);
+            Chat.Handle(GameMessage.GM_SEND_AUDIO_CONTENT_REQUEST, SendVoiceContent);
+            Chat.Handle(GameMessage.GM_READ_AUDIO_REQUEST, ReadVoice);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -429,9 +433,10 @@ namespace GameServer
                     role.name = request.m_RoleName;
                     role.profession = request.m_RoleProfession;
                     // A new role starts with its profession's weapon (type_object: warrior, mage,
-                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' gold,
+                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' level, gold,
                     // diamonds and goods.
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
+                    role.level = settings.newRoleLevel;
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)

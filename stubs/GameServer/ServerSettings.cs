@@ -37,7 +37,8 @@ namespace GameServer
             public int count { get; set; }
         }
 
-        // What a new role starts with besides its profession's weapon: gold, diamonds and goods.
+        // What a new role starts with besides its profession's weapon: level, gold, diamonds and goods.
+        public int newRoleLevel { get; set; } = 1;
         public long newRoleGold { get; set; } = 1000;
         public long newRoleDiamonds { get; set; } = 1000;
         public List<Goods> newRoleGoods { get; set; } = new List<Goods>

@@ -29,4 +29,59 @@ public class ChatTests
             servers.Stop();
         }
     }
+
+    // The clip the chat's voice player holds, if any.
+    static object PlayedClip()
+    {
+        object voice = StartPathTests.EngineCall("UnityEngine.FrameLoop", "Find", Chat + "VoiceChat");
+        object source = voice.GetType().GetMethod("GetComponent", new[] { typeof(System.Type) }).Invoke(voice, new object[] { voice.GetType().Assembly.GetType("UnityEngine.AudioSource") });
+        return source == null ? null : source.GetType().GetProperty("clip").GetValue(source);
+    }
+
+    // A voice clip recorded in the chat panel (the record button held two seconds, the engine
+    // stand-in's microphone hearing its tone) goes to the voice server, which tells every role in
+    // the game; another player's chat shows it as a voice line of two seconds, whose tap reads it
+    // back and plays it. A second press within the panel's five seconds is refused by the client.
+    // Recording needs level 10: the roles start at it (the test's server settings).
+    [Fact]
+    public void AVoiceClipRecordedInTheChatIsPlayedInAnotherPlayersChat()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        servers.Settings.newRoleLevel = 10;
+        try
+        {
+            StartPathTests.EnterCity("speaker01", "Speaka");
+            StartPathTests.Do("click " + Chat + "chat_com/chat_button");
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("listener01", "Lista");
+            StartPathTests.Do("click " + Chat + "chat_com/chat_button");
+
+            StartPathTests.SwitchPlayer();
+            StartPathTests.Do("press " + Chat + "chat/channel_panel/record_button");
+            StartPathTests.RunFor(2f);
+            StartPathTests.Do("release");
+            StartPathTests.Do("press " + Chat + "chat/channel_panel/record_button");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"chat send error 11\"");
+            StartPathTests.Do("release");
+            StartPathTests.RunFor(1f); // the clip reaches the voice server
+
+            StartPathTests.SwitchPlayer();
+            string seconds = "/Label: label \"2 ''\"";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Chat + "chat/UIChanel/Panel/comprehensive/") && line.EndsWith(seconds)), "the voice line");
+            string voice = StartPathTests.Screen().Find(line => line.StartsWith(Chat + "chat/UIChanel/Panel/comprehensive/") && line.EndsWith(seconds));
+            voice = voice.Substring(0, voice.Length - seconds.Length);
+            StartPathTests.Do("click " + voice);
+            StartPathTests.RunUntilShown(voice + "/brack: sprite voice_2");
+            // The clip read back is the two seconds recorded, and it plays to its end.
+            object clip = null;
+            StartPathTests.RunUntil(() => (clip = PlayedClip()) != null, "the clip read back");
+            Assert.Equal(2f, (float)clip.GetType().GetProperty("length").GetValue(clip), 1);
+            Assert.Contains(voice + "/brack: sprite voice_2", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(voice + "/brack: sprite voice_1");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
 }
