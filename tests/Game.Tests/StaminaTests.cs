@@ -29,7 +29,7 @@ public class StaminaTests
 
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"");
 
             // Gold from the gold's "+": the quick buy of silver (10,000 gold for 600 diamonds, the
             // server's price); a second buy, with 380 diamonds left, is refused.
@@ -39,7 +39,7 @@ public class StaminaTests
             Assert.Contains(quickBuy + "tips/label_goods: label \"10000\"", StartPathTests.Screen());
             StartPathTests.Do("click " + quickBuy + "btn_buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"11,000\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"380\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"380\"");
             StartPathTests.Do("click " + quickBuy + "btn_buy");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"quickbuy_result 2\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"11,000\"", StartPathTests.Screen());
