@@ -39,7 +39,7 @@ namespace GameServer
             SendBody(command, new byte[0]);
         }
 
-        void SendBody(GameMessage command, byte[] body)
+        public void SendBody(GameMessage command, byte[] body)
         {
             GTNetPacket packet = new GTNetPacket((int)command, body.Length);
             packet.setData(body);
@@ -52,13 +52,26 @@ namespace GameServer
         // The request's message; a body that ends with the client's 4-byte check number is read without it.
         public static T Read<T>(GTNetPacket packet)
         {
-            int size = packet.Size();
-            if (BitConverter.ToUInt16(packet.getBuffer(), GTNetPacket.PACK_CODE_OFFSET) == 1)
-                size -= 4;
-            using (MemoryStream stream = new MemoryStream(packet.getBuffer(), GTNetPacket.PACK_HEAD_SIZE, size))
+            using (MemoryStream stream = new MemoryStream(packet.getBuffer(), GTNetPacket.PACK_HEAD_SIZE, BodySize(packet)))
             {
                 return (T)serializer.Deserialize(stream, null, typeof(T));
             }
+        }
+
+        // The request's raw body, without the check number.
+        public static byte[] Body(GTNetPacket packet)
+        {
+            byte[] body = new byte[BodySize(packet)];
+            Array.Copy(packet.getBuffer(), GTNetPacket.PACK_HEAD_SIZE, body, 0, body.Length);
+            return body;
+        }
+
+        static int BodySize(GTNetPacket packet)
+        {
+            int size = packet.Size();
+            if (BitConverter.ToUInt16(packet.getBuffer(), GTNetPacket.PACK_CODE_OFFSET) == 1)
+                size -= 4;
+            return size;
         }
 
         internal GTNetPacket Receive()
@@ -142,6 +155,15 @@ namespace GameServer
             Session[] all;
             lock (sessions)
                 all = sessions.ToArray();
+            SendTo(all, command, message);
+        }
+
+        // The message to the clients whose role is in the game under that id.
+        public void SendToRole<T>(int roleId, GameMessage command, T message)
+        {
+            Session[] all;
+            lock (sessions)
+                all = sessions.FindAll(session => session.roleId == roleId).ToArray();
             SendTo(all, command, message);
         }
 

@@ -2,7 +2,8 @@ using GameServer;
 using Xunit;
 
 // The rankings, opened from the city's hall menu: the server's level ranking first, then its gang
-// ranking. And the system menu's switch role, back to the role list and into the city again.
+// ranking. And the system menu's switch role, back to the role list and into the city again; its
+// reset of a stuck position and its log out.
 public class RankTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
@@ -55,29 +56,73 @@ public class RankTests
         StartPathTests.RunUntilShown(Select + "role_list/role_0/Label (name): label \"" + firstRole + "\"");
     }
 
+    // From the city to the role list, and into the city with a second role of the account.
+    internal static void SwitchToNewRole(string firstRole, string newRole)
+    {
+        SwitchRole(firstRole);
+        StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Create)");
+        StartPathTests.RunUntilShown(Create + "Panel/Anchor-bottom/Input (Name): input \"\"");
+        StartPathTests.Do("type " + Create + "Panel/Anchor-bottom/Input (Name) " + newRole);
+        StartPathTests.Do("click " + Create + "select_role/select_role_check/Checkbox_1");
+        StartPathTests.Do("click " + Create + "Panel/Anchor-bottom/Button (Create)");
+        StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_2/name: label \"[00FF00]" + newRole + "\"");
+    }
+
+    // The role at that row of the role list, into the city.
+    internal static void EnterListedRole(int row, string role)
+    {
+        StartPathTests.Do("click " + Select + "role_list/role_" + row);
+        StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Enter)");
+        StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_" + (row + 1) + "/name: label \"[00FF00]" + role + "\"");
+    }
+
     // From the city the player goes back to the role list, makes a second role and plays it, then
     // switches back to the first one, which the city then shows.
     [Fact]
-    public void SwitchingRolesGoesBackToTheRoleListAndIntoTheCityWithTheRoleChosen()
+    public void TheSystemMenuSwitchesRolesResetsAStuckPositionAndLogsOut()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
             StartPathTests.EnterCity("switcher01", "Switcha");
-            SwitchRole("Switcha");
-            StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Create)");
-            StartPathTests.RunUntilShown(Create + "Panel/Anchor-bottom/Input (Name): input \"\"");
-            StartPathTests.Do("type " + Create + "Panel/Anchor-bottom/Input (Name) Switchb");
-            StartPathTests.Do("click " + Create + "select_role/select_role_check/Checkbox_1");
-            StartPathTests.Do("click " + Create + "Panel/Anchor-bottom/Button (Create)");
-            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_2/name: label \"[00FF00]Switchb\"");
+            SwitchToNewRole("Switcha", "Switchb");
 
             SwitchRole("Switcha");
             Assert.Contains(Select + "role_list/role_1/Label (name): label \"Switchb\"", StartPathTests.Screen());
-            StartPathTests.Do("click " + Select + "role_list/role_0");
-            StartPathTests.Do("click " + Select + "Anchor-bottom/Button (Enter)");
-            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
+            EnterListedRole(0, "Switcha");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Switchb"));
+
+            // The system menu's reset puts a role that walked away (the joystick pulled down) back
+            // on the city's start point, where it came in.
+            float[] start = WalkTests.Ground("character 1");
+            StartPathTests.Do("press FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base");
+            StartPathTests.Do("move 0 -60");
+            StartPathTests.RunFor(0.5f);
+            StartPathTests.Do("release");
+            Assert.NotEqual(start, WalkTests.Ground("character 1"));
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+            StartPathTests.RunUntilShown(Menu + "Checkbox4/Label: label \"reborn title\"");
+            StartPathTests.Do("click " + Menu + "Checkbox4");
+            StartPathTests.RunUntil(() => System.Linq.Enumerable.SequenceEqual(start, WalkTests.Ground("character 1")), "the role on the start point");
+
+            // The settings' log out, confirmed, goes back to the login window, which holds the
+            // account, and from there into the game again.
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+            StartPathTests.RunUntilShown(Menu + "Checkbox7/Label: label \"set title\"");
+            StartPathTests.Do("click " + Menu + "Checkbox7");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/bk/title: label \"set title\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/center/Button (logout)");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"are you sure logout\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"switcher01\"");
+            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
+            StartPathTests.RunUntilShown(StartPathTests.Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
+            StartPathTests.RunFor(1f);
+            StartPathTests.Do("click " + StartPathTests.Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
+            // The account's last role comes into the city again.
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
         }
         finally
         {

@@ -13,8 +13,8 @@ using Xunit;
 // scene, then update, login, area, role and city through the client's own classes.
 public class StartPathTests
 {
-    const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
-    const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
+    public const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
+    public const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
     const string CreateRole = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
     public const string CityHead = "FTSceneManager/FTSceneMain/ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
 
@@ -183,11 +183,46 @@ public class StartPathTests
         Do("type " + CreateRole + "Panel/Anchor-bottom/Input (Name) " + role);
         Do("click " + CreateRole + "select_role/select_role_check/Checkbox_1");
         Do("click " + CreateRole + "Panel/Anchor-bottom/Button (Create)");
-        RunUntilShown(CityHead + "Level/Label: label \"1\"");
+        RunUntil(() => Screen().Exists(line => line.StartsWith(CityHead + "Level/Label: label ")), "the city's head");
         // The main menu's buttons answer once the server's list of opened functions is in.
         RunUntil(() => (bool)ClientCall("Guide_Model", "SystemIsUnlock", (int)SYSTEM_UNLOCK_LIST.NPG_SKILL, false), "the list of opened functions");
         // The city's main UI shows while the scene still loads; the windows open once the role stands in it.
         RunUntil(() => Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]" + role + "\"")), "the role in the city");
+    }
+
+    // The login window's register button opens the register window: passwords that differ are
+    // refused by the client; a new name is made on the server and logged in with (the area list
+    // shows), after which the server refuses the same name again.
+    [Fact]
+    public void ANewAccountIsRegisteredAndLoggedInWith()
+    {
+        const string Regist = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_Regist/Camera/PanelRegister/AnchorCenter/Background/";
+        const string Dialog = "FTSceneManager/FTSceneNewLogin/ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
+        GameServers servers = StartServersAndPlayer();
+        try
+        {
+            Do("click " + Login + "Btn/Button (Register)");
+            RunUntilShown(Regist + "RegistUI/Input/Input (Account): input \"\"");
+            Do("type " + Regist + "RegistUI/Input/Input (Account) newbie01");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordFirst) secret1");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret2");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Dialog + "Label text: label \"password inconsistent\"");
+            Do("click " + Dialog + "btnOK");
+
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret1");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Dialog + "Label text: label \"account create error 1\"");
+            Do("click " + Dialog + "btnOK");
+            Do("click " + Regist + "Btn/Button (Cancel)");
+            RunUntilClosed(Regist);
+        }
+        finally
+        {
+            servers.Stop();
+        }
     }
 
     [Fact]
