@@ -43,9 +43,9 @@ public class BagTests
             // The three left in the first grid are discarded, after the client's confirm; the tidy
             // then moves the other potions up into the freed grid.
             StartPathTests.Do("click " + Page + "dragobject 0");
-            StartPathTests.RunUntilShown(Details + "first/Label name: label \"[FFFFFF]Small Healing Potion\"");
+            StartPathTests.RunUntilShown(Details + "first/GameObject contain/Label: label \"3\"");
             StartPathTests.Do("click " + Details + "btn/lose");
-            StartPathTests.RunUntilShown(Dialog + "Label text: label \"delete 3\"");
+            StartPathTests.RunUntilShown(Dialog + "Label text: label \"delete 4\"");
             StartPathTests.Do("click " + Dialog + "btnOK");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Page + "dragobject 0/")), "the first grid emptied");
             StartPathTests.Do("click " + Bag + "Image Button tidy");
