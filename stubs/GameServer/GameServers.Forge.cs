@@ -52,7 +52,7 @@ namespace GameServer
             session.Send(GameMessage.GM_EQUIP_ALL_FORGE_RETURN, reply);
         }
 
-        // A plain forge (type 1): the next level's stones leave the consumable bag's stacks, each
+        // A plain forge (type 1): the next level's stones leave the role's stacks (TakeItems), each
         // changed stack is told to the client, then the result 1 with the equipment's new level.
         // 6: too few stones; 3: no such equipment or no next level.
         void Forge(Session session, GTNetPacket packet)
@@ -75,25 +75,10 @@ namespace GameServer
             else
                 lock (stateLock)
                 {
-                    List<Item> stones = role.items.FindAll(item => item.typeId == ReinforceStone && item.bag == (int)BagType.BT_Consumable);
-                    int owned = 0;
-                    foreach (Item stone in stones)
-                        owned += stone.count;
-                    if (owned < cost)
+                    if (!TakeItems(role, ReinforceStone, cost, changed))
                         reply.result = 6;
                     else
                     {
-                        foreach (Item stone in stones)
-                        {
-                            int taken = System.Math.Min(stone.count, cost);
-                            if (taken == 0)
-                                break;
-                            cost -= taken;
-                            stone.count -= taken;
-                            if (stone.count == 0)
-                                role.items.Remove(stone);
-                            changed.Add(BagObject(stone));
-                        }
                         forgeLevels[equip.id] = level + 1;
                         reply.result = 1;
                         reply.equipment = ForgeEquipment(equip);

@@ -17,6 +17,9 @@ namespace GameServer
             public int skillPos;
         }
 
+        // The Forget Water a reset above level 30 takes (Skill_Updateview's typeid).
+        const int ForgetWater = 1306530016;
+
         // The gold a skill's next level costs: a plain rule of the stand-in, 100 for each level.
         static int SkillGold(int nextLevel)
         {
@@ -114,9 +117,79 @@ namespace GameServer
                     SendChange(session, PropertyMoney, role.money);
                     reply.newskilldata = SkillData(role, row);
                     reply.skilllv = reply.newskilldata.level;
+                    // A main skill of a slot, once learned, goes onto the battle bar's slot.
+                    if (reply.skilllv == 1 && HotKey(row) != null)
+                    {
+                        GM_NewSkillNotify notify = new GM_NewSkillNotify();
+                        notify.skillid = row.id;
+                        notify.skilllevel = 1;
+                        notify.pos = row.skillPos;
+                        session.Send(GameMessage.GM_NEW_SKILL_NOTIFY, notify);
+                    }
                 }
             }
             session.Send(GameMessage.GM_SKILL_UPGRADE_RETURN, reply);
+        }
+    
+        // The battle bar's key of a main skill in one of its four slots (type_skill skillpos 0 to 3), else null.
+        static GM_HotKey HotKey(SkillRow row)
+        {
+            if (row.skillType != 0 || row.skillPos < 0 || row.skillPos > 3)
+                return null;
+            GM_HotKey key = new GM_HotKey();
+            key.skillid = row.id;
+            key.postion = row.skillPos;
+            key.isskill = 1;
+            return key;
+        }
+
+        // The role's hot keys: each learned main skill at its slot.
+        void SkillHotKeys(Session session, GTNetPacket packet)
+        {
+            GM_HotKeyList reply = new GM_HotKeyList();
+            reply.roleid = session.roleId;
+            Role role = SessionRole(session);
+            if (role != null)
+                foreach (SkillRow row in ProfessionSkills(role.profession))
+                    if (HotKey(row) != null && SkillData(role, row).level > 0)
+                        reply.hotskill.Add(HotKey(row));
+            reply.count = reply.hotskill.Count;
+            session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
+        }
+
+        // Every skill of the role falls back to unlearned and its gold comes back. Type 0 (above
+        // level 30, as the client offers it) takes a Forget Water (ERROR_OBJECTLESS without one);
+        // type 1 is free up to level 30 (ERROR_NORESET above, where the client's dialog asks for
+        // the water); ERROR_NORESET too when nothing is learned.
+        void SkillReset(Session session, GTNetPacket packet)
+        {
+            GM_Request request = Session.Read<GM_Request>(packet);
+            GM_SkillResetResult reply = new GM_SkillResetResult();
+            Role role = SessionRole(session);
+            List<GMObject> changed = new List<GMObject>();
+            lock (stateLock)
+            {
+                Dictionary<int, int> levels;
+                long gold = 0;
+                if (role != null && skillLevels.TryGetValue(role.id, out levels))
+                    foreach (int level in levels.Values)
+                        for (int each = 1; each <= level; each++)
+                            gold += SkillGold(each);
+                if (gold == 0 || (request.request != 0 && role.level > 30))
+                    reply.result = (int)SKILLRESULT.ERROR_NORESET;
+                else if (request.request == 0 && !TakeItems(role, ForgetWater, 1, changed))
+                    reply.result = (int)SKILLRESULT.ERROR_OBJECTLESS;
+                else
+                {
+                    skillLevels.Remove(role.id);
+                    role.money += gold;
+                }
+            }
+            foreach (GMObject obj in changed)
+                session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (reply.result == 0)
+                SendChange(session, PropertyMoney, role.money);
+            session.Send(GameMessage.GM_SKILL_RESET_RETURN, reply);
         }
     }
 }

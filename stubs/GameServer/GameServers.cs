@@ -196,6 +196,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
+            // Jobs 31, 40, 81, 69: skill reset; pet rename, advance, compose and switch; joining an
+            // activity; guild quick join and the leader's dismissal.
+            Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -487,6 +490,30 @@ namespace GameServer
             return item;
         }
 
+        // Takes count of the item type from the role's stacks, each changed stack added to changed;
+        // false, taking nothing, when the role holds fewer. Called under the state lock.
+        static bool TakeItems(Role role, int typeId, int count, List<GMObject> changed)
+        {
+            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage);
+            int owned = 0;
+            foreach (Item stack in stacks)
+                owned += stack.count;
+            if (owned < count)
+                return false;
+            foreach (Item stack in stacks)
+            {
+                int taken = Math.Min(stack.count, count);
+                if (taken == 0)
+                    break;
+                count -= taken;
+                stack.count -= taken;
+                if (stack.count == 0)
+                    role.items.Remove(stack);
+                changed.Add(BagObject(stack));
+            }
+            return true;
+        }
+
         // The bag's first grid that holds nothing.
         static int FreeGrid(Role role, int bag)
         {
@@ -570,14 +597,6 @@ namespace GameServer
                 reply.m_Packages.Add(package);
             }
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
-        }
-
-        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
-        void SkillHotKeys(Session session, GTNetPacket packet)
-        {
-            GM_HotKeyList reply = new GM_HotKeyList();
-            reply.roleid = session.roleId;
-            session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
         }
 
         // The role's inbox (GameServers.Mail.cs).

@@ -7,7 +7,7 @@ public class UITexture : UIWidget
 
 	public Shader shader
 	{
-		get { return mShader != null ? mShader : (mMat != null ? mMat.shader : null); }
+		get { return mShader != null ? mShader : (mMat != null && mMat.shader != null ? mMat.shader : Shader.Find("Unlit/Texture")); }
 		set { if (mShader != value) { mShader = value; mChanged = true; } }
 	}
 

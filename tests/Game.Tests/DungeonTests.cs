@@ -10,6 +10,24 @@ public class DungeonTests
     const string Main = "FTSceneManager/FTSceneMain/";
     const string Chooser = Main + "ui_scene_chooseFB_ui/Camera/";
 
+    // The dungeon chooser from the city, by the gold's "not enough" dialog and its way to Forest Edge.
+    public static void OpenChooser()
+    {
+        StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
+        string way = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox";
+        StartPathTests.RunUntilShown(way + "/Label: label \"1.Forest Edge\"");
+        StartPathTests.Do("click " + way);
+    }
+
+    // Enters the chosen copy from its difficulty panel; the battle HUD's head then shows. Its path.
+    public static string EnterFB()
+    {
+        StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
+        string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
+        StartPathTests.RunUntilShown(head + "hp_label: label \"100/100\"");
+        return head;
+    }
+
     [Fact]
     public void TheFirstCopyOfTheChapterIsChosenAndEntered()
     {
@@ -17,10 +35,7 @@ public class DungeonTests
         try
         {
             StartPathTests.EnterCity("diver01", "Diva");
-            StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
-            string way = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox";
-            StartPathTests.RunUntilShown(way + "/Label: label \"1.Forest Edge\"");
-            StartPathTests.Do("click " + way);
+            OpenChooser();
 
             // The chapter's copies, by the server's chapter info, with the role's stars.
             StartPathTests.RunUntilShown(Chooser + "ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
@@ -36,9 +51,7 @@ public class DungeonTests
 
             // The server lets the role in; the copy's scene takes the city's place, with the battle HUD
             // (its head shows the role's health from the server and its level) instead of the city's (gold, diamonds).
-            StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
-            string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
-            StartPathTests.RunUntilShown(head + "hp_label: label \"100/100\"");
+            string head = EnterFB();
             Assert.Contains(head + "Level/Label: label \"1\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Chooser) || line.StartsWith(head + "ResUI/"));
         }

@@ -37,13 +37,13 @@ public class RankTests
     }
 
     const string Menu = "FTSceneManager/FTSceneMain/ui_scene_system_ui_system/Camera/Panel/Anchor/center/";
-    const string Select = "FTSceneManager/FTSceneLoginRole/ui_scene_login_select_role_ui/Camera/Panel/";
+    public const string Select = "FTSceneManager/FTSceneLoginRole/ui_scene_login_select_role_ui/Camera/Panel/";
     const string Create = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
     const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";
 
     // The system menu's switch role, confirmed: the server takes the role out and the select role
     // window lists the account's roles.
-    static void SwitchRole(string firstRole)
+    public static void SwitchRole(string firstRole)
     {
         StartPathTests.RunFor(1.5f); // the client takes the next city only 1.5 s after the last
         StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
