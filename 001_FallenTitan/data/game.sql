@@ -279,3 +279,10 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Job 40: a second pet, composed from its soulstones; the Wolf Pup's second advance.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306970002,'Ember Fox Soulstone',16,97,2,1,0,0,'1306970002',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call an Ember Fox.');
+INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
+INSERT INTO type_compound VALUES (1306970002,1606410002);
+INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
+INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);

@@ -199,6 +199,9 @@ namespace GameServer
             // Jobs 31, 40, 81, 69: skill reset; pet rename, advance, compose and switch; joining an
             // activity; guild quick join and the leader's dismissal.
             Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
+            Logic.Handle(GameMessage.GM_NEWPET_ADVANCE_REQUEST, PetAdvance);
+            Logic.Handle(GameMessage.GM_NEWPET_COMPOSE_REQUEST, PetCompose);
+            Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -44,6 +44,8 @@ namespace GameServer
         {
             new Goods { typeId = 1305610001, bag = 13, count = 5 },
             new Goods { typeId = 1305710001, bag = 13, count = 5 },
+            new Goods { typeId = 1306970001, bag = 19, count = 20 },
+            new Goods { typeId = 1306970002, bag = 19, count = 10 },
         };
 
         public static ServerSettings Load(string path)

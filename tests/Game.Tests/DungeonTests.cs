@@ -28,6 +28,16 @@ public class DungeonTests
         return head;
     }
 
+    // From the city into Forest Edge, its battle HUD shown.
+    public static void EnterForestEdge()
+    {
+        OpenChooser();
+        StartPathTests.RunUntilShown(Chooser + "ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
+        StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/Panel/Table/1101");
+        StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/enter_btn");
+        EnterFB();
+    }
+
     [Fact]
     public void TheFirstCopyOfTheChapterIsChosenAndEntered()
     {

@@ -85,12 +85,7 @@ public class SkillTests
             StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
             StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"900\"");
-            DungeonTests.OpenChooser();
-            string chooser = "FTSceneManager/FTSceneMain/ui_scene_chooseFB_ui/Camera/ChooseChapter/offset/";
-            StartPathTests.RunUntilShown(chooser + "Panel/Table/1101/name: label \"Forest Edge\"");
-            StartPathTests.Do("click " + chooser + "Panel/Table/1101");
-            StartPathTests.Do("click " + chooser + "enter_btn");
-            DungeonTests.EnterFB();
+            DungeonTests.EnterForestEdge();
             string bar = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/Skill/offset/";
             StartPathTests.RunUntilShown(bar + "group_2/skill_1/icon: texture 11001");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(bar + "group_3/skill_2/icon"));
