@@ -1,6 +1,7 @@
 // Stands in for the logic server's limited-time activities: the list of today's activities the
-// activity window shows (their names, times and join counts).
+// activity window shows (their names, times and join counts), and joining one.
 using System;
+using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
 
@@ -8,35 +9,103 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // The world boss (ActivityEnum.AE_BOSSFIGHT), open every day from 20:00 to 21:00 (UTC), three
-        // joins a day; the client marks it open (isactivity 1) while the time lies inside that window.
+        // The joins each role has left today, by role id and activity id.
+        readonly Dictionary<int, Dictionary<int, int>> activityJoins = new Dictionary<int, Dictionary<int, int>>();
+        const int freeStamina = 50;
+
+        // The activity as the window shows it for the role: the world boss (ActivityEnum.AE_BOSSFIGHT),
+        // open every day for the hour from the settings' worldBossHour (UTC), three joins a day; and
+        // the free stamina (AE_FREE_TIREDVALUE), open all day, one claim a day. The client marks an
+        // activity open (isactivity 1) while the time lies inside its window.
+        GM_ActivityData Activity(Role role, int id)
+        {
+            GM_ActivityData activity = new GM_ActivityData();
+            activity.activityid = id;
+            activity.level = 1;
+            activity.isactivity = 1;
+            if (id == (int)ActivityEnum.AE_BOSSFIGHT)
+            {
+                GM_TimeLimit window = new GM_TimeLimit();
+                window.starttime = (int)(DateTime.UtcNow.Date.AddHours(settings.worldBossHour) - DateTime.UnixEpoch).TotalSeconds;
+                window.endtime = window.starttime + 3600;
+                long now = (long)(DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds;
+                activity.name = "World Boss";
+                activity.strtime = string.Format("{0:00}:00-{1:00}:00", settings.worldBossHour, (settings.worldBossHour + 1) % 24);
+                activity.rules = "Fight the world boss with the other heroes.";
+                activity.describe = "The boss wakes every evening.";
+                activity.activity_type = 1;
+                activity.isEver = 1;
+                activity.isactivity = now > window.starttime && now < window.endtime ? 1 : 0;
+                activity.times = 3;
+                activity.buttontype = (int)ActivityButton.AB_enter;
+                activity.timelist.Add(window);
+            }
+            else if (id == (int)ActivityEnum.AE_FREE_TIREDVALUE)
+            {
+                activity.name = "Free Stamina";
+                activity.strtime = "00:00-24:00";
+                activity.rules = "Claim 50 stamina once a day.";
+                activity.describe = "A hot meal for every hero.";
+                activity.activity_type = 2;
+                activity.times = 1;
+                activity.buttontype = (int)ActivityButton.AB_get;
+            }
+            else
+                return null;
+            int left = activity.times;
+            lock (stateLock)
+            {
+                Dictionary<int, int> joins;
+                if (activityJoins.TryGetValue(role.id, out joins))
+                    joins.TryGetValue(id, out left);
+            }
+            activity.jointimes = left;
+            return activity;
+        }
+
+        static readonly int[] activities = { (int)ActivityEnum.AE_BOSSFIGHT, (int)ActivityEnum.AE_FREE_TIREDVALUE };
+
         void LimitActivityList(Session session, GTNetPacket packet)
         {
-            DateTime today = DateTime.UtcNow.Date;
-            GM_TimeLimit window = new GM_TimeLimit();
-            window.starttime = (int)(today.AddHours(20) - DateTime.UnixEpoch).TotalSeconds;
-            window.endtime = window.starttime + 3600;
-            long now = (long)(DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds;
-
-            GM_ActivityData boss = new GM_ActivityData();
-            boss.activityid = 900;
-            boss.name = "World Boss";
-            boss.strtime = "20:00-21:00";
-            boss.rules = "Fight the world boss with the other heroes.";
-            boss.describe = "The boss wakes every evening.";
-            boss.level = 1;
-            boss.activity_type = 1;
-            boss.isEver = 1;
-            boss.isactivity = now > window.starttime && now < window.endtime ? 1 : 0;
-            boss.times = 3;
-            boss.jointimes = 3;
-            boss.buttontype = 0;
-            boss.timelist.Add(window);
-
             GM_ActivityDataList reply = new GM_ActivityDataList();
-            reply.data.Add(boss);
+            Role role = SessionRole(session);
+            if (role != null)
+                foreach (int id in activities)
+                    reply.data.Add(Activity(role, id));
             reply.count = reply.data.Count;
             session.Send(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_RETURN, reply);
+        }
+
+        // A join takes one of the day's joins (the free stamina's gives its stamina) and the
+        // activity's new state follows the answer. Result 2: the activity is not open now; 3: no
+        // joins left today; 4: no such activity. userData: the activity's id.
+        void JoinLimitActivity(Session session, GTNetPacket packet)
+        {
+            GM_Request request = Session.Read<GM_Request>(packet);
+            GM_Result reply = new GM_Result();
+            reply.userData = request.request.ToString();
+            Role role = SessionRole(session);
+            GM_ActivityData activity = role != null ? Activity(role, request.request) : null;
+            if (activity == null)
+                reply.m_Result = 4;
+            else if (activity.isactivity == 0)
+                reply.m_Result = 2;
+            else if (activity.jointimes <= 0)
+                reply.m_Result = 3;
+            else
+                lock (stateLock)
+                {
+                    if (!activityJoins.ContainsKey(role.id))
+                        activityJoins[role.id] = new Dictionary<int, int>();
+                    activityJoins[role.id][activity.activityid] = --activity.jointimes;
+                    if (activity.activityid == (int)ActivityEnum.AE_FREE_TIREDVALUE)
+                        role.tiredValue += freeStamina;
+                }
+            if (reply.m_Result == 0 && activity.activityid == (int)ActivityEnum.AE_FREE_TIREDVALUE)
+                SendStamina(session, role.tiredValue);
+            session.Send(GameMessage.GM_LIMIT_ACTIVITY_RETURN, reply);
+            if (reply.m_Result == 0)
+                session.Send(GameMessage.GM_LIMIT_ACTIVITY_UPDATE_NOTIFY, activity);
         }
     }
 }

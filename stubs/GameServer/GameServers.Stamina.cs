@@ -61,14 +61,19 @@ namespace GameServer
             }
             if (reply.m_result == 0)
             {
-                // Property 9: stamina; property 16: diamonds.
-                GM_Commonint32ChangeNotify stamina = new GM_Commonint32ChangeNotify();
-                stamina.property = 9;
-                stamina.value = role.tiredValue;
-                session.Send(GameMessage.GM_NOTIFY_CHANGE_int32, stamina);
+                SendStamina(session, role.tiredValue);
                 SendChange(session, PropertyGold, role.gold);
             }
             session.Send(GameMessage.GM_RETURN_BUY_TIREDVALUE, reply);
+        }
+
+        // Tells the client a role's new stamina (property 9 of the int change notify).
+        static void SendStamina(Session session, int value)
+        {
+            GM_Commonint32ChangeNotify stamina = new GM_Commonint32ChangeNotify();
+            stamina.property = 9;
+            stamina.value = value;
+            session.Send(GameMessage.GM_NOTIFY_CHANGE_int32, stamina);
         }
     }
 }

@@ -202,6 +202,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_NEWPET_ADVANCE_REQUEST, PetAdvance);
             Logic.Handle(GameMessage.GM_NEWPET_COMPOSE_REQUEST, PetCompose);
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
+            Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

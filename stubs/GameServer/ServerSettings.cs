@@ -27,6 +27,8 @@ namespace GameServer
         public string gameSql { get; set; }
         // The city a role enters at login.
         public int citySceneId { get; set; } = 1;
+        // The hour (UTC) the world boss activity opens, for an hour, every day.
+        public int worldBossHour { get; set; } = 20;
         public List<Area> areas { get; set; } = new List<Area>();
 
         public class Goods

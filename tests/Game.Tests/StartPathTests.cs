@@ -97,11 +97,13 @@ public class StartPathTests
         return Path.Combine(folder, "001_FallenTitan/data/game.sql");
     }
 
-    // The servers in-process and the player's first scene, up to the login window.
-    public static GameServers StartServersAndPlayer()
+    // The servers in-process (with the test's own settings, if it has any) and the player's first
+    // scene, up to the login window.
+    public static GameServers StartServersAndPlayer(Action<ServerSettings> setting = null)
     {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
+        setting?.Invoke(settings);
         GameServers servers = new GameServers();
         servers.Start(settings);
         Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
