@@ -1,5 +1,5 @@
 // Stands in for the logic server's guilds: the list of guilds, founding one (for 200 diamonds, as
-// the apply window asks) and applying to join one.
+// the apply window asks), applying to join one and taking the application back.
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -158,6 +158,22 @@ namespace GameServer
                     gang.applicants.Add(session.roleId);
             }
             session.Send(GameMessage.GM_REQUEST_JOIN_GANG_RETURN, reply);
+        }
+
+        // The role takes back its application to the guild. Result -1: it has not applied to it.
+        // userData: the guild's id.
+        void CancelGangApply(Session session, GTNetPacket packet)
+        {
+            GM_GmidRequest request = Session.Read<GM_GmidRequest>(packet);
+            GM_Result reply = new GM_Result();
+            reply.userData = request.gmid.ToString();
+            lock (stateLock)
+            {
+                Gang gang = gangs.Find(g => g.id == request.gmid);
+                if (gang == null || !gang.applicants.Remove(session.roleId))
+                    reply.m_Result = -1;
+            }
+            session.Send(GameMessage.GM_CANCLE_GANG_RETURN, reply);
         }
     }
 }

@@ -215,16 +215,19 @@ namespace GameServer
             session.Send(GameMessage.GM_CHANGE_LEADER_RETURN, reply);
         }
 
-        // The role leaves its guild. Result 0; -1: the role is in no guild; -2: it leads the guild
-        // (it hands the guild on first).
+        // The role leaves its guild; a leader alone in it dismisses the guild (the guild window's
+        // exit, which the client offers a leader only when no one else is left). Result 0; -1: the
+        // role is in no guild; -2: it leads other members (it hands the guild on first).
         void QuitGang(Session session, GTNetPacket packet)
         {
             GM_Result reply = new GM_Result();
             lock (stateLock)
             {
                 Gang gang = RoleGang(session.roleId);
-                reply.m_Result = gang == null ? -1 : gang.leaderId == session.roleId ? -2 : 0;
-                if (reply.m_Result == 0)
+                reply.m_Result = gang == null ? -1 : gang.leaderId == session.roleId && gang.members.Count > 1 ? -2 : 0;
+                if (reply.m_Result == 0 && gang.leaderId == session.roleId)
+                    gangs.Remove(gang);
+                else if (reply.m_Result == 0)
                 {
                     gang.members.Remove(session.roleId);
                     gang.jobs.Remove(session.roleId);

@@ -196,13 +196,14 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
-            // Jobs 31, 40, 81, 69: skill reset; pet rename, advance, compose and switch; joining an
-            // activity; guild quick join and the leader's dismissal.
+            // Jobs 31, 40, 81, 69: skill reset; pet advance, compose and switch; joining an activity;
+            // taking a guild application back.
             Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
             Logic.Handle(GameMessage.GM_NEWPET_ADVANCE_REQUEST, PetAdvance);
             Logic.Handle(GameMessage.GM_NEWPET_COMPOSE_REQUEST, PetCompose);
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
             Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
+            Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

@@ -1,9 +1,10 @@
 using GameServer;
 using Xunit;
 
-// The hall menu's guild button opens the server's guild list; the player applies to another role's
-// guild there, then founds one with a typed name for 200 diamonds, and the guild's own window opens
-// with it.
+// The hall menu's guild button opens the server's guild list; the player's quick join applies to
+// another role's guild there and the application is taken back, then the player founds one with a
+// typed name for 200 diamonds, the guild's own window opens with it, and its leader, alone in it,
+// dismisses it by leaving.
 public class GuildTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -29,7 +30,7 @@ public class GuildTests
     }
 
     [Fact]
-    public void AppliesToAListedGuildThenFoundsOneThatOpensItsOwnWindow()
+    public void QuickJoinsAndCancelsThenFoundsAGuildAndDismissesIt()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -43,10 +44,13 @@ public class GuildTests
             Assert.Contains(row + "boss: label \"Guildb\"", StartPathTests.Screen());
             Assert.Contains(row + "number: label \"1/30\"", StartPathTests.Screen());
 
-            // The application is kept: the row's button turns to the applied look.
-            StartPathTests.Do("click " + row + "apply_" + gang);
+            // The quick join applies to a listed guild: the row's button turns to the applied look;
+            // clicked, it takes the application back.
+            StartPathTests.Do("click " + Apply + "btn-joinin-fast");
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union apply error 1\"");
             Assert.Contains(row + "apply_" + gang + "/text: label \"applay no\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + row + "apply_" + gang);
+            StartPathTests.RunUntilShown(row + "apply_" + gang + "/text: label \"applay union\"");
 
             StartPathTests.Do("click " + Apply + "btn-create");
             StartPathTests.Do("type " + Apply + "Panel-Common/Panel-Confirm/Dialog/Input Stoneguard");
@@ -57,6 +61,22 @@ public class GuildTests
             Assert.Contains(Detail + "boss: label \"Guilda\"", StartPathTests.Screen());
             Assert.Contains(Detail + "rank: label \"2\"", StartPathTests.Screen());
             Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"800\"", StartPathTests.Screen());
+
+            // Alone in it, the leader leaves by the own row's exit and so dismisses the guild, which
+            // the list then leaves out.
+            string members = Main + "ui_scene_union_ui/Camera/Panel/Index/AllPlayers/Panel/Table/";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(members) && line.EndsWith(": label \"Guilda\"")), "the leader's row");
+            string own = StartPathTests.Screen().Find(line => line.StartsWith(members) && line.EndsWith(": label \"Guilda\"")).Substring(members.Length).Split('/')[0];
+            StartPathTests.Do("click " + members + own + "/collider");
+            StartPathTests.Do("click " + Main + "ui_scene_union_ui/Camera/Panel/Index/Function/table/8_" + own);
+            StartPathTests.RunUntilShown(Dialog + "Label text: label \"union two 2\"");
+            StartPathTests.Do("click " + Dialog + "btnOK");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union quit error 1\"");
+            StartPathTests.RunUntilClosed(Main + "ui_scene_union_ui/");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(row + "name: label \"Ironclad\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Apply + "Panel-content/grid/") && line.EndsWith("label \"Stoneguard\""));
         }
         finally
         {
