@@ -196,6 +196,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
+            // Job 9: walk around, see other players (GameServers.Walk.cs).
+            Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
+            Logic.Disconnected += Leave;
             // Jobs 31, 40, 81, 69: skill reset; pet advance, compose and switch; joining an activity;
             // taking a guild application back.
             Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
@@ -687,6 +690,7 @@ namespace GameServer
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
+            Appear(session, entry);
         }
 
         // The chat (voice) server's address, as "host:port".
