@@ -43,7 +43,7 @@ public class RankTests
 
     // The system menu's switch role, confirmed: the server takes the role out and the select role
     // window lists the account's roles.
-    static void SwitchRole(string firstRole)
+    internal static void SwitchRole(string firstRole)
     {
         StartPathTests.RunFor(1.5f); // the client takes the next city only 1.5 s after the last
         StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
