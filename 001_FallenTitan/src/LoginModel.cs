@@ -892,6 +892,9 @@ public class LoginModel : BaseModel
     void StartLoginServerAndRegist(CAccountPassword info)
     {
         infoWaitToBind = info;
+        PlayerPrefs.SetString(m_login_TryAccountForBind_key, info.m_account);
+        PlayerPrefs.SetString(m_login_TryPasswordForBind_key, info.m_password);
+        PlayerPrefs.SetString(m_login_RegistUID_key, info.m_account);
         FTSceneNewLogin.ReContentLoginServe();
     }
     void ReContentSerceAndToBind()

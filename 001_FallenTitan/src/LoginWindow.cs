@@ -13,6 +13,7 @@ public class LoginWindow : GTWindow
     private static readonly string[] m_button_paths = new string[] {
         "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Login)",
         "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Register)",
+        "Camera/PanelLogin/AnchorCenter/Background/Btn/ButtonTry",
     };
 
     void Start()

@@ -169,6 +169,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
 
+            // Job 4: play as guest, bind the account later.
+            Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
+            Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
+
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
             Chat.Start(settings.host, settings.chatPort);

@@ -98,6 +98,15 @@ public class StartPathTests
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Area 1" });
         GameServers servers = new GameServers();
         servers.Start(settings);
+        StartPlayer(servers);
+        return servers;
+    }
+
+    // Another run of the player against the same servers, up to the login window.
+    public static void StartPlayer(GameServers servers)
+    {
+        ServerSettings settings = servers.Settings;
+        int sessions = servers.Login.SessionCount;
         Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
         player = program.GetType("UnityPlayer.Player");
         frameLoop = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("UnityEngine")).GetType("UnityEngine.FrameLoop");
@@ -108,9 +117,8 @@ public class StartPathTests
         // The update has fetched the package and unpacked game.db, the login scene has opened and
         // its connection to the account server is up.
         RunUntilShown(Login + "Btn/Button (Login)/Sprite (login_txt_4): sprite 012");
-        RunUntil(() => servers.Login.SessionCount > 0, "the login connection");
+        RunUntil(() => servers.Login.SessionCount > sessions, "the login connection");
         Call(frameLoop, "Frame"); // the window's Start hooks its buttons
-        return servers;
     }
 
     // Login, area and a new role of the second profession, up to the city's head.
@@ -119,6 +127,12 @@ public class StartPathTests
         Do("type " + Login + "Input/Input (Account) " + account);
         Do("type " + Login + "Input/Input (PasswordFirst) secret");
         Do("click " + Login + "Btn/Button (Login)");
+        PlayNewRole(role);
+    }
+
+    // After the login: the area, the start and a new role of the second profession, up to the city.
+    public static void PlayNewRole(string role)
+    {
         string area = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
         RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
 

@@ -33,7 +33,7 @@ public class VipTests
         }
     }
 
-    static void OpenSettings()
+    internal static void OpenSettings()
     {
         StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
         StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
