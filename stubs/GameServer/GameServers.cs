@@ -173,6 +173,10 @@ namespace GameServer
             Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
             Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
 
+            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
+            Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
+            Logic.Closed = Hang;
+
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
             Chat.Start(settings.host, settings.chatPort);

@@ -113,6 +113,9 @@ namespace GameServer
         // The clients connected now.
         public int SessionCount { get { lock (sessions) return sessions.Count; } }
 
+        // Told of each connection that has ended, after it has left the list.
+        public Action<Session> Closed;
+
         public PacketServer(string name)
         {
             this.name = name;
@@ -145,6 +148,16 @@ namespace GameServer
                 catch (SocketException) { }
                 catch (ObjectDisposedException) { }
             }
+        }
+
+        // Drops every client connection, as a server that loses them would; the listener stays.
+        public void DropAll()
+        {
+            Session[] all;
+            lock (sessions)
+                all = sessions.ToArray();
+            foreach (Session session in all)
+                session.Close();
         }
 
         public void Stop()
@@ -208,6 +221,8 @@ namespace GameServer
                 sessions.Remove(session);
             session.Close();
             Log("client disconnected");
+            if (Closed != null)
+                Closed(session);
         }
 
         void Log(string text)

@@ -11,10 +11,12 @@ namespace GameServer
             string path = args.Length > 0 ? args[0] : "stubs/GameServer/settings.json";
             GameServers server = new GameServers();
             server.Start(ServerSettings.Load(path));
-            Console.WriteLine("servers started; type quit to stop");
+            Console.WriteLine("servers started; type quit to stop, drop to drop the logic server's connections");
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
             {
+                if (line.Trim() == "drop")
+                    server.Logic.DropAll();
             }
             if (line == null)
                 System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
