@@ -256,8 +256,8 @@ INSERT INTO type_vipaccess VALUES
 (0,29,2),(1,29,2),(2,29,3),(3,29,4);
 INSERT INTO type_systemfunction VALUES
 (1,'Character',-1,0,1,1),(2,'Backpack',-1,1,1,1),(3,'Settings',-1,2,1,1),(4,'Map',-1,3,1,1),(8,'Dungeons',-1,4,1,1),
-(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,3),(7,'Mall',-1,8,1,5),(23,'VIP',-1,9,1,1),
-(71,'Forge',-1,10,1,8),(27,'Intensify',71,0,2,8),(57,'Pets',-1,11,1,10),(73,'Activities',-1,12,1,12);
+(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,1),(7,'Mall',-1,8,1,1),(23,'VIP',-1,9,1,1),
+(71,'Forge',-1,10,1,1),(27,'Intensify',71,0,2,1),(57,'Pets',-1,11,1,1),(73,'Activities',-1,12,1,1);
 INSERT INTO type_systemremark VALUES (3,'Skills\tSpend skill points to learn and raise skills.'),(6,'Activeness\tTake part in daily activities to earn rewards.');
 INSERT INTO type_wishland VALUES (1,0),(2,20),(3,50);
 INSERT INTO type_wishseed VALUES (1,1,100,300,5),(2,2,500,1500,10),(3,3,2000,6000,20);
@@ -274,3 +274,5 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Job 13: follow the guide, unlock systems (the secretary opens at level 2).
+INSERT INTO type_systemfunction VALUES (39,'Secretary',-1,14,1,2);

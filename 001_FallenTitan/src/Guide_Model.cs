@@ -26,6 +26,7 @@ public class Guide_Model : BaseModel {
 		11155, 
 		11159,
 		11151,
+		11153,
 		11154,
 		11166,
 	};

@@ -6,12 +6,13 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // The stand-in keeps no unlock progress: every main-menu system is open.
+        // The systems of type_systemfunction that the role's level opens (GameServers.Guide.cs);
+        // the client holds a system that the table does not name open.
         void OpenSystems(Session session, GTNetPacket packet)
         {
+            Role role = SessionRole(session);
             GM_UnlockSystemList reply = new GM_UnlockSystemList();
-            for (int system = (int)SYSTEM_UNLOCK_LIST.NPG_PLAYERPROPERTY; system < (int)SYSTEM_UNLOCK_LIST.NPG_COUNT; system++)
-                reply.enumID.Add(system);
+            reply.enumID.AddRange(SystemsOpened(int.MinValue, role != null ? role.level : 1));
             reply.count = reply.enumID.Count;
             session.Send(GameMessage.GM_UNLOCKSYSTEMLIST_RETURN, reply);
         }

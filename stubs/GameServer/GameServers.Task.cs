@@ -12,7 +12,7 @@ namespace GameServer
         // one in gives the next.
         static GMTask[] QuestLine()
         {
-            GMTask talk = Quest(100001, "The Captain's Call", 1, 100, 50,
+            GMTask talk = Quest(100001, "The Captain's Call", 1, 100, 100,
                 "Captain Aldric waits for you at the town gate.", "Report to Captain Aldric.");
             talk.m_drama = "Talk to Captain Aldric";
             GMTask wolves = Quest(100002, "Wolves at the Gate", 7, 200, 120,
@@ -145,6 +145,7 @@ namespace GameServer
                 return;
             SendChange(session, PropertyMoney, role.money);
             SendChange(session, PropertyExp, role.exp);
+            LevelUp(session, role);
             if (next != null)
                 session.Send(GameMessage.GM_ROLE_ALLOC_TASK_RETURN, next);
         }

@@ -177,6 +177,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
             Logic.Closed = Hang;
 
+            // Job 13: follow the guide, unlock systems.
+            Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
+            Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
+
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
             Chat.Start(settings.host, settings.chatPort);
@@ -481,6 +485,7 @@ namespace GameServer
 
         // Property ids of the common change notify, as the client's Role_BaseInfo reads them (its
         // gold is what the city shows as diamonds).
+        const int PropertyLevel = 2;
         const int PropertyMoney = 15;
         const int PropertyGold = 16;
         const int PropertyExp = 18;

@@ -1,0 +1,71 @@
+// Stands in for the logic server's guide and unlock progress: the guides a role has still to
+// follow, their finishing, and the role's level, which opens the systems of type_systemfunction.
+using System.Collections.Generic;
+using Microsoft.Data.Sqlite;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // The guides a role has still to follow (NewGuidelines), by role id; a new role has the
+        // VIP vending machine's.
+        readonly Dictionary<int, List<int>> guides = new Dictionary<int, List<int>>();
+
+        List<int> RoleGuides(int roleId)
+        {
+            List<int> left;
+            if (!guides.TryGetValue(roleId, out left))
+                guides[roleId] = left = new List<int> { (int)NewGuidelines.NG_VIPMachine };
+            return left;
+        }
+
+        void Guides(Session session, GTNetPacket packet)
+        {
+            GM_Guides reply = new GM_Guides();
+            lock (stateLock)
+                foreach (int guide in RoleGuides(session.roleId))
+                    reply.guides.Add(new GM_Guide { guideindex = guide });
+            reply.count = (uint)reply.guides.Count;
+            session.Send(GameMessage.GM_GET_NEWPLAYERGUIDE_RETURN, reply);
+        }
+
+        // request 1: the guide was the role's to follow and is finished; 0 otherwise.
+        void FinishGuide(Session session, GTNetPacket packet)
+        {
+            GM_Request request = Session.Read<GM_Request>(packet);
+            GM_Request reply = new GM_Request();
+            lock (stateLock)
+                reply.request = RoleGuides(session.roleId).Remove(request.request) ? 1 : 0;
+            session.Send(GameMessage.GM_FINISH_NEWPLAYERGUIDE_RETURN, reply);
+        }
+
+        // The systems whose unlock level lies above one level and up to another.
+        List<int> SystemsOpened(int above, int upTo)
+        {
+            List<int> opened = new List<int>();
+            ReadGameData("SELECT id FROM type_systemfunction WHERE unlocklevel > $above AND unlocklevel <= $upto",
+                reader => opened.Add(reader.GetInt32(0)), new SqliteParameter("$above", above), new SqliteParameter("$upto", upTo));
+            return opened;
+        }
+
+        // The role's level follows its experience (the highest level of its profession in
+        // type_playerupgrade whose total it has); each system the new level opens is told.
+        void LevelUp(Session session, Role role)
+        {
+            int level = role.level;
+            ReadGameData("SELECT MAX(level) FROM type_playerupgrade WHERE profession = $profession AND totalexp <= $exp",
+                reader => level = reader.IsDBNull(0) ? level : System.Math.Max(level, reader.GetInt32(0)),
+                new SqliteParameter("$profession", role.profession), new SqliteParameter("$exp", role.exp));
+            if (level == role.level)
+                return;
+            List<int> opened = SystemsOpened(role.level, level);
+            lock (stateLock)
+                role.level = level;
+            SendChange(session, PropertyLevel, level);
+            foreach (int system in opened)
+                session.Send(GameMessage.GM_UNLOCKSYSTEM, new GM_UnlockSystem { enumID = system });
+        }
+    }
+}
