@@ -43,7 +43,7 @@ public class GuestTests
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Regist)), "the register window closed");
 
             // The next run of the player: the bound account's login leads to the guest's role.
-            StartPathTests.StartPlayer(servers);
+            StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.Do("type " + Login + "Input/Input (Account) bound01");
             StartPathTests.Do("type " + Login + "Input/Input (PasswordFirst) secret1");
             StartPathTests.Do("click " + Login + "Btn/Button (Login)");
