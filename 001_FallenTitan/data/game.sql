@@ -266,7 +266,7 @@ INSERT INTO type_smallsecretarymapping VALUES ('name',1,'Clear dungeons'),('menu
 INSERT INTO type_systemfunction VALUES (10,'NPC Store',-1,13,1,1);
 INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.'),(17,'Relics\tClimb the tower floor by floor; each floor cleared gives its reward.');
 INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20);
-INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0);
+INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0),(1305710001,0,0,0);
 INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
 INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5);
 INSERT INTO type_role_show VALUES (1105018,'Storekeeper Bran','CT_Npc',1105018,'',0,10000,0,0,1);

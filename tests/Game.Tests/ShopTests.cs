@@ -36,6 +36,9 @@ public class ShopTests
             StartPathTests.Do("click " + Count + "Panel/dialog/btn-ok");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"980\"");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith("FTSceneManager/FTSceneMain/PromptMessage: ") && line.Contains("[Small Healing Potion]1")), "the purchase's prompt");
+            // Her second tab (Shop_layer MP_harmacy 31) holds the mana potion.
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/Camera/Anchor/shop_tag/tag31");
+            StartPathTests.RunUntilShown(Row + "label_name: label \"[FFFFFF]Small Mana Potion[-]\"");
 
             // The bag's consumables: the bought potion as a stack of its own after the role's two.
             StartPathTests.Do("click " + Menu + "ui_btn");

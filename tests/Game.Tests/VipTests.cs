@@ -42,8 +42,9 @@ public class VipTests
         StartPathTests.RunUntilShown(Set + "bk/title: label \"set title\"");
     }
 
-    // The other players' pets are shown until the player switches them off; closing the window
-    // sends the change, and the server's answer is what the window shows when opened again.
+    // The other players' pets are shown until the player switches them off, and the players shown
+    // rise by five; closing the window sends the changes, and the server's answer is what the
+    // window shows when opened again.
     [Fact]
     public void SettingsWindowShowsATogglesNewStateAsTheServerKeptIt()
     {
@@ -55,12 +56,16 @@ public class VipTests
             Assert.Contains(Set + "center/SET_SHOWPET/Button/open: sprite set_open", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Set + "center/SET_SHOWPET/Button");
+            StartPathTests.RunUntilShown(Set + "center/player/Label: label \"20\"");
+            StartPathTests.Do("click " + Set + "center/player/Button (increase)");
+            StartPathTests.RunUntilShown(Set + "center/player/Label: label \"25\"");
             StartPathTests.Do("click " + Set + "bk/close");
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"setting success\"");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"screen show max player\"");
 
             OpenSettings();
             Assert.Contains(Set + "center/SET_SHOWPET/Button/close: sprite set_close", StartPathTests.Screen());
             Assert.DoesNotContain(Set + "center/SET_SHOWPET/Button/open: sprite set_open", StartPathTests.Screen());
+            Assert.Contains(Set + "center/player/Label: label \"25\"", StartPathTests.Screen());
         }
         finally
         {
