@@ -1,5 +1,6 @@
 using System.Collections;
 using FallenTitan;
+using ZalveFen;
 using UnityEngine;
 
 /// <summary>
@@ -136,6 +137,17 @@ public class ShowObjectPropery : UtilityDialog
         {
             label.text = txt;
         }
+    }
+
+    /// <summary>
+    /// The unseal button of a sealed equipment: the popup closes and the unsealing window opens,
+    /// where the item is dropped to be unsealed.
+    /// </summary>
+    public void OpenRelieveSeal()
+    {
+        close();
+        ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Bag).notifyfunction("SetIfSealOpen", true);
+        GTWindowManager.OpenWindow(FTCharacterManager.GetManager().GetScene(), "ui/scene_role_info/relieve_seal_ui", GTWindow.WindowLayer.SubWindow, typeof(FTWindowSmithy));
     }
 
     public void close()

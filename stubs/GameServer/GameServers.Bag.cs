@@ -82,6 +82,7 @@ namespace GameServer
             obj.m_PackID = item.bag;
             obj.m_Grid = item.grid;
             obj.m_Count = item.count;
+            obj.m_Seal = item.seal;
             return obj;
         }
     }

@@ -1,6 +1,7 @@
 // Stands in for the logic server's equipping and using of the bag's items: an equipment of the bag
 // goes to the worn bag at its place (game.sql's type_equip), and what was worn there takes its grid
-// in the bag; a used item leaves its stack one fewer.
+// in the bag; a worn one taken off goes back to the equipment bag; a sealed one is unsealed for
+// gold; a used item leaves its stack one fewer.
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -92,6 +93,83 @@ namespace GameServer
             else
                 session.Send(GameMessage.GM_PACK_NOTIFY, changed);
             session.Send(GameMessage.GM_USE_ITEM_REQUEST_RETURN, reply);
+        }
+
+        // The worn equipment at that place goes to the equipment bag's first free grid; both grids
+        // are told to the client, then the result. E_INVALIDGRID: nothing of that id is worn
+        // there; E_BAGFULL: the bag has no free grid.
+        void Strip(Session session, GTNetPacket packet)
+        {
+            GM_StripObject request = Session.Read<GM_StripObject>(packet);
+            Role role = SessionRole(session);
+            GM_StripObjectResult reply = new GM_StripObjectResult();
+            reply.m_GMID = request.m_GMID;
+            reply.m_Result = (int)ModuleResult.E_INVALIDGRID;
+            List<GMObject> changed = new List<GMObject>();
+            if (role != null)
+                lock (stateLock)
+                {
+                    Item item = role.items.Find(other => other.id == request.m_GMID && other.bag == (int)BagType.BT_Dress && other.grid == request.m_Place);
+                    int grid = FreeGrid(role, (int)BagType.BT_Equip);
+                    if (item != null && grid >= bagGrids)
+                        reply.m_Result = (int)ModuleResult.E_BAGFULL;
+                    else if (item != null)
+                    {
+                        GMObject emptied = BagObject(item);
+                        emptied.m_Count = 0;
+                        changed.Add(emptied);
+                        item.bag = (int)BagType.BT_Equip;
+                        item.grid = grid;
+                        changed.Add(BagObject(item));
+                        reply.m_Result = (int)ModuleResult.E_SUCESS;
+                        reply.m_PackID = item.bag;
+                        reply.m_Grid = item.grid;
+                    }
+                }
+            foreach (GMObject obj in changed)
+                session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            session.Send(GameMessage.GM_PACK_STRIP_RETURN, reply);
+        }
+
+        // A sealed equipment of the bag is unsealed for its use level times 30 gold (as the
+        // unsealing window counts it); the grid and the gold are told to the client, then the
+        // result. E_GRID_NULL: no item there; E_DESEAL_NOTSEAL: not sealed; E_GOLDNOTENOUGH.
+        void Deseal(Session session, GTNetPacket packet)
+        {
+            GM_DesealEquip request = Session.Read<GM_DesealEquip>(packet);
+            Role role = SessionRole(session);
+            GM_DesealEquipReturn reply = new GM_DesealEquipReturn();
+            reply.result = (int)ModuleResult.E_GRID_NULL;
+            Item item = null;
+            if (role != null)
+                lock (stateLock)
+                    item = role.items.Find(other => other.bag == request.packid && other.grid == request.grid);
+            int level = 0;
+            if (item != null)
+                ReadGameData("SELECT usedlevel FROM type_object WHERE id = $id", reader => level = reader.GetInt32(0), new Microsoft.Data.Sqlite.SqliteParameter("$id", item.typeId));
+            GMObject changed = null;
+            long money = 0;
+            if (item != null)
+                lock (stateLock)
+                {
+                    if (item.seal == 0)
+                        reply.result = (int)ModuleResult.E_DESEAL_NOTSEAL;
+                    else if (role.money < level * 30)
+                        reply.result = (int)ModuleResult.E_GOLDNOTENOUGH;
+                    else
+                    {
+                        role.money = money = role.money - level * 30;
+                        item.seal = 0;
+                        changed = BagObject(item);
+                        reply.result = (int)ModuleResult.E_SUCESS;
+                    }
+                }
+            if (changed != null)
+            {
+                session.Send(GameMessage.GM_PACK_NOTIFY, changed);
+                SendChange(session, PropertyMoney, money);
+            }
+            session.Send(GameMessage.GM_EQUIP_DESEAL_RETURN, reply);
         }
     }
 }

@@ -26,6 +26,8 @@ namespace GameServer
             public int bag;
             public int grid;
             public int count;
+            // 1: a sealed equipment, which is unsealed for gold before it is worn.
+            public int seal;
         }
 
         class Role
@@ -168,6 +170,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Equipment work (issue 17): take off and unseal.
+            Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
+            Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -393,6 +398,8 @@ namespace GameServer
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
                     AddItem(role, 1305610001, 13, 5);
                     AddItem(role, 1305710001, 13, 5);
+                    // A sealed ring from the old days, to be unsealed.
+                    AddItem(role, 1100000009, 10, 1).seal = 1;
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }
@@ -526,15 +533,7 @@ namespace GameServer
                     lock (stateLock)
                         foreach (Item item in role.items)
                             if (item.bag == bag)
-                            {
-                                GMObject obj = new GMObject();
-                                obj.m_GMID = item.id;
-                                obj.m_TypeID = item.typeId;
-                                obj.m_PackID = bag;
-                                obj.m_Grid = item.grid;
-                                obj.m_Count = item.count;
-                                package.m_Object.Add(obj);
-                            }
+                                package.m_Object.Add(BagObject(item));
                 reply.m_Packages.Add(package);
             }
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);

@@ -176,7 +176,8 @@ namespace UnityEngine
 
         public Material material
         {
-            get { return materialList.Length > 0 ? materialList[0] : null; }
+            // A renderer of missing art holds a blank material, as the engine gives each renderer one.
+            get { if (materialList.Length == 0) materialList = new[] { new Material((Shader)null) }; return materialList[0]; }
             set { if (materialList.Length == 0) materialList = new Material[1]; materialList[0] = value; }
         }
 

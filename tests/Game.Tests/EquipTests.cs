@@ -2,8 +2,9 @@ using GameServer;
 using Xunit;
 
 // The bag's items put to use: the role's weapon put on from the bag beside the role window (the city's
-// head button), which the server moves to the worn bag, so the window shows it worn; a healing
-// potion used from the bag's consumables, which the server takes one off.
+// head button), which the server moves to the worn bag, so the window shows it worn, and dragged
+// back onto the bag to take it off; the new role's sealed ring unsealed for gold; a healing potion
+// used from the bag's consumables, which the server takes one off.
 public class EquipTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -14,6 +15,7 @@ public class EquipTests
     const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
     const string PotionDetails = "FTSceneManager/FTSceneMain/ui_scene_role_info_material_details_ui/Camera/Anchor/Panel out_details/details/";
     const string EquipDetails = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_details_ui/Camera/Anchor/Panel out_details/";
+    const string Seal = "FTSceneManager/FTSceneMain/ui_scene_role_info_relieve_seal_ui/Camera/Anchor/Panel/";
 
     [Fact]
     public void TheWandIsPutOnFromTheBagBesideTheRoleWindow()
@@ -30,6 +32,45 @@ public class EquipTests
             StartPathTests.Do("click " + EquipDetails + "btn/equip");
             StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
             Assert.DoesNotContain(RolePage + "dragobject 0/ico: texture 1100000003", StartPathTests.Screen());
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void TheWornWandIsTakenOffAndTheSealedRingUnsealed()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("stripper01", "Stripa");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            StartPathTests.RunUntilShown(RolePage + "dragobject 0/ico: texture 1100000003");
+            StartPathTests.Do("click " + RolePage + "dragobject 0");
+            StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
+            StartPathTests.Do("click " + EquipDetails + "btn/equip");
+            StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
+
+            // Dragged from its worn slot onto the bag, the wand goes back to the bag's first free grid.
+            StartPathTests.Do("drag " + Outfit + "Image Button 0/dragitem " + RolePage + "grid(Clone)_0_0");
+            StartPathTests.RunUntilShown(RolePage + "dragobject 0/ico: texture 1100000003");
+            Assert.DoesNotContain(Outfit + "Image Button 0/dragitem/icon: texture 1100000003", StartPathTests.Screen());
+
+            // The sealed ring's unseal button opens the unsealing; sure with nothing dropped is refused.
+            StartPathTests.Do("click " + RolePage + "dragobject 1");
+            StartPathTests.RunUntilShown(EquipDetails + "first/Label seal: label \"seal\"");
+            StartPathTests.Do("click " + EquipDetails + "btn/unseal");
+            StartPathTests.Do("click " + Seal + "Button sure");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"seal choose\"");
+            // Dropped there, the level 3 ring costs 90 gold, which the server takes.
+            StartPathTests.Do("drag " + RolePage + "dragobject 1 " + Seal + "seal");
+            StartPathTests.RunUntilShown(Seal + "money/Label yinbi: label \"90\"");
+            StartPathTests.Do("click " + Seal + "Button sure");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"deseal result 0\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"910\"");
+            StartPathTests.Do("click " + Seal + "Button close");
         }
         finally
         {
