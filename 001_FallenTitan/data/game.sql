@@ -149,7 +149,7 @@ INSERT INTO type_forging VALUES
 (1100000005,1,100,1,0.05,60,20,1),(1100000005,2,90,2,0.1,80,40,2),(1100000005,3,80,4,0.15,100,60,3),
 (1100000007,1,100,1,0.05,60,20,1),(1100000007,2,90,2,0.1,80,40,2),(1100000007,3,80,4,0.15,100,60,3);
 INSERT INTO type_forging_voucher VALUES (1306750021,10,15,1);
-INSERT INTO type_equip_refine VALUES (1,1,1,0.1,500,2),(1,1,2,0.1,400,2),(1,2,1,0.2,1000,3),(1,2,2,0.2,800,3);
+INSERT INTO type_equip_refine VALUES (1,1,1,0.1,1,2),(1,1,2,0.1,1,2),(1,2,1,0.2,2,3),(1,2,2,0.2,2,3);
 INSERT INTO type_openpackage VALUES (1,10,1),(2,20,1),(3,30,1);
 INSERT INTO type_objectguid VALUES (1307130003,'Forest Edge',1101,1,1);
 INSERT INTO type_attributehide VALUES (1,0,1),(3,0,1),(7,0,1),(9,0,1),(12,1,10);
@@ -274,3 +274,6 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Equipment work (issue 17): refine.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306530012,'Machine Parts',13,0,1,1,0,0,'1306530012',1,99,0,0,0,0,20,2,'0',1,0,0,'','Used to refine equipment.');

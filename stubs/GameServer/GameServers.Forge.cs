@@ -75,25 +75,10 @@ namespace GameServer
             else
                 lock (stateLock)
                 {
-                    List<Item> stones = role.items.FindAll(item => item.typeId == ReinforceStone && item.bag == (int)BagType.BT_Consumable);
-                    int owned = 0;
-                    foreach (Item stone in stones)
-                        owned += stone.count;
-                    if (owned < cost)
+                    if (!TakeItems(role, ReinforceStone, (int)BagType.BT_Consumable, cost, changed))
                         reply.result = 6;
                     else
                     {
-                        foreach (Item stone in stones)
-                        {
-                            int taken = System.Math.Min(stone.count, cost);
-                            if (taken == 0)
-                                break;
-                            cost -= taken;
-                            stone.count -= taken;
-                            if (stone.count == 0)
-                                role.items.Remove(stone);
-                            changed.Add(BagObject(stone));
-                        }
                         forgeLevels[equip.id] = level + 1;
                         reply.result = 1;
                         reply.equipment = ForgeEquipment(equip);

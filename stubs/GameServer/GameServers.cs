@@ -170,9 +170,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
-            // Equipment work (issue 17): take off and unseal.
+            // Equipment work (issue 17): take off and unseal, refine.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
+            Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
+            Logic.Handle(GameMessage.GM_KTRUEREFIN_REQUEST, RefineOnce);
+            Logic.Handle(GameMessage.GM_KTRUEREFINMAX_REQUEST, RefineFull);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -460,6 +463,31 @@ namespace GameServer
             item.count = count;
             role.items.Add(item);
             return item;
+        }
+
+        // Takes count of the item from the role's stacks in that bag, first stack first; each
+        // changed stack goes to changed (a count of 0 empties its grid). False, taking nothing,
+        // when the stacks hold fewer. The caller holds the state's lock.
+        static bool TakeItems(Role role, int typeId, int bag, int count, List<GMObject> changed)
+        {
+            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag == bag);
+            int owned = 0;
+            foreach (Item stack in stacks)
+                owned += stack.count;
+            if (owned < count)
+                return false;
+            foreach (Item stack in stacks)
+            {
+                int taken = Math.Min(stack.count, count);
+                if (taken == 0)
+                    break;
+                count -= taken;
+                stack.count -= taken;
+                if (stack.count == 0)
+                    role.items.Remove(stack);
+                changed.Add(BagObject(stack));
+            }
+            return true;
         }
 
         // The bag's first grid that holds nothing.

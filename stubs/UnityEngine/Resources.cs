@@ -96,7 +96,14 @@ namespace UnityEngine
                                     System.Reflection.FieldInfo field = added.GetType().GetField(pair[0], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
                                     // An object field (an object or one of its components) names the object by its path from the
                                     // prefab's root ("/" for the root), or from the script's own object after "./".
-                                    Transform named = typeof(Object).IsAssignableFrom(field.FieldType) ? (pair[1].StartsWith("./") ? holder.transform.Find(pair[1].Substring(2)) : ((GameObject)prefab).transform.Find(pair[1])) : null;
+                                    Func<string, Transform> find = at => at.StartsWith("./") ? holder.transform.Find(at.Substring(2)) : ((GameObject)prefab).transform.Find(at);
+                                    // An array of objects names them by their paths, separated by commas.
+                                    if (field.FieldType == typeof(GameObject[]))
+                                    {
+                                        field.SetValue(added, Array.ConvertAll(pair[1].Split(','), each => find(each.Trim()).gameObject));
+                                        continue;
+                                    }
+                                    Transform named = typeof(Object).IsAssignableFrom(field.FieldType) ? find(pair[1]) : null;
                                     field.SetValue(added, named != null ? (field.FieldType == typeof(GameObject) ? named.gameObject : (object)named.GetComponent(field.FieldType))
                                         : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, pair[1]) : Convert.ChangeType(pair[1], field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                                 }
