@@ -277,3 +277,8 @@ INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
 -- Equipment work (issue 17): refine.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1306530012,'Machine Parts',13,0,1,1,0,0,'1306530012',1,99,0,0,0,0,20,2,'0',1,0,0,'','Used to refine equipment.');
+-- Equipment work (issue 17): attribute training.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,10,1,'0',1,0,0,'','Used to train attributes.');
+INSERT INTO type_soul VALUES
+(0,0,1,0,0),(1,0,1,1,50),(2,0,1,2,100),(3,0,1,3,150),(0,0,7,0,0),(1,0,7,1,5),(2,0,7,2,10),(3,0,7,3,15),(0,1,1,0,0),(1,1,1,1,50),(2,1,1,2,100),(3,1,1,3,150),(0,1,8,0,0),(1,1,8,1,5),(2,1,8,2,10),(3,1,8,3,15),(0,2,1,0,0),(1,2,1,1,50),(2,2,1,2,100),(3,2,1,3,150),(0,2,7,0,0),(1,2,7,1,5),(2,2,7,2,10),(3,2,7,3,15),(0,3,1,0,0),(1,3,1,1,50),(2,3,1,2,100),(3,3,1,3,150),(0,3,7,0,0),(1,3,7,1,5),(2,3,7,2,10),(3,3,7,3,15);

@@ -170,12 +170,15 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
-            // Equipment work (issue 17): take off and unseal, refine.
+            // Equipment work (issue 17): take off and unseal, refine, attribute training.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
             Logic.Handle(GameMessage.GM_KTRUEREFIN_REQUEST, RefineOnce);
             Logic.Handle(GameMessage.GM_KTRUEREFINMAX_REQUEST, RefineFull);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute_Open, TrainingOpen);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute, Train);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute_CDToZero, ClearTrainingCooldown);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
