@@ -282,3 +282,12 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,10,1,'0',1,0,0,'','Used to train attributes.');
 INSERT INTO type_soul VALUES
 (0,0,1,0,0),(1,0,1,1,50),(2,0,1,2,100),(3,0,1,3,150),(0,0,7,0,0),(1,0,7,1,5),(2,0,7,2,10),(3,0,7,3,15),(0,1,1,0,0),(1,1,1,1,50),(2,1,1,2,100),(3,1,1,3,150),(0,1,8,0,0),(1,1,8,1,5),(2,1,8,2,10),(3,1,8,3,15),(0,2,1,0,0),(1,2,1,1,50),(2,2,1,2,100),(3,2,1,3,150),(0,2,7,0,0),(1,2,7,1,5),(2,2,7,2,10),(3,2,7,3,15),(0,3,1,0,0),(1,3,1,1,50),(2,3,1,2,100),(3,3,1,3,150),(0,3,7,0,0),(1,3,7,1,5),(2,3,7,2,10),(3,3,7,3,15);
+-- Equipment work (issue 17): compose.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1100000010,'Moonstone Ring',10,29,3,1,0,0,'1100000010',1,1,0,0,0,0,1200,120,'0',1,1,0,'','A ring composed from a copper ring and mana.');
+INSERT INTO type_equip VALUES (1100000010,'Moonstone Ring',-1,6,3,3,80,1,3,1,1,1200,120,40,30,0,0,0,0,0,0,8,0,0,0,'');
+INSERT INTO type_equipsuit VALUES (1,'Moonlight');
+INSERT INTO type_equipsuitobject VALUES (1100000010,1);
+INSERT INTO type_objectcompose_describe VALUES (0,'Level 1 to 6');
+INSERT INTO type_objectcompose VALUES (1100000010,-1,1,100);
+INSERT INTO type_objectcomposedetail VALUES (1100000010,1100000009,1),(1100000010,1305710001,2);

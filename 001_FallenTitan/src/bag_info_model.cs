@@ -1559,7 +1559,10 @@ class bag_info_model : BaseModel
 
     void FilterCompose()
     {
-
+        // The equipment the role's profession can compose, read from the compose tables.
+        EquipComposeManager manager = EquipComposeManager.GetMangager();
+        manager.GetDataFromTabel();
+        LocalEquipList = manager.EquipList;
     }
 
     public Dictionary<int, List<ComposeGood>> getallocate

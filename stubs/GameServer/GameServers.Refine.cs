@@ -70,9 +70,7 @@ namespace GameServer
                 if (equip == null)
                     return 1;
                 refineLevels.TryGetValue(id, out level);
-                foreach (Item item in role.items)
-                    if (item.typeId == MachineParts && item.bag == (int)BagType.BT_Consumable)
-                        parts += item.count;
+                parts = Owned(role, MachineParts, (int)BagType.BT_Consumable);
             }
             int spent = 0;
             int result = 0;

@@ -170,7 +170,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
-            // Equipment work (issue 17): take off and unseal, refine, attribute training.
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
@@ -179,6 +179,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_IntensifyAttribute_Open, TrainingOpen);
             Logic.Handle(GameMessage.GM_IntensifyAttribute, Train);
             Logic.Handle(GameMessage.GM_IntensifyAttribute_CDToZero, ClearTrainingCooldown);
+            Logic.Handle(GameMessage.GM_EQUIP_COMPOSE, Compose);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -468,17 +469,24 @@ namespace GameServer
             return item;
         }
 
+        // How many of the item the role's stacks in that bag hold.
+        static int Owned(Role role, int typeId, int bag)
+        {
+            int owned = 0;
+            foreach (Item item in role.items)
+                if (item.typeId == typeId && item.bag == bag)
+                    owned += item.count;
+            return owned;
+        }
+
         // Takes count of the item from the role's stacks in that bag, first stack first; each
         // changed stack goes to changed (a count of 0 empties its grid). False, taking nothing,
         // when the stacks hold fewer. The caller holds the state's lock.
         static bool TakeItems(Role role, int typeId, int bag, int count, List<GMObject> changed)
         {
-            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag == bag);
-            int owned = 0;
-            foreach (Item stack in stacks)
-                owned += stack.count;
-            if (owned < count)
+            if (Owned(role, typeId, bag) < count)
                 return false;
+            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag == bag);
             foreach (Item stack in stacks)
             {
                 int taken = Math.Min(stack.count, count);
