@@ -291,3 +291,6 @@ INSERT INTO type_equipsuitobject VALUES (1100000010,1);
 INSERT INTO type_objectcompose_describe VALUES (0,'Level 1 to 6');
 INSERT INTO type_objectcompose VALUES (1100000010,-1,1,100);
 INSERT INTO type_objectcomposedetail VALUES (1100000010,1100000009,1),(1100000010,1305710001,2);
+-- Equipment work (issue 17): break down and exchange.
+INSERT INTO type_equip_refine VALUES (1,0,1,0,0,1),(1,0,2,0,0,1),(2,0,3,0,0,2),(3,0,3,0,0,3);
+INSERT INTO type_equip_store VALUES (1100000002,2,0),(1100000004,2,1),(1100000006,2,2),(1100000008,2,3),(1100000009,3,-1);

@@ -15,15 +15,15 @@ namespace GameServer
         // The refine level of each equipment (by its id); none is level 0.
         readonly Dictionary<long, int> refineLevels = new Dictionary<long, int>();
 
-        // type_equip_refine's cost of refining the equipment to that level (its row for the item's
-        // color and equipvariety), or -1 where there is none.
-        int RefineCost(int typeId, int level)
+        // A column of the equipment's type_equip_refine row for that refine level (its row for the
+        // item's color and equipvariety), or -1 where there is none.
+        int RefineRow(string column, int typeId, int level)
         {
-            int cost = -1;
-            ReadGameData("SELECT r.cost FROM type_equip_refine r, type_object o, type_equip e WHERE o.id = $id AND e.id = $id"
+            int value = -1;
+            ReadGameData("SELECT r." + column + " FROM type_equip_refine r, type_object o, type_equip e WHERE o.id = $id AND e.id = $id"
                 + " AND r.equiptype = o.color AND r.equiprank = $level AND r.equipposition = e.equipvariety",
-                reader => cost = reader.GetInt32(0), new SqliteParameter("$id", typeId), new SqliteParameter("$level", level));
-            return cost;
+                reader => value = reader.GetInt32(0), new SqliteParameter("$id", typeId), new SqliteParameter("$level", level));
+            return value;
         }
 
         // The role's worn or carried equipment of that id.
@@ -76,7 +76,7 @@ namespace GameServer
             int result = 0;
             while (done < times)
             {
-                int cost = RefineCost(equip.typeId, level + done + 1);
+                int cost = RefineRow("cost", equip.typeId, level + done + 1);
                 if (cost < 0 || level + done >= role.level)
                     result = 3;
                 else if (spent + cost > parts)

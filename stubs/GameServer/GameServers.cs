@@ -170,7 +170,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
-            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose.
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
@@ -180,6 +180,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_IntensifyAttribute, Train);
             Logic.Handle(GameMessage.GM_IntensifyAttribute_CDToZero, ClearTrainingCooldown);
             Logic.Handle(GameMessage.GM_EQUIP_COMPOSE, Compose);
+            Logic.Handle(GameMessage.GM_KDISCOMPOND_REQUEST, Resolve);
+            Logic.Handle(GameMessage.GM_KEXHCANGE_REQUEST, Exchange);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
