@@ -25,6 +25,7 @@ public class ComposeTests
             StartPathTests.RunUntilShown(Ring + "prop/Label (name): label \"Moonstone Ring\"");
             Assert.Contains(Ring + "state/Label: label \"[FCF923]equip compose look\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Ring.TrimEnd('/'));
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_details_ui/Camera/Anchor/Panel out_details/first/Label name: label \"[C832FF]Moonstone Ring[-]\"");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_details_ui/Camera/Anchor/Panel out_details/btn/compose");
             StartPathTests.RunUntilShown(Recipe + "left/grid/num: label \"1/1\"");
             Assert.Contains(Recipe + "right/grid/num: label \"5/2\"", StartPathTests.Screen());

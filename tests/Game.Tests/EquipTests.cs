@@ -62,6 +62,7 @@ public class EquipTests
             StartPathTests.Do("click " + RolePage + "dragobject 1");
             StartPathTests.RunUntilShown(EquipDetails + "first/Label seal: label \"seal\"");
             StartPathTests.Do("click " + EquipDetails + "btn/unseal");
+            StartPathTests.RunFor(0.5f); // the unsealing window loads on a later frame
             StartPathTests.Do("click " + Seal + "Button sure");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"seal choose\"");
             // Dropped there, the level 3 ring costs 90 gold, which the server takes.

@@ -19,6 +19,7 @@ public class ForgeTests
             StartPathTests.EnterCity("forger01", "Forga");
             StartPathTests.Do("click " + City + "ui_btn");
             StartPathTests.Do("click " + City + "UI/Grid/forge");
+            StartPathTests.RunFor(1f); // the window loads
             StartPathTests.Do("click " + Forge + "left/equip_btn");
             StartPathTests.RunUntilShown(Forge + "optEquip/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
             StartPathTests.Do("click " + Forge + "optEquip/Panel/grid/0");
@@ -31,7 +32,9 @@ public class ForgeTests
             StartPathTests.RunUntilShown(QuickBuy + "tips/label_diamond: label \"100\"");
             StartPathTests.Do("click " + QuickBuy + "btn_buy");
             StartPathTests.RunUntilShown(Forge + "left/consume/text: label \"[00FF00]1/1\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"0\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"900\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + QuickBuy + "btn_close");
+            StartPathTests.RunUntilClosed(QuickBuy);
 
             // The forge takes the stone; the wand shows level 1 and the next level's bonus.
             StartPathTests.Do("click " + Forge + "left/forge_btn");

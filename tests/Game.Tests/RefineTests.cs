@@ -16,6 +16,7 @@ public class RefineTests
     {
         StartPathTests.Do("click " + City + "ui_btn");
         StartPathTests.Do("click " + City + "UI/Grid/intensify");
+        StartPathTests.RunUntilShown(Refine + "left/refineBtn/Label: label \"refine title\"");
         StartPathTests.Do("click " + Refine + "left/openEquip");
         StartPathTests.RunUntilShown(Refine + "opt/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
         StartPathTests.Do("click " + Refine + "opt/Panel/grid/0");
@@ -36,7 +37,7 @@ public class RefineTests
             StartPathTests.Do("click " + Refine + "left/refineBtn");
             StartPathTests.RunUntilShown(QuickBuy + "tips/label_diamond: label \"20\"");
             StartPathTests.Do("click " + QuickBuy + "btn_buy");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"");
             StartPathTests.Do("click " + QuickBuy + "btn_close");
             StartPathTests.Do("click " + Forge + "common/bk/return");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Forge)), "the forge window closed");

@@ -38,9 +38,11 @@ public class ResolveTests
             StartPathTests.Do("click " + Shop + "exchange/Panel/table/1/btn_buy");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"equip exchange result 2\"");
             StartPathTests.Do("click " + Shop + "exchange/Panel/table/0/btn_buy");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog-select-num_dialog-select-num/Camera/Panel/text/lb-para1-value: label \"2\"");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog-select-num_dialog-select-num/Camera/Panel/dialog/btn-ok");
             StartPathTests.RunUntilShown(Shop + "exchange/material/num: label \"0\"");
             StartPathTests.RunUntilShown(Bag + "dragobject 1/ico: texture 1100000004");
+            StartPathTests.RunUntilShown(Received + "Title: label \"GoodsRecieve_Title\"");
             StartPathTests.Do("click " + Received + "Btn_sure");
         }
         finally

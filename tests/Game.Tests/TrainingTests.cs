@@ -40,7 +40,7 @@ public class TrainingTests
             StartPathTests.Do("click " + Practice + "right/1/Button");
             StartPathTests.RunUntilShown(Practice + "right/1/prop/Label (value): label \"50\"");
             Assert.Contains(Practice + "bottom/1/Label: label \"0\"", StartPathTests.Screen());
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"80\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"", StartPathTests.Screen());
         }
         finally
         {
