@@ -26,7 +26,11 @@ public class NPCShop_Model : BaseModel
         (int)GameMessage.SM_GS_SEND_NPC_SELL_LIST_DATA_TO_CLIENT,        //出售物品列表下发
         (int)GameMessage.SM_GS_SEND_NPC_BUY_RETURN_TO_CLIENT,            //购买物品返回
         (int)GameMessage.SM_GS_SEND_NPC_SELL_RETURN_TO_CLIENT,           //出售物品返回
-        (int)GameMessage.GM_QUICK_SELL_RETURN
+        (int)GameMessage.GM_QUICK_SELL_RETURN,
+        (int)GameMessage.GM_REPAIR_ALL_RETURN,
+        (int)GameMessage.GM_ENSURE_REPAIR_ALL_RETURN,
+        (int)GameMessage.GM_REPAIR_SINGLE_RETURN,
+        (int)GameMessage.GM_ENSURE_REPAIR_SINGLE_RETURN
     };
     private static readonly int[] SecertStoreCOMMANDS = new int[]
     {
@@ -243,6 +247,18 @@ public class NPCShop_Model : BaseModel
                 break;
             case GameMessage.GM_QUICK_SELL_RETURN:
                 ProcessQuicklySellObjectRecv(packet);
+                break;
+            case GameMessage.GM_REPAIR_ALL_RETURN:
+                ProcessRepairInfoRecv(packet);
+                break;
+            case GameMessage.GM_ENSURE_REPAIR_ALL_RETURN:
+                ProcessRepairResultRecv(packet);
+                break;
+            case GameMessage.GM_REPAIR_SINGLE_RETURN:
+                ProcessRepairSingleRecv(packet);
+                break;
+            case GameMessage.GM_ENSURE_REPAIR_SINGLE_RETURN:
+                ProcessEnsureRepairSingleRecv(packet);
                 break;
 		}
 	}

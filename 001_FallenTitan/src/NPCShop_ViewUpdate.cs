@@ -69,7 +69,7 @@ public class NPCShop_ViewUpdate : MonoBehaviour
             m_bag_info_model.updateView("getNpcOpenValue", true);
         }
 
-        equip_extramodel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_EquipExtras);
+        equip_extramodel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_NpcShop);
 
         if (equip_extramodel != null)
             equip_extramodel.RegisterViewObject("OpenFixEquipUI", this.gameObject);

@@ -42,7 +42,7 @@ public class UI_EquipFixEvent : MonoBehaviour
 	void Start()
 	{
         InitLocaldata();
-        NpcModel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_EquipExtras);
+        NpcModel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_NpcShop);
         if (NpcModel != null)
         {
             NpcModel.RegisterViewObject("UpdateFixEquipData", this.gameObject);

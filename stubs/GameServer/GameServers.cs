@@ -28,6 +28,8 @@ namespace GameServer
             public int count;
             // 1: a sealed equipment, which is unsealed for gold before it is worn.
             public int seal;
+            // An equipment's durability; below 0 it has its type_equip maxdurability.
+            public int durability = -1;
         }
 
         class Role
@@ -201,7 +203,7 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
-            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange.
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
@@ -213,6 +215,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_EQUIP_COMPOSE, Compose);
             Logic.Handle(GameMessage.GM_KDISCOMPOND_REQUEST, Resolve);
             Logic.Handle(GameMessage.GM_KEXHCANGE_REQUEST, Exchange);
+            Logic.Handle(GameMessage.GM_REPAIR_SINGLE_REQUEST, RepairList);
+            Logic.Handle(GameMessage.GM_ENSURE_REPAIR_SINGLE_REQUEST, RepairChosen);
+            Logic.Handle(GameMessage.GM_REPAIR_ALL_REQUEST, RepairAllInfo);
+            Logic.Handle(GameMessage.GM_ENSURE_REPAIR_ALL_REQUEST, RepairAll);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -440,7 +446,11 @@ namespace GameServer
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)
-                        AddItem(role, goods.typeId, goods.bag, goods.count).seal = goods.seal;
+                    {
+                        Item item = AddItem(role, goods.typeId, goods.bag, goods.count);
+                        item.seal = goods.seal;
+                        item.durability = goods.durability;
+                    }
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }

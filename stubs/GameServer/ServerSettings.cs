@@ -37,6 +37,8 @@ namespace GameServer
             public int count { get; set; }
             // 1: sealed, to be unsealed for gold before it is worn.
             public int seal { get; set; }
+            // An equipment's durability; below 0 (as when left out) its type_equip maxdurability.
+            public int durability { get; set; } = -1;
         }
 
         // What a new role starts with besides its profession's weapon: gold, diamonds and goods.
@@ -46,7 +48,7 @@ namespace GameServer
         {
             new Goods { typeId = 1305610001, bag = 13, count = 5 },
             new Goods { typeId = 1305710001, bag = 13, count = 5 },
-            new Goods { typeId = 1100000009, bag = 10, count = 1, seal = 1 },
+            new Goods { typeId = 1100000009, bag = 10, count = 1, seal = 1, durability = 20 },
         };
 
         public static ServerSettings Load(string path)

@@ -1,0 +1,57 @@
+using System.Linq;
+using GameServer;
+using Xunit;
+
+// Repair at the merchant's shop: her repair list shows the role's equipment with its durability
+// (the new role's old ring is worn down to 20 of type_equip's 80); with nothing chosen the client
+// refuses, the ring chosen alone is repaired through the server for the 60 gold its confirmation
+// shows, after which repairing all finds nothing worn.
+public class RepairTests
+{
+    const string Talk = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/";
+    const string Shop = "FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/Camera/Anchor/";
+    const string Fix = "FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_Fix/";
+    const string Durable = "FTSceneManager/FTSceneMain/ui_scene_role_info_Durable/";
+    const string Prompt = "FTSceneManager/FTSceneMain/PromptMessage: label ";
+
+    [Fact]
+    public void TheWornRingIsRepairedForGoldAtTheMerchant()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("repairer01", "Repaira");
+            string merchantIcon = null;
+            StartPathTests.RunUntil(() => (merchantIcon = StartPathTests.Screen().FirstOrDefault(line => line.Contains("/TopShowManager/TopUi_CT_Npc_") && line.EndsWith("/funcIcon: sprite func_shop"))) != null, "the merchant's icon");
+            StartPathTests.Do("click " + merchantIcon.Substring(0, merchantIcon.IndexOf(": ")));
+            StartPathTests.RunUntilShown(Talk + "Panel-Store-btn/btn-weapon/sp: sprite 42");
+            StartPathTests.Do("click " + Talk + "Panel-Store-btn/btn-weapon");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Shop)), "the shop");
+
+            StartPathTests.Do("click " + Shop + "fix/btn_wear");
+            StartPathTests.RunUntilShown(Fix + "DragPanel/ItemList/item1/naijiudu: label \"20/80\"");
+            Assert.Contains(Fix + "DragPanel/ItemList/item1/name: label \"[00F0FF]Copper Ring\"", StartPathTests.Screen());
+            Assert.Contains(Fix + "DragPanel/ItemList/item0/naijiudu: label \"100/100\"", StartPathTests.Screen());
+            Assert.Contains(Fix + "money: label \"60\"", StartPathTests.Screen());
+            // Nothing chosen: the client refuses.
+            StartPathTests.Do("click " + Fix + "DragPanel/ItemList/item0");
+            StartPathTests.Do("click " + Fix + "DragPanel/ItemList/item1");
+            StartPathTests.Do("click " + Fix + "sure");
+            StartPathTests.RunUntilShown(Prompt + "\"npc_shop_fix_notchoose\"");
+
+            StartPathTests.Do("click " + Fix + "DragPanel/ItemList/item1");
+            StartPathTests.Do("click " + Fix + "sure");
+            StartPathTests.RunUntilShown(Durable + "Label durable: label \"20/80\"");
+            Assert.Contains(Durable + "Label money: label \"60\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Durable + "Button sure");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"940\"");
+
+            StartPathTests.Do("click " + Shop + "fix/btn_all");
+            StartPathTests.RunUntilShown(Prompt + "\"npc_shop_fix 3\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
