@@ -299,3 +299,12 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Equipment work (issue 17): gems.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306530036,'Drill Stone',13,0,1,1,0,0,'1306530036',1,99,0,0,0,0,20,2,'0',1,0,0,'','Opens a gem hole in equipment.'),
+(1301110001,'Chipped Ruby',11,0,1,1,0,0,'1301110001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small ruby to inlay in equipment.'),
+(1301110002,'Ruby',11,0,2,1,0,0,'1301110002',1,99,0,0,0,0,0,20,'0',0,0,0,'','A ruby to inlay in equipment.'),
+(1301120001,'Chipped Sapphire',11,0,1,1,0,0,'1301120001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small sapphire to inlay in equipment.');
+INSERT INTO type_gem VALUES (1301110001,1,1,1,1,'gem_ruby_1',0),(1301110002,2,1,1,2,'gem_ruby_2',1301110001),(1301120001,1,2,2,3,'gem_sapphire_1',0);
+INSERT INTO type_gemappend VALUES (1,1301110001,0,8,10,0),(2,1301110002,0,8,25,0),(3,1301120001,0,1,50,0);
+INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,50,0);

@@ -23,6 +23,12 @@ public class EquipExtras_Model : BaseModel
     {
     }
 
+    public override void Start()
+    {
+        base.Start();
+        initNetwork();
+    }
+
     public override void initNetwork()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);

@@ -91,7 +91,12 @@ public class GemstoneModel : BaseModel
 
     private void DealSocket_GettedGemstoneParam(FTGameClient client, GTNetPacket packet)
     {
-        
+        // The diamonds a gem conversion costs.
+        GM_Result message = FTGameClient.DeserializeProtoBuf<GM_Result>(packet);
+        if (message != null)
+        {
+            GemstoneSet.ParmaChangeCost = message.m_Result;
+        }
     }
 
     //-----------------打开镶嵌界面-----------------//
@@ -107,14 +112,56 @@ public class GemstoneModel : BaseModel
 
     public void OpenGenstoneUI(GemstoneUIType typeID)
     {
+        typeIDOpened = typeID;
+        RequestGetParam();
+        GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
+        GTWindowManager.OpenWindow(scene, "ui/scene_smithy/gem", GTWindow.WindowLayer.SubWindow, typeof(FTWindowSmithy));
     }
 
     private void requestOpenEquipHole(OpenHoldObj obj)
     {
+        // The player first confirms the cost: the hole items, or the diamonds when they are used
+        // instead.
+        if (obj.bSureOpen == 0)
+        {
+            string cost = obj.bUseGold == 1 ? obj.needGold.ToString() + Localization.Localize("gem diamond")
+                                             : obj.needItemCount.ToString() + Localization.Localize("gem hole item");
+            GTDialogManager.DialogBox(string.Empty, Localization.Localize("gem open hole") + cost, GTDialog.DialogStyle.OKCancel,
+                                      (dialog, action) => DialogClick_OpenHold(dialog, action, obj));
+            return;
+        }
+        FTGameClient logic_client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
+        if (logic_client != null)
+        {
+            GM_SetJewel message = new GM_SetJewel();
+            message.GMID = obj.GMID;
+            message.HoleID = obj.holdStartIndex;
+            message.GemTypeID = obj.needItemType;
+            message.flag = obj.bUseGold;
+            logic_client.SendProtoBuf((int)GameMessage.GM_JEWEL_HOLE_REQUEST, message);
+        }
     }
 
     private void DealSocket_JewelHoleReturn(FTGameClient client, GTNetPacket packet)
     {
+        DealEquipHoleReturn(packet, "gem hole result ");
+    }
+
+    //孔洞或镶嵌返回：装备的孔洞信息
+    private void DealEquipHoleReturn(GTNetPacket packet, string resultKey)
+    {
+        GM_ExDressableData message = FTGameClient.DeserializeProtoBuf<GM_ExDressableData>(packet);
+        if (message == null)
+        {
+            return;
+        }
+        BagObject equip = PlayerBagManager.getInstance().GetObjectByGmid(message.gmid);
+        if (message.result != 0 || equip == null)
+        {
+            PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, Localization.Localize(resultKey + message.result));
+            return;
+        }
+        UpdataEquipHoleInfo(message.gmid, message.gem, equip.CurBagType);
     }
 
     private void DialogClick_OpenHold(GTDialog dialog, GTDialog.Action action, object obj)
@@ -149,10 +196,22 @@ public class GemstoneModel : BaseModel
     //装备装宝石
     private void requestBesetEquip(GemListObj curGemObj)
     {
+        FTGameClient logic_client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
+        if (logic_client != null && curGemObj != null && curGemObj.equip != null)
+        {
+            curBesetObj = curGemObj;
+            GM_SetJewel message = new GM_SetJewel();
+            message.GMID = curGemObj.equip.GMID;
+            message.HoleID = curGemObj.holeIndex;
+            message.GemTypeID = curGemObj.holdGemTypeID;
+            message.flag = curGemObj.BesetType;
+            logic_client.SendProtoBuf((int)GameMessage.GM_JEWEL_INSERT_REQUEST, message);
+        }
     }
 
     private void DealSocket_backBesetEquip(FTGameClient client, GTNetPacket packet)
     {
+        DealEquipHoleReturn(packet, "gem beset result ");
     }
 
     private void UpdataEquipHoleInfo(long gmID, GM_ExGemInfo geminfo, BagType bagType)
@@ -190,11 +249,45 @@ public class GemstoneModel : BaseModel
     //-------------------更换宝石主动发送协议------------------//
     private void requestChangeGemstone(GemChangeStruct obj)
     {
+        // The conversion costs GemstoneSet.ParmaChangeCost diamonds a gem.
+        if (GemstoneSet.ParmaChangeCost * obj.chooseNum > FTPlayerLocal.roleInfo.diamond)
+        {
+            OpenChargeWindow();
+            return;
+        }
+        FTGameClient logic_client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
+        if (logic_client != null)
+        {
+            changeStoneObj = obj;
+            GM_GemmeCompose_Request message = new GM_GemmeCompose_Request();
+            message.gemmeid = obj.stuffGemID;
+            message.gemmenum = (int)obj.chooseNum;
+            message.extrause = obj.targetGemID;
+            logic_client.SendProtoBuf((int)GameMessage.GM_JEWEL_CONVERT_REQUEST, message);
+        }
     }
 
     //----------------------更换宝石协议回复----------------//
     private void DealSocket_ChangeGemstone(FTGameClient client, GTNetPacket packet)
     {
+        DealGemstoneReturn(packet, "gem change result ");
+    }
+
+    //合成或更换返回：得到的宝石
+    private void DealGemstoneReturn(GTNetPacket packet, string resultKey)
+    {
+        GM_GemmeCompose_Return message = FTGameClient.DeserializeProtoBuf<GM_GemmeCompose_Return>(packet);
+        if (message == null)
+        {
+            return;
+        }
+        string info = Localization.Localize(resultKey + message.result);
+        Type_Object gem = Local_Type_Object.getInstance().GetObj((uint)message.gemmeid);
+        if (message.result == 0 && gem != null)
+        {
+            info += gem.s_color + gem.m_name;
+        }
+        PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, info);
     }
 
     //--------------------提示充值----------------------//
@@ -214,10 +307,28 @@ public class GemstoneModel : BaseModel
 
     private void requestComposeGemstone(GemComposeStruct obj)
     {
+        // The player first confirms the compose and its diamonds.
+        if (obj.bSureCompose == 0)
+        {
+            GTDialogManager.DialogBox(string.Empty, Localization.Localize("gem compose sure") + obj.needGold, GTDialog.DialogStyle.OKCancel,
+                                      (dialog, action) => DialogClick_SureCompose(dialog, action, obj));
+            return;
+        }
+        FTGameClient logic_client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
+        if (logic_client != null)
+        {
+            curSendComposeObj = obj;
+            GM_GemmeCompose_Request message = new GM_GemmeCompose_Request();
+            message.gemmeid = obj.stuffGemID;
+            message.gemmenum = obj.chooseNum;
+            message.extrause = obj.needGold;
+            logic_client.SendProtoBuf((int)GameMessage.GM_JEWEL_COMPOSE_REQUEST, message);
+        }
     }
 
     private void DealSocket_ComposeGemstone(FTGameClient client, GTNetPacket packet)
     {
+        DealGemstoneReturn(packet, "gem compose result ");
     }
 
     private void DialogClick_SureCompose(GTDialog dialog, GTDialog.Action action, object obj)

@@ -203,7 +203,7 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
-            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair.
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
@@ -219,6 +219,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ENSURE_REPAIR_SINGLE_REQUEST, RepairChosen);
             Logic.Handle(GameMessage.GM_REPAIR_ALL_REQUEST, RepairAllInfo);
             Logic.Handle(GameMessage.GM_ENSURE_REPAIR_ALL_REQUEST, RepairAll);
+            Logic.Handle(GameMessage.GM_QUERY_DRESSABLE_DATA, EquipDetails);
+            Logic.Handle(GameMessage.GM_JEWEL_GET_PARAM_REQUEST, GemParam);
+            Logic.Handle(GameMessage.GM_JEWEL_HOLE_REQUEST, OpenGemHole);
+            Logic.Handle(GameMessage.GM_JEWEL_INSERT_REQUEST, InlayGem);
+            Logic.Handle(GameMessage.GM_JEWEL_COMPOSE_REQUEST, ComposeGem);
+            Logic.Handle(GameMessage.GM_JEWEL_CONVERT_REQUEST, ChangeGem);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

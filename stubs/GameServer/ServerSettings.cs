@@ -49,6 +49,7 @@ namespace GameServer
             new Goods { typeId = 1305610001, bag = 13, count = 5 },
             new Goods { typeId = 1305710001, bag = 13, count = 5 },
             new Goods { typeId = 1100000009, bag = 10, count = 1, seal = 1, durability = 20 },
+            new Goods { typeId = 1301110001, bag = 11, count = 5 },
         };
 
         public static ServerSettings Load(string path)
