@@ -83,6 +83,7 @@ namespace GameServer
             obj.m_Grid = item.grid;
             obj.m_Count = item.count;
             obj.m_Seal = item.seal;
+            obj.m_Indate = item.indate;
             return obj;
         }
     }

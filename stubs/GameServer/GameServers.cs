@@ -30,6 +30,8 @@ namespace GameServer
             public int seal;
             // An equipment's durability; below 0 it has its type_equip maxdurability.
             public int durability = -1;
+            // A fashion's end of use (seconds since 1970); 0: it has none.
+            public int indate;
         }
 
         class Role
@@ -47,8 +49,8 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
-        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19, 100 };
+        // Each bag of a role (BagType: worn, worn fashion, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
+        static readonly int[] bags = { -1, -2, 10, 11, 12, 13, 14, 19, 100 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -203,7 +205,7 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
-            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems.
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems, fashion.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
@@ -225,6 +227,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_JEWEL_INSERT_REQUEST, InlayGem);
             Logic.Handle(GameMessage.GM_JEWEL_COMPOSE_REQUEST, ComposeGem);
             Logic.Handle(GameMessage.GM_JEWEL_CONVERT_REQUEST, ChangeGem);
+            Logic.Handle(GameMessage.GM_LVUP_EQUIP_REQUEST, WearFashion);
+            Logic.Handle(GameMessage.GM_FASHION_SELL, SellFashion);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -456,6 +460,7 @@ namespace GameServer
                         Item item = AddItem(role, goods.typeId, goods.bag, goods.count);
                         item.seal = goods.seal;
                         item.durability = goods.durability;
+                        item.indate = goods.indate;
                     }
                     roles.Add(role);
                     reply.m_RoleID = role.id;

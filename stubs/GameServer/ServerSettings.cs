@@ -39,6 +39,8 @@ namespace GameServer
             public int seal { get; set; }
             // An equipment's durability; below 0 (as when left out) its type_equip maxdurability.
             public int durability { get; set; } = -1;
+            // A fashion's end of use (seconds since 1970); 0 (as when left out): it has none.
+            public int indate { get; set; }
         }
 
         // What a new role starts with besides its profession's weapon: gold, diamonds and goods.
@@ -50,6 +52,8 @@ namespace GameServer
             new Goods { typeId = 1305710001, bag = 13, count = 5 },
             new Goods { typeId = 1100000009, bag = 10, count = 1, seal = 1, durability = 20 },
             new Goods { typeId = 1301110001, bag = 11, count = 5 },
+            new Goods { typeId = 1200000001, bag = 12, count = 1 },
+            new Goods { typeId = 1200000002, bag = 12, count = 1, indate = 1 },
         };
 
         public static ServerSettings Load(string path)

@@ -341,8 +341,19 @@ namespace FallenTitan
             {
                 return false;
             }
-            int profession = item.read() ? item.getByColumnName("profession", 0) : 0;
+            bool equip = item.read();
+            int profession = equip ? item.getByColumnName("profession", 0) : 0;
             item.close();
+            // A fashion has no type_equip row: its profession is type_fashion's.
+            if (!equip)
+            {
+                LocalConifg.getInstance().getLocalItem("type_fashion", type_id, out item);
+                if (item != null)
+                {
+                    profession = item.read() ? item.getByColumnName("profession", 0) : 0;
+                    item.close();
+                }
+            }
             if (profession == -1 || profession == FTPlayerLocal.roleInfo.m_profession)
             {
                 return true;
