@@ -124,7 +124,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306970001,'Wolf Pup Soulstone',16,97,2,1,0,0,'1306970001',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call a Wolf Pup.'),
 (1307130003,'Reinforce Stone',13,0,1,1,0,0,'1307130003',1,99,0,0,0,0,100,10,'0',1,0,0,'','Used to forge equipment.'),
 (1306750021,'Forge Scroll +15',11,0,3,10,0,0,'1306750021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Forges a weapon straight to +15.'),
-(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Coins of silver.'),
+(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,600,0,'0',0,0,0,'','Coins of silver.'),
 (1308530001,'Diamond',13,0,4,1,0,0,'1308530001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Precious diamonds.');
 INSERT INTO type_item VALUES (1305610001,10),(1305710001,10);
 INSERT INTO type_equip VALUES
@@ -294,6 +294,10 @@ INSERT INTO type_objectcomposedetail VALUES (1100000010,1100000009,1),(110000001
 -- Equipment work (issue 17): break down and exchange.
 INSERT INTO type_equip_refine VALUES (1,0,1,0,0,1),(1,0,2,0,0,1),(2,0,3,0,0,2),(3,0,3,0,0,3);
 INSERT INTO type_equip_store VALUES (1100000002,2,0),(1100000004,2,1),(1100000006,2,2),(1100000008,2,3),(1100000009,3,-1);
+-- Job 10: the harbor, the second city, and its NPCs.
+INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
+INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);
 -- Job 71: the diamonds each guild level takes.
 INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
@@ -312,3 +316,10 @@ INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,50,0);
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1200000002,'Old Festival Hat',12,1,2,1,0,0,'1200000002',1,1,0,0,0,0,0,30,'0',1,1,0,'','A hat from a past festival.');
 INSERT INTO type_fashion VALUES (1200000002,-1,0,1);
+-- Job 40: a second pet, composed from its soulstones; the Wolf Pup's second advance.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306970002,'Ember Fox Soulstone',16,97,2,1,0,0,'1306970002',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call an Ember Fox.');
+INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
+INSERT INTO type_compound VALUES (1306970002,1606410002);
+INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
+INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);

@@ -229,8 +229,9 @@ public class GameApplicationInformation
     }
 
     /// <summary>
-    /// Creates that account to bind the trial account to: the login server is reached again and
-    /// the account made there.
+    /// Creates the account of the register window. With a trial account stored, it is the account
+    /// to bind the trial one to: the login server is reached again and the account made there;
+    /// otherwise it is made on the login connection, and then logged in with.
     /// </summary>
     public virtual void RegisterUserForBind(string account, string password)
     {
@@ -242,8 +243,8 @@ public class GameApplicationInformation
         CAccountPassword info = new CAccountPassword();
         info.m_account = account;
         info.m_password = password;
-        model.bRegistForBind = true;
-        model.notifyfunction("StartLoginServerAndRegist", info);
+        model.bRegistForBind = PlayerPrefs.GetString(LoginModel.m_login_TryAccount_key, string.Empty) != string.Empty;
+        model.notifyfunction(model.bRegistForBind ? "StartLoginServerAndRegist" : "SendAccountCreateMsg", info);
     }
 
     public virtual void uploadRoleInfo(int level, int money, string roleId, string roleName, int serverId, string servername, bool iscreaterole)
@@ -251,11 +252,18 @@ public class GameApplicationInformation
     }
 
     /// <summary>
-    /// After a logout the login window does not sign in again by itself.
+    /// Back to the login scene: the role leaves the game (the logic connection is dropped and the
+    /// models go, to start again once an area is chosen), and the login window then does not sign
+    /// in again by itself.
     /// </summary>
     public virtual void Logout()
     {
         m_logout = true;
+        FallenTitan.FTPlayerLocal.Instance().logout();
+        FallenTitan.FTClientManager.GetManager().Disconnect(FallenTitan.FTClientManager.ClientId.Logic);
+        ModelManager.GetModelManager().OnPlayerLogout();
+        ModelManager.GetModelManager().ClearModels();
+        GTSceneManager.GetManager().LoadAndGotoScene(typeof(FTSceneNewLogin), GTSceneManager.GetManager().GetCurrentScene(), null);
     }
 
     public bool bLogout()
