@@ -174,6 +174,12 @@ public class StartPathTests
         Do("type " + Login + "Input/Input (Account) " + account);
         Do("type " + Login + "Input/Input (PasswordFirst) secret");
         Do("click " + Login + "Btn/Button (Login)");
+        PlayNewRole(role);
+    }
+
+    // After the login: the area, the start and a new role of the second profession, up to the city.
+    public static void PlayNewRole(string role)
+    {
         string area = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
         RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
 
