@@ -215,9 +215,9 @@ INSERT INTO type_copy_star VALUES
 INSERT INTO type_copy_star_reward VALUES (1101,1,10),(1102,1,10),(1103,1,15);
 INSERT INTO type_monster (id,name,type,level,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
 (1208001,'Training Dummy',1,1,300,0,5,5,5,5,10,0,0,10,10,0,0,0,480,0,0,10000,10000,10000,0,0,0,0,0,0,0,0,0,0,0),
-(1200101,'Forest Wolf',1,1,350,0,6,2,6,2,22,0,0,12,8,3,0,0,480,5,0,11000,10000,10000,0,0,10,0,0,0,0,0,0,0,0),
-(1200102,'Bandit Scout',1,2,420,50,8,4,7,3,26,0,0,15,10,4,0,0,620,6,3,10000,10000,10000,0,0,10,0,0,0,0,0,0,0,0),
-(1200103,'Bandit Chief',1,3,2400,200,15,8,15,8,45,0,0,30,20,6,0,5,750,5,10,10000,10000,10000,10,5,30,0,0,0,0,0,0,0,0);
+(1200101,'Forest Wolf',1,1,160,0,6,2,6,2,22,0,0,12,8,3,0,0,480,5,0,11000,10000,10000,0,0,10,0,0,0,0,0,0,0,0),
+(1200102,'Bandit Scout',1,2,200,50,8,4,7,3,26,0,0,15,10,4,0,0,620,6,3,10000,10000,10000,0,0,10,0,0,0,0,0,0,0,0),
+(1200103,'Bandit Chief',1,3,2400,200,15,8,15,8,150,0,0,30,20,6,0,5,750,5,10,10000,10000,10000,10,5,30,0,0,0,0,0,0,0,0);
 INSERT INTO type_blood_volume VALUES (1,1),(2,1),(3,3);
 INSERT INTO type_npc VALUES
 (1105001,'Captain Aldric',2,'npc_1105001','name_1105001','func_task','map_npc_task','The forest is not safe. Will you help us?','Quests','Talk','Captain of the town guard'),

@@ -2412,8 +2412,11 @@ public class Character : MonoBehaviour
             }
             m_MotionSpeed = value;
             // This is called from setMotionSpeed during parseData, before the body and animation
-            // exist.
-            m_Animation.foreachMotion(refreshMotionSpeed);
+            // exist, as moveSpeed is.
+            if (m_Animation != null)
+            {
+                m_Animation.foreachMotion(refreshMotionSpeed);
+            }
         }
     }
     public float moveSpeed

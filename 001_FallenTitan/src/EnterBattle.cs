@@ -191,7 +191,11 @@ class EnterWithParticle : EnterBattle
         }
         if (!isError)
         {
-            m_EnterDel(m_TriggerRole);
+            // A monster loads this before its battle begins, when there is nothing to call yet.
+            if (m_EnterDel != null)
+            {
+                m_EnterDel(m_TriggerRole);
+            }
             m_PlayTime = -1;
             m_Owner.removeBodyState(BodyState.BS_NaturalUnmatched, "enter_battle");
             if (m_Object != null)

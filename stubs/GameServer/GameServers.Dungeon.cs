@@ -52,6 +52,8 @@ namespace GameServer
             reply.FBID = (uint)request.PVESceneID;
             reply.FBServerID = 1;
             reply.hardlevel = (uint)request.hardlevel;
+            lock (stateLock)
+                copyDifficulty[session.roleId] = request.hardlevel;
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
         }
 
@@ -78,7 +80,7 @@ namespace GameServer
             myself.fbid = request.FBID;
             myself.name = role.name;
             myself.professionalid = (uint)role.profession;
-            myself.hp = myself.hpnow = (uint)(100 * role.level);
+            myself.hp = myself.hpnow = RoleFight(role).maxHp;
             reply.m_myself.Add(myself);
             session.Send(GameMessage.GM_LOGINFB_RETURN, reply);
             // The role itself comes into sight in the copy, as in the city, with its health for the fight.
@@ -89,14 +91,11 @@ namespace GameServer
             entry.typeId = playerTypeIds + role.profession;
             entry.sceneID = (int)request.FBID;
             entry.fashionInfo.AddRange(new int[4]);
-            GM_BattleRoleInfo fight = new GM_BattleRoleInfo();
-            fight.roleId = role.id;
-            fight.level = (uint)role.level;
-            fight.maxHp = fight.hp = (uint)(100 * role.level);
-            entry.fullInfo.Add(fight);
+            entry.fullInfo.Add(RoleFight(role));
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
+            StartBattle(session, role, (int)request.FBID);
         }
     }
 }

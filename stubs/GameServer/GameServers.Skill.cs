@@ -14,6 +14,7 @@ namespace GameServer
             public int profession;
             public int skillType;
             public int upgradeLevel;
+            public int pos;
         }
 
         // type_skill, read once from the game data that the client reads too.
@@ -27,8 +28,8 @@ namespace GameServer
                 if (skillRows == null)
                 {
                     skillRows = new List<SkillRow>();
-                    ReadGameData("SELECT id, profession, skilltype, upgradelevel FROM type_skill",
-                        reader => skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3) }));
+                    ReadGameData("SELECT id, profession, skilltype, upgradelevel, skillpos FROM type_skill",
+                        reader => skillRows.Add(new SkillRow { id = reader.GetInt32(0), profession = reader.GetInt32(1), skillType = reader.GetInt32(2), upgradeLevel = reader.GetInt32(3), pos = reader.GetInt32(4) }));
                 }
             return skillRows.FindAll(row => row.profession == profession);
         }
@@ -95,6 +96,15 @@ namespace GameServer
                 reply.skilllv = reply.newskilldata.level;
             }
             session.Send(GameMessage.GM_SKILL_UPGRADE_RETURN, reply);
+            // A skill learned just now goes on the battle's skill bar at its place (type_skill.skillpos).
+            if (reply.skilllv == 1 && row.pos >= 0)
+            {
+                GM_NewSkillNotify learned = new GM_NewSkillNotify();
+                learned.skillid = row.id;
+                learned.skilllevel = 1;
+                learned.pos = row.pos;
+                session.Send(GameMessage.GM_NEW_SKILL_NOTIFY, learned);
+            }
         }
     }
 }

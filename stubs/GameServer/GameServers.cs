@@ -168,6 +168,22 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Job 42: fight in a copy.
+            Logic.Handle(GameMessage.GM_ATTACK, Attack);
+            Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
+            Logic.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
+            Logic.Handle(GameMessage.GM_GOLDPICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_OBJ_PICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_FBADDBLOOD_REQUEST, DrinkPotion);
+            // Job 43: pause a copy, leave it.
+            Logic.Handle(GameMessage.GM_PAUSEGAME_REQUEST, PauseCopy);
+            Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
+            Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
+            Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
+            // Job 45: the result of a copy won, its cards.
+            Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
+            Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
+            Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -177,8 +193,9 @@ namespace GameServer
             settings.chatPort = Chat.Port;
             Resource.Start(settings, Login.Port);
             settings.resourcePort = Resource.Port;
-            // The logic server's heartbeat, which the client's connection watchdog waits for.
-            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 5000, 5000);
+            // The logic server's heartbeat, each second, which the client's connection watchdog waits for
+            // (20 seconds of game time, which frames can run through faster than the clock).
+            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 1000, 1000);
         }
 
         public void Stop()
@@ -435,7 +452,7 @@ namespace GameServer
                     reply.money = role.money;
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
-                    reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
+                    reply.hpfull = reply.hpnow = reply.hp = (int)RoleFight(role).maxHp;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }
             }
@@ -540,11 +557,22 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
+        // The battle's skill bar: each skill the role learned, at its place (type_skill.skillpos).
         void SkillHotKeys(Session session, GTNetPacket packet)
         {
             GM_HotKeyList reply = new GM_HotKeyList();
             reply.roleid = session.roleId;
+            Role role = SessionRole(session);
+            if (role != null)
+                foreach (SkillRow row in ProfessionSkills(role.profession))
+                    if (row.pos >= 0 && SkillData(role, row).level > 0)
+                    {
+                        GM_HotKey key = new GM_HotKey();
+                        key.skillid = row.id;
+                        key.postion = row.pos;
+                        key.isskill = 1;
+                        reply.hotskill.Add(key);
+                    }
             session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
         }
 

@@ -7,7 +7,12 @@ public class UITexture : UIWidget
 
 	public Shader shader
 	{
-		get { return mShader != null ? mShader : (mMat != null ? mMat.shader : null); }
+		get
+		{
+			// As NGUI's: the material's shader, else the plain texture shader.
+			if (mShader == null) mShader = mMat != null && mMat.shader != null ? mMat.shader : Shader.Find("Unlit/Texture");
+			return mShader;
+		}
 		set { if (mShader != value) { mShader = value; mChanged = true; } }
 	}
 

@@ -121,8 +121,16 @@ namespace UnityEngine
         {
             foreach (Component c in components)
                 if (type.IsInstanceOfType(c)) return c;
-            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return AddComponent(type);
+            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return MakePart(type);
             return null;
+        }
+
+        // A part a placeholder makes on demand; a renderer holds a blank material, as a model's does.
+        Component MakePart(Type type)
+        {
+            Component made = AddComponent(type);
+            if (made is Renderer) ((Renderer)made).material = new Material((Shader)null);
+            return made;
         }
 
         public Component GetComponent(string type)
@@ -143,7 +151,7 @@ namespace UnityEngine
             Component found = FindInChildren(type);
             // A placeholder's camera sits on its child "Camera", as the interface prefabs hold it.
             if (found == null && placeholder && (typeof(Camera).IsAssignableFrom(type) || type.Name == "UICamera")) return transform.Find("Camera").gameObject.AddComponent(type);
-            if (found == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return AddComponent(type);
+            if (found == null && placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return MakePart(type);
             return found;
         }
 

@@ -25,6 +25,10 @@ namespace UnityPlayer
             GameObject sceneManager = new GameObject("FTSceneManager");
             sceneManager.SetActive(false);
             sceneManager.AddComponent<FTSceneManager>();
+            // The pools of the battle's damage numbers, which the first scene holds under the scene manager.
+            GameObject damageShow = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("FTSceneManager/DamageShowHolder"));
+            damageShow.name = "DamageShowHolder";
+            damageShow.transform.parent = sceneManager.transform;
             new GameObject("GTUpdateManager").AddComponent<GTUpdateManager>();
         }
 

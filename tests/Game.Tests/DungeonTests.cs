@@ -38,7 +38,7 @@ public class DungeonTests
             // (its head shows the role's health from the server and its level) instead of the city's (gold, diamonds).
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
             string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
-            StartPathTests.RunUntilShown(head + "hp_label: label \"100/100\"");
+            StartPathTests.RunUntilShown(head + "hp_label: label \"380/380\"");
             Assert.Contains(head + "Level/Label: label \"1\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Chooser) || line.StartsWith(head + "ResUI/"));
         }

@@ -1,0 +1,51 @@
+// Stands in for a copy's battle server when the role pauses the copy or leaves it for the city.
+using System;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // The copy stops while the role pauses it (result 0): its clock, which the star for time
+        // reads, leaves the pause out. Without a copy, result 1.
+        void PauseCopy(Session session, GTNetPacket packet)
+        {
+            Battle battle = SessionBattle(session);
+            GM_PauseGameResult reply = new GM_PauseGameResult();
+            lock (stateLock)
+            {
+                if (battle == null)
+                    reply.m_Result = 1;
+                else if (battle.paused == null)
+                    battle.paused = DateTime.UtcNow;
+            }
+            session.Send(GameMessage.GM_PAUSEGAME_RETURN, reply);
+        }
+
+        void ResumeCopy(Session session, GTNetPacket packet)
+        {
+            Battle battle = SessionBattle(session);
+            GM_PauseGameResult reply = new GM_PauseGameResult();
+            lock (stateLock)
+            {
+                if (battle == null)
+                    reply.m_Result = 1;
+                else if (battle.paused != null)
+                {
+                    battle.start += DateTime.UtcNow - battle.paused.Value;
+                    battle.paused = null;
+                }
+            }
+            session.Send(GameMessage.GM_CANCELPAUSEGAME_RETURN, reply);
+        }
+
+        // The role leaves the copy (won, given up or dead) for the city it came from.
+        void LeaveCopy(Session session, GTNetPacket packet)
+        {
+            lock (stateLock)
+                battles.Remove(session.roleId);
+            LoginScene(session, packet);
+        }
+    }
+}
