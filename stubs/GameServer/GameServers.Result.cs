@@ -64,6 +64,8 @@ namespace GameServer
             // No extra exp (VIP, cards, activities) for a role that has none of them.
             session.Send(GameMessage.GM_NOTIFY_EXTEND_RESULT, new GM_PostExtendResult());
             session.Send(GameMessage.GM_RETURN_STAR_STATE, stars);
+            // The chapter's stars have changed: the chapter info again.
+            FBSectionInfo(session, packet);
         }
 
         // The cards dealt: the copy's loot (type_copyloot, in its order), one under each card.

@@ -39,14 +39,20 @@ public class FightTests
         StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(SkillWindow)), "the skill window closed");
     }
 
-    // The chapter's chooser, from the gold's quick buy, on copy 1101's difficulties.
-    public static void OpenCopy()
+    // The chapter's chooser, from the gold's quick buy.
+    public static void OpenChooser()
     {
         StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
         string way = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox";
         StartPathTests.RunUntilShown(way + "/Label: label \"1.Forest Edge\"");
         StartPathTests.Do("click " + way);
         StartPathTests.RunUntilShown(Chooser + "ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
+    }
+
+    // The chooser on copy 1101's difficulties.
+    public static void OpenCopy()
+    {
+        OpenChooser();
         StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/Panel/Table/1101");
         StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/enter_btn");
         StartPathTests.RunUntilShown(Chooser + "ChooseDiff/Title: label \"Forest Edge\"");
@@ -59,6 +65,17 @@ public class FightTests
         StartPathTests.Do("click " + Chooser + "ChooseDiff/offset/Kind/btn_" + difficulty);
         StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
         StartPathTests.RunUntilShown(Head + "hp_label: label \"380/380\"");
+    }
+
+    // The HUD's attack, again and again, until the wave is killed and the copy's result shows.
+    public static void WinCopy()
+    {
+        for (int i = 0; i < 60 && !StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")); i++)
+        {
+            StartPathTests.Do("click " + Skills + "attack/action");
+            Play(0.3f);
+        }
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")), "the copy's result");
     }
 
     // The damage figures the HUD shows over the roles, each a row of sprite digits; the local
@@ -126,12 +143,7 @@ public class FightTests
             StartPathTests.RunUntil(() => HeadHp() > hurt, "the potion's health");
 
             // The attack kills both; the copy is won and its result shows the gold picked up.
-            string attack = "click " + Skills + "attack/action";
-            for (int i = 0; i < 60 && !StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")); i++)
-            {
-                StartPathTests.Do(attack);
-                Play(0.3f);
-            }
+            WinCopy();
             StartPathTests.RunUntilShown(Account + "AnchorBottomLeft/AwardsItem/goldUI/Label_gold: label \"60\"");
         }
         finally

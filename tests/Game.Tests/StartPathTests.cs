@@ -81,6 +81,14 @@ public class StartPathTests
         Assert.Equal(string.Empty, output.ToString());
     }
 
+    // A command the player may refuse (a click on a button not shown yet): whether it was taken.
+    public static bool Try(string command)
+    {
+        StringWriter output = new StringWriter();
+        Call(player, "Command", command, output);
+        return output.ToString() == string.Empty;
+    }
+
     static string dataFolder;
 
     static string GameSql()
