@@ -80,7 +80,7 @@ public class FightTests
 
     // The damage figures the HUD shows over the roles, each a row of sprite digits; the local
     // player's own carry a sign.
-    static List<int> Hits(bool own)
+    public static List<int> Hits(bool own)
     {
         List<int> hits = new List<int>();
         List<bool> signs = new List<bool>();
@@ -105,7 +105,7 @@ public class FightTests
         return hits.Where((hit, i) => signs[i] == own).ToList();
     }
 
-    static int HeadHp()
+    public static int HeadHp()
     {
         string line = StartPathTests.Screen().Find(one => one.StartsWith(Head + "hp_label: "));
         return line == null ? -1 : int.Parse(Regex.Match(line, "\"(\\d+)/").Groups[1].Value);
