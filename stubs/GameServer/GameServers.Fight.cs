@@ -45,6 +45,7 @@ namespace GameServer
             public TimeSpan? won;
             public int lost;
             public int exp;
+            public int relives;
         }
 
         // The copy each role fights in, by role id.
@@ -214,6 +215,8 @@ namespace GameServer
             session.Send(GameMessage.GM_NOTIFY_DIE, die);
             foreach (object notice in notices)
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
+            if (hit == battle.role)
+                SendReliveFee(session, battle);
             if (!won)
                 return;
             session.Send(GameMessage.GM_NOTIFY_NEWWAVE_END, Wave());

@@ -180,6 +180,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
             Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
             Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
+            // Job 44: revive in a copy.
+            Logic.Handle(GameMessage.GM_REQUEST_RELIVE, Relive);
             // Job 45: the result of a copy won, its cards.
             Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
             Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);

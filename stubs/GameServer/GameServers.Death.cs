@@ -1,0 +1,76 @@
+// Stands in for a copy's battle server when the role dies there: the fee of its revive, and the
+// revive itself.
+using System;
+using PBMessage;
+using ZalveFen;
+
+namespace GameServer
+{
+    public partial class GameServers
+    {
+        // A role may revive three times a copy, within ten seconds of its death; the first revive
+        // costs 10 diamonds, each next one 10 more.
+        const int relivesPerCopy = 3;
+        const int reliveSeconds = 10;
+        const int reliveFee = 10;
+
+        static int ReliveFee(Battle battle)
+        {
+            return reliveFee * (battle.relives + 1);
+        }
+
+        // The role died: the fee of its next revive, and the revives it has left.
+        void SendReliveFee(Session session, Battle battle)
+        {
+            GM_NotifyReliveCost fee = new GM_NotifyReliveCost();
+            lock (stateLock)
+            {
+                fee.cost = ReliveFee(battle);
+                fee.currentTime = battle.relives;
+            }
+            fee.maxTime = relivesPerCopy;
+            fee.time = reliveSeconds;
+            fee.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            session.Send(GameMessage.GM_NOTIFY_BATTLE_RELIVEFEE, fee);
+        }
+
+        // The dead role revives with its full health where it fell, its fee taken from its
+        // diamonds. Refused: 1 with too few diamonds, 2 with no revive left; a role alive is not
+        // revived (3).
+        void Relive(Session session, GTNetPacket packet)
+        {
+            Battle battle = SessionBattle(session);
+            Role role = SessionRole(session);
+            if (battle == null || role == null)
+                return;
+            GM_ReliveReturn reply = new GM_ReliveReturn();
+            long gold = 0;
+            lock (stateLock)
+            {
+                if (battle.role.hp > 0)
+                    reply.result = 3;
+                else if (battle.relives >= relivesPerCopy)
+                    reply.result = 2;
+                else if (role.gold < ReliveFee(battle))
+                    reply.result = 1;
+                else
+                {
+                    role.gold = gold = role.gold - ReliveFee(battle);
+                    battle.relives++;
+                    battle.role.hp = battle.role.maxHp;
+                }
+            }
+            if (reply.result == 0)
+            {
+                SendChange(session, PropertyGold, gold);
+                GM_NotifyRelive relive = new GM_NotifyRelive();
+                relive.roleID = (uint)battle.role.id;
+                relive.posx = battle.role.x;
+                relive.posy = battle.role.y;
+                session.Send(GameMessage.GM_NOTIFY_RELIVE, relive);
+                SendHp(session, battle.role);
+            }
+            session.Send(GameMessage.GM_RETURN_RELIVE, reply);
+        }
+    }
+}
