@@ -186,6 +186,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
             Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
             Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
+            // Job 46: sweep a copy won.
+            Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
