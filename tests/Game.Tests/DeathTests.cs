@@ -27,10 +27,10 @@ public class DeathTests
             StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Countdown));
 
-            // Back in the city, 10 of the role's 100 diamonds are gone.
+            // Back in the city, 10 of the role's 1,000 diamonds are gone.
             StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
             StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"90\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
         }
         finally
         {

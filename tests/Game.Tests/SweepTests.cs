@@ -42,7 +42,7 @@ public class SweepTests
             // Closed, the city shows the diamonds and money after it.
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
             StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"90\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,060\"", StartPathTests.Screen());
         }
         finally
