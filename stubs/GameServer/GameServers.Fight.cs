@@ -1,5 +1,5 @@
 // Stands in for a copy's battle server: the role and the wave of monsters in the copy it entered,
-// their health as the client's hits report it, the monsters' loot and its pickup, and the copy's potions.
+// their health as the client's hits report it, the monsters' loot and its pickup, the copy's potions and its win.
 using System;
 using System.Collections.Generic;
 using Microsoft.Data.Sqlite;
