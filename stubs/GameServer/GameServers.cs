@@ -199,6 +199,36 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
+            // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
+            Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
+            Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
+            Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
+            Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
+            Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
+            Logic.Handle(GameMessage.GM_DAYREWARD_DETAIL_REQUEST, DayRewardDetail);
+            Logic.Handle(GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST, ArenaRewardDetail);
+            Logic.Handle(GameMessage.GM_USE_KEY_REQUEST, UseGiftCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_OPEN_REQUEST, PhoneGiftOpen);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_GETCODE_REQUEST, PhoneGiftGetCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_VERICODE_REQUEST, PhoneGiftVerify);
+            Logic.Handle(GameMessage.GM_WONDERFUL_LIST_REQUEST, WonderfulList);
+            Logic.Handle(GameMessage.GM_WONDERFUL_DATA_REQUEST, WonderfulData);
+            Logic.Handle(GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, WonderfulAchieve);
+            Logic.Handle(GameMessage.GM_WONDERFUL_BUY_REQUEST, WonderfulBuy);
+            Logic.Handle(GameMessage.GM_GET_ONLINE_DATA, OnlineGift);
+            // Job 86: the system menu's reset of a stuck position.
+            Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
+            // Job 19: an item discarded from the bag.
+            Logic.Handle(GameMessage.GM_PACK_DELOBJECT, BagDelete);
+            // Job 65: a mail deleted, a mail sent to another role.
+            Logic.Handle(GameMessage.GM_DELETE_MAIL_REQUEST, DeleteMail);
+            Logic.Handle(GameMessage.GM_SEND_MAIL_REQUEST, SendMail);
+            // Job 10: travel to another city.
+            Logic.Handle(GameMessage.GM_GOTO_SCENE, GotoScene);
+            // Job 63: voice clips, through the chat server.
+            Chat.Handle(GameMessage.GM_SEND_AUDIO_REQUEST, SendVoice);
+            Chat.Handle(GameMessage.GM_SEND_AUDIO_CONTENT_REQUEST, SendVoiceContent);
+            Chat.Handle(GameMessage.GM_READ_AUDIO_REQUEST, ReadVoice);
             // Job 42: fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
@@ -441,9 +471,10 @@ namespace GameServer
                     role.name = request.m_RoleName;
                     role.profession = request.m_RoleProfession;
                     // A new role starts with its profession's weapon (type_object: warrior, mage,
-                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' gold,
+                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' level, gold,
                     // diamonds and goods.
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
+                    role.level = settings.newRoleLevel;
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)
@@ -677,14 +708,14 @@ namespace GameServer
             session.Send(GameMessage.GM_CHECKTIME_RETURN, reply);
         }
 
-        // The city the role enters.
+        // The city the role enters (GameServers.Travel.cs).
         void LoginScene(Session session, GTNetPacket packet)
         {
+            Role role = SessionRole(session);
             GM_LoginSceneReturn reply = new GM_LoginSceneReturn();
-            reply.sceneID = settings.citySceneId;
+            reply.sceneID = RoleCity(role);
             session.Send(GameMessage.GM_LOGIN_SCENE_RETURN, reply);
             // The role itself comes into sight there.
-            Role role = SessionRole(session);
             if (role == null)
                 return;
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
@@ -692,7 +723,7 @@ namespace GameServer
             entry.name = role.name;
             entry.type = (int)CharacterType.CT_Player;
             entry.typeId = playerTypeIds + role.profession;
-            entry.sceneID = settings.citySceneId;
+            entry.sceneID = reply.sceneID;
             // Head, jacket, pants and weapon: nothing worn.
             entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();
