@@ -229,6 +229,14 @@ namespace GameServer
             Chat.Handle(GameMessage.GM_SEND_AUDIO_REQUEST, SendVoice);
             Chat.Handle(GameMessage.GM_SEND_AUDIO_CONTENT_REQUEST, SendVoiceContent);
             Chat.Handle(GameMessage.GM_READ_AUDIO_REQUEST, ReadVoice);
+            // Jobs 31, 40, 81, 69: skill reset; pet advance, compose and switch; joining an activity;
+            // taking a guild application back.
+            Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
+            Logic.Handle(GameMessage.GM_NEWPET_ADVANCE_REQUEST, PetAdvance);
+            Logic.Handle(GameMessage.GM_NEWPET_COMPOSE_REQUEST, PetCompose);
+            Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
+            Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
+            Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
             // Job 42: fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
@@ -542,6 +550,30 @@ namespace GameServer
             return item;
         }
 
+        // Takes count of the item type from the role's stacks, each changed stack added to changed;
+        // false, taking nothing, when the role holds fewer. Called under the state lock.
+        static bool TakeItems(Role role, int typeId, int count, List<GMObject> changed)
+        {
+            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage);
+            int owned = 0;
+            foreach (Item stack in stacks)
+                owned += stack.count;
+            if (owned < count)
+                return false;
+            foreach (Item stack in stacks)
+            {
+                int taken = Math.Min(stack.count, count);
+                if (taken == 0)
+                    break;
+                count -= taken;
+                stack.count -= taken;
+                if (stack.count == 0)
+                    role.items.Remove(stack);
+                changed.Add(BagObject(stack));
+            }
+            return true;
+        }
+
         // The bag's first grid that holds nothing.
         static int FreeGrid(Role role, int bag)
         {
@@ -625,25 +657,6 @@ namespace GameServer
                 reply.m_Packages.Add(package);
             }
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
-        }
-
-        // The battle's skill bar: each skill the role learned, at its place (type_skill.skillpos).
-        void SkillHotKeys(Session session, GTNetPacket packet)
-        {
-            GM_HotKeyList reply = new GM_HotKeyList();
-            reply.roleid = session.roleId;
-            Role role = SessionRole(session);
-            if (role != null)
-                foreach (SkillRow row in ProfessionSkills(role.profession))
-                    if (row.skillPos >= 0 && SkillData(role, row).level > 0)
-                    {
-                        GM_HotKey key = new GM_HotKey();
-                        key.skillid = row.id;
-                        key.postion = row.skillPos;
-                        key.isskill = 1;
-                        reply.hotskill.Add(key);
-                    }
-            session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
         }
 
         // The role's inbox (GameServers.Mail.cs).
