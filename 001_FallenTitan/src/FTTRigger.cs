@@ -378,9 +378,11 @@ public class FTTRigger : FTSceneObject
         m_is_loaded = true;
         if (FTSceneManager.GetManager().triggerEnable)
         {
-            // The null event makes event_task null inside TaskFinished, so no condition is
-            // recorded and only JudgeCondition runs.
-            TaskFinished(EventId.RoleDie, null);
+            // The quests came before the scene: the task model hands them on again, so the task
+            // conditions are judged on the quests the role holds.
+            TaskModel task_model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Task) as TaskModel;
+            if (task_model != null)
+                task_model.sendTaskEnvent();
         }
         JudgeCondition();
     }

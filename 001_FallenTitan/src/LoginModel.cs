@@ -151,7 +151,12 @@ public class LoginModel : BaseModel
         {
             bLisnering = false;
             client.UnRegisterMessageHandler(LoginModel.COMMANDS_LOGIN, OnRecvMessage);
-            client.UnRegisterMessageHandler(LoginModel.COMMANDS_LOGIC, OnRecvMessageLogic);
+        }
+        // The logic commands were registered on the logic server's client (OnConnectLogicServer).
+        FTGameClient logic = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
+        if (null != logic)
+        {
+            logic.UnRegisterMessageHandler(LoginModel.COMMANDS_LOGIC, OnRecvMessageLogic);
         }
     }
 
