@@ -274,3 +274,9 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Job 22: a gift bag, a fashion box and a rename card, sold in the mall.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1308230002,'Starter Gift Bag',13,82,2,1,1,0,'1308230002',1,99,0,0,0,0,0,0,'0',0,0,0,'','Three healing potions and a Reinforce Stone.'),
+(1308230050,'Fashion Box',13,55,3,1,1,0,'1308230050',1,99,0,0,0,0,0,0,'0',0,0,0,'','Holds a festive coat.'),
+(1306530021,'Rename Card',13,65,2,1,1,0,'1306530021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Gives your role a new name.');
+INSERT INTO type_objectuseguid VALUES (1308230002,0,0,0),(1308230050,0,0,0),(1306530021,0,0,0),(1306530006,0,0,0);

@@ -57,6 +57,7 @@ public class ResultManager
 		this.registerButtonClick(ModuleResult.E_SUCESS,this.Use_Item_Succese);
 		this.registerButtonClick(ModuleResult.E_BAG_OPENING_BOX,this.UseGiftBox);
 		this.registerButtonClick(ModuleResult.E_FASHION_BAG_OPENING_BOX,this.UseFashionBox);
+		this.registerButtonClick(ModuleResult.E_WISHGIFT_OPENING_BOX,this.StartOpenWishBoxUI);
 		this.registerButtonClick(ModuleResult.E_USE_SILAVER,this.OpenSliverCountChooseUI);
 	}
 	
@@ -222,11 +223,13 @@ public class ResultManager
 		return ritemcount;
 	}
 	
-	private void StartOpenWishBoxUI()
+	private void StartOpenWishBoxUI(GoodsInfo info)
 	{
+		giftboxmanager.GetInstance().m_ObjInfo = info;
+		giftboxmanager.GetInstance().SetGoodsUseTimes(1);
 		string scene_name = "ui/scene_goods_use/wishbox/ui";
 		GTScene scene = ZalveFen.GTSceneManager.GetManager().GetCurrentScene();
-		GTWindowManager.OpenWindow(scene, scene_name, GTWindow.WindowLayer.Dialog, typeof(foropengoodswindow));
+		GTWindowManager.OpenWindow(scene, scene_name, GTWindow.WindowLayer.Dialog, typeof(foropengoodswindow), this.OpenGiftCallback);
 	}
 	
 	private void OpenChangeNameCardUI(GoodsInfo info)

@@ -63,7 +63,8 @@ namespace GameServer
         }
 
         // One of the stack is used up; its grid is told to the client (a count of 0 empties it),
-        // then the result. E_GRID_NULL: no such item in the bag's grid.
+        // then the result. A box or card is not used up: its result opens its window
+        // (GameServers.ItemUse.cs). E_GRID_NULL: no such item in the bag's grid.
         void UseItem(Session session, GTNetPacket packet)
         {
             GM_UseRequest request = Session.Read<GM_UseRequest>(packet);
@@ -78,7 +79,10 @@ namespace GameServer
                 lock (stateLock)
                 {
                     Item item = role.items.Find(other => other.id == request.m_GMID && other.bag == request.m_PackID && other.grid == request.m_Grid);
-                    if (item != null)
+                    reply.m_Result = item != null ? OpeningResult(item.typeId) : (int)ModuleResult.E_SUCESS;
+                    if (item != null && reply.m_Result != (int)ModuleResult.E_SUCESS)
+                        reply.typeId = item.typeId;
+                    else if (item != null)
                     {
                         item.count--;
                         if (item.count == 0)
@@ -87,10 +91,10 @@ namespace GameServer
                         changed = BagObject(item);
                     }
                 }
-            if (changed == null)
-                reply.m_Result = (int)ModuleResult.E_GRID_NULL;
-            else
+            if (changed != null)
                 session.Send(GameMessage.GM_PACK_NOTIFY, changed);
+            else if (reply.typeId == 0)
+                reply.m_Result = (int)ModuleResult.E_GRID_NULL;
             session.Send(GameMessage.GM_USE_ITEM_REQUEST_RETURN, reply);
         }
     }

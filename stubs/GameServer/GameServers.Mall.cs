@@ -12,6 +12,9 @@ namespace GameServer
         {
             new[] { 1, 1307130003, 1011, 10 },
             new[] { 2, 1306530006, 1011, 30 },
+            new[] { 3, 1308230002, 1011, 10 },
+            new[] { 4, 1308230050, 1011, 20 },
+            new[] { 5, 1306530021, 1011, 20 },
         };
 
         // The tabs, each under the root (father -1) with the count of its goods.

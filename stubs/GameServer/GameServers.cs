@@ -168,6 +168,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_HARVEST_REQUEST, WishPondHarvest);
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
+            // Job 22: gift bags, wish and fashion boxes, the rename card.
+            Logic.Handle(GameMessage.GM_OPEN_GIFTBAG_REQUEST, OpenGiftBag);
+            Logic.Handle(GameMessage.GM_OPEN_FASHION_BAG_REQUEST, OpenFashionBag);
+            Logic.Handle(GameMessage.GM_USE_NAMECHANGECARD_REQUEST, UseRenameCard);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

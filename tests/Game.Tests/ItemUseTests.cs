@@ -1,0 +1,74 @@
+using GameServer;
+using Xunit;
+
+// Boxes and cards bought in the mall and used from the bag: a gift bag and a wish box open in their
+// windows and the server's goods show in the receive window and the bag; a rename card's window
+// refuses an empty name itself, and the server's new name shows over the role.
+public class ItemUseTests
+{
+    const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
+    const string Mall = "FTSceneManager/FTSceneMain/ui_scene_shopmall_ui/Camera/Anchor/Body/public/table/";
+    const string Page = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+    const string Use = "FTSceneManager/FTSceneMain/ui_scene_role_info_material_details_ui/Camera/Anchor/Panel out_details/details/btn/use";
+    const string Received = "FTSceneManager/FTSceneMain/ui_scene_goods_use_goodsrecieve_UI/Camera/Anchor/Panel/goodsinfo/";
+    const string Rename = "FTSceneManager/FTSceneMain/ui_scene_goods_use_ChangeName_changename_ui/Camera/Anchor/Panel/windows/";
+
+    static void Buy(string good, string diamondsLeft)
+    {
+        StartPathTests.Do("click " + Mall + good);
+        StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog-Shoping_dialog-select-num/Camera/Panel/dialog/btn-ok");
+        StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"" + diamondsLeft + "\"");
+    }
+
+    static void UseFromBag(string grid)
+    {
+        StartPathTests.Do("click " + Page + "dragobject " + grid);
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Use.Replace("btn/use", "first/Label name"))), "the item's details");
+        StartPathTests.Do("click " + Use);
+    }
+
+    [Fact]
+    public void BoxesOpenIntoTheBagAndTheRenameCardRenamesTheRole()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("opener01", "Opena");
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/shop");
+            StartPathTests.RunUntilShown(Mall + "0000000004/name: label \"[00F0FF]Rename Card\"");
+            Buy("0000000002/3", "90");
+            Buy("0000000001/2", "60");
+            Buy("0000000004/5", "40");
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/bag");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel button_row/Checkbox consum");
+            StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1308230002");
+
+            // The gift bag gives three healing potions and a Reinforce Stone.
+            UseFromBag("2");
+            StartPathTests.RunUntilShown(Received + "RecieveGoods/item0/GoodsName: label \"[FFFFFF]Small Healing Potion * 3\"");
+            Assert.Contains(Received + "RecieveGoods/item1/GoodsName: label \"[FFFFFF]Reinforce Stone * 1\"", StartPathTests.Screen());
+            Assert.Contains(Page + "dragobject 2/Label: label \"3\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Received + "Btn_sure");
+
+            // The wish box (grid 3) gives two mana potions.
+            UseFromBag("3");
+            StartPathTests.RunUntilShown(Received + "RecieveGoods/item0/GoodsName: label \"[FFFFFF]Small Mana Potion * 2\"");
+            StartPathTests.Do("click " + Received + "Btn_sure");
+
+            UseFromBag("4");
+            StartPathTests.RunUntilShown(Rename + "name: label \"Opena\"");
+            StartPathTests.Do("click " + Rename + "Image Button sure");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"change_name_error 0\"");
+            StartPathTests.Do("type " + Rename + "Input Renamed");
+            StartPathTests.Do("click " + Rename + "Image Button sure");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Renamed\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Rename));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
