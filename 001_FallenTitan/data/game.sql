@@ -280,3 +280,8 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1308230050,'Fashion Box',13,55,3,1,1,0,'1308230050',1,99,0,0,0,0,0,0,'0',0,0,0,'','Holds a festive coat.'),
 (1306530021,'Rename Card',13,65,2,1,1,0,'1306530021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Gives your role a new name.');
 INSERT INTO type_objectuseguid VALUES (1308230002,0,0,0),(1308230050,0,0,0),(1306530021,0,0,0),(1306530006,0,0,0);
+-- Job 26: the mystery shop's trader in the city; its refresh is open from VIP 0 (the roles' level).
+INSERT INTO type_npc VALUES (1106003,'Mysterious Trader',1,'npc_1106003','name_1106003','func_black','map_npc_black','Rare goods, for those who can pay.','Mystery shop','Trade','Sells rare goods');
+INSERT INTO type_role_show VALUES (1106003,'Mysterious Trader','CT_Npc',1106003,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1106003',1.8,0.5,0);
+UPDATE type_vipaccess SET propertyvalue = 1 WHERE propertytype = 27;

@@ -172,6 +172,10 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_OPEN_GIFTBAG_REQUEST, OpenGiftBag);
             Logic.Handle(GameMessage.GM_OPEN_FASHION_BAG_REQUEST, OpenFashionBag);
             Logic.Handle(GameMessage.GM_USE_NAMECHANGECARD_REQUEST, UseRenameCard);
+            // Job 26: the mystery shop.
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_OPEN_REQUEST, OpenMysteryShop);
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_REFRESH_REQUEST, RefreshMysteryShop);
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_BUY_REQUEST, BuyMysteryShop);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
