@@ -285,3 +285,8 @@ INSERT INTO type_npc VALUES (1106003,'Mysterious Trader',1,'npc_1106003','name_1
 INSERT INTO type_role_show VALUES (1106003,'Mysterious Trader','CT_Npc',1106003,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1106003',1.8,0.5,0);
 UPDATE type_vipaccess SET propertyvalue = 1 WHERE propertytype = 27;
+-- Job 29: what the goblin shop's low (10001) and high (10002) boxes give.
+INSERT INTO type_treasurebox_ratio VALUES
+(10001,-1,1305610001),(10001,-1,1305710001),(10001,-1,1307130003),(10001,-1,1306520001),
+(10002,-1,1100000009),(10002,-1,1200000001),(10002,-1,1306530006),
+(10002,0,1100000001),(10002,1,1100000003),(10002,2,1100000005),(10002,3,1100000007);

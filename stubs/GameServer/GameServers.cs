@@ -176,6 +176,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_MYSTERYSHOP_OPEN_REQUEST, OpenMysteryShop);
             Logic.Handle(GameMessage.GM_MYSTERYSHOP_REFRESH_REQUEST, RefreshMysteryShop);
             Logic.Handle(GameMessage.GM_MYSTERYSHOP_BUY_REQUEST, BuyMysteryShop);
+            // Job 29: the goblin shop's boxes.
+            Logic.Handle(GameMessage.GM_TREASUREBOX_NEW_OPEN_REQUEST, GoblinShopInfo);
+            Logic.Handle(GameMessage.GM_TREASUREBOX_OPENTREASUREBOX_REQUEST, OpenGoblinBox);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
