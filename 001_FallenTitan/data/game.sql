@@ -290,3 +290,20 @@ INSERT INTO type_treasurebox_ratio VALUES
 (10001,-1,1305610001),(10001,-1,1305710001),(10001,-1,1307130003),(10001,-1,1306520001),
 (10002,-1,1100000009),(10002,-1,1200000001),(10002,-1,1306530006),
 (10002,0,1100000001),(10002,1,1100000003),(10002,2,1100000005),(10002,3,1100000007);
+-- Job 38: holy marks, their colours, experience and holes.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1707510001,'Mark of Vigor',17,75,1,1,0,0,'1707510001',1,1,0,0,0,0,0,10,'0',0,0,0,'','Raises your life.'),
+(1707520001,'Mark of Might',17,75,2,1,0,0,'1707520001',1,1,0,0,0,0,0,20,'0',0,0,0,'','Raises your physical attack.'),
+(1707530001,'Mark of Guard',17,75,3,1,0,0,'1707530001',1,1,0,0,0,0,0,30,'0',0,0,0,'','Raises your defense.'),
+(1707540001,'Mark of Arcana',17,75,4,1,0,0,'1707540001',1,1,0,0,0,0,0,40,'0',0,0,0,'','Raises your magic attack.'),
+(1707550001,'Mark of Fury',17,75,5,1,0,0,'1707550001',1,1,0,0,0,0,0,50,'0',0,0,0,'','Raises your physical critical.');
+INSERT INTO type_wish VALUES (1707510001,1,1,50),(1707520001,2,7,80),(1707530001,3,10,120),(1707540001,4,8,160),(1707550001,5,12,200);
+INSERT INTO type_wishhole VALUES (1,1),(2,1),(3,10),(4,20),(5,30),(6,40),(7,50),(8,60);
+INSERT INTO type_wishpackage VALUES (20,0),(25,50),(30,100);
+INSERT INTO type_wishupdateexp VALUES
+(1,0,0),(1,1,40),(1,2,100),(1,3,200),(2,0,0),(2,1,40),(2,2,100),(2,3,200),(3,0,0),(3,1,60),(3,2,150),(3,3,300),
+(4,0,0),(4,1,80),(4,2,200),(4,3,400),(5,0,0),(5,1,100),(5,2,250),(5,3,500);
+INSERT INTO type_wishproperty VALUES
+(1,0,1,20),(1,1,1,30),(1,2,1,40),(1,3,1,50),(2,0,7,5),(2,1,7,8),(2,2,7,11),(2,3,7,14),(3,0,10,6),(3,1,10,9),(3,2,10,12),(3,3,10,15),
+(4,0,8,7),(4,1,8,10),(4,2,8,13),(4,3,8,16),(5,0,12,3),(5,1,12,4),(5,2,12,5),(5,3,12,6);
+INSERT INTO type_systemfunction VALUES (58,'Holy Marks',-1,14,1,1);

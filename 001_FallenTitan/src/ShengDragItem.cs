@@ -35,12 +35,6 @@ public class ShengDragItem : MonoBehaviour
             // The size is in NGUI local units and matches the item cell.
             boxCollider.size = new Vector3(100f, 80f, 0f);
         }
-        if (m_click.collider != null)
-        {
-            // The collider starts disabled, so the item only takes touches after something enables
-            // it.
-            m_click.collider.enabled = false;
-        }
 
         m_sheng_model = (ModelManager.GetModelManager().GetModelByName(Model_Type.Model_ShengHen) as ShengHenModel);
         m_path = new StringBuilder();

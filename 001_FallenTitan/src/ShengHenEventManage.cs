@@ -70,6 +70,17 @@ public class ShengHenEventManage : MonoBehaviour
             // OnDestroy.
             mainScene.setCamera(false);
         }
+
+        // The detail window opens beside this one (FTWindowShengHen closes it with this one); its
+        // panel shows a chosen mark.
+        GTWindowManager.OpenWindow(GTSceneManager.GetManager().GetCurrentScene(), "ui/ShengHen/ui_detail", GTWindow.WindowLayer.Dialog, typeof(FTWindowDetail), OpenDetailCallback);
+    }
+
+    private void OpenDetailCallback(GTWindow win)
+    {
+        DetailWindow = win.transform.FindChild("Camera/Anchor/Panel out_details");
+        UIEventListener.Get(m_window.FindChild("first/Sprite (pb-guanbi-3)").gameObject).onClick = OnButtonClick;
+        SetWindowEnable(false);
     }
 
     void OnDestroy()

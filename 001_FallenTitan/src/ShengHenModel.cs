@@ -49,6 +49,11 @@ public class ShengHenModel : BaseModel
         m_angel_data.costblesslist = new List<CBlessData>();
     }
 
+    public override void Start()
+    {
+        initNetwork();
+    }
+
     public override void initNetwork()
     {
         FTGameClient client = GetClient();

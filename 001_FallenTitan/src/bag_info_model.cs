@@ -111,6 +111,7 @@ class bag_info_model : BaseModel
         //注册命令
         UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_BACKPACK, openwindow);
         UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_EQUIP, ForOpenOutfitUi);
+        UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_WISH, OpenShengHun);
         UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_PLAYERPROPERTY, ForOpenOutfitUi);//打开时装属性窗口
     }
 

@@ -43,8 +43,9 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
-        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19, 100 };
+        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips, storage, holy marks, worn
+        // holy marks) and its grid count (see BagGridCount).
+        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19, 100, 17, -4 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -179,6 +180,17 @@ namespace GameServer
             // Job 29: the goblin shop's boxes.
             Logic.Handle(GameMessage.GM_TREASUREBOX_NEW_OPEN_REQUEST, GoblinShopInfo);
             Logic.Handle(GameMessage.GM_TREASUREBOX_OPENTREASUREBOX_REQUEST, OpenGoblinBox);
+            // Job 38: holy marks.
+            Logic.Handle(GameMessage.GM_BLESS_REQUEST, Blesses);
+            Logic.Handle(GameMessage.GM_REQUEST_ANGEL, AngelTableInfo);
+            Logic.Handle(GameMessage.GM_ANGLEBLESS_COST_REQUEST, AngelCosts);
+            Logic.Handle(GameMessage.GM_ANGEL_BLESS, AngelBless);
+            Logic.Handle(GameMessage.GM_ANGEL_PICKBLESS, PickMark);
+            Logic.Handle(GameMessage.GM_ANGEL_PICKALLBLESS, PickAllMarks);
+            Logic.Handle(GameMessage.GM_BLESS_EAT, EatMark);
+            Logic.Handle(GameMessage.GM_BLESS_USED, WearMark);
+            Logic.Handle(GameMessage.GM_LOCK__BLESS, LockMark);
+            Logic.Handle(GameMessage.GM_UNLOCK__BLESS, UnlockMark);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -532,7 +544,7 @@ namespace GameServer
             {
                 GMUserPackage package = new GMUserPackage();
                 package.m_PackID = bag;
-                package.m_Count = bagGrids;
+                package.m_Count = BagGridCount(role, bag);
                 if (role != null)
                     lock (stateLock)
                         foreach (Item item in role.items)
