@@ -41,7 +41,7 @@ public class GoblinShopTests
             StartPathTests.Do("click " + Shop + "box2/body/detail/page1/Button (look)");
             StartPathTests.Do("click " + Shop + "box2/body/detail/page2/Button1");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/tips/Label: label \"NoMoney Tip Why Limit\"");
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/Button_close");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/close");
 
             StartPathTests.Do("click " + Shop + "box1/body/detail/page2/Button2");
             StartPathTests.RunUntil(() => Given().Length == 10, "ten items from the box");

@@ -2,10 +2,19 @@ using GameServer;
 using Xunit;
 
 // The leader of a guild sees another role's application on the log tab, accepts it and finds the
-// role in the member list; the leader's new notice is kept and shown.
+// role in the member list; the leader's new notice is kept and shown. A leader invites a role,
+// ranks, kicks and hands the guild on to its members, reads the guild's log and quits; a refused
+// invitation leaves the leader a system notice. A member's
+// donation raises its contribution and leads the guild's donors; the contribution raises a guild
+// skill and buys from the guild shop, whose offer diamonds refresh. The activity tab opens the
+// blessings, of which a member gives one a day, and the life tree, which grows as it is watered.
 public class GuildRunTests
 {
-    const string Panel = "FTSceneManager/FTSceneMain/ui_scene_union_ui/Camera/Panel/";
+    const string Main = "FTSceneManager/FTSceneMain/";
+    const string Panel = Main + "ui_scene_union_ui/Camera/Panel/";
+    const string Table = Panel + "Index/AllPlayers/Panel/Table/";
+    const string Function = Panel + "Index/Function/table/";
+    const string Ok = Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK";
 
     [Fact]
     public void LeaderAcceptsAnApplicantAndChangesTheNotice()
@@ -14,9 +23,8 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("leader01", "Leada");
-            long gang = servers.AddGang("Leada", "Sunward");
-            int applicant = servers.AddGangApplicant(gang, "leader02", "Leadb", 2);
-            StartPathTests.RunFor(1);
+            GuildTests.FoundGuild("Sunward");
+            int applicant = servers.AddGangApplicant("Sunward", "leader02", "Leadb", 2);
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Sunward\"");
@@ -35,6 +43,225 @@ public class GuildRunTests
             StartPathTests.Do("type " + message + "Input Raid at dusk");
             StartPathTests.Do("click " + message + "update_btn");
             StartPathTests.RunUntilShown(message + "news: label \"Raid at dusk\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void LeaderInvitesRanksKicksHandsOnAndQuits()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("leader03", "Leadc");
+            GuildTests.FoundGuild("Dawnguard");
+            int vice = servers.AddGangMember("Dawnguard", "leader04", "Leadd", 2);
+            int kicked = servers.AddGangMember("Dawnguard", "leader05", "Leade", 3);
+            int invited = servers.AddRole("leader06", "Leadf", 1);
+
+            // The friend window's row menu invites a found role.
+            string friend = Main + "ui_scene_friend_ui/Camera/Panel/anchor/";
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunUntilShown(friend + "button_childpanel/nearfriend/Label: label \"friend_near\"");
+            StartPathTests.Do("click " + friend + "button_childpanel/searchfriend");
+            StartPathTests.Do("type " + friend + "panel_search/Input Leadf");
+            StartPathTests.Do("click " + friend + "panel_search/Btn_search");
+            StartPathTests.RunUntilShown(friend + "button_childpanel/drag_panel/table/item" + invited + "/name/value: label \"Leadf\"");
+            StartPathTests.Do("click " + friend + "button_childpanel/drag_panel/table/item" + invited);
+            StartPathTests.Do("click " + friend + "poppanel/button_invite_union");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"Leadfunion invite 0\"");
+
+            // The invited role refuses: the notice button shows the leader's system notice of it.
+            servers.RefuseGangInvites("Leadf");
+            string notice = Main + "ui/Camera/Panel/RightTop_AnChor/Notice_btn";
+            string info = Main + "ui_scene_information_source_ui/Camera/Panel/Anchor/";
+            StartPathTests.RunUntilShown(notice + ": sprite main_notice");
+            StartPathTests.Do("click " + notice);
+            StartPathTests.RunUntilShown(info + "check_panel/check_system/Label: label \"information_table 4\"");
+            StartPathTests.Do("click " + info + "check_panel/check_system");
+            StartPathTests.RunUntilShown(info + "system_info/info_panel/table/item1/label_request/Label: label \"Leadf refused to join Dawnguard\"");
+            StartPathTests.Do("click " + info + "Btn_return");
+
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Table + vice + "/job: label \"job 4\"");
+            Assert.Contains(Table + kicked + "/job: label \"job 4\"", StartPathTests.Screen());
+            string own = StartPathTests.Screen().Find(line => line.StartsWith(Table) && line.EndsWith(": label \"Leadc\"")).Substring(Table.Length).Split('/')[0];
+            Assert.Contains(Table + own + "/job: label \"job 1\"", StartPathTests.Screen());
+
+            // The leader makes one member vice leader (rank 1) and puts the other out.
+            StartPathTests.Do("click " + Table + vice + "/collider");
+            StartPathTests.Do("click " + Function + "3_1_" + vice);
+            StartPathTests.RunUntilShown(Table + vice + "/job: label \"job 2\"");
+            StartPathTests.Do("click " + Table + kicked + "/collider");
+            StartPathTests.Do("click " + Function + "4_" + kicked);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Table + kicked + "/")), "the member put out");
+
+            StartPathTests.Do("click " + Panel + "Kind/log_btn");
+            StartPathTests.RunUntilShown(Panel + "Union_log/Log/Panel/Table/0000000000/text: label \"Leade was put out\"");
+            Assert.Contains(Panel + "Union_log/Log/Panel/Table/0000000001/text: label \"Leadd is now rank 1\"", StartPathTests.Screen());
+            Assert.Contains(Panel + "Union_log/Log/Panel/Table/0000000002/text: label \"Leadc invited Leadf\"", StartPathTests.Screen());
+
+            // Handed on, the leader is a member, whose menu offers no rank change for the new leader.
+            StartPathTests.Do("click " + Panel + "Kind/index_btn");
+            StartPathTests.Do("click " + Table + vice + "/collider");
+            StartPathTests.Do("click " + Function + "7_" + vice);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(Table + own + "/job: label \"job 4\"");
+            Assert.Contains(Table + vice + "/job: label \"job 1\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Table + vice + "/collider");
+            Assert.Contains(Function + "2_" + vice + ": sprite union_function", StartPathTests.Screen());
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Function + "3_1_") || line.StartsWith(Function + "5_2_") || line.StartsWith(Function + "6_3_"));
+
+            StartPathTests.Do("click " + Table + own + "/collider");
+            StartPathTests.Do("click " + Function + "4_" + own);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union quit error 1\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Panel));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void MemberDonatesDiamondsAndLeadsTheDonors()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("donor01", "Donora");
+            GuildTests.FoundGuild("Goldleaf");
+            servers.AddGangMember("Goldleaf", "donor02", "Donorb", 2);
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/exp: label \"0/100\"");
+
+            // More diamonds than the role holds: the client's own no-money dialog.
+            string input = Panel + "Index/InputPanel/";
+            string noMoney = Main + "ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/";
+            StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
+            StartPathTests.Do("type " + input + "Input 5000");
+            StartPathTests.Do("click " + input + "OK");
+            StartPathTests.RunUntilShown(noMoney + "tips/Label: label \"NoMoney Tip Why Limit\"");
+            StartPathTests.Do("click " + noMoney + "close");
+
+            StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
+            StartPathTests.Do("type " + input + "Input 40");
+            StartPathTests.Do("click " + input + "OK");
+            StartPathTests.RunUntilShown(Panel + "Index/Contribution_panel/my_honor_label: label \"40\"");
+            Assert.Contains(Panel + "Index/Detail/name_table/exp: label \"40/100\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"760\"");
+
+            string donors = Panel + "Union_log/HonorPanel/Details/offset/template(Clone)/";
+            StartPathTests.Do("click " + Panel + "Kind/log_btn");
+            StartPathTests.Do("click " + Panel + "Union_log/honor_btn");
+            StartPathTests.RunUntilShown(donors + "name: label \"Donora\"");
+            Assert.Contains(donors + "honor: label \"40\"", StartPathTests.Screen());
+            Assert.Contains(donors + "name: label \"Donorb\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Panel + "Union_log/HonorPanel/close");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void ContributionRaisesASkillAndBuysFromTheGuildShop()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("skiller01", "Skilla");
+            GuildTests.FoundGuild("Oakheart");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Oakheart\"");
+
+            // Without contribution the client refuses the skill's level.
+            string skills = Panel + "Skills/";
+            string row = skills + "Panel/Table/0000000000/";
+            StartPathTests.Do("click " + Panel + "Kind/skill_btn");
+            StartPathTests.RunUntilShown(row + "name: label \"Guild Vigor\"");
+            StartPathTests.Do("click " + row + "0_1");
+            StartPathTests.RunUntilShown(skills + "Skill_panel/diamond/price: label \"10\"");
+            StartPathTests.Do("click " + skills + "Skill_panel/upgrade_btn");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union warn 12\"");
+
+            StartPathTests.Do("click " + Panel + "Kind/index_btn");
+            StartPathTests.Do("click " + Panel + "Index/Contribution_panel/jianxian_btn");
+            StartPathTests.Do("type " + Panel + "Index/InputPanel/Input 30");
+            StartPathTests.Do("click " + Panel + "Index/InputPanel/OK");
+            StartPathTests.RunUntilShown(Panel + "Index/Contribution_panel/my_honor_label: label \"30\"");
+            StartPathTests.Do("click " + Panel + "Kind/skill_btn");
+            StartPathTests.Do("click " + skills + "Skill_panel/upgrade_btn");
+            StartPathTests.RunUntilShown(row + "lv: label \"1\"");
+            Assert.Contains(skills + "Skill_panel/now_detail: label \"Max HP +50\"", StartPathTests.Screen());
+            Assert.Contains(skills + "valuenum: label \"20\"", StartPathTests.Screen());
+
+            string shop = Panel + "UnionShop/";
+            StartPathTests.Do("click " + Panel + "Kind/shop_btn");
+            StartPathTests.RunUntilShown(shop + "Dragpanel/List/2/price: label \"5\"");
+            StartPathTests.Do("click " + shop + "Dragpanel/List/1/Image Button");
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(shop + "BG/valuenum: label \"15\"");
+            StartPathTests.Do("click " + shop + "Btn_Refresh");
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(shop + "Dragpanel/List/2/price: label \"20\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"760\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    [Fact]
+    public void MemberGivesABlessingAndWatersTheLifeTree()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("prayer01", "Praya");
+            GuildTests.FoundGuild("Ashgrove");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Ashgrove\"");
+
+            // A guild of level 1 has its boss locked.
+            string activities = Panel + "UnionActivity/DragPanel/Parent/";
+            StartPathTests.Do("click " + Panel + "Kind/fight_btn");
+            StartPathTests.RunUntilShown(activities + "item3/Label: label \"union FB tips 3\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(activities + "item2/Label"));
+
+            string pray = Main + "ui_scene_union_pray/Camera/Anchor/Panel/";
+            StartPathTests.Do("click " + activities + "item2");
+            StartPathTests.RunUntilShown(pray + "Right/item2/Btn_Pray/Label: label \"union pray title[FFFFFF]( 0/1 )\"");
+            StartPathTests.Do("click " + pray + "Right/item2/Btn_Pray");
+            StartPathTests.RunUntilShown(pray + "Left/PrayRecord/record0: label \"Praya gave a Blessing\"");
+            Assert.Contains(pray + "Right/item2/Btn_Pray/Label: label \"union pray title[FFFFFF]( 1/1 )\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"780\"");
+            StartPathTests.Do("click " + pray + "Right/item1/Btn_Pray");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"union pray result 2\"");
+            StartPathTests.Do("click " + pray + "Btn_close");
+
+            string tree = Main + "ui_scene_union_LifeTree/Camera/Anchor/Panel/";
+            StartPathTests.Do("click " + activities + "item1");
+            StartPathTests.RunUntilShown(tree + "exp: label \"[00FF00]0[-]/100\"");
+            StartPathTests.Do("click " + tree + "Btn_guangai");
+            StartPathTests.RunUntilShown(tree + "exp: label \"[00FF00]10[-]/100\"");
+            Assert.Contains(tree + "SuccessShow/reward1/Label: label \"x5\"", StartPathTests.Screen());
+            Assert.Contains(tree + "SuccessShow/reward2/icon: sprite icon_32", StartPathTests.Screen());
+            // Until the pause is over the watering button waits with its countdown.
+            Assert.Contains(tree + "CouldTime: label \"union lifetree 1\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + tree + "Btn_close");
         }
         finally
         {

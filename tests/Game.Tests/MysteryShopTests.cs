@@ -31,7 +31,7 @@ public class MysteryShopTests
             // The fashion box's 120 diamonds are more than the role's 100: the client refuses.
             StartPathTests.Do("click " + Store + "GoodPanel/offset/5/Button");
             StartPathTests.RunUntilShown(NoMoney + "tips/Label: label \"NoMoney Tip Why Limit\"");
-            StartPathTests.Do("click " + NoMoney + "Button_close");
+            StartPathTests.Do("click " + NoMoney + "close");
 
             StartPathTests.Do("click " + Store + "GoodPanel/offset/3/Button");
             StartPathTests.RunUntilShown(Store + "GoodPanel/offset/3/Button/Label: label \"secertStore has buy\"");
