@@ -4,7 +4,7 @@ using Xunit;
 
 // The goblin shop from the city's hall menu: the low box opened once for free and ten times for
 // gold, each item drawn by the server from the box's type_treasurebox_ratio rows and put in the
-// bag; the high box's diamond price, above the role's diamonds, refused by the client.
+// bag; the high box once for diamonds, its ten opens, above the role's diamonds, refused by the client.
 public class GoblinShopTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -17,6 +17,12 @@ public class GoblinShopTests
     {
         return StartPathTests.Screen().Where(line => line.StartsWith(Opened + "top/offset/") && line.Contains("/name: label \"[FFFFFF]"))
             .Select(line => line.Substring(line.IndexOf("[FFFFFF]") + 8).TrimEnd('"')).ToArray();
+    }
+
+    static void CloseOpened()
+    {
+        StartPathTests.Do("click " + Opened + "bottom/offset/Button");
+        StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Opened)), "the opened box closed");
     }
 
     [Fact]
@@ -36,10 +42,16 @@ public class GoblinShopTests
             StartPathTests.RunUntil(() => Given().Length == 1, "one item from the box");
             Assert.Contains(Given()[0], LowBoxGoods);
             Assert.Contains(Shop + "box1/body/detail/page2/one/Label: label \"100\"", StartPathTests.Screen());
-            StartPathTests.Do("click " + Opened + "bottom/offset/Button");
+            CloseOpened();
 
+            // The high box once for 150 of the role's 1,000 diamonds; ten times (1,350) is refused
+            // by the client.
             StartPathTests.Do("click " + Shop + "box2/body/detail/page1/Button (look)");
             StartPathTests.Do("click " + Shop + "box2/body/detail/page2/Button1");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Opened + "top/offset/0/name: ")), "one item from the high box");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"850\"");
+            CloseOpened();
+            StartPathTests.Do("click " + Shop + "box2/body/detail/page2/Button2");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/tips/Label: label \"NoMoney Tip Why Limit\"");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_Dialog_NoMoney/Camera/Anchor/Panel/close");
 
@@ -47,11 +59,12 @@ public class GoblinShopTests
             StartPathTests.RunUntil(() => Given().Length == 10, "ten items from the box");
             Assert.All(Given(), name => Assert.Contains(name, LowBoxGoods));
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"100\"");
-            StartPathTests.Do("click " + Opened + "bottom/offset/Button");
+            CloseOpened();
             StartPathTests.Do("click " + Shop + "bk/close");
 
             StartPathTests.Do("click " + Menu + "ui_btn");
             StartPathTests.Do("click " + Menu + "UI/Grid/bag");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel button_row/Checkbox consum");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.Contains("/SampleScrollPanel 0/dragobject 3/ico: texture ")), "the box's goods in the bag");
         }

@@ -37,11 +37,12 @@ public class ItemUseTests
             StartPathTests.Do("click " + Menu + "ui_btn");
             StartPathTests.Do("click " + Menu + "UI/Grid/shop");
             StartPathTests.RunUntilShown(Mall + "0000000004/name: label \"[00F0FF]Rename Card\"");
-            Buy("0000000002/3", "90");
-            Buy("0000000001/2", "60");
-            Buy("0000000004/5", "40");
+            Buy("0000000002/3", "990");
+            Buy("0000000001/2", "960");
+            Buy("0000000004/5", "940");
             StartPathTests.Do("click " + Menu + "ui_btn");
             StartPathTests.Do("click " + Menu + "UI/Grid/bag");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel button_row/Checkbox consum");
             StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1308230002");
 

@@ -28,20 +28,20 @@ public class MysteryShopTests
             Assert.Contains(Store + "GoodPanel/offset/3/costLabel: label \"15\"", StartPathTests.Screen());
             Assert.Contains(Store + "time/right/cost: label \"secertStore refresh cost[FCF923]10[-]\"", StartPathTests.Screen());
 
-            // The fashion box's 120 diamonds are more than the role's 100: the client refuses.
+            // The fashion box's 1,500 diamonds are more than the role's 1,000: the client refuses.
             StartPathTests.Do("click " + Store + "GoodPanel/offset/5/Button");
             StartPathTests.RunUntilShown(NoMoney + "tips/Label: label \"NoMoney Tip Why Limit\"");
             StartPathTests.Do("click " + NoMoney + "close");
 
             StartPathTests.Do("click " + Store + "GoodPanel/offset/3/Button");
             StartPathTests.RunUntilShown(Store + "GoodPanel/offset/3/Button/Label: label \"secertStore has buy\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"85\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"985\"", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Store + "time/right/Button");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Dialog)), "the refresh's question");
             StartPathTests.Do("click " + Dialog + "Camera/Panel/Anchor/btnOK");
             StartPathTests.RunUntilShown(Store + "GoodPanel/offset/5/name: label \"[00F0FF]Wish Gift Box\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"75\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"975\"", StartPathTests.Screen());
             Assert.Contains(Store + "GoodPanel/offset/2/Button/Label: label \"secertStore buy\"", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Store + "bk/close");
