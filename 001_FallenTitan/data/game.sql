@@ -312,3 +312,11 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Plunder: a gold ingot composed from three plundered shards.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1309600001,'Ingot Shard (Left)',19,66,2,1,0,0,'1309600001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
+(1309600002,'Ingot Shard (Middle)',19,66,2,1,0,0,'1309600002',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
+(1309600003,'Ingot Shard (Right)',19,66,2,1,0,0,'1309600003',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
+(1306530030,'Gold Ingot',13,65,3,1,0,0,'1306530030',1,99,0,0,0,0,0,500,'0',0,0,0,'','Sells for 500 gold.');
+INSERT INTO type_rob_compose VALUES (1,0,1306530030,1,1309600001,1,1),(1,0,1306530030,1,1309600002,1,1),(1,0,1306530030,1,1309600003,1,1);
+INSERT INTO type_systemfunction VALUES (76,'Plunder',-1,15,1,1);

@@ -332,7 +332,7 @@ public class RobComposeWindow : GTWindow {
 						bool bNeedText = false;
 						if(curComposeItem.struffItems.Count == showStuffNum)
 						{
-							if(curComposeItem.struffItems[i].ownNum < i + 1)
+							if(curComposeItem.struffItems[i].ownNum < curComposeItem.struffItems[i].itemNum)
 							{
 								bNeedText = true;	
 							}

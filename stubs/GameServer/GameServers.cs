@@ -222,6 +222,16 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_BLESS_USED, WearMark);
             Logic.Handle(GameMessage.GM_LOCK__BLESS, LockMark);
             Logic.Handle(GameMessage.GM_UNLOCK__BLESS, UnlockMark);
+            // Plunder of pieces (the Rob windows).
+            Logic.Handle(GameMessage.GM_ROBGOODS_EXVINFO_REQUEST, PlunderExv);
+            Logic.Handle(GameMessage.GM_ROBGOODS_EXV_BASEINFO_REQUEST, PlunderRules);
+            Logic.Handle(GameMessage.GM_ROBGOODS_BUYEXVINFO_REQUEST, PlunderBuyInfo);
+            Logic.Handle(GameMessage.GM_ROBGOODS_BUYEXV_REQUEST, BuyPlunderExv);
+            Logic.Handle(GameMessage.GM_ROBGOODS_ENTRYGOODSUI_REQUEST, PlunderList);
+            Logic.Handle(GameMessage.GM_ROBGOODS_QUICKROBGOODS_REQUEST, RobPlayer);
+            Logic.Handle(GameMessage.GM_ROBGOODS_OPENFLOP_REQUEST, TurnPlunderCard);
+            Logic.Handle(GameMessage.GM_ROBGOODS_QUERYGOODS_REQUEST, RobRecipeInfo);
+            Logic.Handle(GameMessage.GM_ROBGOODS_COMPOUND_REQUEST, ComposeFromPieces);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

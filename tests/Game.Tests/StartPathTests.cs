@@ -106,8 +106,16 @@ public class StartPathTests
     // The servers in-process and the player's first scene, up to the login window.
     public static GameServers StartServersAndPlayer()
     {
+        return StartServersAndPlayer(null);
+    }
+
+    // The same with the test's own server settings (adjust changes the defaults).
+    public static GameServers StartServersAndPlayer(Action<ServerSettings> adjust)
+    {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Dawn" });
+        if (adjust != null)
+            adjust(settings);
         GameServers servers = new GameServers();
         servers.Start(settings);
         otherPlayer = null;
