@@ -117,6 +117,15 @@ namespace GameServer
                 }
             }
             session.Send(GameMessage.GM_SKILL_UPGRADE_RETURN, reply);
+            // A skill learned just now goes on the battle's skill bar at its place (type_skill.skillpos).
+            if (reply.skilllv == 1 && row.skillPos >= 0)
+            {
+                GM_NewSkillNotify learned = new GM_NewSkillNotify();
+                learned.skillid = row.id;
+                learned.skilllevel = 1;
+                learned.pos = row.skillPos;
+                session.Send(GameMessage.GM_NEW_SKILL_NOTIFY, learned);
+            }
         }
     }
 }

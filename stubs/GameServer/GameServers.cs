@@ -232,6 +232,26 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROBGOODS_OPENFLOP_REQUEST, TurnPlunderCard);
             Logic.Handle(GameMessage.GM_ROBGOODS_QUERYGOODS_REQUEST, RobRecipeInfo);
             Logic.Handle(GameMessage.GM_ROBGOODS_COMPOUND_REQUEST, ComposeFromPieces);
+            // Job 42: fight in a copy.
+            Logic.Handle(GameMessage.GM_ATTACK, Attack);
+            Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
+            Logic.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
+            Logic.Handle(GameMessage.GM_GOLDPICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_OBJ_PICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_FBADDBLOOD_REQUEST, DrinkPotion);
+            // Job 43: pause a copy, leave it.
+            Logic.Handle(GameMessage.GM_PAUSEGAME_REQUEST, PauseCopy);
+            Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
+            Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
+            Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
+            // Job 44: revive in a copy.
+            Logic.Handle(GameMessage.GM_REQUEST_RELIVE, Relive);
+            // Job 45: the result of a copy won, its cards.
+            Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
+            Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
+            Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
+            // Job 46: sweep a copy won.
+            Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -241,8 +261,9 @@ namespace GameServer
             settings.chatPort = Chat.Port;
             Resource.Start(settings, Login.Port);
             settings.resourcePort = Resource.Port;
-            // The logic server's heartbeat, which the client's connection watchdog waits for.
-            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 5000, 5000);
+            // The logic server's heartbeat, each second, which the client's connection watchdog waits for
+            // (20 seconds of game time, which frames can run through faster than the clock).
+            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 1000, 1000);
         }
 
         public void Stop()
@@ -503,7 +524,7 @@ namespace GameServer
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
                     reply.gang_rich = GangRich(gangRiches, role.id);
-                    reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
+                    reply.hpfull = reply.hpnow = reply.hp = (int)RoleFight(role).maxHp;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }
             }
@@ -608,11 +629,22 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
+        // The battle's skill bar: each skill the role learned, at its place (type_skill.skillpos).
         void SkillHotKeys(Session session, GTNetPacket packet)
         {
             GM_HotKeyList reply = new GM_HotKeyList();
             reply.roleid = session.roleId;
+            Role role = SessionRole(session);
+            if (role != null)
+                foreach (SkillRow row in ProfessionSkills(role.profession))
+                    if (row.skillPos >= 0 && SkillData(role, row).level > 0)
+                    {
+                        GM_HotKey key = new GM_HotKey();
+                        key.skillid = row.id;
+                        key.postion = row.skillPos;
+                        key.isskill = 1;
+                        reply.hotskill.Add(key);
+                    }
             session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
         }
 
