@@ -124,7 +124,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306970001,'Wolf Pup Soulstone',16,97,2,1,0,0,'1306970001',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call a Wolf Pup.'),
 (1307130003,'Reinforce Stone',13,0,1,1,0,0,'1307130003',1,99,0,0,0,0,100,10,'0',1,0,0,'','Used to forge equipment.'),
 (1306750021,'Forge Scroll +15',11,0,3,10,0,0,'1306750021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Forges a weapon straight to +15.'),
-(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Coins of silver.'),
+(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,600,0,'0',0,0,0,'','Coins of silver.'),
 (1308530001,'Diamond',13,0,4,1,0,0,'1308530001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Precious diamonds.');
 INSERT INTO type_item VALUES (1305610001,10),(1305710001,10);
 INSERT INTO type_equip VALUES
@@ -307,6 +307,10 @@ INSERT INTO type_wishproperty VALUES
 (1,0,1,20),(1,1,1,30),(1,2,1,40),(1,3,1,50),(2,0,7,5),(2,1,7,8),(2,2,7,11),(2,3,7,14),(3,0,10,6),(3,1,10,9),(3,2,10,12),(3,3,10,15),
 (4,0,8,7),(4,1,8,10),(4,2,8,13),(4,3,8,16),(5,0,12,3),(5,1,12,4),(5,2,12,5),(5,3,12,6);
 INSERT INTO type_systemfunction VALUES (58,'Holy Marks',-1,14,1,1);
+-- Job 10: the harbor, the second city, and its NPCs.
+INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
+INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);
 -- Job 71: the diamonds each guild level takes.
 INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
