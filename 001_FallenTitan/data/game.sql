@@ -324,3 +324,10 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306530030,'Gold Ingot',13,65,3,1,0,0,'1306530030',1,99,0,0,0,0,0,500,'0',0,0,0,'','Sells for 500 gold.');
 INSERT INTO type_rob_compose VALUES (1,0,1306530030,1,1309600001,1,1),(1,0,1306530030,1,1309600002,1,1),(1,0,1306530030,1,1309600003,1,1);
 INSERT INTO type_systemfunction VALUES (76,'Plunder',-1,15,1,1);
+-- Job 40: a second pet, composed from its soulstones; the Wolf Pup's second advance.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306970002,'Ember Fox Soulstone',16,97,2,1,0,0,'1306970002',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call an Ember Fox.');
+INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
+INSERT INTO type_compound VALUES (1306970002,1606410002);
+INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
+INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);

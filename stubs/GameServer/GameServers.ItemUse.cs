@@ -47,12 +47,8 @@ namespace GameServer
         {
             lock (stateLock)
             {
-                List<Item> boxes = role.items.FindAll(item => item.typeId == typeId);
-                int held = 0;
-                boxes.ForEach(item => held += item.count);
-                if (count <= 0 || held < count)
+                if (count <= 0 || !TakeItems(role, typeId, count, changed))
                     return (int)ModuleResult.E_NOENOUGH_OBJ;
-                TakeItems(role, boxes, count, changed);
                 foreach (int[] goods in boxGoods)
                     if (goods[0] == typeId)
                     {
@@ -64,22 +60,6 @@ namespace GameServer
                     }
                 reply.usedcount = count;
                 return (int)ModuleResult.E_SUCESS;
-            }
-        }
-
-        // Takes count from the stacks in their order; an emptied stack leaves the bag (a count of 0
-        // in changed empties its grid).
-        void TakeItems(Role role, List<Item> stacks, int count, List<GMObject> changed)
-        {
-            foreach (Item item in stacks)
-            {
-                int taken = System.Math.Min(count, item.count);
-                item.count -= taken;
-                count -= taken;
-                if (item.count == 0)
-                    role.items.Remove(item);
-                if (taken > 0)
-                    changed.Add(BagObject(item));
             }
         }
 
@@ -124,16 +104,12 @@ namespace GameServer
             List<GMObject> changed = new List<GMObject>();
             lock (stateLock)
             {
-                List<Item> cards = role != null ? role.items.FindAll(item => item.typeId == RenameCard) : new List<Item>();
                 if (string.IsNullOrEmpty(request.newname) || roles.Exists(other => other.name == request.newname))
                     reply.result = 1;
-                else if (cards.Count == 0)
+                else if (role == null || !TakeItems(role, RenameCard, 1, changed))
                     reply.result = 2;
                 else
-                {
-                    TakeItems(role, cards, 1, changed);
                     role.name = request.newname;
-                }
             }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);

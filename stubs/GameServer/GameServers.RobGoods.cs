@@ -281,7 +281,7 @@ namespace GameServer
                 else
                 {
                     foreach (int[] piece in pieces)
-                        TakeItems(role, role.items.FindAll(item => item.bag == chipBag && item.typeId == piece[0]), piece[1], changed);
+                        TakeItems(role, piece[0], piece[1], changed);
                     changed.Add(BagObject(AddItem(role, objectId, kind, objectNum)));
                     reply.m_objId = objectId;
                     reply.m_objNum = objectNum;

@@ -27,6 +27,8 @@ namespace GameServer
         public string gameSql { get; set; }
         // The city a role enters at login.
         public int citySceneId { get; set; } = 1;
+        // The hour (UTC) the world boss activity opens, for an hour, every day.
+        public int worldBossHour { get; set; } = 20;
         public List<Area> areas { get; set; } = new List<Area>();
 
         public class Goods
@@ -45,6 +47,8 @@ namespace GameServer
         {
             new Goods { typeId = 1305610001, bag = 13, count = 5 },
             new Goods { typeId = 1305710001, bag = 13, count = 5 },
+            new Goods { typeId = 1306970001, bag = 19, count = 20 },
+            new Goods { typeId = 1306970002, bag = 19, count = 10 },
         };
 
         public static ServerSettings Load(string path)

@@ -7,12 +7,7 @@ public class UITexture : UIWidget
 
 	public Shader shader
 	{
-		get
-		{
-			// As NGUI's: the material's shader, else the plain texture shader.
-			if (mShader == null) mShader = mMat != null && mMat.shader != null ? mMat.shader : Shader.Find("Unlit/Texture");
-			return mShader;
-		}
+		get { return mShader != null ? mShader : (mMat != null && mMat.shader != null ? mMat.shader : Shader.Find("Unlit/Texture")); }
 		set { if (mShader != value) { mShader = value; mChanged = true; } }
 	}
 
