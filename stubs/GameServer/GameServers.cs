@@ -692,25 +692,6 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // The battle's skill bar: each skill the role learned, at its place (type_skill.skillpos).
-        void SkillHotKeys(Session session, GTNetPacket packet)
-        {
-            GM_HotKeyList reply = new GM_HotKeyList();
-            reply.roleid = session.roleId;
-            Role role = SessionRole(session);
-            if (role != null)
-                foreach (SkillRow row in ProfessionSkills(role.profession))
-                    if (row.skillPos >= 0 && SkillData(role, row).level > 0)
-                    {
-                        GM_HotKey key = new GM_HotKey();
-                        key.skillid = row.id;
-                        key.postion = row.skillPos;
-                        key.isskill = 1;
-                        reply.hotskill.Add(key);
-                    }
-            session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
-        }
-
         // The role's inbox (GameServers.Mail.cs).
         void Mails(Session session, GTNetPacket packet)
         {
