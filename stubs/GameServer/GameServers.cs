@@ -232,26 +232,6 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ROBGOODS_OPENFLOP_REQUEST, TurnPlunderCard);
             Logic.Handle(GameMessage.GM_ROBGOODS_QUERYGOODS_REQUEST, RobRecipeInfo);
             Logic.Handle(GameMessage.GM_ROBGOODS_COMPOUND_REQUEST, ComposeFromPieces);
-            // Job 42: fight in a copy.
-            Logic.Handle(GameMessage.GM_ATTACK, Attack);
-            Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
-            Logic.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
-            Logic.Handle(GameMessage.GM_GOLDPICKUP, PickUp);
-            Logic.Handle(GameMessage.GM_OBJ_PICKUP, PickUp);
-            Logic.Handle(GameMessage.GM_FBADDBLOOD_REQUEST, DrinkPotion);
-            // Job 43: pause a copy, leave it.
-            Logic.Handle(GameMessage.GM_PAUSEGAME_REQUEST, PauseCopy);
-            Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
-            Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
-            Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
-            // Job 44: revive in a copy.
-            Logic.Handle(GameMessage.GM_REQUEST_RELIVE, Relive);
-            // Job 45: the result of a copy won, its cards.
-            Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
-            Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
-            Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
-            // Job 46: sweep a copy won.
-            Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
@@ -290,6 +270,26 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
             Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
             Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
+            // Job 42: fight in a copy.
+            Logic.Handle(GameMessage.GM_ATTACK, Attack);
+            Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
+            Logic.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
+            Logic.Handle(GameMessage.GM_GOLDPICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_OBJ_PICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_FBADDBLOOD_REQUEST, DrinkPotion);
+            // Job 43: pause a copy, leave it.
+            Logic.Handle(GameMessage.GM_PAUSEGAME_REQUEST, PauseCopy);
+            Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
+            Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
+            Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
+            // Job 44: revive in a copy.
+            Logic.Handle(GameMessage.GM_REQUEST_RELIVE, Relive);
+            // Job 45: the result of a copy won, its cards.
+            Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
+            Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
+            Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
+            // Job 46: sweep a copy won.
+            Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
