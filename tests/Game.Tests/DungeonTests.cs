@@ -24,7 +24,7 @@ public class DungeonTests
     {
         StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
         string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
-        StartPathTests.RunUntilShown(head + "hp_label: label \"100/100\"");
+        StartPathTests.RunUntilShown(head + "hp_label: label \"380/380\"");
         return head;
     }
 
