@@ -149,7 +149,7 @@ INSERT INTO type_forging VALUES
 (1100000005,1,100,1,0.05,60,20,1),(1100000005,2,90,2,0.1,80,40,2),(1100000005,3,80,4,0.15,100,60,3),
 (1100000007,1,100,1,0.05,60,20,1),(1100000007,2,90,2,0.1,80,40,2),(1100000007,3,80,4,0.15,100,60,3);
 INSERT INTO type_forging_voucher VALUES (1306750021,10,15,1);
-INSERT INTO type_equip_refine VALUES (1,1,1,0.1,500,2),(1,1,2,0.1,400,2),(1,2,1,0.2,1000,3),(1,2,2,0.2,800,3);
+INSERT INTO type_equip_refine VALUES (1,1,1,0.1,1,2),(1,1,2,0.1,1,2),(1,2,1,0.2,2,3),(1,2,2,0.2,2,3);
 INSERT INTO type_openpackage VALUES (1,10,1),(2,20,1),(3,30,1);
 INSERT INTO type_objectguid VALUES (1307130003,'Forest Edge',1101,1,1);
 INSERT INTO type_attributehide VALUES (1,0,1),(3,0,1),(7,0,1),(9,0,1),(12,1,10);
@@ -256,8 +256,8 @@ INSERT INTO type_vipaccess VALUES
 (0,29,2),(1,29,2),(2,29,3),(3,29,4);
 INSERT INTO type_systemfunction VALUES
 (1,'Character',-1,0,1,1),(2,'Backpack',-1,1,1,1),(3,'Settings',-1,2,1,1),(4,'Map',-1,3,1,1),(8,'Dungeons',-1,4,1,1),
-(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,3),(7,'Mall',-1,8,1,5),(23,'VIP',-1,9,1,1),
-(71,'Forge',-1,10,1,8),(27,'Intensify',71,0,2,8),(57,'Pets',-1,11,1,10),(73,'Activities',-1,12,1,12);
+(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,1),(7,'Mall',-1,8,1,1),(23,'VIP',-1,9,1,1),
+(71,'Forge',-1,10,1,1),(27,'Intensify',71,0,2,1),(57,'Pets',-1,11,1,1),(73,'Activities',-1,12,1,1);
 INSERT INTO type_systemremark VALUES (3,'Skills\tSpend skill points to learn and raise skills.'),(6,'Activeness\tTake part in daily activities to earn rewards.');
 INSERT INTO type_wishland VALUES (1,0),(2,20),(3,50);
 INSERT INTO type_wishseed VALUES (1,1,100,300,5),(2,2,500,1500,10),(3,3,2000,6000,20);
@@ -266,7 +266,7 @@ INSERT INTO type_smallsecretarymapping VALUES ('name',1,'Clear dungeons'),('menu
 INSERT INTO type_systemfunction VALUES (10,'NPC Store',-1,13,1,1);
 INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.'),(17,'Relics\tClimb the tower floor by floor; each floor cleared gives its reward.');
 INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20);
-INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0);
+INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0),(1305710001,0,0,0);
 INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
 INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5);
 INSERT INTO type_role_show VALUES (1105018,'Storekeeper Bran','CT_Npc',1105018,'',0,10000,0,0,1);
@@ -281,11 +281,13 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306530021,'Rename Card',13,65,2,1,1,0,'1306530021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Gives your role a new name.');
 INSERT INTO type_objectuseguid VALUES (1308230002,0,0,0),(1308230050,0,0,0),(1306530021,0,0,0),(1306530006,0,0,0);
 -- Job 26: the mystery shop's trader in the city; its refresh is open from VIP 0 (the roles' level).
+INSERT INTO type_systemfunction VALUES (79,'Mystery Shop',-1,17,1,1);
 INSERT INTO type_npc VALUES (1106003,'Mysterious Trader',1,'npc_1106003','name_1106003','func_black','map_npc_black','Rare goods, for those who can pay.','Mystery shop','Trade','Sells rare goods');
 INSERT INTO type_role_show VALUES (1106003,'Mysterious Trader','CT_Npc',1106003,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1106003',1.8,0.5,0);
 UPDATE type_vipaccess SET propertyvalue = 1 WHERE propertytype = 27;
 -- Job 29: what the goblin shop's low (10001) and high (10002) boxes give.
+INSERT INTO type_systemfunction VALUES (52,'Goblin Shop',-1,16,1,1);
 INSERT INTO type_treasurebox_ratio VALUES
 (10001,-1,1305610001),(10001,-1,1305710001),(10001,-1,1307130003),(10001,-1,1306520001),
 (10002,-1,1100000009),(10002,-1,1200000001),(10002,-1,1306530006),
@@ -307,10 +309,33 @@ INSERT INTO type_wishproperty VALUES
 (1,0,1,20),(1,1,1,30),(1,2,1,40),(1,3,1,50),(2,0,7,5),(2,1,7,8),(2,2,7,11),(2,3,7,14),(3,0,10,6),(3,1,10,9),(3,2,10,12),(3,3,10,15),
 (4,0,8,7),(4,1,8,10),(4,2,8,13),(4,3,8,16),(5,0,12,3),(5,1,12,4),(5,2,12,5),(5,3,12,6);
 INSERT INTO type_systemfunction VALUES (58,'Holy Marks',-1,14,1,1);
+-- Equipment work (issue 17): refine.
+INSERT INTO type_systemfunction VALUES (82,'Refine',71,1,2,1),(55,'Gems',71,2,2,1),(61,'Attribute Training',71,3,2,1),(67,'Equipment Compose',71,4,2,1),(81,'Break Down',71,5,2,1);
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306530012,'Machine Parts',13,0,1,1,0,0,'1306530012',1,99,0,0,0,0,20,2,'0',1,0,0,'','Used to refine equipment.');
+-- Equipment work (issue 17): attribute training.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,10,1,'0',1,0,0,'','Used to train attributes.');
+INSERT INTO type_soul VALUES
+(0,0,1,0,0),(1,0,1,1,50),(2,0,1,2,100),(3,0,1,3,150),(0,0,7,0,0),(1,0,7,1,5),(2,0,7,2,10),(3,0,7,3,15),(0,1,1,0,0),(1,1,1,1,50),(2,1,1,2,100),(3,1,1,3,150),(0,1,8,0,0),(1,1,8,1,5),(2,1,8,2,10),(3,1,8,3,15),(0,2,1,0,0),(1,2,1,1,50),(2,2,1,2,100),(3,2,1,3,150),(0,2,7,0,0),(1,2,7,1,5),(2,2,7,2,10),(3,2,7,3,15),(0,3,1,0,0),(1,3,1,1,50),(2,3,1,2,100),(3,3,1,3,150),(0,3,7,0,0),(1,3,7,1,5),(2,3,7,2,10),(3,3,7,3,15);
+-- Equipment work (issue 17): compose.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1100000010,'Moonstone Ring',10,29,3,1,0,0,'1100000010',1,1,0,0,0,0,1200,120,'0',1,1,0,'','A ring composed from a copper ring and mana.');
+INSERT INTO type_equip VALUES (1100000010,'Moonstone Ring',-1,6,3,3,80,1,3,1,1,1200,120,40,30,0,0,0,0,0,0,8,0,0,0,'');
+INSERT INTO type_equipsuit VALUES (1,'Moonlight');
+INSERT INTO type_equipsuitobject VALUES (1100000010,1);
+INSERT INTO type_objectcompose_describe VALUES (0,'Level 1 to 6');
+INSERT INTO type_objectcompose VALUES (1100000010,-1,1,100);
+INSERT INTO type_objectcomposedetail VALUES (1100000010,1100000009,1),(1100000010,1305710001,2);
+-- Equipment work (issue 17): break down and exchange.
+INSERT INTO type_equip_refine VALUES (1,0,1,0,0,1),(1,0,2,0,0,1),(2,0,3,0,0,2),(3,0,3,0,0,3);
+INSERT INTO type_equip_store VALUES (1100000002,2,0),(1100000004,2,1),(1100000006,2,2),(1100000008,2,3),(1100000009,3,-1);
 -- Job 10: the harbor, the second city, and its NPCs.
 INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
 INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);
+-- Job 13: follow the guide, unlock systems (the secretary opens at level 2).
+INSERT INTO type_systemfunction VALUES (39,'Secretary',-1,14,1,2);
 -- Job 71: the diamonds each guild level takes.
 INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
@@ -324,6 +349,19 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306530030,'Gold Ingot',13,65,3,1,0,0,'1306530030',1,99,0,0,0,0,0,500,'0',0,0,0,'','Sells for 500 gold.');
 INSERT INTO type_rob_compose VALUES (1,0,1306530030,1,1309600001,1,1),(1,0,1306530030,1,1309600002,1,1),(1,0,1306530030,1,1309600003,1,1);
 INSERT INTO type_systemfunction VALUES (76,'Plunder',-1,15,1,1);
+-- Equipment work (issue 17): gems.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306530036,'Drill Stone',13,0,1,1,0,0,'1306530036',1,99,0,0,0,0,20,2,'0',1,0,0,'','Opens a gem hole in equipment.'),
+(1301110001,'Chipped Ruby',11,0,1,1,0,0,'1301110001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small ruby to inlay in equipment.'),
+(1301110002,'Ruby',11,0,2,1,0,0,'1301110002',1,99,0,0,0,0,0,20,'0',0,0,0,'','A ruby to inlay in equipment.'),
+(1301120001,'Chipped Sapphire',11,0,1,1,0,0,'1301120001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small sapphire to inlay in equipment.');
+INSERT INTO type_gem VALUES (1301110001,1,1,1,1,'gem_ruby_1',0),(1301110002,2,1,1,2,'gem_ruby_2',1301110001),(1301120001,1,2,2,3,'gem_sapphire_1',0);
+INSERT INTO type_gemappend VALUES (1,1301110001,0,8,10,0),(2,1301110002,0,8,25,0),(3,1301120001,0,1,50,0);
+INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,50,0);
+-- Equipment work (issue 17): fashion.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1200000002,'Old Festival Hat',12,1,2,1,0,0,'1200000002',1,1,0,0,0,0,0,30,'0',1,1,0,'','A hat from a past festival.');
+INSERT INTO type_fashion VALUES (1200000002,-1,0,1);
 -- Job 40: a second pet, composed from its soulstones; the Wolf Pup's second advance.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1306970002,'Ember Fox Soulstone',16,97,2,1,0,0,'1306970002',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call an Ember Fox.');
