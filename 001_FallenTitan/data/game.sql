@@ -274,6 +274,41 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Job 22: a gift bag, a fashion box and a rename card, sold in the mall.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1308230002,'Starter Gift Bag',13,82,2,1,1,0,'1308230002',1,99,0,0,0,0,0,0,'0',0,0,0,'','Three healing potions and a Reinforce Stone.'),
+(1308230050,'Fashion Box',13,55,3,1,1,0,'1308230050',1,99,0,0,0,0,0,0,'0',0,0,0,'','Holds a festive coat.'),
+(1306530021,'Rename Card',13,65,2,1,1,0,'1306530021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Gives your role a new name.');
+INSERT INTO type_objectuseguid VALUES (1308230002,0,0,0),(1308230050,0,0,0),(1306530021,0,0,0),(1306530006,0,0,0);
+-- Job 26: the mystery shop's trader in the city; its refresh is open from VIP 0 (the roles' level).
+INSERT INTO type_systemfunction VALUES (79,'Mystery Shop',-1,17,1,1);
+INSERT INTO type_npc VALUES (1106003,'Mysterious Trader',1,'npc_1106003','name_1106003','func_black','map_npc_black','Rare goods, for those who can pay.','Mystery shop','Trade','Sells rare goods');
+INSERT INTO type_role_show VALUES (1106003,'Mysterious Trader','CT_Npc',1106003,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1106003',1.8,0.5,0);
+UPDATE type_vipaccess SET propertyvalue = 1 WHERE propertytype = 27;
+-- Job 29: what the goblin shop's low (10001) and high (10002) boxes give.
+INSERT INTO type_systemfunction VALUES (52,'Goblin Shop',-1,16,1,1);
+INSERT INTO type_treasurebox_ratio VALUES
+(10001,-1,1305610001),(10001,-1,1305710001),(10001,-1,1307130003),(10001,-1,1306520001),
+(10002,-1,1100000009),(10002,-1,1200000001),(10002,-1,1306530006),
+(10002,0,1100000001),(10002,1,1100000003),(10002,2,1100000005),(10002,3,1100000007);
+-- Job 38: holy marks, their colours, experience and holes.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1707510001,'Mark of Vigor',17,75,1,1,0,0,'1707510001',1,1,0,0,0,0,0,10,'0',0,0,0,'','Raises your life.'),
+(1707520001,'Mark of Might',17,75,2,1,0,0,'1707520001',1,1,0,0,0,0,0,20,'0',0,0,0,'','Raises your physical attack.'),
+(1707530001,'Mark of Guard',17,75,3,1,0,0,'1707530001',1,1,0,0,0,0,0,30,'0',0,0,0,'','Raises your defense.'),
+(1707540001,'Mark of Arcana',17,75,4,1,0,0,'1707540001',1,1,0,0,0,0,0,40,'0',0,0,0,'','Raises your magic attack.'),
+(1707550001,'Mark of Fury',17,75,5,1,0,0,'1707550001',1,1,0,0,0,0,0,50,'0',0,0,0,'','Raises your physical critical.');
+INSERT INTO type_wish VALUES (1707510001,1,1,50),(1707520001,2,7,80),(1707530001,3,10,120),(1707540001,4,8,160),(1707550001,5,12,200);
+INSERT INTO type_wishhole VALUES (1,1),(2,1),(3,10),(4,20),(5,30),(6,40),(7,50),(8,60);
+INSERT INTO type_wishpackage VALUES (20,0),(25,50),(30,100);
+INSERT INTO type_wishupdateexp VALUES
+(1,0,0),(1,1,40),(1,2,100),(1,3,200),(2,0,0),(2,1,40),(2,2,100),(2,3,200),(3,0,0),(3,1,60),(3,2,150),(3,3,300),
+(4,0,0),(4,1,80),(4,2,200),(4,3,400),(5,0,0),(5,1,100),(5,2,250),(5,3,500);
+INSERT INTO type_wishproperty VALUES
+(1,0,1,20),(1,1,1,30),(1,2,1,40),(1,3,1,50),(2,0,7,5),(2,1,7,8),(2,2,7,11),(2,3,7,14),(3,0,10,6),(3,1,10,9),(3,2,10,12),(3,3,10,15),
+(4,0,8,7),(4,1,8,10),(4,2,8,13),(4,3,8,16),(5,0,12,3),(5,1,12,4),(5,2,12,5),(5,3,12,6);
+INSERT INTO type_systemfunction VALUES (58,'Holy Marks',-1,14,1,1);
 -- Equipment work (issue 17): refine.
 INSERT INTO type_systemfunction VALUES (82,'Refine',71,1,2,1),(55,'Gems',71,2,2,1),(61,'Attribute Training',71,3,2,1),(67,'Equipment Compose',71,4,2,1),(81,'Break Down',71,5,2,1);
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
@@ -306,6 +341,14 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Plunder: a gold ingot composed from three plundered shards.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1309600001,'Ingot Shard (Left)',19,66,2,1,0,0,'1309600001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
+(1309600002,'Ingot Shard (Middle)',19,66,2,1,0,0,'1309600002',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
+(1309600003,'Ingot Shard (Right)',19,66,2,1,0,0,'1309600003',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
+(1306530030,'Gold Ingot',13,65,3,1,0,0,'1306530030',1,99,0,0,0,0,0,500,'0',0,0,0,'','Sells for 500 gold.');
+INSERT INTO type_rob_compose VALUES (1,0,1306530030,1,1309600001,1,1),(1,0,1306530030,1,1309600002,1,1),(1,0,1306530030,1,1309600003,1,1);
+INSERT INTO type_systemfunction VALUES (76,'Plunder',-1,15,1,1);
 -- Equipment work (issue 17): gems.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1306530036,'Drill Stone',13,0,1,1,0,0,'1306530036',1,99,0,0,0,0,20,2,'0',1,0,0,'','Opens a gem hole in equipment.'),

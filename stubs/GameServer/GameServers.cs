@@ -49,8 +49,9 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: worn, worn fashion, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
-        static readonly int[] bags = { -1, -2, 10, 11, 12, 13, 14, 19, 100 };
+        // Each bag of a role (BagType: worn, worn fashion, equipment, material, clothes, consumable, task, chips, storage, holy
+        // marks, worn holy marks) and its grid count (see BagGridCount).
+        static readonly int[] bags = { -1, -2, 10, 11, 12, 13, 14, 19, 100, 17, -4 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -205,6 +206,38 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
+            // Job 22: gift bags, wish and fashion boxes, the rename card.
+            Logic.Handle(GameMessage.GM_OPEN_GIFTBAG_REQUEST, OpenGiftBag);
+            Logic.Handle(GameMessage.GM_OPEN_FASHION_BAG_REQUEST, OpenFashionBag);
+            Logic.Handle(GameMessage.GM_USE_NAMECHANGECARD_REQUEST, UseRenameCard);
+            // Job 26: the mystery shop.
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_OPEN_REQUEST, OpenMysteryShop);
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_REFRESH_REQUEST, RefreshMysteryShop);
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_BUY_REQUEST, BuyMysteryShop);
+            // Job 29: the goblin shop's boxes.
+            Logic.Handle(GameMessage.GM_TREASUREBOX_NEW_OPEN_REQUEST, GoblinShopInfo);
+            Logic.Handle(GameMessage.GM_TREASUREBOX_OPENTREASUREBOX_REQUEST, OpenGoblinBox);
+            // Job 38: holy marks.
+            Logic.Handle(GameMessage.GM_BLESS_REQUEST, Blesses);
+            Logic.Handle(GameMessage.GM_REQUEST_ANGEL, AngelTableInfo);
+            Logic.Handle(GameMessage.GM_ANGLEBLESS_COST_REQUEST, AngelCosts);
+            Logic.Handle(GameMessage.GM_ANGEL_BLESS, AngelBless);
+            Logic.Handle(GameMessage.GM_ANGEL_PICKBLESS, PickMark);
+            Logic.Handle(GameMessage.GM_ANGEL_PICKALLBLESS, PickAllMarks);
+            Logic.Handle(GameMessage.GM_BLESS_EAT, EatMark);
+            Logic.Handle(GameMessage.GM_BLESS_USED, WearMark);
+            Logic.Handle(GameMessage.GM_LOCK__BLESS, LockMark);
+            Logic.Handle(GameMessage.GM_UNLOCK__BLESS, UnlockMark);
+            // Plunder of pieces (the Rob windows).
+            Logic.Handle(GameMessage.GM_ROBGOODS_EXVINFO_REQUEST, PlunderExv);
+            Logic.Handle(GameMessage.GM_ROBGOODS_EXV_BASEINFO_REQUEST, PlunderRules);
+            Logic.Handle(GameMessage.GM_ROBGOODS_BUYEXVINFO_REQUEST, PlunderBuyInfo);
+            Logic.Handle(GameMessage.GM_ROBGOODS_BUYEXV_REQUEST, BuyPlunderExv);
+            Logic.Handle(GameMessage.GM_ROBGOODS_ENTRYGOODSUI_REQUEST, PlunderList);
+            Logic.Handle(GameMessage.GM_ROBGOODS_QUICKROBGOODS_REQUEST, RobPlayer);
+            Logic.Handle(GameMessage.GM_ROBGOODS_OPENFLOP_REQUEST, TurnPlunderCard);
+            Logic.Handle(GameMessage.GM_ROBGOODS_QUERYGOODS_REQUEST, RobRecipeInfo);
+            Logic.Handle(GameMessage.GM_ROBGOODS_COMPOUND_REQUEST, ComposeFromPieces);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
@@ -709,7 +742,7 @@ namespace GameServer
             {
                 GMUserPackage package = new GMUserPackage();
                 package.m_PackID = bag;
-                package.m_Count = bagGrids;
+                package.m_Count = BagGridCount(role, bag);
                 if (role != null)
                     lock (stateLock)
                         foreach (Item item in role.items)
