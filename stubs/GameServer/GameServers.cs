@@ -237,6 +237,26 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
             Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
             Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
+            // Job 42: fight in a copy.
+            Logic.Handle(GameMessage.GM_ATTACK, Attack);
+            Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
+            Logic.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
+            Logic.Handle(GameMessage.GM_GOLDPICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_OBJ_PICKUP, PickUp);
+            Logic.Handle(GameMessage.GM_FBADDBLOOD_REQUEST, DrinkPotion);
+            // Job 43: pause a copy, leave it.
+            Logic.Handle(GameMessage.GM_PAUSEGAME_REQUEST, PauseCopy);
+            Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
+            Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
+            Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
+            // Job 44: revive in a copy.
+            Logic.Handle(GameMessage.GM_REQUEST_RELIVE, Relive);
+            // Job 45: the result of a copy won, its cards.
+            Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
+            Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
+            Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
+            // Job 46: sweep a copy won.
+            Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
 
             // Job 4: play as guest, bind the account later.
             Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
@@ -258,8 +278,9 @@ namespace GameServer
             settings.chatPort = Chat.Port;
             Resource.Start(settings, Login.Port);
             settings.resourcePort = Resource.Port;
-            // The logic server's heartbeat, which the client's connection watchdog waits for.
-            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 5000, 5000);
+            // The logic server's heartbeat, each second, which the client's connection watchdog waits for
+            // (20 seconds of game time, which frames can run through faster than the clock).
+            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 1000, 1000);
         }
 
         public void Stop()
@@ -521,7 +542,7 @@ namespace GameServer
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
                     reply.gang_rich = GangRich(gangRiches, role.id);
-                    reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
+                    reply.hpfull = reply.hpnow = reply.hp = (int)RoleFight(role).maxHp;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }
             }

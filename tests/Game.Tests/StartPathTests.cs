@@ -93,6 +93,14 @@ public class StartPathTests
         Assert.Equal(string.Empty, output.ToString());
     }
 
+    // A command the player may refuse (a click on a button not shown yet): whether it was taken.
+    public static bool Try(string command)
+    {
+        StringWriter output = new StringWriter();
+        Call(player, "Command", command, output);
+        return output.ToString() == string.Empty;
+    }
+
     // A command the player is refused (e.g. a click on a switched-off button): what the player says.
     public static string Refused(string command)
     {
