@@ -292,3 +292,5 @@ INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
 INSERT INTO type_compound VALUES (1306970002,1606410002);
 INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
 INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);
+-- Job 54: the copy a team guards the lover in (world chapter 2, the team window's chapter 8).
+INSERT INTO type_copy VALUES (8001,'Lover''s Garden',8,0,12,'fb_back_1101','fb_1101','fb_name_1101',0,0,'Guard the lover with your team.');

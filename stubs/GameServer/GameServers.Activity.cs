@@ -50,7 +50,7 @@ namespace GameServer
                 activity.times = 1;
                 activity.buttontype = (int)ActivityButton.AB_get;
             }
-            else
+            else if (!SharedActivity(activity))
                 return null;
             int left = activity.times;
             lock (stateLock)
@@ -63,7 +63,7 @@ namespace GameServer
             return activity;
         }
 
-        static readonly int[] activities = { (int)ActivityEnum.AE_BOSSFIGHT, (int)ActivityEnum.AE_FREE_TIREDVALUE };
+        static readonly int[] activities = { (int)ActivityEnum.AE_BOSSFIGHT, (int)ActivityEnum.AE_FREE_TIREDVALUE, (int)ActivityEnum.AE_LAFUER, (int)ActivityEnum.AE_QUNPI, (int)ActivityEnum.AE_THREE_VS_THREE, (int)ActivityEnum.AE_FACTIONBATTLE };
 
         void LimitActivityList(Session session, GTNetPacket packet)
         {

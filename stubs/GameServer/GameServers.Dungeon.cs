@@ -57,16 +57,19 @@ namespace GameServer
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
         }
 
-        // The role enters the copy's scene, alone, in a normal battle, and comes into sight there.
+        // The role enters the copy's scene, alone, in a normal battle, and comes into sight there;
+        // a copy the server sent it into with others (GameServers.SharedCopy.cs) takes that copy's
+        // battle type and side, and the others there see it.
         void LoginFB(Session session, GTNetPacket packet)
         {
             GM_LoginFBServer request = Session.Read<GM_LoginFBServer>(packet);
             Role role = SessionRole(session);
+            SharedCopy shared = TakeSharedCopy(session.roleId);
             GM_LoginFBServerResult reply = new GM_LoginFBServerResult();
             reply.fbtypeID = request.FBID;
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
-            reply.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            reply.battletype = (uint)(shared != null ? shared.type : BATTLETYPE.BATTLE_NORNAL);
             if (role == null)
             {
                 reply.result = 1;
@@ -93,10 +96,14 @@ namespace GameServer
             entry.sceneID = (int)request.FBID;
             entry.fashionInfo.AddRange(new int[4]);
             entry.fullInfo.Add(RoleFight(role));
+            if (shared != null)
+                entry.fullInfo[0].camps = shared.side;
             GM_EnterScene sight = new GM_EnterScene();
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
             StartBattle(session, role, (int)request.FBID);
+            if (shared != null)
+                Appear(session, entry);
         }
     }
 }

@@ -270,6 +270,18 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
             Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
 
+            // Job 54: copy teams (GameServers.Team.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOINROOM, JoinTeamRoom);
+            Logic.Handle(GameMessage.GM_REQUEST_LEAVEROOM, LeaveTeamRoom);
+            Logic.Handle(GameMessage.GM_TEAMLIST_REQUEST, TeamList);
+            Logic.Handle(GameMessage.GM_CREATETEAM_REQUEST, CreateTeam);
+            Logic.Handle(GameMessage.GM_JOINTEAM_REQUEST, JoinTeam);
+            Logic.Handle(GameMessage.GM_LEAVETEAM_REQUEST, LeaveTeam);
+            Logic.Handle(GameMessage.GM_KICKOUT_PLAYER_REQUEST, KickOutOfTeam);
+            Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartTeamCountdown);
+            Logic.Handle(GameMessage.GM_TEAMCANCELCUTDOWN_REQUEST, CancelTeamCountdown);
+            Logic.Handle(GameMessage.GM_COSTINVITENPC_REQUEST, InviteNpcCost);
+
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
             Chat.Start(settings.host, settings.chatPort);

@@ -154,9 +154,19 @@ namespace UnityPlayer
 
         // The object at a path of names from a root; a name may itself hold '/' (the windows are
         // named after their prefab paths).
-        // Of several objects at one path (copies of a template), one the player sees comes first.
+        // Of several objects at one path (copies of a template), one the player sees comes first;
+        // a path ending in #N takes the N-th of those the player sees (from 0), as screen lists them.
         public static GameObject Find(string path)
         {
+            int mark = path.LastIndexOf('#');
+            int index;
+            if (mark > 0 && int.TryParse(path.Substring(mark + 1), out index))
+            {
+                List<GameObject> shown = new List<GameObject>();
+                foreach (GameObject root in FrameLoop.Roots())
+                    FindAll(root.transform, path.Substring(0, mark), shown);
+                return index < shown.Count ? shown[index] : null;
+            }
             foreach (bool shownOnly in new[] { true, false })
                 foreach (GameObject root in FrameLoop.Roots())
                 {
@@ -165,6 +175,17 @@ namespace UnityPlayer
                         return found;
                 }
             return null;
+        }
+
+        static void FindAll(Transform node, string path, List<GameObject> shown)
+        {
+            if (!node.gameObject.activeSelf)
+                return;
+            if (path == node.name)
+                shown.Add(node.gameObject);
+            else if (path.StartsWith(node.name + "/"))
+                for (int i = 0; i < node.childCount; i++)
+                    FindAll(node.GetChild(i), path.Substring(node.name.Length + 1), shown);
         }
 
         static GameObject Find(Transform node, string path, bool shownOnly)
