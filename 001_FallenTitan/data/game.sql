@@ -294,3 +294,5 @@ INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(160641000
 INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);
 -- Job 54: the copy a team guards the lover in (world chapter 2, the team window's chapter 8).
 INSERT INTO type_copy VALUES (8001,'Lover''s Garden',8,0,12,'fb_back_1101','fb_1101','fb_name_1101',0,0,'Guard the lover with your team.');
+INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
+(12,'Mage',1,12,2400,9000,980,520,10,34,16,30,0,130,0,40,70,0,12,12,1900,6,0,10000,10000,10000,8,14,10,0,0,0,0,0,0,0,0);

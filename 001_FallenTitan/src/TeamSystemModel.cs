@@ -290,6 +290,16 @@ public class TeamSystem_Model : BaseModel
     }
 
     /// <summary>
+    /// The copy chosen in the city (FTCharacterManager.EnterDungeon): its chapter, difficulty and id.
+    /// </summary>
+    private void copy(fbcharpter chosen)
+    {
+        ChapterId = (int)chosen.charpter;
+        HardLevel = (int)chosen.fblevel;
+        FbId = (int)chosen.m_PVESceneID;
+    }
+
+    /// <summary>
     /// 发送副本章节解锁信息的请求
     /// </summary>
     public void SendFbUnlockInfoMsg(uint chapterID)

@@ -1954,7 +1954,7 @@ namespace FallenTitan
                 curcharpter.charpter = (uint)packet.chapterid;
                 curcharpter.m_PVESceneID = (uint)id;
 
-                teaminfomodel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_Team);
+                teaminfomodel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_FbTeam);
                 if (teaminfomodel != null)
                 {
                     teaminfomodel.notifyfunction("copy", curcharpter);
