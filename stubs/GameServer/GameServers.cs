@@ -281,6 +281,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartTeamCountdown);
             Logic.Handle(GameMessage.GM_TEAMCANCELCUTDOWN_REQUEST, CancelTeamCountdown);
             Logic.Handle(GameMessage.GM_COSTINVITENPC_REQUEST, InviteNpcCost);
+            // Job 59: the colosseum (GameServers.Colosseum.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOIN_QUNPI, JoinColosseum);
+            Logic.Handle(GameMessage.GM_REQUEST_QUNPI_REPORT, ColosseumReport);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
