@@ -21,6 +21,21 @@ public class Main3v3Score : MonoBehaviour
 
     void OnEnable()
     {
+        updateScoreShow();
+        ClientEvent.singleton().registerEvent(EventId.ScoreChange3v3, onScoreChange);
+    }
+
+    void onScoreChange(EventId eveId, EventBase data)
+    {
+        updateScoreShow();
+    }
+
+    /// <summary>
+    /// The side is read each time the score is shown: the role's side comes with its fight info,
+    /// after the widget is switched on.
+    /// </summary>
+    void updateScoreShow()
+    {
         if (m_IsSelfScore)
         {
             // standPoint 0 means the local player is red; the opponent widget takes the opposite
@@ -42,23 +57,6 @@ public class Main3v3Score : MonoBehaviour
                 m_ScoreLabel.color = m_BlueColor;
             }
         }
-
-        updateScoreShow();
-        ClientEvent.singleton().registerEvent(EventId.ScoreChange3v3, onScoreChange);
-    }
-
-    void onScoreChange(EventId eveId, EventBase data)
-    {
-        CharacterIntEvent cie = data as CharacterIntEvent;
-        // Only refreshes for events whose integer matches this widget's team.
-        if (cie.i == (int)m_Team)
-        {
-            updateScoreShow();
-        }
-    }
-
-    void updateScoreShow()
-    {
         if (m_ScoreLabel != null)
         {
             StringBuilder builder = new StringBuilder();

@@ -106,6 +106,8 @@ namespace GameServer
             session.Send(GameMessage.GM_LIMIT_ACTIVITY_RETURN, reply);
             if (reply.m_Result == 0)
                 session.Send(GameMessage.GM_LIMIT_ACTIVITY_UPDATE_NOTIFY, activity);
+            if (reply.m_Result == 0 && activity.activityid == (int)ActivityEnum.AE_THREE_VS_THREE)
+                Wait3v3(role.id);
         }
     }
 }
