@@ -284,6 +284,12 @@ namespace GameServer
             // Job 59: the colosseum (GameServers.Colosseum.cs).
             Logic.Handle(GameMessage.GM_REQUEST_JOIN_QUNPI, JoinColosseum);
             Logic.Handle(GameMessage.GM_REQUEST_QUNPI_REPORT, ColosseumReport);
+            // Job 62: the faction battle (GameServers.FactionBattle.cs).
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_ENTRY_REQUEST, EnterFactionBattle);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_EXIT_REQUEST, ExitFactionBattle);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, CheerFaction);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST, MatchFaction);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST, CancelFactionMatch);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
