@@ -26,6 +26,12 @@ namespace GameServer
             public int bag;
             public int grid;
             public int count;
+            // 1: a sealed equipment, which is unsealed for gold before it is worn.
+            public int seal;
+            // An equipment's durability; below 0 it has its type_equip maxdurability.
+            public int durability = -1;
+            // A fashion's end of use (seconds since 1970); 0: it has none.
+            public int indate;
         }
 
         class Role
@@ -43,8 +49,8 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
-        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19, 100 };
+        // Each bag of a role (BagType: worn, worn fashion, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
+        static readonly int[] bags = { -1, -2, 10, 11, 12, 13, 14, 19, 100 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -237,6 +243,42 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
             Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
             Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems, fashion.
+            Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
+            Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
+            Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
+            Logic.Handle(GameMessage.GM_KTRUEREFIN_REQUEST, RefineOnce);
+            Logic.Handle(GameMessage.GM_KTRUEREFINMAX_REQUEST, RefineFull);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute_Open, TrainingOpen);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute, Train);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute_CDToZero, ClearTrainingCooldown);
+            Logic.Handle(GameMessage.GM_EQUIP_COMPOSE, Compose);
+            Logic.Handle(GameMessage.GM_KDISCOMPOND_REQUEST, Resolve);
+            Logic.Handle(GameMessage.GM_KEXHCANGE_REQUEST, Exchange);
+            Logic.Handle(GameMessage.GM_REPAIR_SINGLE_REQUEST, RepairList);
+            Logic.Handle(GameMessage.GM_ENSURE_REPAIR_SINGLE_REQUEST, RepairChosen);
+            Logic.Handle(GameMessage.GM_REPAIR_ALL_REQUEST, RepairAllInfo);
+            Logic.Handle(GameMessage.GM_ENSURE_REPAIR_ALL_REQUEST, RepairAll);
+            Logic.Handle(GameMessage.GM_QUERY_DRESSABLE_DATA, EquipDetails);
+            Logic.Handle(GameMessage.GM_JEWEL_GET_PARAM_REQUEST, GemParam);
+            Logic.Handle(GameMessage.GM_JEWEL_HOLE_REQUEST, OpenGemHole);
+            Logic.Handle(GameMessage.GM_JEWEL_INSERT_REQUEST, InlayGem);
+            Logic.Handle(GameMessage.GM_JEWEL_COMPOSE_REQUEST, ComposeGem);
+            Logic.Handle(GameMessage.GM_JEWEL_CONVERT_REQUEST, ChangeGem);
+            Logic.Handle(GameMessage.GM_LVUP_EQUIP_REQUEST, WearFashion);
+            Logic.Handle(GameMessage.GM_FASHION_SELL, SellFashion);
+
+            // Job 4: play as guest, bind the account later.
+            Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
+            Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
+
+            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
+            Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
+            Logic.Closed = Hang;
+
+            // Job 13: follow the guide, unlock systems.
+            Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
+            Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
             // Job 42: fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
@@ -257,18 +299,6 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
             // Job 46: sweep a copy won.
             Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
-
-            // Job 4: play as guest, bind the account later.
-            Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
-            Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
-
-            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
-            Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
-            Logic.Closed = Hang;
-
-            // Job 13: follow the guide, unlock systems.
-            Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
-            Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
 
             // Job 54: copy teams (GameServers.Team.cs).
             Logic.Handle(GameMessage.GM_REQUEST_JOINROOM, JoinTeamRoom);
@@ -519,7 +549,12 @@ namespace GameServer
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)
-                        AddItem(role, goods.typeId, goods.bag, goods.count);
+                    {
+                        Item item = AddItem(role, goods.typeId, goods.bag, goods.count);
+                        item.seal = goods.seal;
+                        item.durability = goods.durability;
+                        item.indate = goods.indate;
+                    }
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }
@@ -583,11 +618,32 @@ namespace GameServer
             return item;
         }
 
+        // How many of the item the role's stacks in that bag hold.
+        static int Owned(Role role, int typeId, int bag)
+        {
+            int owned = 0;
+            foreach (Item item in role.items)
+                if (item.typeId == typeId && item.bag == bag)
+                    owned += item.count;
+            return owned;
+        }
+
         // Takes count of the item type from the role's stacks, each changed stack added to changed;
         // false, taking nothing, when the role holds fewer. Called under the state lock.
         static bool TakeItems(Role role, int typeId, int count, List<GMObject> changed)
         {
-            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage);
+            return TakeItems(role, item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage, count, changed);
+        }
+
+        // The same, from the stacks in that bag only.
+        static bool TakeItems(Role role, int typeId, int bag, int count, List<GMObject> changed)
+        {
+            return TakeItems(role, item => item.typeId == typeId && item.bag == bag, count, changed);
+        }
+
+        static bool TakeItems(Role role, Predicate<Item> of, int count, List<GMObject> changed)
+        {
+            List<Item> stacks = role.items.FindAll(of);
             int owned = 0;
             foreach (Item stack in stacks)
                 owned += stack.count;
@@ -679,15 +735,7 @@ namespace GameServer
                     lock (stateLock)
                         foreach (Item item in role.items)
                             if (item.bag == bag)
-                            {
-                                GMObject obj = new GMObject();
-                                obj.m_GMID = item.id;
-                                obj.m_TypeID = item.typeId;
-                                obj.m_PackID = bag;
-                                obj.m_Grid = item.grid;
-                                obj.m_Count = item.count;
-                                package.m_Object.Add(obj);
-                            }
+                                package.m_Object.Add(BagObject(item));
                 reply.m_Packages.Add(package);
             }
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
