@@ -50,7 +50,7 @@ namespace GameServer
                 activity.times = 1;
                 activity.buttontype = (int)ActivityButton.AB_get;
             }
-            else
+            else if (!SharedActivity(activity))
                 return null;
             int left = activity.times;
             lock (stateLock)
@@ -63,7 +63,7 @@ namespace GameServer
             return activity;
         }
 
-        static readonly int[] activities = { (int)ActivityEnum.AE_BOSSFIGHT, (int)ActivityEnum.AE_FREE_TIREDVALUE };
+        static readonly int[] activities = { (int)ActivityEnum.AE_BOSSFIGHT, (int)ActivityEnum.AE_FREE_TIREDVALUE, (int)ActivityEnum.AE_LAFUER, (int)ActivityEnum.AE_QUNPI, (int)ActivityEnum.AE_THREE_VS_THREE, (int)ActivityEnum.AE_FACTIONBATTLE };
 
         void LimitActivityList(Session session, GTNetPacket packet)
         {
@@ -106,6 +106,8 @@ namespace GameServer
             session.Send(GameMessage.GM_LIMIT_ACTIVITY_RETURN, reply);
             if (reply.m_Result == 0)
                 session.Send(GameMessage.GM_LIMIT_ACTIVITY_UPDATE_NOTIFY, activity);
+            if (reply.m_Result == 0 && activity.activityid == (int)ActivityEnum.AE_THREE_VS_THREE)
+                Wait3v3(role.id);
         }
     }
 }

@@ -333,6 +333,27 @@ namespace GameServer
             // Job 46: sweep a copy won.
             Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
 
+            // Job 54: copy teams (GameServers.Team.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOINROOM, JoinTeamRoom);
+            Logic.Handle(GameMessage.GM_REQUEST_LEAVEROOM, LeaveTeamRoom);
+            Logic.Handle(GameMessage.GM_TEAMLIST_REQUEST, TeamList);
+            Logic.Handle(GameMessage.GM_CREATETEAM_REQUEST, CreateTeam);
+            Logic.Handle(GameMessage.GM_JOINTEAM_REQUEST, JoinTeam);
+            Logic.Handle(GameMessage.GM_LEAVETEAM_REQUEST, LeaveTeam);
+            Logic.Handle(GameMessage.GM_KICKOUT_PLAYER_REQUEST, KickOutOfTeam);
+            Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartTeamCountdown);
+            Logic.Handle(GameMessage.GM_TEAMCANCELCUTDOWN_REQUEST, CancelTeamCountdown);
+            Logic.Handle(GameMessage.GM_COSTINVITENPC_REQUEST, InviteNpcCost);
+            // Job 59: the colosseum (GameServers.Colosseum.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOIN_QUNPI, JoinColosseum);
+            Logic.Handle(GameMessage.GM_REQUEST_QUNPI_REPORT, ColosseumReport);
+            // Job 62: the faction battle (GameServers.FactionBattle.cs).
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_ENTRY_REQUEST, EnterFactionBattle);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_EXIT_REQUEST, ExitFactionBattle);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, CheerFaction);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST, MatchFaction);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST, CancelFactionMatch);
+
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
             Chat.Start(settings.host, settings.chatPort);
