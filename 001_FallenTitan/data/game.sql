@@ -292,3 +292,10 @@ INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
 INSERT INTO type_compound VALUES (1306970002,1606410002);
 INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
 INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);
+-- Jobs 56, 57, 58, 60: the ladder arena and the top duel open at level 1; the honor shop's goods
+-- (price in honor), the arena's score rewards and the honor itself.
+INSERT INTO type_systemfunction VALUES (59,'Arena',-1,15,1,1),(34,'Top Duel',-1,16,1,1);
+INSERT INTO type_honor_store VALUES (1,1305610001,5,20),(2,1305710001,5,20),(3,1306520001,1,50),(4,1307130003,2,80),(5,1306970001,5,100),(6,1306750021,1,300),(7,1306970002,5,120),(8,1306520001,3,140);
+INSERT INTO type_ladder_socre_reward VALUES (1,1305610001,2,10),(2,1306520001,1,30);
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1308930001,'Honour',13,0,2,1,0,0,'1308930001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Won in the arena.');

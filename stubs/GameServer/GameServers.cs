@@ -40,6 +40,7 @@ namespace GameServer
             public long money = 1000;
             public long gold = 100;
             public int tiredValue = 100;
+            public int prestige;
             public List<Item> items = new List<Item>();
         }
 
@@ -249,6 +250,27 @@ namespace GameServer
             // Job 13: follow the guide, unlock systems.
             Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
             Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
+
+            // Jobs 56, 57, 58: the ladder arena, its honor shop, the champion's statue.
+            Logic.Handle(GameMessage.GM_REQUEST_LADDER, LadderList);
+            Logic.Handle(GameMessage.GM_REQURST_TOPLIST, LadderTop);
+            Logic.Handle(GameMessage.GM_LADDERRANKREWARD_REQUEST, LadderRankRewards);
+            Logic.Handle(GameMessage.GM_REQUEST_ADDCHALLENGENUM, BuyArenaTries);
+            Logic.Handle(GameMessage.GM_LADDERCLEAR_CD_TIME_REQUEST, ClearArenaCooldown);
+            Logic.Handle(GameMessage.GM_LADDERSOCRE_REQUEST, ArenaScore);
+            Logic.Handle(GameMessage.GM_LADDERSOCREBUY_REQUEST, ClaimArenaScoreReward);
+            Logic.Handle(GameMessage.GM_LADDERFIRST_REQUEST, ArenaChampion);
+            Logic.Handle(GameMessage.GM_REQUEST_REPORT, ArenaReports);
+            Logic.Handle(GameMessage.GM_HONORSHOP_OPEN_REQUEST, HonorShop);
+            Logic.Handle(GameMessage.GM_HONORSHOP_REFRESH_REQUEST, RefreshHonorShop);
+            Logic.Handle(GameMessage.GM_HONORSHOP_BUY_REQUEST, BuyFromHonorShop);
+            // Job 60: the top duel.
+            Logic.Handle(GameMessage.GM_REQUEST_PVPINFO, DuelInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_PVPMATCH, SearchDuel);
+            Logic.Handle(GameMessage.GM_REQUEST_CANEL_PVPMATCH, CancelDuelSearch);
+            Logic.Handle(GameMessage.GM_REQUEST_BUY_TOPFIGHT_TIME, BuyDuels);
+            Logic.Handle(GameMessage.GM_TOPFIGHT_RANKLIST_REQUEST, DuelRanking);
+            Logic.Handle(GameMessage.GM_TOPFIGHT_REWARD_REQUEST, DuelRewards);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -520,6 +542,7 @@ namespace GameServer
                     reply.money = role.money;
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
+                    reply.prestige = role.prestige;
                     reply.gang_rich = GangRich(gangRiches, role.id);
                     reply.hpfull = reply.hpnow = reply.hp = 100 * role.level;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
@@ -584,6 +607,7 @@ namespace GameServer
         // Property ids of the common change notify, as the client's Role_BaseInfo reads them (its
         // gold is what the city shows as diamonds).
         const int PropertyLevel = 2;
+        const int PropertyPrestige = 11;
         const int PropertyMoney = 15;
         const int PropertyGold = 16;
         const int PropertyExp = 18;

@@ -29,6 +29,8 @@ namespace GameServer
         public int citySceneId { get; set; } = 1;
         // The hour (UTC) the world boss activity opens, for an hour, every day.
         public int worldBossHour { get; set; } = 20;
+        // A role's arena challenges each day.
+        public int arenaTries { get; set; } = 5;
         public List<Area> areas { get; set; } = new List<Area>();
 
         public class Goods
