@@ -149,7 +149,7 @@ INSERT INTO type_forging VALUES
 (1100000005,1,100,1,0.05,60,20,1),(1100000005,2,90,2,0.1,80,40,2),(1100000005,3,80,4,0.15,100,60,3),
 (1100000007,1,100,1,0.05,60,20,1),(1100000007,2,90,2,0.1,80,40,2),(1100000007,3,80,4,0.15,100,60,3);
 INSERT INTO type_forging_voucher VALUES (1306750021,10,15,1);
-INSERT INTO type_equip_refine VALUES (1,1,1,0.1,500,2),(1,1,2,0.1,400,2),(1,2,1,0.2,1000,3),(1,2,2,0.2,800,3);
+INSERT INTO type_equip_refine VALUES (1,1,1,0.1,1,2),(1,1,2,0.1,1,2),(1,2,1,0.2,2,3),(1,2,2,0.2,2,3);
 INSERT INTO type_openpackage VALUES (1,10,1),(2,20,1),(3,30,1);
 INSERT INTO type_objectguid VALUES (1307130003,'Forest Edge',1101,1,1);
 INSERT INTO type_attributehide VALUES (1,0,1),(3,0,1),(7,0,1),(9,0,1),(12,1,10);
@@ -266,7 +266,7 @@ INSERT INTO type_smallsecretarymapping VALUES ('name',1,'Clear dungeons'),('menu
 INSERT INTO type_systemfunction VALUES (10,'NPC Store',-1,13,1,1);
 INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.'),(17,'Relics\tClimb the tower floor by floor; each floor cleared gives its reward.');
 INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20);
-INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0);
+INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0),(1305710001,0,0,0);
 INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
 INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5);
 INSERT INTO type_role_show VALUES (1105018,'Storekeeper Bran','CT_Npc',1105018,'',0,10000,0,0,1);
@@ -274,6 +274,27 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Equipment work (issue 17): refine.
+INSERT INTO type_systemfunction VALUES (82,'Refine',71,1,2,1),(55,'Gems',71,2,2,1),(61,'Attribute Training',71,3,2,1),(67,'Equipment Compose',71,4,2,1),(81,'Break Down',71,5,2,1);
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306530012,'Machine Parts',13,0,1,1,0,0,'1306530012',1,99,0,0,0,0,20,2,'0',1,0,0,'','Used to refine equipment.');
+-- Equipment work (issue 17): attribute training.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,10,1,'0',1,0,0,'','Used to train attributes.');
+INSERT INTO type_soul VALUES
+(0,0,1,0,0),(1,0,1,1,50),(2,0,1,2,100),(3,0,1,3,150),(0,0,7,0,0),(1,0,7,1,5),(2,0,7,2,10),(3,0,7,3,15),(0,1,1,0,0),(1,1,1,1,50),(2,1,1,2,100),(3,1,1,3,150),(0,1,8,0,0),(1,1,8,1,5),(2,1,8,2,10),(3,1,8,3,15),(0,2,1,0,0),(1,2,1,1,50),(2,2,1,2,100),(3,2,1,3,150),(0,2,7,0,0),(1,2,7,1,5),(2,2,7,2,10),(3,2,7,3,15),(0,3,1,0,0),(1,3,1,1,50),(2,3,1,2,100),(3,3,1,3,150),(0,3,7,0,0),(1,3,7,1,5),(2,3,7,2,10),(3,3,7,3,15);
+-- Equipment work (issue 17): compose.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1100000010,'Moonstone Ring',10,29,3,1,0,0,'1100000010',1,1,0,0,0,0,1200,120,'0',1,1,0,'','A ring composed from a copper ring and mana.');
+INSERT INTO type_equip VALUES (1100000010,'Moonstone Ring',-1,6,3,3,80,1,3,1,1,1200,120,40,30,0,0,0,0,0,0,8,0,0,0,'');
+INSERT INTO type_equipsuit VALUES (1,'Moonlight');
+INSERT INTO type_equipsuitobject VALUES (1100000010,1);
+INSERT INTO type_objectcompose_describe VALUES (0,'Level 1 to 6');
+INSERT INTO type_objectcompose VALUES (1100000010,-1,1,100);
+INSERT INTO type_objectcomposedetail VALUES (1100000010,1100000009,1),(1100000010,1305710001,2);
+-- Equipment work (issue 17): break down and exchange.
+INSERT INTO type_equip_refine VALUES (1,0,1,0,0,1),(1,0,2,0,0,1),(2,0,3,0,0,2),(3,0,3,0,0,3);
+INSERT INTO type_equip_store VALUES (1100000002,2,0),(1100000004,2,1),(1100000006,2,2),(1100000008,2,3),(1100000009,3,-1);
 -- Job 10: the harbor, the second city, and its NPCs.
 INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
 INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
@@ -285,6 +306,19 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Equipment work (issue 17): gems.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306530036,'Drill Stone',13,0,1,1,0,0,'1306530036',1,99,0,0,0,0,20,2,'0',1,0,0,'','Opens a gem hole in equipment.'),
+(1301110001,'Chipped Ruby',11,0,1,1,0,0,'1301110001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small ruby to inlay in equipment.'),
+(1301110002,'Ruby',11,0,2,1,0,0,'1301110002',1,99,0,0,0,0,0,20,'0',0,0,0,'','A ruby to inlay in equipment.'),
+(1301120001,'Chipped Sapphire',11,0,1,1,0,0,'1301120001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small sapphire to inlay in equipment.');
+INSERT INTO type_gem VALUES (1301110001,1,1,1,1,'gem_ruby_1',0),(1301110002,2,1,1,2,'gem_ruby_2',1301110001),(1301120001,1,2,2,3,'gem_sapphire_1',0);
+INSERT INTO type_gemappend VALUES (1,1301110001,0,8,10,0),(2,1301110002,0,8,25,0),(3,1301120001,0,1,50,0);
+INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,50,0);
+-- Equipment work (issue 17): fashion.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1200000002,'Old Festival Hat',12,1,2,1,0,0,'1200000002',1,1,0,0,0,0,0,30,'0',1,1,0,'','A hat from a past festival.');
+INSERT INTO type_fashion VALUES (1200000002,-1,0,1);
 -- Job 40: a second pet, composed from its soulstones; the Wolf Pup's second advance.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1306970002,'Ember Fox Soulstone',16,97,2,1,0,0,'1306970002',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call an Ember Fox.');
