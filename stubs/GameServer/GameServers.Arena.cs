@@ -23,6 +23,8 @@ namespace GameServer
             public List<ladderReport> reports = new List<ladderReport>();
             public int shopStart;
             public HashSet<int> shopBought = new HashSet<int>();
+            // The role challenged and not yet fought.
+            public int target;
         }
 
         // The ladder: role ids, first place first. The roles of an area join it at its end in the
@@ -38,7 +40,11 @@ namespace GameServer
         const int topListLength = 10;
         const int shopSlots = 6;
         const int shopRefreshPrice = 10;
-        const int honourId = 1308930001;
+        // The arena's scene (otherScene.xml), where a challenge is fought; a fight's honor and
+        // score, won or lost.
+        const int arenaScene = 10001;
+        static readonly int[] arenaHonour = { 50, 10 };
+        static readonly int[] arenaScore = { 10, 2 };
         // The daily reward of the places up to each rank: rank, honor, gold, soulstones.
         static readonly int[][] rankRewards = { new[] { 1, 100, 5000, 10 }, new[] { 2, 80, 4000, 8 }, new[] { 3, 60, 3000, 6 }, new[] { 10, 40, 2000, 4 }, new[] { 100, 20, 1000, 2 } };
 
@@ -260,6 +266,114 @@ namespace GameServer
                 session.Send(GameMessage.GM_PACK_NOTIFY, added);
             session.Send(GameMessage.GM_LADDERSOCREBUY_RETURN, reply);
             ArenaScore(session, packet);
+        }
+
+        // A challenge of a role on the role's ladder: result 0 takes a try, starts the cooldown and
+        // lets the role into the arena's scene (its battle server); 1: no such role to challenge;
+        // 2: no tries left; 3: the cooldown runs.
+        void Challenge(Session session, GTNetPacket packet)
+        {
+            SendtakeChallenge request = Session.Read<SendtakeChallenge>(packet);
+            Role role = SessionRole(session);
+            if (role == null)
+                return;
+            ChallengeResult reply = new ChallengeResult();
+            lock (stateLock)
+            {
+                Arena arena = ArenaOf(role.id);
+                if (request.targetRoleID == role.id || !Ladder(role.area).Exists(one => one.id == request.targetRoleID))
+                    reply.result = 1;
+                else if (arena.tries == 0)
+                    reply.result = 2;
+                else if (CooldownLeft(arena) > 0)
+                    reply.result = 3;
+                else
+                {
+                    arena.tries--;
+                    arena.cooldownEnd = DateTime.UtcNow.AddSeconds(cooldownSeconds);
+                    arena.target = (int)request.targetRoleID;
+                }
+            }
+            session.Send(GameMessage.GM_RETURN_CHALLENGE, reply);
+            if (reply.result != 0)
+                return;
+            GM_BattleFBServerInfo server = new GM_BattleFBServerInfo();
+            server.FBID = arenaScene;
+            server.FBServerID = 1;
+            session.Send(GameMessage.GM_FBSERVERINFO_RETURN, server);
+        }
+
+        // In the arena the challenged role stands against the role, as the server holds it: its
+        // health (type_playerupgrade) and the other side.
+        void StartArenaFight(Session session, Role role)
+        {
+            Battle battle = SessionBattle(session);
+            Role target;
+            lock (stateLock)
+                target = roles.Find(one => one.id == ArenaOf(role.id).target);
+            if (battle == null || target == null)
+                return;
+            GM_BattleRoleInfo info = RoleFight(target);
+            info.camps = 1;
+            Fighter rival = new Fighter { id = target.id, type = CharacterType.CT_Player, typeId = playerTypeIds + target.profession, level = target.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, y = 4 };
+            GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
+            entry.id = rival.id;
+            entry.type = (int)CharacterType.CT_Player;
+            entry.typeId = rival.typeId;
+            entry.name = target.name;
+            entry.sceneID = arenaScene;
+            entry.posy = rival.y;
+            entry.fashionInfo.AddRange(new int[4]);
+            entry.fullInfo.Add(info);
+            GM_EnterScene sight = new GM_EnterScene();
+            sight.entryInfo.Add(entry);
+            lock (stateLock)
+            {
+                battle.monsters.Add(rival);
+                battle.ended = (fought, won) => ArenaFought(fought, role, target, won);
+            }
+            session.Send(GameMessage.GM_BATTLE_NEW_CHARACTER, sight);
+        }
+
+        // A challenge fought: a win over a role placed above takes its place (the loser one
+        // below); both sides' reports tell it; the role wins honor and score (less for a loss).
+        void ArenaFought(Session session, Role role, Role target, bool won)
+        {
+            LadderResult result = new LadderResult();
+            bool newChampion;
+            lock (stateLock)
+            {
+                List<Role> placed = Ladder(role.area);
+                int from = placed.IndexOf(role), to = placed.IndexOf(target);
+                newChampion = won && to == 0 && from > to;
+                if (won && from > to)
+                {
+                    int mine = ladder.IndexOf(role.id), theirs = ladder.IndexOf(target.id);
+                    ladder[mine] = target.id;
+                    ladder[theirs] = role.id;
+                    result.riseNum = from - to;
+                }
+                Arena arena = ArenaOf(role.id);
+                int side = won ? 0 : 1;
+                role.prestige += arenaHonour[side];
+                arena.score += arenaScore[side];
+                ladderReport report = new ladderReport { challenger = true, beat = won, name2 = target.name, actionTime = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), placechange = result.riseNum > 0, place = Ladder(role.area).IndexOf(role) + 1 };
+                arena.reports.Insert(0, report);
+                ArenaOf(target.id).reports.Insert(0, new ladderReport { beat = !won, name2 = role.name, actionTime = report.actionTime, placechange = report.placechange, place = Ladder(role.area).IndexOf(target) + 1 });
+                result.result = side;
+                result.rivalName = target.name;
+                result.rivalID = target.id;
+                result.honour = arenaHonour[side];
+                result.socre = arenaScore[side];
+            }
+            GM_BattleResult end = new GM_BattleResult();
+            end.battleResult = won;
+            session.Send(GameMessage.GM_REQUEST_PVEBATTLE_RETURN, end);
+            SendChange(session, PropertyPrestige, role.prestige);
+            session.Send(GameMessage.GM_RETURN_CHALLENGE_RESULT, new ChallengeResult());
+            session.Send(GameMessage.GM_NOTIFY_REWARD_PRESTIGE, result);
+            if (newChampion)
+                session.Send(GameMessage.GM_LADDERFIRST_RETURN, Champion(role.area));
         }
 
         // The champion: the first place of the role's area (role id 0 while the ladder is empty).

@@ -66,7 +66,7 @@ namespace GameServer
             reply.fbtypeID = request.FBID;
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
-            reply.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            reply.battletype = (uint)(request.FBID == arenaScene ? BATTLETYPE.BATTLE_JJC : BATTLETYPE.BATTLE_NORNAL);
             if (role == null)
             {
                 reply.result = 1;
@@ -97,6 +97,8 @@ namespace GameServer
             sight.entryInfo.Add(entry);
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
             StartBattle(session, role, (int)request.FBID);
+            if (request.FBID == arenaScene)
+                StartArenaFight(session, role);
         }
     }
 }

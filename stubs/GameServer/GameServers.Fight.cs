@@ -46,6 +46,8 @@ namespace GameServer
             public int lost;
             public int exp;
             public int relives;
+            // What ends a fight between roles (won or not), in place of the copy's loot, revive and win.
+            public Action<Session, bool> ended;
         }
 
         // The copy each role fights in, by role id.
@@ -189,19 +191,20 @@ namespace GameServer
             bool won = false;
             lock (stateLock)
             {
-                hit = request.damagerType == (int)CharacterType.CT_Monster ? battle.monsters.Find(one => one.id == request.damagerId)
-                    : request.damagerId == battle.role.id ? battle.role : null;
+                hit = battle.monsters.Find(one => one.id == request.damagerId && (int)one.type == request.damagerType)
+                    ?? (request.damagerId == battle.role.id ? battle.role : null);
                 if (hit == null || hit.hp <= 0 || battle.won != null)
                     return;
                 int before = hit.hp;
                 hit.hp = Math.Min(hit.maxHp, Math.Max(0, hit.hp + request.damageInfo[0].damage));
                 if (hit == battle.role)
                     battle.lost += Math.Max(0, before - hit.hp);
-                if (hit.hp == 0 && hit.type == CharacterType.CT_Monster)
+                if (hit.hp == 0 && hit != battle.role)
                 {
                     battle.exp += expPerLevel * hit.level;
                     won = battle.monsters.TrueForAll(one => one.hp == 0);
-                    notices.AddRange(Loot(battle, hit, won ? role.profession : noLoot));
+                    if (battle.ended == null)
+                        notices.AddRange(Loot(battle, hit, won ? role.profession : noLoot));
                     if (won)
                         battle.won = DateTime.UtcNow - battle.start;
                 }
@@ -213,6 +216,11 @@ namespace GameServer
             die.roleID = (uint)hit.id;
             die.playerType = (int)hit.type;
             session.Send(GameMessage.GM_NOTIFY_DIE, die);
+            if (battle.ended != null)
+            {
+                battle.ended(session, won);
+                return;
+            }
             foreach (object notice in notices)
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
             if (hit == battle.role)

@@ -283,6 +283,7 @@ namespace GameServer
 
             // Jobs 56, 57, 58: the ladder arena, its honor shop, the champion's statue.
             Logic.Handle(GameMessage.GM_REQUEST_LADDER, LadderList);
+            Logic.Handle(GameMessage.GM_REQUEST_CHALLENGE, Challenge);
             Logic.Handle(GameMessage.GM_REQURST_TOPLIST, LadderTop);
             Logic.Handle(GameMessage.GM_LADDERRANKREWARD_REQUEST, LadderRankRewards);
             Logic.Handle(GameMessage.GM_REQUEST_ADDCHALLENGENUM, BuyArenaTries);
