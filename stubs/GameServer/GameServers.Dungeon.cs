@@ -69,7 +69,7 @@ namespace GameServer
             reply.fbtypeID = request.FBID;
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
-            reply.battletype = (uint)(shared != null ? shared.type : BATTLETYPE.BATTLE_NORNAL);
+            reply.battletype = (uint)(shared != null ? shared.type : request.FBID == arenaScene ? BATTLETYPE.BATTLE_JJC : BATTLETYPE.BATTLE_NORNAL);
             if (role == null)
             {
                 reply.result = 1;
@@ -104,6 +104,8 @@ namespace GameServer
             StartBattle(session, role, (int)request.FBID);
             if (shared != null)
                 Appear(session, entry);
+            if (request.FBID == arenaScene)
+                StartArenaFight(session, role);
         }
     }
 }
