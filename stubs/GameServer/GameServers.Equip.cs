@@ -19,6 +19,32 @@ namespace GameServer
             return place;
         }
 
+        // The fight attributes an equipment adds (type_equip's columns), in FightAttribute order
+        // from enHP, as GM_CheckRoleInfo holds them from its field 50.
+        static readonly string[] RoleAttributes = { "hp", "mp", "strength", "intellect", "stamina", "spirit", "phyattack", "magattack", "indattack", "phydefense", "magdefense", "phycritical" };
+
+        // The role's fight value by the client's own measure of an equipment
+        // (PlayerBagManager.GetEquipGap), taken over all its attributes.
+        static int FightValue(GM_BattleRoleInfo fight)
+        {
+            return (int)((fight.maxHp + fight.maxMp + 8 * (fight.phyattack + fight.magattack) + 3 * (fight.phydefense + fight.magdefense)
+                + 40 * (fight.strength + fight.intellect + fight.stamina + fight.spirit + fight.indattack)) / 10);
+        }
+
+        // The role's attributes and fight value after what it wears changed.
+        void SendFightData(Session session, Role role)
+        {
+            GM_BattleRoleInfo fight = RoleFight(role);
+            GM_FightDataChangeNotify notify = new GM_FightDataChangeNotify();
+            for (int i = 0; i < RoleAttributes.Length; i++)
+            {
+                System.Reflection.PropertyInfo field = typeof(GM_BattleRoleInfo).GetProperty(i == 0 ? "maxHp" : i == 1 ? "maxMp" : RoleAttributes[i]);
+                notify.changeitems.Add(new GM_FightDataChangeItem { property = (int)FightAttribute.enHP + i, changevalue = System.Convert.ToInt32(field.GetValue(fight)) });
+            }
+            session.Send(GameMessage.GM_NOTIFY_FIGHTDATA_CHANGE, notify);
+            session.Send(GameMessage.GM_NOTIFY_FIGHTVAL_CHANGE, new GM_UPDATEFightVal { fightval = FightValue(fight) });
+        }
+
         // Both changed grids are told to the client, then the result. E_GRID_NULL: no such item
         // in the bag's grid; E_INVALIDTYPE: not an equipment.
         void Equip(Session session, GTNetPacket packet)
@@ -60,6 +86,8 @@ namespace GameServer
                 }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (changed.Count > 0)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_PACK_EQUIP_RETURN, reply);
         }
 
@@ -132,6 +160,8 @@ namespace GameServer
                 }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (changed.Count > 0)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_PACK_STRIP_RETURN, reply);
         }
 

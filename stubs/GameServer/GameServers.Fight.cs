@@ -88,10 +88,25 @@ namespace GameServer
             return info;
         }
 
-        // The role's health is its level's in type_playerupgrade.
+        // The role's fight attributes: its level's in type_playerupgrade, and what it wears adds
+        // its type_equip figures.
         GM_BattleRoleInfo RoleFight(Role role)
         {
             GM_BattleRoleInfo info = FightInfo("type_playerupgrade", "profession = $p AND level = $l", new SqliteParameter("$p", role.profession), new SqliteParameter("$l", role.level));
+            List<int> worn;
+            lock (stateLock)
+                worn = role.items.FindAll(item => item.bag == (int)BagType.BT_Dress).ConvertAll(item => item.typeId);
+            foreach (int typeId in worn)
+            {
+                GM_BattleRoleInfo equip = FightInfo("type_equip", "id = $id", new SqliteParameter("$id", typeId));
+                foreach (string attribute in RoleAttributes)
+                {
+                    System.Reflection.PropertyInfo field = typeof(GM_BattleRoleInfo).GetProperty(attribute == "hp" ? "maxHp" : attribute == "mp" ? "maxMp" : attribute);
+                    field.SetValue(info, Convert.ChangeType(Convert.ToInt64(field.GetValue(info)) + Convert.ToInt64(field.GetValue(equip)), field.PropertyType));
+                }
+            }
+            info.hp = info.maxHp;
+            info.mp = info.maxMp;
             info.roleId = role.id;
             info.level = (uint)role.level;
             return info;

@@ -9,8 +9,7 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // The online time the gift asks for, in seconds, and the gift (item, count).
-        const int onlineGiftSeconds = 30;
+        // The gift (item, count); the online time it asks for is the settings' onlineGiftSeconds.
         static readonly int[] onlineGift = { 1305610001, 3 };
 
         // When each role came online, by role id: the first time its client asked for its online
@@ -26,7 +25,7 @@ namespace GameServer
                 DateTime since;
                 if (!onlineSince.TryGetValue(session.roleId, out since))
                     onlineSince[session.roleId] = since = DateTime.UtcNow;
-                reply.lefttime = Math.Max(0, onlineGiftSeconds - (int)(DateTime.UtcNow - since).TotalSeconds);
+                reply.lefttime = Math.Max(0, settings.onlineGiftSeconds - (int)(DateTime.UtcNow - since).TotalSeconds);
             }
             reply.objects.Add(new GM_RewardObject { objectid = onlineGift[0], count = (uint)onlineGift[1] });
             session.Send(GameMessage.GM_GET_ONLINE_DATE_RETURN, reply);

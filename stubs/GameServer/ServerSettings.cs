@@ -31,6 +31,8 @@ namespace GameServer
         public int worldBossHour { get; set; } = 20;
         // A role's arena challenges each day.
         public int arenaTries { get; set; } = 5;
+        // The seconds a role stays online before its online gift is due.
+        public int onlineGiftSeconds { get; set; } = 30;
         public List<Area> areas { get; set; } = new List<Area>();
 
         public class Goods

@@ -34,6 +34,8 @@ public class EquipTests
             StartPathTests.Do("click " + EquipDetails + "btn/equip");
             StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
             Assert.DoesNotContain(RolePage + "dragobject 0/ico: texture 1100000003", StartPathTests.Screen());
+            // The wand's figures join the role's: its fight value on the city's head rises from 238.
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "Figth_Val/figth_val: label \"266\"");
         }
         finally
         {

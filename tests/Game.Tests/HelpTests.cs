@@ -67,7 +67,7 @@ public class HelpTests
         {
             StartPathTests.EnterCity("grow01", "Growa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "Figth_Val/fight_up_btn");
-            string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Battle Point 0\"";
+            string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Battle Point 238\"";
             StartPathTests.RunUntilShown(battlePoint);
 
             // The forge opens in place of the ways to grow, and the role window opens after it.

@@ -10,13 +10,15 @@ public class OnlineGiftTests
     [Fact]
     public void TheOnlineGiftIsMarkedOnceItsTimeIsServed()
     {
-        GameServers servers = StartPathTests.StartServersAndPlayer();
+        // A gift due after three seconds online: the frames run faster than the clock, and the
+        // client takes the server's silence of twenty seconds for a lost connection.
+        GameServers servers = StartPathTests.StartServersAndPlayer(settings => settings.onlineGiftSeconds = 3);
         try
         {
             StartPathTests.EnterCity("online01", "Onla");
-            StartPathTests.RunFor(20f);
+            StartPathTests.RunFor(1f);
             Assert.DoesNotContain(Mark, StartPathTests.Screen());
-            StartPathTests.RunFor(15f);
+            StartPathTests.RunFor(4f);
             Assert.Contains(Mark, StartPathTests.Screen());
         }
         finally

@@ -17,8 +17,8 @@ public class RoleInfoTests
             StartPathTests.RunUntilShown(Property + "first/name: label \"Viewa\"");
             Assert.Contains(Property + "first/level: label \"1\"", StartPathTests.Screen());
             Assert.Contains(Property + "first/profession: label \"professional 1\"", StartPathTests.Screen());
-            // Experience 0 of the 100 that level 1 needs, then the HP (its level's, type_playerupgrade) of the role's login data.
-            Assert.Contains(Property + "second/Label property: label \"0\n100\n[FFFFFF]380\n[FFFFFF]0\n[FFFFFF]0\n[FFFFFF]0\n\"", StartPathTests.Screen());
+            // Experience 0 of the 100 that level 1 needs, then the attributes of the role's login data (its level's, type_playerupgrade, and what it wears).
+            Assert.Contains(Property + "second/Label property: label \"0\n100\n[FFFFFF]380\n[FFFFFF]4\n[FFFFFF]0\n[FFFFFF]0\n\"", StartPathTests.Screen());
 
             // The role window and the bag beside it close by their buttons, and the head opens them again.
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Button close");
