@@ -19,6 +19,7 @@ public class WelfareTests
             StartPathTests.Do("click " + Scene + "ui/Camera/Panel/RightTop_AnChor/Grid/welfare");
             StartPathTests.RunUntilShown(Rows + "803/Button/bk1/Label: label \"everyday reward unArriveTime\"");
             Assert.Contains("cannot click", StartPathTests.Refused("click " + Rows + "803/Button"));
+            StartPathTests.RunFor(1f); // the windows the welfare opens with it load (no second opens meanwhile)
 
             StartPathTests.Do("click " + Rows + "204/Button");
             StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_vipGift/Camera/Panel/Anchor/Panel/offset/item/vip/Label: label \"VIP 2 Gift\"");
