@@ -27,7 +27,12 @@ public class Main3v3Score : MonoBehaviour
 
     void onScoreChange(EventId eveId, EventBase data)
     {
-        updateScoreShow();
+        CharacterIntEvent cie = data as CharacterIntEvent;
+        // Only refreshes for events whose integer matches this widget's team.
+        if (cie.i == (int)m_Team)
+        {
+            updateScoreShow();
+        }
     }
 
     /// <summary>
