@@ -256,8 +256,8 @@ INSERT INTO type_vipaccess VALUES
 (0,29,2),(1,29,2),(2,29,3),(3,29,4);
 INSERT INTO type_systemfunction VALUES
 (1,'Character',-1,0,1,1),(2,'Backpack',-1,1,1,1),(3,'Settings',-1,2,1,1),(4,'Map',-1,3,1,1),(8,'Dungeons',-1,4,1,1),
-(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,3),(7,'Mall',-1,8,1,5),(23,'VIP',-1,9,1,1),
-(71,'Forge',-1,10,1,8),(27,'Intensify',71,0,2,8),(57,'Pets',-1,11,1,10),(73,'Activities',-1,12,1,12);
+(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,1),(7,'Mall',-1,8,1,1),(23,'VIP',-1,9,1,1),
+(71,'Forge',-1,10,1,1),(27,'Intensify',71,0,2,1),(57,'Pets',-1,11,1,1),(73,'Activities',-1,12,1,1);
 INSERT INTO type_systemremark VALUES (3,'Skills\tSpend skill points to learn and raise skills.'),(6,'Activeness\tTake part in daily activities to earn rewards.');
 INSERT INTO type_wishland VALUES (1,0),(2,20),(3,50);
 INSERT INTO type_wishseed VALUES (1,1,100,300,5),(2,2,500,1500,10),(3,3,2000,6000,20);
@@ -278,6 +278,8 @@ INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
 INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
 INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);
+-- Job 13: follow the guide, unlock systems (the secretary opens at level 2).
+INSERT INTO type_systemfunction VALUES (39,'Secretary',-1,14,1,2);
 -- Job 71: the diamonds each guild level takes.
 INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.

@@ -4,7 +4,7 @@ using UnityEngine;
 /// The account and password window (ui/scene_login/ui_login). LoginNormal fills and reads its
 /// inputs and switches its panels; the window hands each button clicked on to m_click_event, by
 /// the name LoginNormal.OnButtonClick takes it: the login panel's register button leads to the
-/// register window (ButtonRegist).
+/// register window (ButtonRegist), the try button plays as a guest (ButtonTry).
 /// </summary>
 public class LoginWindow : GTWindow
 {
@@ -14,6 +14,7 @@ public class LoginWindow : GTWindow
     private static readonly string[,] m_buttons = new string[,] {
         { "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Login)", "Button (Login)" },
         { "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Register)", "ButtonRegist" },
+        { "Camera/PanelLogin/AnchorCenter/Background/Btn/ButtonTry", "ButtonTry" },
     };
 
     void Start()
