@@ -111,6 +111,7 @@ class bag_info_model : BaseModel
         //注册命令
         UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_BACKPACK, openwindow);
         UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_EQUIP, ForOpenOutfitUi);
+        UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_WISH, OpenShengHun);
         UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_PLAYERPROPERTY, ForOpenOutfitUi);//打开时装属性窗口
     }
 
@@ -1559,7 +1560,10 @@ class bag_info_model : BaseModel
 
     void FilterCompose()
     {
-
+        // The equipment the role's profession can compose, read from the compose tables.
+        EquipComposeManager manager = EquipComposeManager.GetMangager();
+        manager.GetDataFromTabel();
+        LocalEquipList = manager.EquipList;
     }
 
     public Dictionary<int, List<ComposeGood>> getallocate

@@ -26,6 +26,12 @@ namespace GameServer
             public int bag;
             public int grid;
             public int count;
+            // 1: a sealed equipment, which is unsealed for gold before it is worn.
+            public int seal;
+            // An equipment's durability; below 0 it has its type_equip maxdurability.
+            public int durability = -1;
+            // A fashion's end of use (seconds since 1970); 0: it has none.
+            public int indate;
         }
 
         class Role
@@ -43,8 +49,9 @@ namespace GameServer
             public List<Item> items = new List<Item>();
         }
 
-        // Each bag of a role (BagType: worn, equipment, material, clothes, consumable, task, chips, storage) and its grid count.
-        static readonly int[] bags = { -1, 10, 11, 12, 13, 14, 19, 100 };
+        // Each bag of a role (BagType: worn, worn fashion, equipment, material, clothes, consumable, task, chips, storage, holy
+        // marks, worn holy marks) and its grid count (see BagGridCount).
+        static readonly int[] bags = { -1, -2, 10, 11, 12, 13, 14, 19, 100, 17, -4 };
         const int bagGrids = 40;
         const int tiredValueMax = 100;
 
@@ -199,6 +206,38 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
+            // Job 22: gift bags, wish and fashion boxes, the rename card.
+            Logic.Handle(GameMessage.GM_OPEN_GIFTBAG_REQUEST, OpenGiftBag);
+            Logic.Handle(GameMessage.GM_OPEN_FASHION_BAG_REQUEST, OpenFashionBag);
+            Logic.Handle(GameMessage.GM_USE_NAMECHANGECARD_REQUEST, UseRenameCard);
+            // Job 26: the mystery shop.
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_OPEN_REQUEST, OpenMysteryShop);
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_REFRESH_REQUEST, RefreshMysteryShop);
+            Logic.Handle(GameMessage.GM_MYSTERYSHOP_BUY_REQUEST, BuyMysteryShop);
+            // Job 29: the goblin shop's boxes.
+            Logic.Handle(GameMessage.GM_TREASUREBOX_NEW_OPEN_REQUEST, GoblinShopInfo);
+            Logic.Handle(GameMessage.GM_TREASUREBOX_OPENTREASUREBOX_REQUEST, OpenGoblinBox);
+            // Job 38: holy marks.
+            Logic.Handle(GameMessage.GM_BLESS_REQUEST, Blesses);
+            Logic.Handle(GameMessage.GM_REQUEST_ANGEL, AngelTableInfo);
+            Logic.Handle(GameMessage.GM_ANGLEBLESS_COST_REQUEST, AngelCosts);
+            Logic.Handle(GameMessage.GM_ANGEL_BLESS, AngelBless);
+            Logic.Handle(GameMessage.GM_ANGEL_PICKBLESS, PickMark);
+            Logic.Handle(GameMessage.GM_ANGEL_PICKALLBLESS, PickAllMarks);
+            Logic.Handle(GameMessage.GM_BLESS_EAT, EatMark);
+            Logic.Handle(GameMessage.GM_BLESS_USED, WearMark);
+            Logic.Handle(GameMessage.GM_LOCK__BLESS, LockMark);
+            Logic.Handle(GameMessage.GM_UNLOCK__BLESS, UnlockMark);
+            // Plunder of pieces (the Rob windows).
+            Logic.Handle(GameMessage.GM_ROBGOODS_EXVINFO_REQUEST, PlunderExv);
+            Logic.Handle(GameMessage.GM_ROBGOODS_EXV_BASEINFO_REQUEST, PlunderRules);
+            Logic.Handle(GameMessage.GM_ROBGOODS_BUYEXVINFO_REQUEST, PlunderBuyInfo);
+            Logic.Handle(GameMessage.GM_ROBGOODS_BUYEXV_REQUEST, BuyPlunderExv);
+            Logic.Handle(GameMessage.GM_ROBGOODS_ENTRYGOODSUI_REQUEST, PlunderList);
+            Logic.Handle(GameMessage.GM_ROBGOODS_QUICKROBGOODS_REQUEST, RobPlayer);
+            Logic.Handle(GameMessage.GM_ROBGOODS_OPENFLOP_REQUEST, TurnPlunderCard);
+            Logic.Handle(GameMessage.GM_ROBGOODS_QUERYGOODS_REQUEST, RobRecipeInfo);
+            Logic.Handle(GameMessage.GM_ROBGOODS_COMPOUND_REQUEST, ComposeFromPieces);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
@@ -237,6 +276,42 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
             Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
             Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
+            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems, fashion.
+            Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
+            Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
+            Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
+            Logic.Handle(GameMessage.GM_KTRUEREFIN_REQUEST, RefineOnce);
+            Logic.Handle(GameMessage.GM_KTRUEREFINMAX_REQUEST, RefineFull);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute_Open, TrainingOpen);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute, Train);
+            Logic.Handle(GameMessage.GM_IntensifyAttribute_CDToZero, ClearTrainingCooldown);
+            Logic.Handle(GameMessage.GM_EQUIP_COMPOSE, Compose);
+            Logic.Handle(GameMessage.GM_KDISCOMPOND_REQUEST, Resolve);
+            Logic.Handle(GameMessage.GM_KEXHCANGE_REQUEST, Exchange);
+            Logic.Handle(GameMessage.GM_REPAIR_SINGLE_REQUEST, RepairList);
+            Logic.Handle(GameMessage.GM_ENSURE_REPAIR_SINGLE_REQUEST, RepairChosen);
+            Logic.Handle(GameMessage.GM_REPAIR_ALL_REQUEST, RepairAllInfo);
+            Logic.Handle(GameMessage.GM_ENSURE_REPAIR_ALL_REQUEST, RepairAll);
+            Logic.Handle(GameMessage.GM_QUERY_DRESSABLE_DATA, EquipDetails);
+            Logic.Handle(GameMessage.GM_JEWEL_GET_PARAM_REQUEST, GemParam);
+            Logic.Handle(GameMessage.GM_JEWEL_HOLE_REQUEST, OpenGemHole);
+            Logic.Handle(GameMessage.GM_JEWEL_INSERT_REQUEST, InlayGem);
+            Logic.Handle(GameMessage.GM_JEWEL_COMPOSE_REQUEST, ComposeGem);
+            Logic.Handle(GameMessage.GM_JEWEL_CONVERT_REQUEST, ChangeGem);
+            Logic.Handle(GameMessage.GM_LVUP_EQUIP_REQUEST, WearFashion);
+            Logic.Handle(GameMessage.GM_FASHION_SELL, SellFashion);
+
+            // Job 4: play as guest, bind the account later.
+            Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
+            Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
+
+            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
+            Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
+            Logic.Closed = Hang;
+
+            // Job 13: follow the guide, unlock systems.
+            Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
+            Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
             // Job 42: fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
@@ -257,18 +332,6 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
             // Job 46: sweep a copy won.
             Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
-
-            // Job 4: play as guest, bind the account later.
-            Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
-            Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
-
-            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
-            Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
-            Logic.Closed = Hang;
-
-            // Job 13: follow the guide, unlock systems.
-            Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
-            Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -498,7 +561,12 @@ namespace GameServer
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)
-                        AddItem(role, goods.typeId, goods.bag, goods.count);
+                    {
+                        Item item = AddItem(role, goods.typeId, goods.bag, goods.count);
+                        item.seal = goods.seal;
+                        item.durability = goods.durability;
+                        item.indate = goods.indate;
+                    }
                     roles.Add(role);
                     reply.m_RoleID = role.id;
                 }
@@ -562,11 +630,32 @@ namespace GameServer
             return item;
         }
 
+        // How many of the item the role's stacks in that bag hold.
+        static int Owned(Role role, int typeId, int bag)
+        {
+            int owned = 0;
+            foreach (Item item in role.items)
+                if (item.typeId == typeId && item.bag == bag)
+                    owned += item.count;
+            return owned;
+        }
+
         // Takes count of the item type from the role's stacks, each changed stack added to changed;
         // false, taking nothing, when the role holds fewer. Called under the state lock.
         static bool TakeItems(Role role, int typeId, int count, List<GMObject> changed)
         {
-            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage);
+            return TakeItems(role, item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage, count, changed);
+        }
+
+        // The same, from the stacks in that bag only.
+        static bool TakeItems(Role role, int typeId, int bag, int count, List<GMObject> changed)
+        {
+            return TakeItems(role, item => item.typeId == typeId && item.bag == bag, count, changed);
+        }
+
+        static bool TakeItems(Role role, Predicate<Item> of, int count, List<GMObject> changed)
+        {
+            List<Item> stacks = role.items.FindAll(of);
             int owned = 0;
             foreach (Item stack in stacks)
                 owned += stack.count;
@@ -653,20 +742,12 @@ namespace GameServer
             {
                 GMUserPackage package = new GMUserPackage();
                 package.m_PackID = bag;
-                package.m_Count = bagGrids;
+                package.m_Count = BagGridCount(role, bag);
                 if (role != null)
                     lock (stateLock)
                         foreach (Item item in role.items)
                             if (item.bag == bag)
-                            {
-                                GMObject obj = new GMObject();
-                                obj.m_GMID = item.id;
-                                obj.m_TypeID = item.typeId;
-                                obj.m_PackID = bag;
-                                obj.m_Grid = item.grid;
-                                obj.m_Count = item.count;
-                                package.m_Object.Add(obj);
-                            }
+                                package.m_Object.Add(BagObject(item));
                 reply.m_Packages.Add(package);
             }
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
