@@ -46,6 +46,7 @@ namespace GameServer
             public long money = 1000;
             public long gold = 100;
             public int tiredValue = 100;
+            public int prestige;
             public List<Item> items = new List<Item>();
         }
 
@@ -312,6 +313,28 @@ namespace GameServer
             // Job 13: follow the guide, unlock systems.
             Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
             Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
+
+            // Jobs 56, 57, 58: the ladder arena, its honor shop, the champion's statue.
+            Logic.Handle(GameMessage.GM_REQUEST_LADDER, LadderList);
+            Logic.Handle(GameMessage.GM_REQUEST_CHALLENGE, Challenge);
+            Logic.Handle(GameMessage.GM_REQURST_TOPLIST, LadderTop);
+            Logic.Handle(GameMessage.GM_LADDERRANKREWARD_REQUEST, LadderRankRewards);
+            Logic.Handle(GameMessage.GM_REQUEST_ADDCHALLENGENUM, BuyArenaTries);
+            Logic.Handle(GameMessage.GM_LADDERCLEAR_CD_TIME_REQUEST, ClearArenaCooldown);
+            Logic.Handle(GameMessage.GM_LADDERSOCRE_REQUEST, ArenaScore);
+            Logic.Handle(GameMessage.GM_LADDERSOCREBUY_REQUEST, ClaimArenaScoreReward);
+            Logic.Handle(GameMessage.GM_LADDERFIRST_REQUEST, ArenaChampion);
+            Logic.Handle(GameMessage.GM_REQUEST_REPORT, ArenaReports);
+            Logic.Handle(GameMessage.GM_HONORSHOP_OPEN_REQUEST, HonorShop);
+            Logic.Handle(GameMessage.GM_HONORSHOP_REFRESH_REQUEST, RefreshHonorShop);
+            Logic.Handle(GameMessage.GM_HONORSHOP_BUY_REQUEST, BuyFromHonorShop);
+            // Job 60: the top duel.
+            Logic.Handle(GameMessage.GM_REQUEST_PVPINFO, DuelInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_PVPMATCH, SearchDuel);
+            Logic.Handle(GameMessage.GM_REQUEST_CANEL_PVPMATCH, CancelDuelSearch);
+            Logic.Handle(GameMessage.GM_REQUEST_BUY_TOPFIGHT_TIME, BuyDuels);
+            Logic.Handle(GameMessage.GM_TOPFIGHT_RANKLIST_REQUEST, DuelRanking);
+            Logic.Handle(GameMessage.GM_TOPFIGHT_REWARD_REQUEST, DuelRewards);
             // Job 42: fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
@@ -332,6 +355,27 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
             // Job 46: sweep a copy won.
             Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
+
+            // Job 54: copy teams (GameServers.Team.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOINROOM, JoinTeamRoom);
+            Logic.Handle(GameMessage.GM_REQUEST_LEAVEROOM, LeaveTeamRoom);
+            Logic.Handle(GameMessage.GM_TEAMLIST_REQUEST, TeamList);
+            Logic.Handle(GameMessage.GM_CREATETEAM_REQUEST, CreateTeam);
+            Logic.Handle(GameMessage.GM_JOINTEAM_REQUEST, JoinTeam);
+            Logic.Handle(GameMessage.GM_LEAVETEAM_REQUEST, LeaveTeam);
+            Logic.Handle(GameMessage.GM_KICKOUT_PLAYER_REQUEST, KickOutOfTeam);
+            Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartTeamCountdown);
+            Logic.Handle(GameMessage.GM_TEAMCANCELCUTDOWN_REQUEST, CancelTeamCountdown);
+            Logic.Handle(GameMessage.GM_COSTINVITENPC_REQUEST, InviteNpcCost);
+            // Job 59: the colosseum (GameServers.Colosseum.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOIN_QUNPI, JoinColosseum);
+            Logic.Handle(GameMessage.GM_REQUEST_QUNPI_REPORT, ColosseumReport);
+            // Job 62: the faction battle (GameServers.FactionBattle.cs).
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_ENTRY_REQUEST, EnterFactionBattle);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_EXIT_REQUEST, ExitFactionBattle);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, CheerFaction);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST, MatchFaction);
+            Logic.Handle(GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST, CancelFactionMatch);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -608,6 +652,7 @@ namespace GameServer
                     reply.money = role.money;
                     reply.gold = role.gold;
                     reply.tiredvalue = role.tiredValue;
+                    reply.prestige = role.prestige;
                     reply.gang_rich = GangRich(gangRiches, role.id);
                     reply.hpfull = reply.hpnow = reply.hp = (int)RoleFight(role).maxHp;
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
@@ -693,6 +738,7 @@ namespace GameServer
         // Property ids of the common change notify, as the client's Role_BaseInfo reads them (its
         // gold is what the city shows as diamonds).
         const int PropertyLevel = 2;
+        const int PropertyPrestige = 11;
         const int PropertyMoney = 15;
         const int PropertyGold = 16;
         const int PropertyExp = 18;
