@@ -385,8 +385,9 @@ namespace GameServer
             settings.chatPort = Chat.Port;
             Resource.Start(settings, Login.Port);
             settings.resourcePort = Resource.Port;
-            // The logic server's heartbeat, which the client's connection watchdog waits for.
-            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 5000, 5000);
+            // The logic server's heartbeat, each second, which the client's connection watchdog waits for
+            // (20 seconds of game time, which frames can run through faster than the clock).
+            heartbeat = new System.Threading.Timer(state => Logic.SendToAll(GameMessage.GM_HEARTBEAT_MESSAGE, ServerTime()), null, 1000, 1000);
         }
 
         public void Stop()

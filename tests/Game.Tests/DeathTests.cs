@@ -18,19 +18,19 @@ public class DeathTests
             FightTests.EnterCopy(2);
 
             // Dead: ten seconds to revive for 10 diamonds.
-            FightTests.UntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"10\"");
+            StartPathTests.RunUntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"10\"");
             Assert.Contains(FightTests.Head + "hp_label: label \"0/380\"", StartPathTests.Screen());
             Assert.Contains(Countdown + "Sprite-NumCountdown-1: sprite zhandou-1", StartPathTests.Screen());
 
             // Revived with full health; the countdown closes.
             StartPathTests.Do("click " + Countdown + "BtnRevive");
-            FightTests.UntilShown(FightTests.Head + "hp_label: label \"380/380\"");
+            StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Countdown));
 
             // Back in the city, 10 of the role's 1,000 diamonds are gone.
             StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
-            FightTests.Until(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");
-            FightTests.UntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
         }
         finally
         {

@@ -19,27 +19,11 @@ public class FightTests
     const string Chooser = Main + "ui_scene_chooseFB_ui/Camera/";
     const string SkillWindow = Main + "ui_scene_newskill_ui/Camera/Panel/skill/";
 
-    // Plays that much game time at the pace of the clock (the player's wait), so that the
-    // server's heartbeat keeps the connection's watchdog, which counts game time, content.
+    // Plays that much game time, frame by frame, as the servers' replies come.
     public static void Play(float seconds)
     {
-        StartPathTests.Do("wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture));
-    }
-
-    // Plays at the pace of the clock until the condition holds.
-    public static void Until(Func<bool> condition, string step)
-    {
-        System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-        while (!condition())
-        {
-            Assert.True(watch.ElapsedMilliseconds < 60000, "never arrived: " + step + "\n" + string.Join("\n", StartPathTests.Screen()));
-            Play(0.1f);
-        }
-    }
-
-    public static void UntilShown(string line)
-    {
-        Until(() => StartPathTests.Screen().Contains(line), line);
+        int frames = (int)(seconds * 30);
+        StartPathTests.RunUntil(() => frames-- <= 0, seconds + " seconds of play");
     }
 
     // The skill window from the city's menu learns the first skill, then closes.
@@ -48,11 +32,11 @@ public class FightTests
         string city = Hud + "RightBottom_AnChor/";
         StartPathTests.Do("click " + city + "ui_btn");
         StartPathTests.Do("click " + city + "UI/Grid/skill");
-        UntilShown(SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill/Label1: label \"skill_tips 2\"");
+        StartPathTests.RunUntilShown(SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill/Label1: label \"skill_tips 2\"");
         StartPathTests.Do("click " + SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill");
-        UntilShown(SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill/Label: label \"skill_tips 3\"");
+        StartPathTests.RunUntilShown(SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill/Label: label \"skill_tips 3\"");
         StartPathTests.Do("click " + SkillWindow + "Btn_panel/Btn_exit");
-        Until(() => !StartPathTests.Screen().Exists(line => line.StartsWith(SkillWindow)), "the skill window closed");
+        StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(SkillWindow)), "the skill window closed");
     }
 
     // The chapter's chooser, from the gold's quick buy.
@@ -60,9 +44,9 @@ public class FightTests
     {
         StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
         string way = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox";
-        UntilShown(way + "/Label: label \"1.Forest Edge\"");
+        StartPathTests.RunUntilShown(way + "/Label: label \"1.Forest Edge\"");
         StartPathTests.Do("click " + way);
-        UntilShown(Chooser + "ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
+        StartPathTests.RunUntilShown(Chooser + "ChooseChapter/offset/Panel/Table/1101/name: label \"Forest Edge\"");
     }
 
     // The chooser on copy 1101's difficulties.
@@ -71,7 +55,7 @@ public class FightTests
         OpenChooser();
         StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/Panel/Table/1101");
         StartPathTests.Do("click " + Chooser + "ChooseChapter/offset/enter_btn");
-        UntilShown(Chooser + "ChooseDiff/Title: label \"Forest Edge\"");
+        StartPathTests.RunUntilShown(Chooser + "ChooseDiff/Title: label \"Forest Edge\"");
     }
 
     // Copy 1101 entered at a difficulty (btn_1 normal, btn_2 hard), up to the HUD's full health.
@@ -80,7 +64,7 @@ public class FightTests
         OpenCopy();
         StartPathTests.Do("click " + Chooser + "ChooseDiff/offset/Kind/btn_" + difficulty);
         StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
-        UntilShown(Head + "hp_label: label \"380/380\"");
+        StartPathTests.RunUntilShown(Head + "hp_label: label \"380/380\"");
     }
 
     // The HUD's attack, again and again, until the wave is killed and the copy's result shows.
@@ -91,7 +75,7 @@ public class FightTests
             StartPathTests.Do("click " + Skills + "attack/action");
             Play(0.3f);
         }
-        Until(() => StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")), "the copy's result");
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")), "the copy's result");
     }
 
     // The damage figures the HUD shows over the roles, each a row of sprite digits; the local
@@ -136,18 +120,18 @@ public class FightTests
             StartPathTests.EnterCity("fighter01", "Fira");
             LearnFirstSkill();
             EnterCopy(1);
-            UntilShown(Skills + "group_2/skill_1/icon: texture 11001");
-            UntilShown(Hud + "Plugs/BloodBottle/bottle/count: label \"3\"");
+            StartPathTests.RunUntilShown(Skills + "group_2/skill_1/icon: texture 11001");
+            StartPathTests.RunUntilShown(Hud + "Plugs/BloodBottle/bottle/count: label \"3\"");
 
             // The monsters come and bite: the head shows the full health less the figures shown.
-            Until(() => Hits(true).Sum() > 0 && HeadHp() == 380 - Hits(true).Sum(), "the monsters' bites");
+            StartPathTests.RunUntil(() => Hits(true).Sum() > 0 && HeadHp() == 380 - Hits(true).Sum(), "the monsters' bites");
 
             // Fire Bolt casts and cools down; a second cast before the cooldown ends is refused
             // (its count would start again from 4).
             string fireBolt = "click " + Skills + "group_2/skill_1/texture_btn";
             StartPathTests.Do(fireBolt);
-            UntilShown(Skills + "group_2/skill_1/cooling_text: label \"4\"");
-            UntilShown(Skills + "group_2/skill_1/cooling_text: label \"3\"");
+            StartPathTests.RunUntilShown(Skills + "group_2/skill_1/cooling_text: label \"4\"");
+            StartPathTests.RunUntilShown(Skills + "group_2/skill_1/cooling_text: label \"3\"");
             StartPathTests.Do(fireBolt);
             Play(0.5f);
             Assert.Contains(Skills + "group_2/skill_1/cooling_text: label \"3\"", StartPathTests.Screen());
@@ -155,12 +139,12 @@ public class FightTests
             // A potion of the copy's three heals through the server.
             int hurt = HeadHp();
             StartPathTests.Do("click " + Hud + "Plugs/BloodBottle/bottle");
-            UntilShown(Hud + "Plugs/BloodBottle/bottle/count: label \"2\"");
-            Until(() => HeadHp() > hurt, "the potion's health");
+            StartPathTests.RunUntilShown(Hud + "Plugs/BloodBottle/bottle/count: label \"2\"");
+            StartPathTests.RunUntil(() => HeadHp() > hurt, "the potion's health");
 
             // The attack kills both; the copy is won and its result shows the gold picked up.
             WinCopy();
-            UntilShown(Account + "AnchorBottomLeft/AwardsItem/goldUI/Label_gold: label \"60\"");
+            StartPathTests.RunUntilShown(Account + "AnchorBottomLeft/AwardsItem/goldUI/Label_gold: label \"60\"");
         }
         finally
         {

@@ -16,7 +16,7 @@ public class PauseTests
         {
             StartPathTests.EnterCity("pauser01", "Pausa");
             FightTests.EnterCopy(1);
-            FightTests.Until(() => FightTests.HeadHp() < 380, "the monsters' bites");
+            StartPathTests.RunUntil(() => FightTests.HeadHp() < 380, "the monsters' bites");
 
             // Paused, the monsters bite no more; continued, they do.
             StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
@@ -26,16 +26,16 @@ public class PauseTests
             Assert.Equal(hp, FightTests.HeadHp());
             Assert.Equal(bites, FightTests.Hits(true).Count);
             StartPathTests.Do("click " + Pause + "Continue");
-            FightTests.Until(() => FightTests.Hits(true).Count > bites, "the bites again");
+            StartPathTests.RunUntil(() => FightTests.Hits(true).Count > bites, "the bites again");
 
             // Fighting by itself, the role strikes the monsters with no click on its attack.
             StartPathTests.Do("click " + FightTests.Hud + "Plugs/AutoBattle/button");
-            FightTests.Until(() => FightTests.Hits(false).Count > 0, "the role's own strikes");
+            StartPathTests.RunUntil(() => FightTests.Hits(false).Count > 0, "the role's own strikes");
 
             // The pause's way back: the city, with the role's money.
             StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
-            FightTests.Until(() => StartPathTests.Try("click " + Pause + "BackToCity"), "the pause's way back");
-            FightTests.Until(() => StartPathTests.Screen().Exists(line => line.StartsWith(StartPathTests.CityHead + "ResUI/Gold/Label: ")), "the city");
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + Pause + "BackToCity"), "the pause's way back");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(StartPathTests.CityHead + "ResUI/Gold/Label: ")), "the city");
         }
         finally
         {

@@ -22,27 +22,27 @@ public class SweepTests
             // Sweeping hard needs six stars.
             StartPathTests.Do("click " + Chooser + "ChooseDiff/offset/Kind/btn_2");
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/ClearFB");
-            FightTests.UntilShown(FightTests.Main + "PromptMessage: label \"dungeon mopup diff 0\"");
+            StartPathTests.RunUntilShown(FightTests.Main + "PromptMessage: label \"dungeon mopup diff 0\"");
 
             // Normal: one sweep for 10 stamina, and 10 diamonds for the scroll the bag lacks.
             StartPathTests.Do("click " + Chooser + "ChooseDiff/offset/Kind/btn_1");
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/ClearFB");
-            FightTests.UntilShown(Chooser + "ClearFBUI/mopup/chooseNum/tired/num: label \"10\"");
+            StartPathTests.RunUntilShown(Chooser + "ClearFBUI/mopup/chooseNum/tired/num: label \"10\"");
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopup/start_btn");
             string dialog = FightTests.Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
-            FightTests.UntilShown(dialog + "Label text: label \"dungeon mopup 0\"");
+            StartPathTests.RunUntilShown(dialog + "Label text: label \"dungeon mopup 0\"");
             StartPathTests.Do("click " + dialog + "btnOK");
 
             // The wave's exp and gold, the mage's wand, the stamina left.
-            FightTests.UntilShown(Result + "exp/num: label \"30\"");
+            StartPathTests.RunUntilShown(Result + "exp/num: label \"30\"");
             Assert.Contains(Result + "gold/num: label \"60\"", StartPathTests.Screen());
             Assert.Contains(Result + "Panel/table/0/name: label \"Oak Wand*1\"", StartPathTests.Screen());
-            FightTests.UntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"90/100\"");
+            StartPathTests.RunUntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"90/100\"");
 
             // Closed, the city shows the diamonds and money after it.
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
             StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
-            FightTests.UntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,060\"", StartPathTests.Screen());
         }
         finally
