@@ -381,3 +381,5 @@ INSERT INTO type_ladder_socre_reward VALUES (1,1305610001,2,10),(2,1306520001,1,
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1308930001,'Honour',13,0,2,1,0,0,'1308930001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Won in the arena.');
 INSERT INTO type_systemfunction VALUES (19,'First Charge',-1,15,1,1),(20,'Online Gift',-1,16,1,1),(21,'Day Card',-1,17,1,1),(22,'More Activities',-1,18,1,1);
+-- Job 39: the rune a copy's monster drops (its label over it is the describe).
+INSERT INTO type_runes VALUES (1,'fury','Rune of Fury');

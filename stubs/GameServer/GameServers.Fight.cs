@@ -238,6 +238,7 @@ namespace GameServer
             }
             foreach (object notice in notices)
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
+            DropRune(session, battle, hit);
             if (hit == battle.role)
                 SendReliveFee(session, battle);
             if (!won)

@@ -376,6 +376,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, CheerFaction);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST, MatchFaction);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST, CancelFactionMatch);
+            // Job 39: runes dropped in a copy, picked up (GameServers.Runes.cs).
+            Logic.Handle(GameMessage.GM_PLAYER_GET_RUNES, GetRune);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

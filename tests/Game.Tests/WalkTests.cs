@@ -8,7 +8,7 @@ using Xunit;
 public class WalkTests
 {
     const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";
-    const string Stick = "FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base";
+    internal const string Stick = "FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base";
 
     // Where the object of that name stands on the ground (x, z), in the current player's client.
     internal static float[] Ground(string name)
