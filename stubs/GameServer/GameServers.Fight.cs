@@ -225,6 +225,8 @@ namespace GameServer
                 }
             }
             SendHp(session, hit);
+            if (hit == battle.role)
+                WearDown(role);
             if (hit.hp > 0)
                 return;
             GM_NotifyDie die = new GM_NotifyDie();

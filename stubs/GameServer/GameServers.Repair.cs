@@ -111,5 +111,16 @@ namespace GameServer
         {
             Repair(session, SessionRole(session), item => true, GameMessage.GM_ENSURE_REPAIR_ALL_RETURN);
         }
+
+        // A plain rule: each hit the role takes in a fight wears every piece it wears by a point of
+        // durability, down to 0.
+        void WearDown(Role role)
+        {
+            List<(Item item, int current, int max)> pieces = RoleDurabilities(role);
+            lock (stateLock)
+                foreach ((Item item, int current, int max) piece in pieces)
+                    if (piece.item.bag == (int)BagType.BT_Dress)
+                        piece.item.durability = System.Math.Max(0, piece.current - 1);
+        }
     }
 }
