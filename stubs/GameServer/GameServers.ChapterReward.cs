@@ -18,8 +18,8 @@ namespace GameServer
         // The roles (by id) that claimed the chapter's star reward.
         readonly HashSet<int> chapterRewardClaimed = new HashSet<int>();
 
-        // The role has cleared the copy with these stars (as the copy's battle server would report).
-        public void ClearCopy(string roleName, int copy, int stars)
+        // The role has cleared the copy with these stars (its result, GameServers.Result.cs).
+        void ClearCopy(string roleName, int copy, int stars)
         {
             lock (stateLock)
             {

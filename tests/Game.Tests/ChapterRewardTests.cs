@@ -16,8 +16,8 @@ public class ChapterRewardTests
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
-            servers.ClearCopy("Stara", 1101, 3);
             StartPathTests.EnterCity("starer01", "Stara");
+            FightTests.WinCopyAndReturn();
             StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
             string way = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox";
             StartPathTests.RunUntilShown(way + "/Label: label \"1.Forest Edge\"");
@@ -29,7 +29,7 @@ public class ChapterRewardTests
             StartPathTests.RunUntilShown(Rewards + "now_star/num: label \"3\"");
             Assert.Contains(Rewards + "Panel/table/03/03: sprite btn_4_n", StartPathTests.Screen());
             StartPathTests.Do("click " + Rewards + "Panel/table/03/03");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,500\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,560\"");
             Assert.Contains(Main + "PromptMessage: label \"get reward 1\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Rewards + "Panel/table/03/"));
         }

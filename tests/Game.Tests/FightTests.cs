@@ -78,6 +78,19 @@ public class FightTests
         StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")), "the copy's result");
     }
 
+    // Copy 1101 won by play at its normal difficulty, its three stars with it, and left through
+    // its result, a card and the way back to the city.
+    public static void WinCopyAndReturn()
+    {
+        EnterCopy(1);
+        WinCopy();
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + Account + "AnchorBottomRight/GoOnUI"), "the result's end");
+        string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
+        StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 30%\"");
+    }
+
     // The damage figures the HUD shows over the roles, each a row of sprite digits; the local
     // player's own carry a sign.
     public static List<int> Hits(bool own)

@@ -15,8 +15,8 @@ public class SweepTests
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
-            servers.ClearCopy("Swea", 1101, 3);
             StartPathTests.EnterCity("sweeper01", "Swea");
+            FightTests.WinCopyAndReturn();
             FightTests.OpenCopy();
 
             // Sweeping hard needs six stars.
@@ -39,11 +39,11 @@ public class SweepTests
             Assert.Contains(Result + "Panel/table/0/name: label \"Oak Wand*1\"", StartPathTests.Screen());
             StartPathTests.RunUntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"90/100\"");
 
-            // Closed, the city shows the diamonds and money after it.
+            // Closed, the city shows the diamonds and money after it (the win's gold and the sweep's).
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
             StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,060\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,120\"", StartPathTests.Screen());
         }
         finally
         {
