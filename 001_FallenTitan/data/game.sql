@@ -200,7 +200,7 @@ INSERT INTO type_copy VALUES
 (1101,'Forest Edge',1,0,1,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Wolves roam the edge of the forest.'),
 (1102,'Wolf Den',1,0,3,'fb_back_1102','fb_1102','fb_name_1102',3,1,'The pack leader guards its den.'),
 (1103,'Ruined Watchtower',1,0,5,'fb_back_1103','fb_1103','fb_name_1103',6,1,'Bandits have taken the old tower.'),
-(1301,'Forest Edge (Elite)',3,1101,8,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Stronger wolves at the edge of the forest.');
+(1301,'Forest Edge (Elite)',12,1101,1,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Stronger wolves at the edge of the forest.');
 INSERT INTO type_copylevel VALUES (1,1101,1),(1,1102,1),(1,1103,1),(1,1301,1);
 INSERT INTO type_copyloot VALUES
 (1101,1,1,1305610001,-1),(1101,1,2,1100000001,0),(1101,1,3,1100000003,1),(1101,1,4,1100000005,2),(1101,1,5,1100000007,3),
@@ -279,3 +279,11 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Job 48: the elite copies (the second one opens at level 10) and the devil copies (the second and third at levels 15 and 30), with their loot.
+INSERT INTO type_copy VALUES
+(1302,'Wolf Den (Elite)',12,1102,10,'fb_back_1102','fb_1102','fb_name_1102',0,1,'The pack leader and its guards.'),
+(1401,'Demon Gate',13,0,1,'fb_back_1401','fb_1401','fb_name_1401',0,0,'A demon guards the gate.'),
+(1402,'Demon Hall',13,0,15,'fb_back_1402','fb_1402','fb_name_1402',0,0,'The demon''s hall.'),
+(1403,'Demon Throne',13,0,30,'fb_back_1403','fb_1403','fb_name_1403',0,0,'The demon lord on its throne.');
+INSERT INTO type_copylevel VALUES (1,1302,10),(1,1401,1),(1,1402,15),(1,1403,30);
+INSERT INTO type_copyloot VALUES (1302,1,0,1307130003,-1),(1401,1,0,1307130003,-1),(1401,1,1,1305610001,-1),(1402,1,0,1307130003,-1),(1403,1,0,1307130003,-1);

@@ -55,7 +55,7 @@ namespace GameServer
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
         }
 
-        // The role enters the copy's scene, alone, in a normal battle, and comes into sight there.
+        // The role enters the copy's scene, alone, in the copy's battle, and comes into sight there.
         void LoginFB(Session session, GTNetPacket packet)
         {
             GM_LoginFBServer request = Session.Read<GM_LoginFBServer>(packet);
@@ -64,7 +64,7 @@ namespace GameServer
             reply.fbtypeID = request.FBID;
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
-            reply.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            reply.battletype = (uint)CopyBattle((int)request.FBID);
             if (role == null)
             {
                 reply.result = 1;

@@ -199,6 +199,10 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
+            // Job 48: elite and devil copies (GameServers.Elite.cs).
+            Logic.Handle(GameMessage.GM_ELITE_FB_DATA_REQUEST, EliteCopies);
+            Logic.Handle(GameMessage.GM_DELIVEFB_DATA_REQUEST, DevilCopies);
+            Logic.Handle(GameMessage.GM_ENTERFB, EnterSpecialCopy);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
