@@ -203,6 +203,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ELITE_FB_DATA_REQUEST, EliteCopies);
             Logic.Handle(GameMessage.GM_DELIVEFB_DATA_REQUEST, DevilCopies);
             Logic.Handle(GameMessage.GM_ENTERFB, EnterSpecialCopy);
+            // Job 49: goblin and trap activity copies (GameServers.ActivityCopy.cs).
+            Logic.Handle(GameMessage.GM_ACTIVITYFB_REQUEST, EnterActivityCopy);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -424,9 +426,10 @@ namespace GameServer
                     role.name = request.m_RoleName;
                     role.profession = request.m_RoleProfession;
                     // A new role starts with its profession's weapon (type_object: warrior, mage,
-                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' gold,
+                    // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' level, gold,
                     // diamonds and goods.
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
+                    role.level = settings.newRoleLevel;
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)

@@ -37,6 +37,8 @@ namespace GameServer
             public int count { get; set; }
         }
 
+        // The level a new role starts at.
+        public int newRoleLevel { get; set; } = 1;
         // What a new role starts with besides its profession's weapon: gold, diamonds and goods.
         public long newRoleGold { get; set; } = 1000;
         public long newRoleDiamonds { get; set; } = 1000;

@@ -174,7 +174,7 @@ public class StartPathTests
         Do("type " + CreateRole + "Panel/Anchor-bottom/Input (Name) " + role);
         Do("click " + CreateRole + "select_role/select_role_check/Checkbox_1");
         Do("click " + CreateRole + "Panel/Anchor-bottom/Button (Create)");
-        RunUntilShown(CityHead + "Level/Label: label \"1\"");
+        RunUntil(() => Screen().Exists(line => line.StartsWith(CityHead + "Level/Label: label ")), "the role's level");
         // The main menu's buttons answer once the server's list of opened functions is in.
         RunUntil(() => (bool)ClientCall("Guide_Model", "SystemIsUnlock", (int)SYSTEM_UNLOCK_LIST.NPG_SKILL, false), "the list of opened functions");
         // The city's main UI shows while the scene still loads; the windows open once the role stands in it.
