@@ -25,7 +25,7 @@ namespace GameServer
         {
             { 1301, BATTLETYPE.BATTLE_ELITE_FIGHT }, { 1302, BATTLETYPE.BATTLE_ELITE_FIGHT },
             { 1401, BATTLETYPE.BATTLE_DEVILS }, { 1402, BATTLETYPE.BATTLE_DEVILS }, { 1403, BATTLETYPE.BATTLE_DEVILS },
-            { goblinCopy, BATTLETYPE.BATTLE_GOBIN }, { trapCopy, BATTLETYPE.BATTLE_TRAP },
+            { goblinCopy, BATTLETYPE.BATTLE_GOBIN }, { trapCopy, BATTLETYPE.BATTLE_TRAP }, { relicsCopy, BATTLETYPE.BATTLE_RELICS },
         };
 
         // The copies each role entered today and how often, by role id and copy id.
@@ -120,6 +120,19 @@ namespace GameServer
                 }
             }
             return reply;
+        }
+
+        // Goods a copy gives, put in the role's bag of their kind, and shown to the client.
+        void GiveGoods(Session session, Role role, int typeId, int count)
+        {
+            string name;
+            int price, kind;
+            if (role == null || !ObjectRow(typeId, out name, out price, out kind))
+                return;
+            GMObject added;
+            lock (stateLock)
+                added = BagObject(AddItem(role, typeId, kind, count));
+            session.Send(GameMessage.GM_PACK_NOTIFY, added);
         }
     }
 }

@@ -205,6 +205,12 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ENTERFB, EnterSpecialCopy);
             // Job 49: goblin and trap activity copies (GameServers.ActivityCopy.cs).
             Logic.Handle(GameMessage.GM_ACTIVITYFB_REQUEST, EnterActivityCopy);
+            // Job 51: the relics tower (GameServers.Relics.cs).
+            Logic.Handle(GameMessage.GM_RELICS_DATA_REQUEST, RelicsOpen);
+            Logic.Handle(GameMessage.GM_JOIN_RELICS_REQUEST, RelicsJoin);
+            Logic.Handle(GameMessage.GM_RESET_RELICS_REQUEST, RelicsReset);
+            Logic.Handle(GameMessage.GM_SWEEP_RELICS_REQUEST, RelicsSweep);
+            Logic.Handle(GameMessage.GM_CANCEL_SWEEP_REQUEST, RelicsCancelSweep);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
