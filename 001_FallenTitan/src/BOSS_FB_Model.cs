@@ -26,6 +26,12 @@ public class BOSS_FB_Model : BaseModel
     {
     }
 
+    public override void Start()
+    {
+        base.Start();
+        initNetwork();
+    }
+
     public override void initNetwork()
     {
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
@@ -47,7 +53,7 @@ public class BOSS_FB_Model : BaseModel
     public void OpenBossFBUI()
     {
         GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
-        GTWindowManager.OpenWindow(scene, "ui/scene_bossfb/ui", GTWindow.WindowLayer.SubWindow, typeof(GTWindow), OpenBossFBCallback);
+        GTWindowManager.OpenWindow(scene, "ui/scene_bossfb/ui", GTWindow.WindowLayer.SubWindow, typeof(FTWindowsElite), OpenBossFBCallback);
     }
 
     private void OpenBossFBCallback(GTWindow wind)
@@ -65,7 +71,7 @@ public class BOSS_FB_Model : BaseModel
     {
         m_compute_kind = kind;
         GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
-        GTWindowManager.OpenWindow(scene, "ui/scene_bossfb/compute", GTWindow.WindowLayer.SubWindow, typeof(GTWindow), OpenComputeCallback);
+        GTWindowManager.OpenWindow(scene, "ui/scene_bossfb/compute", GTWindow.WindowLayer.SubWindow, typeof(FTWindowsElite), OpenComputeCallback);
     }
 
     private void OpenComputeCallback(GTWindow wind)

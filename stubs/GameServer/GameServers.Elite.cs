@@ -26,6 +26,7 @@ namespace GameServer
             { 1301, BATTLETYPE.BATTLE_ELITE_FIGHT }, { 1302, BATTLETYPE.BATTLE_ELITE_FIGHT },
             { 1401, BATTLETYPE.BATTLE_DEVILS }, { 1402, BATTLETYPE.BATTLE_DEVILS }, { 1403, BATTLETYPE.BATTLE_DEVILS },
             { goblinCopy, BATTLETYPE.BATTLE_GOBIN }, { trapCopy, BATTLETYPE.BATTLE_TRAP }, { relicsCopy, BATTLETYPE.BATTLE_RELICS },
+            { bossCopy, BATTLETYPE.BATTLE_BOSSFIGHT },
         };
 
         // The copies each role entered today and how often, by role id and copy id.

@@ -211,6 +211,11 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_RESET_RELICS_REQUEST, RelicsReset);
             Logic.Handle(GameMessage.GM_SWEEP_RELICS_REQUEST, RelicsSweep);
             Logic.Handle(GameMessage.GM_CANCEL_SWEEP_REQUEST, RelicsCancelSweep);
+            // Job 53: the world boss (GameServers.Boss.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_DATA, BossInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_HARDLEVELINFO, BossDifficulties);
+            Logic.Handle(GameMessage.GM_REQUEST_TAKEBOSSFIGHT, BossStart);
+            Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_COMPUTEINFO, BossAccount);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

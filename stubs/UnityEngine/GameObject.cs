@@ -129,6 +129,14 @@ namespace UnityEngine
         {
             foreach (Component c in components)
                 if (c.GetType().Name == type || c.GetType().FullName == type) return c;
+            // A placeholder makes a component named by its class as it makes one asked for by type
+            // (a class of the program's own load).
+            if (placeholder)
+                foreach (System.Reflection.Assembly assembly in System.Runtime.Loader.AssemblyLoadContext.GetLoadContext(typeof(GameObject).Assembly).Assemblies)
+                {
+                    Type named = assembly.GetType(type);
+                    if (named != null) return GetComponent(named);
+                }
             return null;
         }
 
