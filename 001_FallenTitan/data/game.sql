@@ -124,7 +124,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306970001,'Wolf Pup Soulstone',16,97,2,1,0,0,'1306970001',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call a Wolf Pup.'),
 (1307130003,'Reinforce Stone',13,0,1,1,0,0,'1307130003',1,99,0,0,0,0,100,10,'0',1,0,0,'','Used to forge equipment.'),
 (1306750021,'Forge Scroll +15',11,0,3,10,0,0,'1306750021',1,99,0,0,0,0,0,0,'0',0,0,0,'','Forges a weapon straight to +15.'),
-(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Coins of silver.'),
+(1308030001,'Silver',13,0,1,1,0,0,'1308030001',0,0,0,0,0,0,600,0,'0',0,0,0,'','Coins of silver.'),
 (1308530001,'Diamond',13,0,4,1,0,0,'1308530001',0,0,0,0,0,0,0,0,'0',0,0,0,'','Precious diamonds.');
 INSERT INTO type_item VALUES (1305610001,10),(1305710001,10);
 INSERT INTO type_equip VALUES
@@ -256,8 +256,8 @@ INSERT INTO type_vipaccess VALUES
 (0,29,2),(1,29,2),(2,29,3),(3,29,4);
 INSERT INTO type_systemfunction VALUES
 (1,'Character',-1,0,1,1),(2,'Backpack',-1,1,1,1),(3,'Settings',-1,2,1,1),(4,'Map',-1,3,1,1),(8,'Dungeons',-1,4,1,1),
-(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,3),(7,'Mall',-1,8,1,5),(23,'VIP',-1,9,1,1),
-(71,'Forge',-1,10,1,8),(27,'Intensify',71,0,2,8),(57,'Pets',-1,11,1,10),(73,'Activities',-1,12,1,12);
+(30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,1),(7,'Mall',-1,8,1,1),(23,'VIP',-1,9,1,1),
+(71,'Forge',-1,10,1,1),(27,'Intensify',71,0,2,1),(57,'Pets',-1,11,1,1),(73,'Activities',-1,12,1,1);
 INSERT INTO type_systemremark VALUES (3,'Skills\tSpend skill points to learn and raise skills.'),(6,'Activeness\tTake part in daily activities to earn rewards.');
 INSERT INTO type_wishland VALUES (1,0),(2,20),(3,50);
 INSERT INTO type_wishseed VALUES (1,1,100,300,5),(2,2,500,1500,10),(3,3,2000,6000,20);
@@ -274,6 +274,12 @@ INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);
 INSERT INTO type_role_show VALUES (1105017,'Vending Machine','CT_Npc',1105017,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105017',1.8,0.5,0);
+-- Job 10: the harbor, the second city, and its NPCs.
+INSERT INTO type_npc VALUES (1105020,'Harbor Master Odell',1,'npc_1105020','name_1105020','func_task','map_npc_task','Ships leave at dawn.','Harbor','Talk','Keeper of the harbor'),(1105021,'Fishmonger Tess',1,'npc_1105021','name_1105021','func_shop','map_npc_shop','Fresh from the sea!','Fish','Shop','Sells the catch of the day');
+INSERT INTO type_role_show VALUES (1105020,'Harbor Master Odell','CT_Npc',1105020,'',0,10000,0,0,1),(1105021,'Fishmonger Tess','CT_Npc',1105021,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1105020',1.8,0.5,0),('1105021',1.7,0.5,0);
+-- Job 13: follow the guide, unlock systems (the secretary opens at level 2).
+INSERT INTO type_systemfunction VALUES (39,'Secretary',-1,14,1,2);
 -- Job 71: the diamonds each guild level takes.
 INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
@@ -294,3 +300,10 @@ INSERT INTO type_secret VALUES
 INSERT INTO type_secretreward VALUES
 (1,1,1,1305610001,2,10000),(2,1,2,1307130003,1,10000),(3,2,1,1305610001,3,10000),(4,2,2,1307130003,2,10000),
 (5,3,1,1307130003,3,10000),(6,4,1,1307130003,4,10000),(7,5,1,1306970001,1,2500);
+-- Job 40: a second pet, composed from its soulstones; the Wolf Pup's second advance.
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1306970002,'Ember Fox Soulstone',16,97,2,1,0,0,'1306970002',1,99,0,0,0,0,0,10,'0',0,0,0,'','Gather ten to call an Ember Fox.');
+INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
+INSERT INTO type_compound VALUES (1306970002,1606410002);
+INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
+INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);

@@ -52,7 +52,7 @@ namespace GameServer
             session.Send(GameMessage.GM_EQUIP_ALL_FORGE_RETURN, reply);
         }
 
-        // A plain forge (type 1): the next level's stones leave the consumable bag's stacks, each
+        // A plain forge (type 1): the next level's stones leave the role's stacks (TakeItems), each
         // changed stack is told to the client, then the result 1 with the equipment's new level.
         // 6: too few stones; 3: no such equipment or no next level.
         void Forge(Session session, GTNetPacket packet)
@@ -75,25 +75,10 @@ namespace GameServer
             else
                 lock (stateLock)
                 {
-                    List<Item> stones = role.items.FindAll(item => item.typeId == ReinforceStone && item.bag == (int)BagType.BT_Consumable);
-                    int owned = 0;
-                    foreach (Item stone in stones)
-                        owned += stone.count;
-                    if (owned < cost)
+                    if (!TakeItems(role, ReinforceStone, cost, changed))
                         reply.result = 6;
                     else
                     {
-                        foreach (Item stone in stones)
-                        {
-                            int taken = System.Math.Min(stone.count, cost);
-                            if (taken == 0)
-                                break;
-                            cost -= taken;
-                            stone.count -= taken;
-                            if (stone.count == 0)
-                                role.items.Remove(stone);
-                            changed.Add(BagObject(stone));
-                        }
                         forgeLevels[equip.id] = level + 1;
                         reply.result = 1;
                         reply.equipment = ForgeEquipment(equip);
@@ -104,7 +89,13 @@ namespace GameServer
             session.Send(GameMessage.GM_EQUIP_FORGE_RETURN, reply);
         }
 
-        // One of the item, its price in gold, and the buys left (times less havetimes).
+        // Silver, the client's quick buy of gold (GTDialogManager.QuickBuyObject.Gold): a buy adds
+        // this much to the role's money, not an item to its bag.
+        const int silver = 1308030001;
+        const int silverPerBuy = 10000;
+
+        // One of the item (or silverPerBuy of silver), its price in gold, and the buys left (times
+        // less havetimes).
         GM_QuickBuy_Item QuickBuyItem(int typeId, out int kind)
         {
             string name;
@@ -113,7 +104,7 @@ namespace GameServer
                 return null;
             GM_QuickBuy_Item item = new GM_QuickBuy_Item();
             item.objectid = typeId;
-            item.number = 1;
+            item.number = typeId == silver ? silverPerBuy : 1;
             item.price = price;
             item.times = 10;
             return item;
@@ -130,8 +121,9 @@ namespace GameServer
             session.Send(GameMessage.GM_QUICKBUY_PRICE_RETURN, reply);
         }
 
-        // The price leaves the role's gold and the item goes to a new stack of its bag; the client
-        // is told the new grid and gold, then the result. 1: no such item; 2: too little gold.
+        // The price leaves the role's gold and the item goes to a new stack of its bag (silver to
+        // its money); the client is told the new grid (or money) and gold, then the result. 1: no
+        // such item; 2: too little gold.
         void QuickBuy(Session session, GTNetPacket packet)
         {
             GM_QuickBuy_Request request = Session.Read<GM_QuickBuy_Request>(packet);
@@ -150,12 +142,18 @@ namespace GameServer
                 else
                 {
                     role.gold = gold = role.gold - reply.item.price;
-                    added = BagObject(AddItem(role, request.objectid, kind, reply.item.number));
+                    if (request.objectid == silver)
+                        role.money += reply.item.number;
+                    else
+                        added = BagObject(AddItem(role, request.objectid, kind, reply.item.number));
                 }
             }
             if (added != null)
-            {
                 session.Send(GameMessage.GM_PACK_NOTIFY, added);
+            if (reply.result == 0 && role != null)
+            {
+                if (request.objectid == silver)
+                    SendChange(session, PropertyMoney, role.money);
                 SendChange(session, PropertyGold, gold);
             }
             session.Send(GameMessage.GM_QUICKBUY_RETURN, reply);

@@ -216,6 +216,56 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_HARDLEVELINFO, BossDifficulties);
             Logic.Handle(GameMessage.GM_REQUEST_TAKEBOSSFIGHT, BossStart);
             Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_COMPUTEINFO, BossAccount);
+            // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
+            Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
+            Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
+            Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
+            Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
+            Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
+            Logic.Handle(GameMessage.GM_DAYREWARD_DETAIL_REQUEST, DayRewardDetail);
+            Logic.Handle(GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST, ArenaRewardDetail);
+            Logic.Handle(GameMessage.GM_USE_KEY_REQUEST, UseGiftCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_OPEN_REQUEST, PhoneGiftOpen);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_GETCODE_REQUEST, PhoneGiftGetCode);
+            Logic.Handle(GameMessage.GM_CELLPHONEGIFT_VERICODE_REQUEST, PhoneGiftVerify);
+            Logic.Handle(GameMessage.GM_WONDERFUL_LIST_REQUEST, WonderfulList);
+            Logic.Handle(GameMessage.GM_WONDERFUL_DATA_REQUEST, WonderfulData);
+            Logic.Handle(GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, WonderfulAchieve);
+            Logic.Handle(GameMessage.GM_WONDERFUL_BUY_REQUEST, WonderfulBuy);
+            Logic.Handle(GameMessage.GM_GET_ONLINE_DATA, OnlineGift);
+            // Job 86: the system menu's reset of a stuck position.
+            Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
+            // Job 19: an item discarded from the bag.
+            Logic.Handle(GameMessage.GM_PACK_DELOBJECT, BagDelete);
+            // Job 65: a mail deleted, a mail sent to another role.
+            Logic.Handle(GameMessage.GM_DELETE_MAIL_REQUEST, DeleteMail);
+            Logic.Handle(GameMessage.GM_SEND_MAIL_REQUEST, SendMail);
+            // Job 10: travel to another city.
+            Logic.Handle(GameMessage.GM_GOTO_SCENE, GotoScene);
+            // Job 63: voice clips, through the chat server.
+            Chat.Handle(GameMessage.GM_SEND_AUDIO_REQUEST, SendVoice);
+            Chat.Handle(GameMessage.GM_SEND_AUDIO_CONTENT_REQUEST, SendVoiceContent);
+            Chat.Handle(GameMessage.GM_READ_AUDIO_REQUEST, ReadVoice);
+            // Jobs 31, 40, 81, 69: skill reset; pet advance, compose and switch; joining an activity;
+            // taking a guild application back.
+            Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
+            Logic.Handle(GameMessage.GM_NEWPET_ADVANCE_REQUEST, PetAdvance);
+            Logic.Handle(GameMessage.GM_NEWPET_COMPOSE_REQUEST, PetCompose);
+            Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
+            Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
+            Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
+
+            // Job 4: play as guest, bind the account later.
+            Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
+            Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
+
+            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
+            Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
+            Logic.Closed = Hang;
+
+            // Job 13: follow the guide, unlock systems.
+            Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
+            Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);
@@ -508,6 +558,30 @@ namespace GameServer
             return item;
         }
 
+        // Takes count of the item type from the role's stacks, each changed stack added to changed;
+        // false, taking nothing, when the role holds fewer. Called under the state lock.
+        static bool TakeItems(Role role, int typeId, int count, List<GMObject> changed)
+        {
+            List<Item> stacks = role.items.FindAll(item => item.typeId == typeId && item.bag != (int)BagType.BT_Storage);
+            int owned = 0;
+            foreach (Item stack in stacks)
+                owned += stack.count;
+            if (owned < count)
+                return false;
+            foreach (Item stack in stacks)
+            {
+                int taken = Math.Min(stack.count, count);
+                if (taken == 0)
+                    break;
+                count -= taken;
+                stack.count -= taken;
+                if (stack.count == 0)
+                    role.items.Remove(stack);
+                changed.Add(BagObject(stack));
+            }
+            return true;
+        }
+
         // The bag's first grid that holds nothing.
         static int FreeGrid(Role role, int bag)
         {
@@ -526,6 +600,7 @@ namespace GameServer
 
         // Property ids of the common change notify, as the client's Role_BaseInfo reads them (its
         // gold is what the city shows as diamonds).
+        const int PropertyLevel = 2;
         const int PropertyMoney = 15;
         const int PropertyGold = 16;
         const int PropertyExp = 18;
@@ -593,14 +668,6 @@ namespace GameServer
             session.Send(GameMessage.GM_PACK_REQUEST_RETURN, reply);
         }
 
-        // A new role has set no hot keys and owns no pet yet; its fashion is shown.
-        void SkillHotKeys(Session session, GTNetPacket packet)
-        {
-            GM_HotKeyList reply = new GM_HotKeyList();
-            reply.roleid = session.roleId;
-            session.Send(GameMessage.GM_READ_SKILL_HOTKEY_RETURN, reply);
-        }
-
         // The role's inbox (GameServers.Mail.cs).
         void Mails(Session session, GTNetPacket packet)
         {
@@ -663,14 +730,14 @@ namespace GameServer
             session.Send(GameMessage.GM_CHECKTIME_RETURN, reply);
         }
 
-        // The city the role enters.
+        // The city the role enters (GameServers.Travel.cs).
         void LoginScene(Session session, GTNetPacket packet)
         {
+            Role role = SessionRole(session);
             GM_LoginSceneReturn reply = new GM_LoginSceneReturn();
-            reply.sceneID = settings.citySceneId;
+            reply.sceneID = RoleCity(role);
             session.Send(GameMessage.GM_LOGIN_SCENE_RETURN, reply);
             // The role itself comes into sight there.
-            Role role = SessionRole(session);
             if (role == null)
                 return;
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
@@ -678,7 +745,7 @@ namespace GameServer
             entry.name = role.name;
             entry.type = (int)CharacterType.CT_Player;
             entry.typeId = playerTypeIds + role.profession;
-            entry.sceneID = settings.citySceneId;
+            entry.sceneID = reply.sceneID;
             // Head, jacket, pants and weapon: nothing worn.
             entry.fashionInfo.AddRange(new int[4]);
             GM_EnterScene sight = new GM_EnterScene();

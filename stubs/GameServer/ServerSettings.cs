@@ -27,6 +27,8 @@ namespace GameServer
         public string gameSql { get; set; }
         // The city a role enters at login.
         public int citySceneId { get; set; } = 1;
+        // The hour (UTC) the world boss activity opens, for an hour, every day.
+        public int worldBossHour { get; set; } = 20;
         public List<Area> areas { get; set; } = new List<Area>();
 
         public class Goods
@@ -37,15 +39,16 @@ namespace GameServer
             public int count { get; set; }
         }
 
-        // The level a new role starts at.
+        // What a new role starts with besides its profession's weapon: level, gold, diamonds and goods.
         public int newRoleLevel { get; set; } = 1;
-        // What a new role starts with besides its profession's weapon: gold, diamonds and goods.
         public long newRoleGold { get; set; } = 1000;
         public long newRoleDiamonds { get; set; } = 1000;
         public List<Goods> newRoleGoods { get; set; } = new List<Goods>
         {
             new Goods { typeId = 1305610001, bag = 13, count = 5 },
             new Goods { typeId = 1305710001, bag = 13, count = 5 },
+            new Goods { typeId = 1306970001, bag = 19, count = 20 },
+            new Goods { typeId = 1306970002, bag = 19, count = 10 },
         };
 
         public static ServerSettings Load(string path)

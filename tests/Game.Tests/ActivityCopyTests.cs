@@ -17,10 +17,7 @@ public class ActivityCopyTests
         {
             servers.Settings.newRoleLevel = 20;
             StartPathTests.EnterCity("goblin01", "Gobby");
-            // A role past its first level meets the game's notice in the city, and closes it.
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Main + "ui_scene_system_notice/")), "the notice");
-            StartPathTests.Do("click " + Main + "ui_scene_system_notice/Camera/Panel/close");
-            StartPathTests.RunUntilClosed(Main + "ui_scene_system_notice/");
+            StartPathTests.CloseNotice();
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
             StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_8");

@@ -15,9 +15,7 @@ public class BossTests
         {
             servers.Settings.newRoleLevel = 30;
             StartPathTests.EnterCity("boss01", "Bossa");
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Main + "ui_scene_system_notice/")), "the notice");
-            StartPathTests.Do("click " + Main + "ui_scene_system_notice/Camera/Panel/close");
-            StartPathTests.RunUntilClosed(Main + "ui_scene_system_notice/");
+            StartPathTests.CloseNotice();
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
             StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_6");

@@ -13,8 +13,8 @@ using Xunit;
 // scene, then update, login, area, role and city through the client's own classes.
 public class StartPathTests
 {
-    const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
-    const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
+    public const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
+    public const string Start = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/";
     const string CreateRole = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
     public const string CityHead = "FTSceneManager/FTSceneMain/ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
 
@@ -93,6 +93,15 @@ public class StartPathTests
         Assert.Equal(string.Empty, output.ToString());
     }
 
+    // A command the player is refused (e.g. a click on a switched-off button): what the player says.
+    public static string Refused(string command)
+    {
+        StringWriter output = new StringWriter();
+        Call(player, "Command", command, output);
+        Assert.NotEqual(string.Empty, output.ToString());
+        return output.ToString();
+    }
+
     static string dataFolder;
 
     static string GameSql()
@@ -103,11 +112,13 @@ public class StartPathTests
         return Path.Combine(folder, "001_FallenTitan/data/game.sql");
     }
 
-    // The servers in-process and the player's first scene, up to the login window.
-    public static GameServers StartServersAndPlayer()
+    // The servers in-process (with the test's own settings, if it has any) and the player's first
+    // scene, up to the login window.
+    public static GameServers StartServersAndPlayer(Action<ServerSettings> setting = null)
     {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Dawn" });
+        setting?.Invoke(settings);
         GameServers servers = new GameServers();
         servers.Start(settings);
         otherPlayer = null;
@@ -163,6 +174,12 @@ public class StartPathTests
         Do("type " + Login + "Input/Input (Account) " + account);
         Do("type " + Login + "Input/Input (PasswordFirst) secret");
         Do("click " + Login + "Btn/Button (Login)");
+        PlayNewRole(role);
+    }
+
+    // After the login: the area, the start and a new role of the second profession, up to the city.
+    public static void PlayNewRole(string role)
+    {
         string area = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
         RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
 
@@ -174,11 +191,55 @@ public class StartPathTests
         Do("type " + CreateRole + "Panel/Anchor-bottom/Input (Name) " + role);
         Do("click " + CreateRole + "select_role/select_role_check/Checkbox_1");
         Do("click " + CreateRole + "Panel/Anchor-bottom/Button (Create)");
-        RunUntil(() => Screen().Exists(line => line.StartsWith(CityHead + "Level/Label: label ")), "the role's level");
+        RunUntil(() => Screen().Exists(line => line.StartsWith(CityHead + "Level/Label: label ")), "the city's head");
         // The main menu's buttons answer once the server's list of opened functions is in.
         RunUntil(() => (bool)ClientCall("Guide_Model", "SystemIsUnlock", (int)SYSTEM_UNLOCK_LIST.NPG_SKILL, false), "the list of opened functions");
         // The city's main UI shows while the scene still loads; the windows open once the role stands in it.
         RunUntil(() => Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]" + role + "\"")), "the role in the city");
+    }
+
+    // The login window's register button opens the register window: passwords that differ are
+    // refused by the client; a new name is made on the server and logged in with (the area list
+    // shows), after which the server refuses the same name again.
+    [Fact]
+    public void ANewAccountIsRegisteredAndLoggedInWith()
+    {
+        const string Regist = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_Regist/Camera/PanelRegister/AnchorCenter/Background/";
+        const string Dialog = "FTSceneManager/FTSceneNewLogin/ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
+        GameServers servers = StartServersAndPlayer();
+        try
+        {
+            Do("click " + Login + "Btn/Button (Register)");
+            RunUntilShown(Regist + "RegistUI/Input/Input (Account): input \"\"");
+            Do("type " + Regist + "RegistUI/Input/Input (Account) newbie01");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordFirst) secret1");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret2");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Dialog + "Label text: label \"password inconsistent\"");
+            Do("click " + Dialog + "btnOK");
+
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret1");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
+            Do("click " + Regist + "RegistUI/Btn/Button (Register)");
+            RunUntilShown(Dialog + "Label text: label \"account create error 1\"");
+            Do("click " + Dialog + "btnOK");
+            Do("click " + Regist + "Btn/Button (Cancel)");
+            RunUntilClosed(Regist);
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
+    // A role past its first level meets the game's notice in the city; it closes by its button.
+    public static void CloseNotice()
+    {
+        const string notice = "FTSceneManager/FTSceneMain/ui_scene_system_notice/";
+        RunUntil(() => Screen().Exists(line => line.StartsWith(notice)), "the notice");
+        Do("click " + notice + "Camera/Panel/bk/close");
+        RunUntilClosed(notice);
     }
 
     [Fact]
