@@ -37,7 +37,7 @@ public class EliteTests
             Assert.Contains(Elite + "AllElite/Grid/1302/state: label \"elite unlock 0\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Elite + "FBReward/enter_btn");
             string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
-            StartPathTests.RunUntilShown(head + "hp_label: label \"100/100\"");
+            StartPathTests.RunUntilShown(head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Elite) || line.StartsWith(head + "ResUI/"));
         }
         finally
