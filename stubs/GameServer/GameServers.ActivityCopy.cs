@@ -41,9 +41,7 @@ namespace GameServer
                     reply.result = activityNoTries;
                 else
                 {
-                    if (!copyEntries.ContainsKey(role.id))
-                        copyEntries[role.id] = new Dictionary<int, int>();
-                    copyEntries[role.id][copy] = CopyEntries(role, copy) + 1;
+                    TakeEntry(role, copy, 0);
                     activityDifficulty[role.id] = request.hardlevel;
                 }
             }
@@ -57,6 +55,29 @@ namespace GameServer
             copyServer.FBServerID = 1;
             copyServer.hardlevel = (uint)request.hardlevel;
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, copyServer);
+        }
+    
+        // The goods an activity copy won gives at each difficulty: the goblin's stones and
+        // potions, the trap's mana potions (type id, count a difficulty).
+        static readonly int[][] goblinGoods = { new[] { 1307130003, 2 }, new[] { 1305610001, 1 } };
+        static readonly int[][] trapGoods = { new[] { 1305710001, 2 } };
+
+        // The copy's result: won (0), with its goods for the difficulty, put in the role's bag.
+        void ActivityCopyWon(Session session, Role role, Battle battle)
+        {
+            int difficulty;
+            lock (stateLock)
+                activityDifficulty.TryGetValue(role.id, out difficulty);
+            GM_TrapPVE_Result result = new GM_TrapPVE_Result();
+            foreach (int[] goods in battle.copy == trapCopy ? trapGoods : goblinGoods)
+            {
+                GiveGoods(session, role, goods[0], goods[1] * difficulty);
+                GM_ActivityObject shown = new GM_ActivityObject();
+                shown.objectid = goods[0];
+                shown.objectcount = goods[1] * difficulty;
+                result.ObjectInfo.Add(shown);
+            }
+            session.Send(battle.copy == trapCopy ? GameMessage.GM_POST_TRAP_RESULT : GameMessage.GM_POST_GOBLIN_RESULT, result);
         }
     }
 }

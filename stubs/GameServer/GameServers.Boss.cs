@@ -117,6 +117,7 @@ namespace GameServer
                     bossKeysUsed.TryGetValue(role.id, out used);
                     bossKeysUsed[role.id] = used + 1;
                     bossDifficulty[role.id] = request.level;
+                    copyDifficulty[role.id] = 0;
                     if (!bossFighters.Exists(fighter => fighter.roleId == role.id && fighter.difficulty == request.level))
                         bossFighters.Add(new BossFighter { roleId = role.id, name = role.name, profession = role.profession, level = role.level, difficulty = request.level });
                 }
@@ -130,14 +131,47 @@ namespace GameServer
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, copyServer);
         }
 
-        // The fight's account: the fighters at the role's difficulty, with their scores and what
-        // they won.
+        // A fighter's score is the damage it did to the boss in its last fight.
+        BossFighter BossScore(Role role, Battle battle)
+        {
+            int difficulty;
+            if (battle == null || battle.copy != bossCopy || !bossDifficulty.TryGetValue(role.id, out difficulty))
+                return null;
+            BossFighter fighter = bossFighters.Find(one => one.roleId == role.id && one.difficulty == difficulty);
+            int damage = 0;
+            foreach (Fighter boss in battle.monsters)
+                damage += boss.maxHp - boss.hp;
+            fighter.score = System.Math.Max(fighter.score, damage);
+            return fighter;
+        }
+
+        // The boss killed: the fighter wins a tenth of its score in gold and the exp of its kill.
+        void BossWon(Session session, Role role, Battle battle)
+        {
+            long money, exp;
+            lock (stateLock)
+            {
+                BossFighter fighter = BossScore(role, battle);
+                fighter.gold = fighter.score / 10;
+                fighter.exp = battle.exp;
+                role.money = money = role.money + fighter.gold;
+                role.exp = exp = role.exp + fighter.exp;
+            }
+            SendChange(session, PropertyMoney, money);
+            SendChange(session, PropertyExp, exp);
+        }
+
+        // The fight's account, the boss killed or the role fallen: the fighters at the role's
+        // difficulty, with their scores and what they won.
         void BossAccount(Session session, GTNetPacket packet)
         {
             Role role = SessionRole(session);
+            Battle battle = SessionBattle(session);
             GM_RoleInfomation reply = new GM_RoleInfomation();
             lock (stateLock)
             {
+                if (role != null)
+                    BossScore(role, battle);
                 int difficulty;
                 if (role != null && bossDifficulty.TryGetValue(role.id, out difficulty))
                     foreach (BossFighter fighter in bossFighters.FindAll(one => one.difficulty == difficulty))

@@ -30,7 +30,7 @@ namespace GameServer
             }
             fee.maxTime = relivesPerCopy;
             fee.time = reliveSeconds;
-            fee.battletype = (uint)BATTLETYPE.BATTLE_NORNAL;
+            fee.battletype = (uint)CopyBattle(battle.copy);
             session.Send(GameMessage.GM_NOTIFY_BATTLE_RELIVEFEE, fee);
         }
 

@@ -31,6 +31,8 @@ namespace GameServer
 
         // The copies each role entered today and how often, by role id and copy id.
         readonly Dictionary<int, Dictionary<int, int>> copyEntries = new Dictionary<int, Dictionary<int, int>>();
+        // Each elite copy's record: the fastest win (in seconds) and the role that won it.
+        readonly Dictionary<int, KeyValuePair<int, string>> eliteRecords = new Dictionary<int, KeyValuePair<int, string>>();
 
         static BATTLETYPE CopyBattle(int copy)
         {
@@ -67,6 +69,13 @@ namespace GameServer
                     lock (stateLock)
                         data.todaylefttimes = eliteTries - CopyEntries(role, copy);
                     data.currentlevel = role.level;
+                    KeyValuePair<int, string> record;
+                    lock (stateLock)
+                        if (eliteRecords.TryGetValue(copy, out record))
+                        {
+                            data.highest_recordtime = record.Key;
+                            data.highest_record_rolename = record.Value;
+                        }
                     reply.fbdatas.Add(data);
                 }
             reply.count = (uint)reply.fbdatas.Count;
@@ -114,13 +123,45 @@ namespace GameServer
                 else if (CopyEntries(role, copy) >= tries)
                     reply.result = copyNoTries;
                 else
-                {
-                    if (!copyEntries.ContainsKey(role.id))
-                        copyEntries[role.id] = new Dictionary<int, int>();
-                    copyEntries[role.id][copy] = CopyEntries(role, copy) + 1;
-                }
+                    TakeEntry(role, copy, 0);
             }
             return reply;
+        }
+
+        // An entry into a copy that is not a story copy counts for the day and sets the wave the
+        // copy's battle takes (copyWave's difficulty).
+        void TakeEntry(Role role, int copy, int wave)
+        {
+            if (!copyEntries.ContainsKey(role.id))
+                copyEntries[role.id] = new Dictionary<int, int>();
+            copyEntries[role.id][copy] = CopyEntries(role, copy) + 1;
+            copyDifficulty[role.id] = wave;
+        }
+
+        // A copy that is not a story copy ends its own way once its wave is killed (after the
+        // battle's result): an elite copy keeps its fastest win.
+        void CopyWon(Session session, Role role, Battle battle)
+        {
+            switch (CopyBattle(battle.copy))
+            {
+                case BATTLETYPE.BATTLE_ELITE_FIGHT:
+                    int seconds = (int)battle.won.Value.TotalSeconds;
+                    KeyValuePair<int, string> record;
+                    lock (stateLock)
+                        if (!eliteRecords.TryGetValue(battle.copy, out record) || seconds < record.Key)
+                            eliteRecords[battle.copy] = new KeyValuePair<int, string>(seconds, role.name);
+                    break;
+                case BATTLETYPE.BATTLE_GOBIN:
+                case BATTLETYPE.BATTLE_TRAP:
+                    ActivityCopyWon(session, role, battle);
+                    break;
+                case BATTLETYPE.BATTLE_RELICS:
+                    RelicsWon(session, role);
+                    break;
+                case BATTLETYPE.BATTLE_BOSSFIGHT:
+                    BossWon(session, role, battle);
+                    break;
+            }
         }
 
         // Goods a copy gives, put in the role's bag of their kind, and shown to the client.

@@ -54,7 +54,14 @@ namespace GameServer
         readonly Dictionary<int, int> copyDifficulty = new Dictionary<int, int>();
         // The wave of each copy and difficulty: its monsters (type_monster) and where they stand
         // (server coordinates). Copy 1101: a wolf and a scout; when hard, the bandit chief.
-        static readonly int[][] copyWave = { new[] { 1101, 0, 1200101, 4, 4 }, new[] { 1101, 0, 1200102, -4, 4 }, new[] { 1101, 1, 1200103, 0, 5 } };
+        static readonly int[][] copyWave = { new[] { 1101, 0, 1200101, 4, 4 }, new[] { 1101, 0, 1200102, -4, 4 }, new[] { 1101, 1, 1200103, 0, 5 },
+            // The elite copies: the wolf and the scout; the devil copies and the world boss: the
+            // bandit chief; the goblin and trap copies: the scout; the relics tower's floors (by
+            // floor, from 0): the wolf, the scout, the chief.
+            new[] { 1301, 0, 1200101, 4, 4 }, new[] { 1301, 0, 1200102, -4, 4 }, new[] { 1302, 0, 1200101, 4, 4 }, new[] { 1302, 0, 1200102, -4, 4 },
+            new[] { 1401, 0, 1200103, 0, 5 }, new[] { 1402, 0, 1200103, 0, 5 }, new[] { 1403, 0, 1200103, 0, 5 }, new[] { 1801, 0, 1200103, 0, 5 },
+            new[] { 1501, 0, 1200102, 4, 4 }, new[] { 1601, 0, 1200102, 4, 4 },
+            new[] { 1701, 0, 1200101, 4, 4 }, new[] { 1701, 1, 1200102, 4, 4 }, new[] { 1701, 2, 1200103, 0, 5 } };
         // The potions of a copy, and the share of the role's health one restores (in percent).
         const int copyPotions = 3;
         const int potionPercent = 60;
@@ -223,6 +230,7 @@ namespace GameServer
             GM_BattleResult result = new GM_BattleResult();
             result.battleResult = true;
             session.Send(GameMessage.GM_REQUEST_PVEBATTLE_RETURN, result);
+            CopyWon(session, role, battle);
         }
 
         List<object> Loot(Battle battle, Fighter monster, int profession)

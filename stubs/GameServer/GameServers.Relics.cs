@@ -23,6 +23,8 @@ namespace GameServer
         const int relicsFights = 3;
         const int relicsResets = 1;
         const int relicsResetDiamonds = 20;
+        // The floors with a wave of their own (copyWave); the floors above take the last one.
+        const int relicsWaves = 3;
         // Refusals, as the client's "Relics result N" prompts read them: no fights left, no floor
         // left to climb, no resets left, too few diamonds, nothing to sweep.
         const int relicsNoFights = 1;
@@ -86,7 +88,10 @@ namespace GameServer
                 else if (state.current > floors)
                     reply.m_Result = relicsTopReached;
                 else
+                {
                     state.fights--;
+                    TakeEntry(role, relicsCopy, System.Math.Min(state.current, relicsWaves) - 1);
+                }
             }
             session.Send(GameMessage.GM_JOIN_RELICS_RETURN, reply);
             if (reply.m_Result != 0)
@@ -174,6 +179,25 @@ namespace GameServer
             foreach (GM_RelicsReward reward in rewards)
                 GiveGoods(session, role, reward.objectid, reward.objectcount);
             return rewards;
+        }
+    
+        // The floor fought is cleared: the highest floor cleared rises to it, the role goes on to
+        // the next, and the floor's sure rewards are paid (result 1: won).
+        void RelicsWon(Session session, Role role)
+        {
+            int floor;
+            lock (stateLock)
+            {
+                RelicsState state = Relics(role);
+                floor = state.current;
+                state.history = System.Math.Max(state.history, floor);
+                state.current++;
+            }
+            GM_RelicsRewardData reward = new GM_RelicsRewardData();
+            reward.result = 1;
+            reward.floors = floor;
+            reward.rewarddata.AddRange(RelicsRewards(session, role, floor));
+            session.Send(GameMessage.GM_RELICS_REWARD_RETURN, reward);
         }
     }
 }

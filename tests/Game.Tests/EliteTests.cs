@@ -1,10 +1,11 @@
 using GameServer;
 using Xunit;
 
-// The elite and devil copies, from the activity hall: the elite window lists the server's copies
-// with the tries left today (a copy under the role's level locked); a devil copy under the role's
-// level is refused by the client; an elite copy is entered, its scene loads with the battle HUD, and
-// its try is taken.
+// The elite and devil copies, from the activity hall: the devil window lists the server's copies
+// with the tries left today, and one above the role's level is refused by the client; the elite
+// window lists its copies (one above the role's level locked); an elite copy is entered into its
+// scene with the battle HUD, its wolf and scout are killed, its result and account show, and back in
+// the city the window shows the try taken and the role's win as the copy's record.
 public class EliteTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -39,6 +40,23 @@ public class EliteTests
             string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
             StartPathTests.RunUntilShown(head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Elite) || line.StartsWith(head + "ResUI/"));
+
+            // The wolf and the scout killed, the copy's result and its account; back in the city
+            // the window shows the try taken and the role's win as the copy's record.
+            FightTests.WinCopy();
+            string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Account + "AnchorBottomRight/GoOnUI"), "the result's end");
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,060\"");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]Elia\"")), "the role in the city");
+            StartPathTests.Do("click " + Hall);
+            StartPathTests.RunFor(1f);
+            StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_1");
+            StartPathTests.RunUntilShown(Elite + "FBDetail/today: label \"Tries left today: 2\"");
+            Assert.Contains(Elite + "FBDetail/record/name: label \"Elia\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Elite + "close");
+            StartPathTests.RunUntilClosed(Elite);
         }
         finally
         {
