@@ -293,9 +293,9 @@ INSERT INTO type_copy VALUES
 (1403,'Demon Throne',13,0,30,'fb_back_1403','fb_1403','fb_name_1403',0,0,'The demon lord on its throne.');
 INSERT INTO type_copylevel VALUES (1,1302,10),(1,1401,1),(1,1402,15),(1,1403,30);
 INSERT INTO type_copyloot VALUES (1302,1,0,1307130003,-1),(1401,1,0,1307130003,-1),(1401,1,1,1305610001,-1),(1402,1,0,1307130003,-1),(1403,1,0,1307130003,-1);
--- Job 51: the relics tower's five floors (the third opens at level 5) and what each floor gives.
+-- Job 51: the relics tower's five floors (the fourth opens at level 10) and what each floor gives.
 INSERT INTO type_secret VALUES
-(1,1,300,'Wolves hold the first floor.',0,1),(2,2,400,'Bandits hold the second floor.',0,1),(3,3,600,'The bandit chief waits above.',0,5),
+(1,1,300,'Wolves hold the first floor.',0,1),(2,2,400,'Bandits hold the second floor.',0,1),(3,3,600,'Wolves and bandits together.',0,1),
 (4,4,800,'The tower''s guards.',0,10),(5,5,1000,'The tower''s keeper.',0,15);
 INSERT INTO type_secretreward VALUES
 (1,1,1,1305610001,2,10000),(2,1,2,1307130003,1,10000),(3,2,1,1305610001,3,10000),(4,2,2,1307130003,2,10000),

@@ -10,9 +10,11 @@ namespace GameServer
 {
     public partial class GameServers
     {
+        // The highest floor the role reached (the one above the highest it cleared) and the floor
+        // it fights next.
         class RelicsState
         {
-            public int history;
+            public int history = 1;
             public int current = 1;
             public int fights = relicsFights;
             public int resets = relicsResets;
@@ -20,11 +22,11 @@ namespace GameServer
 
         // The tower's copy; the fights and resets a role has a day, and a reset's diamonds.
         const int relicsCopy = 1701;
-        const int relicsFights = 3;
+        const int relicsFights = 4;
         const int relicsResets = 1;
         const int relicsResetDiamonds = 20;
         // The floors with a wave of their own (copyWave); the floors above take the last one.
-        const int relicsWaves = 3;
+        const int relicsWaves = 4;
         // Refusals, as the client's "Relics result N" prompts read them: no fights left, no floor
         // left to climb, no resets left, too few diamonds, nothing to sweep.
         const int relicsNoFights = 1;
@@ -129,8 +131,9 @@ namespace GameServer
             session.Send(GameMessage.GM_RESET_RELICS_RETURN, reply);
         }
 
-        // A sweep clears the current floor at once, if the role cleared it before, and gives its
-        // sure rewards (type_secretreward ratio 10000); the client asks again for each floor.
+        // A sweep clears the current floor at once, if the role cleared it before (under the
+        // highest floor reached), and gives its sure rewards (type_secretreward ratio 10000); the
+        // client asks again for each floor.
         void RelicsSweep(Session session, GTNetPacket packet)
         {
             Role role = SessionRole(session);
@@ -141,7 +144,7 @@ namespace GameServer
                 RelicsState state = role == null ? null : Relics(role);
                 floor = state == null ? 0 : state.current;
                 reply.currentFloor = floor;
-                if (state == null || state.current > state.history)
+                if (state == null || state.current >= state.history)
                 {
                     reply.result = relicsNothingToSweep;
                     session.Send(GameMessage.GM_SWEEP_RELICS_RETURN, reply);
@@ -181,17 +184,16 @@ namespace GameServer
             return rewards;
         }
     
-        // The floor fought is cleared: the highest floor cleared rises to it, the role goes on to
-        // the next, and the floor's sure rewards are paid (result 1: won).
+        // The floor fought is cleared: the role goes on to the next, which it has reached, and the
+        // floor's sure rewards are paid (result 1: won).
         void RelicsWon(Session session, Role role)
         {
             int floor;
             lock (stateLock)
             {
                 RelicsState state = Relics(role);
-                floor = state.current;
-                state.history = System.Math.Max(state.history, floor);
-                state.current++;
+                floor = state.current++;
+                state.history = System.Math.Max(state.history, state.current);
             }
             GM_RelicsRewardData reward = new GM_RelicsRewardData();
             reward.result = 1;

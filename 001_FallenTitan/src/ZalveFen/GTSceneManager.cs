@@ -104,7 +104,9 @@ namespace ZalveFen
 
         /// <summary>
         /// A scene change run as a coroutine: waits a frame so the caller's work ends first, changes
-        /// the scene and holds loadMoment until the new scene reports it has loaded.
+        /// the scene and holds loadMoment until the new scene reports it has loaded; then the scene
+        /// is entered (EnterSceneFinished, which the windows and models that wait for the city or
+        /// a copy to be up listen for).
         /// </summary>
         public IEnumerator LoadAndGotoSceneWithLoading(Type sceneType, GTScene from, object intent)
         {
@@ -116,6 +118,7 @@ namespace ZalveFen
                 yield return null;
             }
             loadMoment = false;
+            ClientEvent.singleton().sendEvent(EventId.EnterSceneFinished, new EventBase());
         }
 
         public IEnumerator LoadAndGoSceneWithLoading(Type sceneType, GTScene from, object intent)
