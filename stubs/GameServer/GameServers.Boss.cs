@@ -1,6 +1,6 @@
-// Stands in for the logic server's world boss: each role's keys and its score at each difficulty,
-// the ranking by score, the fights each difficulty takes a day, the way into the boss's copy, and
-// the fight's account (the fighters at that difficulty with what they won).
+// Stands in for the logic server's world boss: its hour, each role's keys and its score at each
+// difficulty, the ranking by score, the fights each difficulty takes a day, the way into the boss's
+// copy, and the fight's account (the fighters at that difficulty with what they won).
 using System;
 using System.Collections.Generic;
 using PBMessage;
@@ -41,14 +41,27 @@ namespace GameServer
             return bossKeys - (bossKeysUsed.TryGetValue(role.id, out used) ? used : 0);
         }
 
-        // The boss is out all day; the window counts down to the day's end.
+        // The boss is out for the world boss activity's hour (the settings' worldBossHour, UTC); the
+        // window counts down to the hour's end, or, before it, to its start.
+        DateTime BossHourStart()
+        {
+            DateTime start = DateTime.UtcNow.Date.AddHours(settings.worldBossHour);
+            return start.AddHours(1) <= DateTime.UtcNow ? start.AddDays(1) : start;
+        }
+
+        bool BossOut()
+        {
+            return BossHourStart() <= DateTime.UtcNow;
+        }
+
         void BossInfo(Session session, GTNetPacket packet)
         {
             GM_GetBossFightInfoRequest request = Session.Read<GM_GetBossFightInfoRequest>(packet);
             Role role = SessionRole(session);
             GM_BossFightInfoReturn reply = new GM_BossFightInfoReturn();
             reply.ranklevel = request.ranklevel;
-            reply.lasttime = (int)(DateTime.UtcNow.Date.AddDays(1) - DateTime.UtcNow).TotalSeconds;
+            DateTime start = BossHourStart();
+            reply.lasttime = (int)((BossOut() ? start.AddHours(1) : start) - DateTime.UtcNow).TotalSeconds;
             reply.result = 1;
             lock (stateLock)
             {
@@ -95,8 +108,8 @@ namespace GameServer
             session.Send(GameMessage.GM_RETURN_HARDLEVELINFO, reply);
         }
 
-        // A fight at a difficulty the role's level is in, with a key left and a fight left that day:
-        // a key is taken and the boss's copy entered.
+        // A fight in the boss's hour, at a difficulty the role's level is in, with a key left and a
+        // fight left that day: a key is taken and the boss's copy entered.
         void BossStart(Session session, GTNetPacket packet)
         {
             GM_BossFightRequest request = Session.Read<GM_BossFightRequest>(packet);
@@ -104,7 +117,9 @@ namespace GameServer
             GM_BossFightReturn reply = new GM_BossFightReturn();
             lock (stateLock)
             {
-                if (role == null || request.level < 0 || request.level >= bossLevels.Length
+                if (!BossOut())
+                    reply.result = (int)GM_BossFightReturn.ErrorType.GM_BossFightReturn_BossNotInTime;
+                else if (role == null || request.level < 0 || request.level >= bossLevels.Length
                     || role.level < bossLevels[request.level][0] || role.level > bossLevels[request.level][1])
                     reply.result = (int)GM_BossFightReturn.ErrorType.GM_BossFightReturn_LevelError;
                 else if (BossKeys(role) <= 0)
