@@ -55,11 +55,11 @@ namespace GameServer
         // The wave of each copy and difficulty: its monsters (type_monster) and where they stand
         // (server coordinates). Copy 1101: a wolf and a scout; when hard, the bandit chief.
         static readonly int[][] copyWave = { new[] { 1101, 0, 1200101, 4, 4 }, new[] { 1101, 0, 1200102, -4, 4 }, new[] { 1101, 1, 1200103, 0, 5 },
-            // The elite copies: the wolf and the scout; the devil copies and the world boss: the
-            // bandit chief; the goblin and trap copies: the scout; the relics tower's floors (by
+            // The elite copies and the first devil copy: the wolf and the scout; the other devil
+            // copies and the world boss: the bandit chief; the goblin and trap copies: the scout; the relics tower's floors (by
             // floor, from 0): the wolf, the scout, both, then the chief.
             new[] { 1301, 0, 1200101, 4, 4 }, new[] { 1301, 0, 1200102, -4, 4 }, new[] { 1302, 0, 1200101, 4, 4 }, new[] { 1302, 0, 1200102, -4, 4 },
-            new[] { 1401, 0, 1200103, 0, 5 }, new[] { 1402, 0, 1200103, 0, 5 }, new[] { 1403, 0, 1200103, 0, 5 }, new[] { 1801, 0, 1200103, 0, 5 },
+            new[] { 1401, 0, 1200101, 4, 4 }, new[] { 1401, 0, 1200102, -4, 4 }, new[] { 1402, 0, 1200103, 0, 5 }, new[] { 1403, 0, 1200103, 0, 5 }, new[] { 1801, 0, 1200103, 0, 5 },
             new[] { 1501, 0, 1200102, 4, 4 }, new[] { 1601, 0, 1200102, 4, 4 },
             new[] { 1701, 0, 1200101, 4, 4 }, new[] { 1701, 1, 1200102, 4, 4 }, new[] { 1701, 2, 1200101, 4, 4 }, new[] { 1701, 2, 1200102, -4, 4 },
             new[] { 1701, 3, 1200103, 0, 5 } };

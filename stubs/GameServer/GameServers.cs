@@ -216,6 +216,13 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_HARDLEVELINFO, BossDifficulties);
             Logic.Handle(GameMessage.GM_REQUEST_TAKEBOSSFIGHT, BossStart);
             Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_COMPUTEINFO, BossAccount);
+            // Jobs 48, 52, 74: the teams for the copies fought as a team (GameServers.CopyTeam.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_JOINROOM, JoinTeamRoom);
+            Logic.Handle(GameMessage.GM_TEAMLIST_REQUEST, TeamList);
+            Logic.Handle(GameMessage.GM_CREATETEAM_REQUEST, CreateCopyTeam);
+            Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartCopyTeam);
+            Logic.Handle(GameMessage.GM_REQUEST_LEAVEROOM, LeaveCopyTeam);
+            Logic.Handle(GameMessage.GM_LEAVETEAM_REQUEST, LeaveCopyTeam);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);

@@ -2,16 +2,28 @@ using GameServer;
 using Xunit;
 
 // The elite and devil copies, from the activity hall: the devil window lists the server's copies
-// with the tries left today, and one above the role's level is refused by the client; the elite
-// window lists its copies (one above the role's level locked); an elite copy is entered into its
-// scene with the battle HUD, its wolf and scout are killed, its result and account show, and back in
-// the city the window shows the try taken and the role's win as the copy's record.
+// with the tries left today, and one above the role's level is refused by the client; the first is
+// fought as a team (the team window makes one with the role as leader, its start takes it in), won,
+// and back in the city the window shows its try taken. The elite window lists its copies (one above
+// the role's level locked); an elite copy is entered and won, and the window then shows the try
+// taken and the role's win as the copy's record.
 public class EliteTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
     const string Hall = Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template";
     const string Elite = Main + "ui_scene_chooseFB_elite/Camera/Anchor/Panel/";
     const string Devil = Main + "ui_scene_chooseFB_Prince/Camera/Anchor/";
+
+    // The wolf and the scout killed, the copy's result, its account and a card; back in the city.
+    static void WinAndReturn()
+    {
+        FightTests.WinCopy();
+        string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Account + "AnchorBottomRight/GoOnUI"), "the result's end");
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(FightTests.Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_") && line.EndsWith("/name: label \"[00FF00]Elia\"")), "the role in the city");
+    }
 
     [Fact]
     public void AnEliteCopyIsEnteredWithItsTriesAndALockedDevilCopyIsRefused()
@@ -27,6 +39,23 @@ public class EliteTests
             Assert.Contains(Devil + "Body/Panel/page_1401/template/FBDetail/today: label \"Tries left today: 2\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Devil + "Body/Panel/page_1402/template/FBDetail/1402");
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"dungeon ret 2\"");
+
+            // A devil copy is fought as a team: the team window makes one with the role as its
+            // leader, whose start takes it in once the countdown has run.
+            StartPathTests.Do("click " + Devil + "Body/Panel/page_1401/template/FBDetail/1401");
+            string team = Main + "ui_scene_team_info_teamUI/Camera/Anchor/Panel/";
+            StartPathTests.RunUntilShown(team + "curTeam/teamInfo/member1/Label_Name: label \"[Elia]\"");
+            Assert.Contains(team + "curTeam/NormalTitle/Label_CurWar: label \"Demon Gate\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(team + "funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Start\"");
+            StartPathTests.Do("click " + team + "funContent/btn_Function");
+            StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
+            WinAndReturn();
+
+            // Back in the city the devil window shows the try taken.
+            StartPathTests.Do("click " + Hall);
+            StartPathTests.RunFor(1f);
+            StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_2");
+            StartPathTests.RunUntilShown(Devil + "Body/Panel/page_1401/template/FBDetail/today: label \"Tries left today: 1\"");
             StartPathTests.Do("click " + Devil + "close");
             StartPathTests.RunUntilClosed(Devil);
 
@@ -43,13 +72,8 @@ public class EliteTests
 
             // The wolf and the scout killed, the copy's result and its account; back in the city
             // the window shows the try taken and the role's win as the copy's record.
-            FightTests.WinCopy();
-            string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
-            StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Account + "AnchorBottomRight/GoOnUI"), "the result's end");
-            StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
-            StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,060\"");
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]Elia\"")), "the role in the city");
+            WinAndReturn();
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,120\"");
             StartPathTests.Do("click " + Hall);
             StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_1");
