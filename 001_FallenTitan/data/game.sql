@@ -321,3 +321,8 @@ INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,stre
 (30,'Mage',1,30,24750,246500,1975,1090,18,70,35,68,0,265,0,73,141,0,20,19,4386,5,0,10000,10000,10000,17,34,10,0,0,0,0,0,0,0,0),
 (30,'Archer',2,30,24750,246500,2325,730,51,35,37,35,233,0,0,107,76,21,0,0,4386,22,0,11000,10000,10000,18,17,10,0,0,0,0,0,0,0,0),
 (30,'Saints',3,30,24750,246500,2655,760,37,37,68,39,195,0,0,142,109,18,0,17,4386,5,17,10000,10000,10000,35,18,10,0,0,0,0,0,0,0,0);
+-- Job 74: the guild's copies (chapter 24) and what a win in them gives.
+INSERT INTO type_copy VALUES
+(2401,'Wolf Pack Lair',24,0,1,'fb_back_2401','fb_2401','fb_name_2401',0,0,'The pack that raids the guild''s lands.'),
+(2402,'Bandit Keep',24,0,1,'fb_back_2402','fb_2402','fb_name_2402',0,0,'The bandits'' keep in the hills.');
+INSERT INTO type_copyloot VALUES (2401,1,0,1307130003,-1),(2401,1,1,1305610001,-1),(2402,1,0,1306970001,-1);

@@ -26,7 +26,7 @@ namespace GameServer
             { 1301, BATTLETYPE.BATTLE_ELITE_FIGHT }, { 1302, BATTLETYPE.BATTLE_ELITE_FIGHT },
             { 1401, BATTLETYPE.BATTLE_DEVILS }, { 1402, BATTLETYPE.BATTLE_DEVILS }, { 1403, BATTLETYPE.BATTLE_DEVILS },
             { goblinCopy, BATTLETYPE.BATTLE_GOBIN }, { trapCopy, BATTLETYPE.BATTLE_TRAP }, { relicsCopy, BATTLETYPE.BATTLE_RELICS },
-            { bossCopy, BATTLETYPE.BATTLE_BOSSFIGHT },
+            { bossCopy, BATTLETYPE.BATTLE_BOSSFIGHT }, { 2401, BATTLETYPE.BATTLE_GANGFB }, { 2402, BATTLETYPE.BATTLE_GANGFB },
         };
 
         // The copies each role entered today and how often, by role id and copy id.
@@ -160,6 +160,9 @@ namespace GameServer
                     break;
                 case BATTLETYPE.BATTLE_BOSSFIGHT:
                     BossWon(session, role, battle);
+                    break;
+                case BATTLETYPE.BATTLE_GANGFB:
+                    GuildCopyWon(session, role, battle);
                     break;
             }
         }

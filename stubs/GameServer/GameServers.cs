@@ -223,6 +223,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartCopyTeam);
             Logic.Handle(GameMessage.GM_REQUEST_LEAVEROOM, LeaveCopyTeam);
             Logic.Handle(GameMessage.GM_LEAVETEAM_REQUEST, LeaveCopyTeam);
+            // Job 74: the guild's copies (GameServers.GuildCopy.cs).
+            Logic.Handle(GameMessage.GM_GANGFB_FBINFO_REQUEST, GuildCopyInfo);
+            Logic.Handle(GameMessage.GM_GANGFB_FBRANK_REQUEST, GuildCopyRank);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
