@@ -326,3 +326,7 @@ INSERT INTO type_copy VALUES
 (2401,'Wolf Pack Lair',24,0,1,'fb_back_2401','fb_2401','fb_name_2401',0,0,'The pack that raids the guild''s lands.'),
 (2402,'Bandit Keep',24,0,1,'fb_back_2402','fb_2402','fb_name_2402',0,0,'The bandits'' keep in the hills.');
 INSERT INTO type_copyloot VALUES (2401,1,0,1307130003,-1),(2401,1,1,1305610001,-1),(2402,1,0,1306970001,-1);
+-- Job 52: the lover guard's copy (chapter 8, for levels 12 to 39).
+INSERT INTO type_copy VALUES (2001,'Lover''s Guard',8,0,12,'fb_back_2001','fb_2001','fb_name_2001',0,0,'Hold the statue against the waves.');
+INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
+(1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,0,10,'0',0,0,0,'','A stone that holds a guardian''s soul.');

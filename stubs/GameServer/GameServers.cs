@@ -226,6 +226,8 @@ namespace GameServer
             // Job 74: the guild's copies (GameServers.GuildCopy.cs).
             Logic.Handle(GameMessage.GM_GANGFB_FBINFO_REQUEST, GuildCopyInfo);
             Logic.Handle(GameMessage.GM_GANGFB_FBRANK_REQUEST, GuildCopyRank);
+            // Job 52: the lover guard (GameServers.Lover.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_LOVER_BUY, LoverBuy);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);

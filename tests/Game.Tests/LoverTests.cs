@@ -1,0 +1,66 @@
+using GameServer;
+using Xunit;
+
+// Guard the lover, from the activity hall: a role under level 12 is refused by the client; one of
+// level 12 (the test's server settings) makes its team and enters the copy, where the guard's HUD
+// buys the statue's repair for diamonds; the wave killed, the copy's result lists the guard with
+// its kills and what it won, and back in the city the diamonds show both.
+public class LoverTests
+{
+    const string Main = "FTSceneManager/FTSceneMain/";
+
+    static void OpenLoverGuard()
+    {
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
+        StartPathTests.RunFor(1f);
+        StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_7");
+    }
+
+    [Fact]
+    public void TheLoverIsGuardedWithTheStatuesHelpAndTheCopysResultShows()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("lover01", "Lova");
+            OpenLoverGuard();
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"wait 5\"");
+
+            servers.Settings.newRoleLevel = 12;
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("lover02", "Lovb");
+            StartPathTests.CloseNotice();
+            OpenLoverGuard();
+            string team = Main + "ui_scene_team_info_teamUI/Camera/Anchor/Panel/";
+            StartPathTests.RunUntilShown(team + "funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Start\"");
+            StartPathTests.Do("click " + team + "funContent/btn_Function");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(FightTests.Head + "hp_label: ")), "the battle HUD");
+            string guard = Main + "ui_scene_guard_lover_TestGuard/Camera/Anchor/";
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + guard + "buy"), "the guard's HUD");
+            StartPathTests.RunUntilShown(guard + "Panel buy/fix/Image Button/Label: label \"20\"");
+            StartPathTests.Do("click " + guard + "Panel buy/fix/Image Button");
+            StartPathTests.RunUntilShown(Main + "PromptMessage: label \"The statue is repaired.\"");
+
+            string account = Main + "ui_scene_guard_lover_cwc_ui/Camera/Anchor/Panel/";
+            string won = Main + "ui_scene_fb_battle_battle_result_ui/Camera/Anchor/Panel/success/success 1/continue";
+            for (int i = 0; i < 60 && !StartPathTests.Try("click " + won); i++)
+            {
+                StartPathTests.Do("click " + FightTests.Skills + "attack/action");
+                FightTests.Play(0.3f);
+            }
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(account)), "the guard's account");
+            string row = account + "Panel/offset/item/";
+            StartPathTests.RunUntilShown(row + "Label1: label \"Lovb\"");
+            Assert.Contains(row + "Label4: label \"2\"", StartPathTests.Screen());
+            Assert.Contains(row + "Label5: label \"2\"", StartPathTests.Screen());
+
+            // Back in the city: the help's diamonds taken, the two won given.
+            StartPathTests.Do("click " + account + "Btn_return");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"982\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+}
