@@ -330,3 +330,10 @@ INSERT INTO type_copyloot VALUES (2401,1,0,1307130003,-1),(2401,1,1,1305610001,-
 INSERT INTO type_copy VALUES (2001,'Lover''s Guard',8,0,12,'fb_back_2001','fb_2001','fb_name_2001',0,0,'Hold the statue against the waves.');
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,0,10,'0',0,0,0,'','A stone that holds a guardian''s soul.');
+-- Job 50: the gold-pig trial's copy and its VIP treasure box (a box that stands and fights back with nothing).
+INSERT INTO type_copy VALUES (1901,'Gold Vault',19,0,1,'fb_back_1901','fb_1901','fb_name_1901',0,0,'Break the treasure boxes before the time runs out.');
+INSERT INTO type_monster (id,name,type,level,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
+(1200002,'VIP Treasure Box',1,1,1000,0,0,0,0,0,0,0,0,20,20,0,0,0,0,0,0,10000,10000,10000,0,0,100,0,0,0,0,0,0,0,0);
+INSERT INTO type_role_show VALUES (1200002,'VIP Treasure Box','CT_NoobstacleMonster',1200002,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1200002',1.0,0.8,0);
+INSERT INTO type_role_module_collider VALUES (1200002,'Bip01','(0.8,1,0.8)','(0,0.5,0)','','','body');

@@ -27,7 +27,7 @@ namespace GameServer
             { 1401, BATTLETYPE.BATTLE_DEVILS }, { 1402, BATTLETYPE.BATTLE_DEVILS }, { 1403, BATTLETYPE.BATTLE_DEVILS },
             { goblinCopy, BATTLETYPE.BATTLE_GOBIN }, { trapCopy, BATTLETYPE.BATTLE_TRAP }, { relicsCopy, BATTLETYPE.BATTLE_RELICS },
             { bossCopy, BATTLETYPE.BATTLE_BOSSFIGHT }, { 2401, BATTLETYPE.BATTLE_GANGFB }, { 2402, BATTLETYPE.BATTLE_GANGFB },
-            { loverCopy, BATTLETYPE.BATTLE_LOVEKEEPER },
+            { loverCopy, BATTLETYPE.BATTLE_LOVEKEEPER }, { goldCopy, BATTLETYPE.BATTLE_TREASURE },
         };
 
         // The copies each role entered today and how often, by role id and copy id.
@@ -167,6 +167,9 @@ namespace GameServer
                     break;
                 case BATTLETYPE.BATTLE_LOVEKEEPER:
                     LoverWon(session, role, battle);
+                    break;
+                case BATTLETYPE.BATTLE_TREASURE:
+                    GoldCopyWon(session, role, battle);
                     break;
             }
         }

@@ -61,6 +61,7 @@ namespace GameServer
             new[] { 1301, 0, 1200101, 4, 4 }, new[] { 1301, 0, 1200102, -4, 4 }, new[] { 1302, 0, 1200101, 4, 4 }, new[] { 1302, 0, 1200102, -4, 4 },
             new[] { 1401, 0, 1200101, 4, 4 }, new[] { 1401, 0, 1200102, -4, 4 }, new[] { 1402, 0, 1200103, 0, 5 }, new[] { 1403, 0, 1200103, 0, 5 }, new[] { 1801, 0, 1200103, 0, 5 },
             new[] { 1501, 0, 1200102, 4, 4 }, new[] { 1601, 0, 1200102, 4, 4 },
+            new[] { 1901, 0, 1200101, 4, 4 }, new[] { 1901, 0, 1200102, -4, 4 }, new[] { 1901, 0, 1200002, 0, 2 },
             new[] { 2001, 0, 1200101, 4, 4 }, new[] { 2001, 0, 1200102, -4, 4 },
             new[] { 2401, 0, 1200101, 4, 4 }, new[] { 2401, 0, 1200102, -4, 4 }, new[] { 2402, 0, 1200103, 0, 5 },
             new[] { 1701, 0, 1200101, 4, 4 }, new[] { 1701, 1, 1200102, 4, 4 }, new[] { 1701, 2, 1200101, 4, 4 }, new[] { 1701, 2, 1200102, -4, 4 },
@@ -96,6 +97,15 @@ namespace GameServer
             return info;
         }
 
+        // A monster's kind (type_role_show): a monster that fights, or a box that fights back with
+        // nothing and holds no wave.
+        CharacterType MonsterType(int typeId)
+        {
+            CharacterType type = CharacterType.CT_Monster;
+            ReadGameData("SELECT type FROM type_role_show WHERE id = $id", row => type = (CharacterType)Enum.Parse(typeof(CharacterType), row.GetString(0)), new SqliteParameter("$id", typeId));
+            return type;
+        }
+
         // The role's health is its level's in type_playerupgrade.
         GM_BattleRoleInfo RoleFight(Role role)
         {
@@ -123,13 +133,13 @@ namespace GameServer
                 if (one[0] == copy && one[1] == battle.difficulty)
                 {
                     GM_BattleRoleInfo info = FightInfo("type_monster", "id = $id", new SqliteParameter("$id", one[2]));
-                    Fighter monster = new Fighter { id = monsterIds + battle.monsters.Count, type = CharacterType.CT_Monster, typeId = one[2], level = (int)info.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, x = one[3], y = one[4] };
+                    Fighter monster = new Fighter { id = monsterIds + battle.monsters.Count, type = MonsterType(one[2]), typeId = one[2], level = (int)info.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, x = one[3], y = one[4] };
                     battle.monsters.Add(monster);
                     info.roleId = monster.id;
                     info.camps = 1;
                     GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
                     entry.id = monster.id;
-                    entry.type = (int)CharacterType.CT_Monster;
+                    entry.type = (int)monster.type;
                     entry.typeId = monster.typeId;
                     entry.name = info.name;
                     entry.sceneID = copy;
@@ -199,9 +209,9 @@ namespace GameServer
             bool won = false;
             lock (stateLock)
             {
-                hit = request.damagerType == (int)CharacterType.CT_Monster ? battle.monsters.Find(one => one.id == request.damagerId)
+                hit = request.damagerType != (int)CharacterType.CT_Player ? battle.monsters.Find(one => one.id == request.damagerId && (int)one.type == request.damagerType)
                     : request.damagerId == battle.role.id ? battle.role : null;
-                if (hit == null || hit.hp <= 0 || battle.won != null)
+                if (hit == null || hit.hp <= 0 || VipBoxRefused(session, hit) || battle.won != null)
                     return;
                 int before = hit.hp;
                 hit.hp = Math.Min(hit.maxHp, Math.Max(0, hit.hp + request.damageInfo[0].damage));
@@ -210,7 +220,7 @@ namespace GameServer
                 if (hit.hp == 0 && hit.type == CharacterType.CT_Monster)
                 {
                     battle.exp += expPerLevel * hit.level;
-                    won = battle.monsters.TrueForAll(one => one.hp == 0);
+                    won = battle.monsters.TrueForAll(one => one.hp == 0 || one.type != CharacterType.CT_Monster);
                     notices.AddRange(Loot(battle, hit, won ? role.profession : noLoot));
                     if (won)
                         battle.won = DateTime.UtcNow - battle.start;

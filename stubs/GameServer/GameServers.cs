@@ -228,6 +228,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GANGFB_FBRANK_REQUEST, GuildCopyRank);
             // Job 52: the lover guard (GameServers.Lover.cs).
             Logic.Handle(GameMessage.GM_REQUEST_LOVER_BUY, LoverBuy);
+            // Job 50: the gold-pig trial (GameServers.GoldCopy.cs).
+            Logic.Handle(GameMessage.GM_INTO_GOLDFB_REQUEST, EnterGoldCopy);
             // Rewards and payments: recharge, first charge, gift codes, welfare, online gifts, events, the rise mark
             Logic.Handle(GameMessage.GM_GET_CHAREG_DATA_REQUEST, RechargePacks);
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
