@@ -129,6 +129,27 @@ namespace GameServer
             return reply;
         }
 
+        // A team's member going into a copy that counts its tries (the team copies' two a day) takes
+        // one, whatever its level; with none left it is told so and stays out.
+        bool TeamTry(int roleId, uint copy)
+        {
+            if (!copyBattles.ContainsKey((int)copy))
+                return true;
+            GM_BattleFBServerInfo refusal = new GM_BattleFBServerInfo();
+            refusal.FBID = copy;
+            lock (stateLock)
+            {
+                Role role = roles.Find(one => one.id == roleId);
+                if (CopyEntries(role, (int)copy) >= devilTries)
+                    refusal.result = copyNoTries;
+                else
+                    TakeEntry(role, (int)copy, 0);
+            }
+            if (refusal.result != 0)
+                Logic.SendToRole(roleId, GameMessage.GM_FBSERVERINFO_RETURN, refusal);
+            return refusal.result == 0;
+        }
+
         // An entry into a copy that is not a story copy counts for the day and sets the wave the
         // copy's battle takes (copyWave's difficulty).
         void TakeEntry(Role role, int copy, int wave)

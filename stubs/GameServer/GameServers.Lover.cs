@@ -10,7 +10,7 @@ namespace GameServer
     {
         // The lover guard's copy; the diamonds each help costs (the client's prices); the statue's
         // health at its first level and what each level adds.
-        const int loverCopy = 2001;
+        const int loverCopy = 8001;
         const int loverHelpDiamonds = 20;
         const int statueHealth = 5000;
         const int statueHealthALevel = 1000;

@@ -35,7 +35,7 @@ public class FightTests
         StartPathTests.RunUntilShown(SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill/Label1: label \"skill_tips 2\"");
         StartPathTests.Do("click " + SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill");
         StartPathTests.RunUntilShown(SkillWindow + "Passive Skills/Mainskill/state2/Btn_learnskill/Label: label \"skill_tips 3\"");
-        StartPathTests.Do("click " + SkillWindow + "Btn_exit");
+        StartPathTests.Do("click " + SkillWindow + "Btn_panel/Btn_exit");
         StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(SkillWindow)), "the skill window closed");
     }
 
