@@ -403,8 +403,6 @@ INSERT INTO type_copy VALUES
 (2401,'Wolf Pack Lair',24,0,1,'fb_back_2401','fb_2401','fb_name_2401',0,0,'The pack that raids the guild''s lands.'),
 (2402,'Bandit Keep',24,0,1,'fb_back_2402','fb_2402','fb_name_2402',0,0,'The bandits'' keep in the hills.');
 INSERT INTO type_copyloot VALUES (2401,1,0,1307130003,-1),(2401,1,1,1305610001,-1),(2402,1,0,1306970001,-1);
-INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
-(1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,0,10,'0',0,0,0,'','A stone that holds a guardian''s soul.');
 -- Job 50: the gold-pig trial's copy and its VIP treasure box (a box that stands and fights back with nothing).
 INSERT INTO type_copy VALUES (1901,'Gold Vault',19,0,1,'fb_back_1901','fb_1901','fb_name_1901',0,0,'Break the treasure boxes before the time runs out.');
 INSERT INTO type_monster (id,name,type,level,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
