@@ -200,7 +200,7 @@ INSERT INTO type_copy VALUES
 (1101,'Forest Edge',1,0,1,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Wolves roam the edge of the forest.'),
 (1102,'Wolf Den',1,0,3,'fb_back_1102','fb_1102','fb_name_1102',3,1,'The pack leader guards its den.'),
 (1103,'Ruined Watchtower',1,0,5,'fb_back_1103','fb_1103','fb_name_1103',6,1,'Bandits have taken the old tower.'),
-(1301,'Forest Edge (Elite)',3,1101,8,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Stronger wolves at the edge of the forest.');
+(1301,'Forest Edge (Elite)',12,1101,1,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Stronger wolves at the edge of the forest.');
 INSERT INTO type_copylevel VALUES (1,1101,1),(1,1102,1),(1,1103,1),(1,1301,1);
 INSERT INTO type_copyloot VALUES
 (1101,1,1,1305610001,-1),(1101,1,2,1100000001,0),(1101,1,3,1100000003,1),(1101,1,4,1100000005,2),(1101,1,5,1100000007,3),
@@ -341,6 +341,21 @@ INSERT INTO type_gang VALUES (1,0),(2,100),(3,300),(4,600),(5,1000);
 -- Job 72: the guild skills, each level's text and the contribution it takes to the next.
 INSERT INTO type_gangskill VALUES (1,'Guild Vigor','gangskill_1'),(2,'Guild Might','gangskill_2');
 INSERT INTO type_gangskill_describe VALUES (1,0,'Max HP +0',10),(1,1,'Max HP +50',20),(1,2,'Max HP +100',0),(2,0,'Attack +0',10),(2,1,'Attack +10',20),(2,2,'Attack +20',0);
+-- Job 48: the elite copies (the second one opens at level 10) and the devil copies (the second and third at levels 15 and 30), with their loot.
+INSERT INTO type_copy VALUES
+(1302,'Wolf Den (Elite)',12,1102,10,'fb_back_1102','fb_1102','fb_name_1102',0,1,'The pack leader and its guards.'),
+(1401,'Demon Gate',13,0,1,'fb_back_1401','fb_1401','fb_name_1401',0,0,'A demon guards the gate.'),
+(1402,'Demon Hall',13,0,15,'fb_back_1402','fb_1402','fb_name_1402',0,0,'The demon''s hall.'),
+(1403,'Demon Throne',13,0,30,'fb_back_1403','fb_1403','fb_name_1403',0,0,'The demon lord on its throne.');
+INSERT INTO type_copylevel VALUES (1,1302,10),(1,1401,1),(1,1402,15),(1,1403,30);
+INSERT INTO type_copyloot VALUES (1302,1,0,1307130003,-1),(1401,1,0,1307130003,-1),(1401,1,1,1305610001,-1),(1402,1,0,1307130003,-1),(1403,1,0,1307130003,-1);
+-- Job 51: the relics tower's five floors (the fourth opens at level 10) and what each floor gives.
+INSERT INTO type_secret VALUES
+(1,1,300,'Wolves hold the first floor.',0,1),(2,2,400,'Bandits hold the second floor.',0,1),(3,3,600,'Wolves and bandits together.',0,1),
+(4,4,800,'The tower''s guards.',0,10),(5,5,1000,'The tower''s keeper.',0,15);
+INSERT INTO type_secretreward VALUES
+(1,1,1,1305610001,2,10000),(2,1,2,1307130003,1,10000),(3,2,1,1305610001,3,10000),(4,2,2,1307130003,2,10000),
+(5,3,1,1307130003,3,10000),(6,4,1,1307130003,4,10000),(7,5,1,1306970001,1,2500);
 -- Plunder: a gold ingot composed from three plundered shards.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1309600001,'Ingot Shard (Left)',19,66,2,1,0,0,'1309600001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A shard of a gold ingot.'),
@@ -369,6 +384,32 @@ INSERT INTO type_pet VALUES (1606410002,'Ember Fox',1);
 INSERT INTO type_compound VALUES (1306970002,1606410002);
 INSERT INTO type_pet_compound VALUES (1606410002,1306970002,0,10,1.0),(1606410002,1306970002,1,20,1.2),(1606410001,1306970001,2,40,1.4);
 INSERT INTO type_pet_skill VALUES (1606410002,19001,0,0,1,19001),(1606410002,19002,0,1,0,19002);
+-- Jobs 49, 52, 53: the professions at levels 12, 20 and 30, where the lover guard, the goblin and trap copies and the world boss open.
+INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
+(12,'Warrior',0,12,4500,17600,1455,210,34,9,32,9,113,0,0,85,34,10,0,0,1974,5,10,10000,10000,10000,16,7,10,0,0,0,0,0,0,0,0),
+(12,'Mage',1,12,4500,17600,985,550,9,34,17,32,0,130,0,37,69,0,11,10,1974,5,0,10000,10000,10000,8,16,10,0,0,0,0,0,0,0,0),
+(12,'Archer',2,12,4500,17600,1155,370,24,17,19,17,116,0,0,53,40,12,0,0,1974,13,0,11000,10000,10000,9,8,10,0,0,0,0,0,0,0,0),
+(12,'Saints',3,12,4500,17600,1305,400,19,19,32,21,96,0,0,70,55,9,0,8,1974,5,8,10000,10000,10000,17,9,10,0,0,0,0,0,0,0,0),
+(20,'Warrior',0,20,11500,76000,2135,290,50,13,48,13,165,0,0,125,50,14,0,0,3046,5,14,10000,10000,10000,24,11,10,0,0,0,0,0,0,0,0),
+(20,'Mage',1,20,11500,76000,1425,790,13,50,25,48,0,190,0,53,101,0,15,14,3046,5,0,10000,10000,10000,12,24,10,0,0,0,0,0,0,0,0),
+(20,'Archer',2,20,11500,76000,1675,530,36,25,27,25,168,0,0,77,56,16,0,0,3046,17,0,11000,10000,10000,13,12,10,0,0,0,0,0,0,0,0),
+(20,'Saints',3,20,11500,76000,1905,560,27,27,48,29,140,0,0,102,79,13,0,12,3046,5,12,10000,10000,10000,25,13,10,0,0,0,0,0,0,0,0),
+(30,'Warrior',0,30,24750,246500,2985,390,70,18,68,18,230,0,0,175,70,19,0,0,4386,5,19,10000,10000,10000,34,16,10,0,0,0,0,0,0,0,0),
+(30,'Mage',1,30,24750,246500,1975,1090,18,70,35,68,0,265,0,73,141,0,20,19,4386,5,0,10000,10000,10000,17,34,10,0,0,0,0,0,0,0,0),
+(30,'Archer',2,30,24750,246500,2325,730,51,35,37,35,233,0,0,107,76,21,0,0,4386,22,0,11000,10000,10000,18,17,10,0,0,0,0,0,0,0,0),
+(30,'Saints',3,30,24750,246500,2655,760,37,37,68,39,195,0,0,142,109,18,0,17,4386,5,17,10000,10000,10000,35,18,10,0,0,0,0,0,0,0,0);
+-- Job 74: the guild's copies (chapter 24) and what a win in them gives.
+INSERT INTO type_copy VALUES
+(2401,'Wolf Pack Lair',24,0,1,'fb_back_2401','fb_2401','fb_name_2401',0,0,'The pack that raids the guild''s lands.'),
+(2402,'Bandit Keep',24,0,1,'fb_back_2402','fb_2402','fb_name_2402',0,0,'The bandits'' keep in the hills.');
+INSERT INTO type_copyloot VALUES (2401,1,0,1307130003,-1),(2401,1,1,1305610001,-1),(2402,1,0,1306970001,-1);
+-- Job 50: the gold-pig trial's copy and its VIP treasure box (a box that stands and fights back with nothing).
+INSERT INTO type_copy VALUES (1901,'Gold Vault',19,0,1,'fb_back_1901','fb_1901','fb_name_1901',0,0,'Break the treasure boxes before the time runs out.');
+INSERT INTO type_monster (id,name,type,level,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
+(1200002,'VIP Treasure Box',1,1,1000,0,0,0,0,0,0,0,0,20,20,0,0,0,0,0,0,10000,10000,10000,0,0,100,0,0,0,0,0,0,0,0);
+INSERT INTO type_role_show VALUES (1200002,'VIP Treasure Box','CT_NoobstacleMonster',1200002,'',0,10000,0,0,1);
+INSERT INTO type_role_module_info VALUES ('1200002',1.0,0.8,0);
+INSERT INTO type_role_module_collider VALUES (1200002,'Bip01','(0.8,1,0.8)','(0,0.5,0)','','','body');
 -- Job 54: the copy a team guards the lover in (world chapter 2, the team window's chapter 8).
 INSERT INTO type_copy VALUES (8001,'Lover''s Garden',8,0,12,'fb_back_1101','fb_1101','fb_name_1101',0,0,'Guard the lover with your team.');
 INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES

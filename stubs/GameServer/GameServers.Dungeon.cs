@@ -57,7 +57,7 @@ namespace GameServer
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, reply);
         }
 
-        // The role enters the copy's scene, alone, in a normal battle, and comes into sight there;
+        // The role enters the copy's scene, alone, in the copy's battle, and comes into sight there;
         // a copy the server sent it into with others (GameServers.SharedCopy.cs) takes that copy's
         // battle type and side, and the others there see it.
         void LoginFB(Session session, GTNetPacket packet)
@@ -69,7 +69,7 @@ namespace GameServer
             reply.fbtypeID = request.FBID;
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
-            reply.battletype = (uint)(shared != null ? shared.type : request.FBID == arenaScene ? BATTLETYPE.BATTLE_JJC : BATTLETYPE.BATTLE_NORNAL);
+            reply.battletype = (uint)(shared != null ? shared.type : request.FBID == arenaScene ? BATTLETYPE.BATTLE_JJC : CopyBattle((int)request.FBID));
             if (role == null)
             {
                 reply.result = 1;

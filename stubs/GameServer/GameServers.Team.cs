@@ -203,7 +203,8 @@ namespace GameServer
             }
             TellTeamRoom(team, 3, team.members.ToArray());
             foreach (int member in team.members)
-                SendIntoCopy(member, team.copy, team.hardLevel, BATTLETYPE.BATTLE_NORNAL, 0);
+                if (TeamTry(member, team.copy))
+                    SendIntoCopy(member, team.copy, team.hardLevel, CopyBattle((int)team.copy), 0);
         }
 
         // The member leaves the team (action 1 to the room); a team left empty is gone, and the

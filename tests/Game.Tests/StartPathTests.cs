@@ -241,6 +241,15 @@ public class StartPathTests
         }
     }
 
+    // A role past its first level meets the game's notice in the city; it closes by its button.
+    public static void CloseNotice()
+    {
+        const string notice = "FTSceneManager/FTSceneMain/ui_scene_system_notice/";
+        RunUntil(() => Screen().Exists(line => line.StartsWith(notice)), "the notice");
+        Do("click " + notice + "Camera/Panel/bk/close");
+        RunUntilClosed(notice);
+    }
+
     [Fact]
     public void UpdateLoginAreaRoleAndCityFollowTheServersReplies()
     {
