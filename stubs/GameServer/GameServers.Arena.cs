@@ -303,25 +303,33 @@ namespace GameServer
             session.Send(GameMessage.GM_FBSERVERINFO_RETURN, server);
         }
 
-        // In the arena the challenged role stands against the role, as the server holds it: its
-        // health (type_playerupgrade) and the other side.
+        // In the arena the challenged role stands against the role, as the server holds it.
         void StartArenaFight(Session session, Role role)
         {
-            Battle battle = SessionBattle(session);
             Role target;
             lock (stateLock)
                 target = roles.Find(one => one.id == ArenaOf(role.id).target);
-            if (battle == null || target == null)
-                return;
+            if (target != null)
+                Rival(session, target, CharacterType.CT_Player, arenaScene, (fought, won) => ArenaFought(fought, role, target, won));
+        }
+
+        // Another role comes into sight in the copy the role fights in, seen as the given type: its
+        // health (type_playerupgrade), on the other side; its fall (or the role's) ends the fight as
+        // given. Null when the role fights in no copy.
+        Fighter Rival(Session session, Role target, CharacterType type, int scene, Action<Session, bool> ended)
+        {
+            Battle battle = SessionBattle(session);
+            if (battle == null)
+                return null;
             GM_BattleRoleInfo info = RoleFight(target);
             info.camps = 1;
-            Fighter rival = new Fighter { id = target.id, type = CharacterType.CT_Player, typeId = playerTypeIds + target.profession, level = target.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, y = 4 };
+            Fighter rival = new Fighter { id = target.id, type = type, typeId = playerTypeIds + target.profession, level = target.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, y = 4 };
             GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
             entry.id = rival.id;
-            entry.type = (int)CharacterType.CT_Player;
+            entry.type = (int)type;
             entry.typeId = rival.typeId;
             entry.name = target.name;
-            entry.sceneID = arenaScene;
+            entry.sceneID = scene;
             entry.posy = rival.y;
             entry.fashionInfo.AddRange(new int[4]);
             entry.fullInfo.Add(info);
@@ -330,9 +338,10 @@ namespace GameServer
             lock (stateLock)
             {
                 battle.monsters.Add(rival);
-                battle.ended = (fought, won) => ArenaFought(fought, role, target, won);
+                battle.ended = ended;
             }
             session.Send(GameMessage.GM_BATTLE_NEW_CHARACTER, sight);
+            return rival;
         }
 
         // A challenge fought: a win over a role placed above takes its place (the loser one

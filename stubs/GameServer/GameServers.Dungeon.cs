@@ -69,7 +69,7 @@ namespace GameServer
             reply.fbtypeID = request.FBID;
             reply.fbid = request.FBID;
             reply.fbserverid = 1;
-            reply.battletype = (uint)(shared != null ? shared.type : request.FBID == arenaScene ? BATTLETYPE.BATTLE_JJC : BATTLETYPE.BATTLE_NORNAL);
+            reply.battletype = (uint)(shared != null ? shared.type : request.FBID == arenaScene ? BATTLETYPE.BATTLE_JJC : request.FBID == duelScene ? BATTLETYPE.BATTLE_TOPFIGHT : BATTLETYPE.BATTLE_NORNAL);
             if (role == null)
             {
                 reply.result = 1;

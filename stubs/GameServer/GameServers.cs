@@ -335,6 +335,13 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_BUY_TOPFIGHT_TIME, BuyDuels);
             Logic.Handle(GameMessage.GM_TOPFIGHT_RANKLIST_REQUEST, DuelRanking);
             Logic.Handle(GameMessage.GM_TOPFIGHT_REWARD_REQUEST, DuelRewards);
+            Across.Handle(GameMessage.GM_LOGINFB_REQUEST, DuelLogin);
+            Across.Handle(GameMessage.GM_ATTACK, DuelHit);
+            Across.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
+            Across.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
+            Across.Handle(GameMessage.GM_BACKTOCITY, LeaveDuel);
+            Across.Start(settings.host, settings.acrossPort);
+            settings.acrossPort = Across.Port;
             // Job 42: fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
@@ -397,6 +404,7 @@ namespace GameServer
             Login.Stop();
             Logic.Stop();
             Chat.Stop();
+            Across.Stop();
             lock (gameDataLock)
                 if (gameData != null)
                     gameData.Dispose();

@@ -19,6 +19,8 @@ namespace GameServer
         public int loginPort { get; set; }
         public int logicPort { get; set; }
         public int chatPort { get; set; }
+        // The duel's (cross-server) battle server, whose address the logic server hands the client.
+        public int acrossPort { get; set; }
         // The client version the account server accepts (the engine stand-in's Application.version).
         public string version { get; set; } = "1.0";
         // The resource version that the package URL answer names.
