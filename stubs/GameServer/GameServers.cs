@@ -207,6 +207,30 @@ namespace GameServer
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
             Logic.Disconnected += Leave;
+            // Job 48: elite and devil copies (GameServers.Elite.cs).
+            Logic.Handle(GameMessage.GM_ELITE_FB_DATA_REQUEST, EliteCopies);
+            Logic.Handle(GameMessage.GM_DELIVEFB_DATA_REQUEST, DevilCopies);
+            Logic.Handle(GameMessage.GM_ENTERFB, EnterSpecialCopy);
+            // Job 49: goblin and trap activity copies (GameServers.ActivityCopy.cs).
+            Logic.Handle(GameMessage.GM_ACTIVITYFB_REQUEST, EnterActivityCopy);
+            // Job 51: the relics tower (GameServers.Relics.cs).
+            Logic.Handle(GameMessage.GM_RELICS_DATA_REQUEST, RelicsOpen);
+            Logic.Handle(GameMessage.GM_JOIN_RELICS_REQUEST, RelicsJoin);
+            Logic.Handle(GameMessage.GM_RESET_RELICS_REQUEST, RelicsReset);
+            Logic.Handle(GameMessage.GM_SWEEP_RELICS_REQUEST, RelicsSweep);
+            Logic.Handle(GameMessage.GM_CANCEL_SWEEP_REQUEST, RelicsCancelSweep);
+            // Job 53: the world boss (GameServers.Boss.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_DATA, BossInfo);
+            Logic.Handle(GameMessage.GM_REQUEST_HARDLEVELINFO, BossDifficulties);
+            Logic.Handle(GameMessage.GM_REQUEST_TAKEBOSSFIGHT, BossStart);
+            Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_COMPUTEINFO, BossAccount);
+            // Job 74: the guild's copies (GameServers.GuildCopy.cs).
+            Logic.Handle(GameMessage.GM_GANGFB_FBINFO_REQUEST, GuildCopyInfo);
+            Logic.Handle(GameMessage.GM_GANGFB_FBRANK_REQUEST, GuildCopyRank);
+            // Job 52: the lover guard (GameServers.Lover.cs).
+            Logic.Handle(GameMessage.GM_REQUEST_LOVER_BUY, LoverBuy);
+            // Job 50: the gold-pig trial (GameServers.GoldCopy.cs).
+            Logic.Handle(GameMessage.GM_INTO_GOLDFB_REQUEST, EnterGoldCopy);
             // Job 22: gift bags, wish and fashion boxes, the rename card.
             Logic.Handle(GameMessage.GM_OPEN_GIFTBAG_REQUEST, OpenGiftBag);
             Logic.Handle(GameMessage.GM_OPEN_FASHION_BAG_REQUEST, OpenFashionBag);
