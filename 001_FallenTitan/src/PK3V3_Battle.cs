@@ -9,13 +9,14 @@ public class PK3V3_Battle : BattleBase
     }
 
     /// <summary>
-    /// The sides' scores on top of the common PvP pieces.
+    /// The sides' scores on top of the common PvP pieces (the pause leads back to the city).
     /// </summary>
     public override BattleUiPlugType[] allUiPlugs()
     {
         return new BattleUiPlugType[] {
             BattleUiPlugType.BUP_PvpHp,
             BattleUiPlugType.BUP_CountDown,
+            BattleUiPlugType.BUP_Pause,
             BattleUiPlugType.BUP_3v3Score };
     }
 }

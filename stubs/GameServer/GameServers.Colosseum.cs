@@ -50,11 +50,27 @@ namespace GameServer
             }
             session.Send(GameMessage.GM_RETURN_JOIN_QUNPI, reply);
             if (reply.result == 0)
-                SendIntoCopy(session.roleId, colosseumCopy, 0, BATTLETYPE.BATTLE_QUNPI, side);
+                SendIntoCopy(session.roleId, colosseumCopy, 0, BATTLETYPE.BATTLE_QUNPI, side, ColosseumKill);
         }
 
-        // A role in the arena asks for the report: each role there gets it anew (the kills and
-        // deaths stay 0 until roles fight each other).
+        // A role of the round killed by another: the killer's kills and the other's deaths count,
+        // each role in the arena gets the report anew, and the one killed may revive for its fee
+        // (GameServers.Death.cs). After the round's end a kill counts for nothing.
+        void ColosseumKill(Session killed, Session killer)
+        {
+            lock (stateLock)
+            {
+                Gladiator dead = gladiators.Find(one => one.roleId == killed.roleId), winner = gladiators.Find(one => one.roleId == killer.roleId);
+                if (dead == null || winner == null)
+                    return;
+                dead.died++;
+                winner.killed++;
+            }
+            ColosseumReport(killed, null);
+            SendReliveFee(killed, SessionBattle(killed));
+        }
+
+        // A role in the arena asks for the report: each role there gets it anew.
         void ColosseumReport(Session session, GTNetPacket packet)
         {
             GM_QunPiBattleReport report = new GM_QunPiBattleReport();

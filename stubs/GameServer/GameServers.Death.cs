@@ -1,6 +1,7 @@
 // Stands in for a copy's battle server when the role dies there: the fee of its revive, and the
 // revive itself.
 using System;
+using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
 
@@ -69,6 +70,10 @@ namespace GameServer
                 relive.posy = battle.role.y;
                 session.Send(GameMessage.GM_NOTIFY_RELIVE, relive);
                 SendHp(session, battle.role);
+                // The roles in sight in a copy roles share see it back.
+                List<Session> others = InSightOf(session, entry => { });
+                PacketServer.SendTo(others, GameMessage.GM_NOTIFY_RELIVE, relive);
+                others.ForEach(one => SendHp(one, battle.role));
             }
             session.Send(GameMessage.GM_RETURN_RELIVE, reply);
         }

@@ -103,7 +103,10 @@ namespace GameServer
             session.Send(GameMessage.GM_NOTIFY_ROLE_SIGHT_APPEND, sight);
             StartBattle(session, role, (int)request.FBID);
             if (shared != null)
+            {
+                SessionBattle(session).killed = shared.killed;
                 Appear(session, entry);
+            }
             if (request.FBID == arenaScene)
                 StartArenaFight(session, role);
         }

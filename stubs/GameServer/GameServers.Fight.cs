@@ -48,6 +48,9 @@ namespace GameServer
             public int relives;
             // What ends a fight between roles (won or not), in place of the copy's loot, revive and win.
             public Action<Session, bool> ended;
+            // What the role's death at another role's hands does, in a copy roles share (the
+            // connections of the one killed and of the killer).
+            public Action<Session, Session> killed;
         }
 
         // The copy each role fights in, by role id.
@@ -204,17 +207,22 @@ namespace GameServer
             List<object> notices = new List<object>();
             Fighter hit;
             bool won = false;
+            // In a copy roles share, the one hit may be another role in sight there: its own copy
+            // keeps its health, and the roles in sight see the hit.
+            List<Session> others = InSightOf(session, entry => { });
+            Session foe = others.Find(one => one.roleId == request.damagerId && request.damagerType == (int)CharacterType.CT_Player);
+            Battle foeBattle = foe == null ? null : SessionBattle(foe);
             lock (stateLock)
             {
                 hit = battle.monsters.Find(one => one.id == request.damagerId && (int)one.type == request.damagerType)
-                    ?? (request.damagerId == battle.role.id ? battle.role : null);
+                    ?? (request.damagerId == battle.role.id ? battle.role : foeBattle?.role);
                 if (hit == null || hit.hp <= 0 || battle.won != null)
                     return;
                 int before = hit.hp;
                 hit.hp = Math.Min(hit.maxHp, Math.Max(0, hit.hp + request.damageInfo[0].damage));
                 if (hit == battle.role)
                     battle.lost += Math.Max(0, before - hit.hp);
-                if (hit.hp == 0 && hit != battle.role)
+                if (hit.hp == 0 && hit != battle.role && hit != foeBattle?.role)
                 {
                     battle.exp += expPerLevel * hit.level;
                     won = battle.monsters.TrueForAll(one => one.hp == 0);
@@ -225,12 +233,23 @@ namespace GameServer
                 }
             }
             SendHp(session, hit);
+            if (hit == foeBattle?.role)
+            {
+                PacketServer.SendTo(others, GameMessage.GM_ATTACK_RETURN, request);
+                others.ForEach(one => SendHp(one, hit));
+            }
             if (hit.hp > 0)
                 return;
             GM_NotifyDie die = new GM_NotifyDie();
             die.roleID = (uint)hit.id;
             die.playerType = (int)hit.type;
             session.Send(GameMessage.GM_NOTIFY_DIE, die);
+            if (hit == foeBattle?.role)
+            {
+                PacketServer.SendTo(others, GameMessage.GM_NOTIFY_DIE, die);
+                foeBattle.killed?.Invoke(foe, session);
+                return;
+            }
             if (battle.ended != null)
             {
                 battle.ended(session, won);

@@ -1,6 +1,7 @@
 // Stands in for the battle server's shared copies: the copies the server sends several roles into
 // (a team's copy, the colosseum, 3v3, the faction battle), each role with the copy's battle type and
 // its side, where they see each other; and the activities that lead there.
+using System;
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -13,17 +14,18 @@ namespace GameServer
         {
             public BATTLETYPE type;
             public int side;
+            public Action<Session, Session> killed;
         }
 
         // The shared copy each role was sent into and has not entered yet, by role id.
         readonly Dictionary<int, SharedCopy> sharedCopies = new Dictionary<int, SharedCopy>();
 
         // The role is sent into the copy (the battle server that holds it), with the battle type
-        // and side it has there.
-        void SendIntoCopy(int roleId, uint copy, uint hardLevel, BATTLETYPE type, int side)
+        // and side it has there, and what its death at another role's hands does there.
+        void SendIntoCopy(int roleId, uint copy, uint hardLevel, BATTLETYPE type, int side, Action<Session, Session> killed = null)
         {
             lock (stateLock)
-                sharedCopies[roleId] = new SharedCopy { type = type, side = side };
+                sharedCopies[roleId] = new SharedCopy { type = type, side = side, killed = killed };
             GM_BattleFBServerInfo info = new GM_BattleFBServerInfo();
             info.FBID = copy;
             info.FBServerID = 1;
@@ -46,7 +48,7 @@ namespace GameServer
         {
             string[] names = { "Guard the Lover", "Colosseum", "3v3 Arena", "Faction Battle" };
             int[] ids = { (int)ActivityEnum.AE_LAFUER, (int)ActivityEnum.AE_QUNPI, (int)ActivityEnum.AE_THREE_VS_THREE, (int)ActivityEnum.AE_FACTIONBATTLE };
-            int index = System.Array.IndexOf(ids, activity.activityid);
+            int index = Array.IndexOf(ids, activity.activityid);
             if (index < 0)
                 return false;
             activity.name = names[index];

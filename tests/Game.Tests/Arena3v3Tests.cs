@@ -3,12 +3,22 @@ using Xunit;
 
 // The 3v3 arena from the activity hall: the first role to join waits in the house; the second
 // is matched with it, and both enter the arena, each with its side's score and the other side's.
+// The first kills the second with the HUD's attack: its side scores, which ends the match; both
+// leave by the pause.
 public class Arena3v3Tests
 {
     const string Score = "FTSceneManager/FTSceneMain/ui/Camera/Panel/Plugs/3v3Score/";
 
+    // The pause's way back to the city.
+    static void LeaveByPause()
+    {
+        StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(StartPathTests.CityHead + "ResUI/Gold/Label: label ")), "the city");
+    }
+
     [Fact]
-    public void TwoRolesAreMatchedOnTwoSides()
+    public void TwoRolesAreMatchedOnTwoSidesAndAKillScoresForTheKillersSide()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -30,6 +40,23 @@ public class Arena3v3Tests
             StartPathTests.RunUntilShown(Score + "self/score: label \"PK3V3 UI Red:0/150\"");
             Assert.Contains(Score + "other/score: label \"PK3V3 UI Blue:0/150\"", StartPathTests.Screen());
             Assert.Contains(StartPathTests.CityHead + "hp_label: label \"380/380\"", StartPathTests.Screen());
+
+            // Red's attack kills blue: red's side scores, and the match is over.
+            StartPathTests.RunUntil(() => StartPathTests.EngineCall("UnityEngine.GameObject", "Find", "player 2") != null, "the foe");
+            for (int i = 0; i < 80 && !StartPathTests.Screen().Contains(Score + "self/score: label \"PK3V3 UI Red:50/150\""); i++)
+            {
+                StartPathTests.Do("click " + FightTests.Skills + "attack/action");
+                FightTests.Play(0.3f);
+            }
+            StartPathTests.RunUntilShown(Score + "self/score: label \"PK3V3 UI Red:50/150\"");
+            LeaveByPause();
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(Score + "other/score: label \"PK3V3 UI Red:50/150\"");
+            Assert.Contains(Score + "self/score: label \"PK3V3 UI Blue:0/150\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "hp_label: label \"0/380\"", StartPathTests.Screen());
+            // (The client takes no scene switch within 1.5 s of its last, its entry into the city.)
+            StartPathTests.RunFor(1.5f);
+            LeaveByPause();
         }
         finally
         {
