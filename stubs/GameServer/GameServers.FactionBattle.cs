@@ -1,7 +1,8 @@
 // Stands in for the logic server's faction battle: the roles that enter it, on the left side (1)
 // and the right (2) by turns, each with its wins, kills and cheer; a cheer with diamonds; the
 // match, which sends a role waiting on one side into the battle's copy with one waiting on the
-// other, and its cancel. The battle runs factionBattleSeconds from its first role.
+// other, and its cancel; the fight there, which a death ends. The battle runs factionBattleSeconds
+// from its first role.
 using System;
 using System.Collections.Generic;
 using PBMessage;
@@ -17,6 +18,13 @@ namespace GameServer
             public int side;
             public int inspire;
             public int wins;
+            public int losses;
+            // Its wins in a row now, and the most it had.
+            public int streak;
+            public int maxStreak;
+            // The prestige and gold its fights won it.
+            public int prestige;
+            public int money;
             public bool matching;
         }
 
@@ -32,6 +40,13 @@ namespace GameServer
         const int cheerStep = 10;
         const int cheerMax = 100;
         const int cheerKindStone = 1;
+        // A fight's prestige and gold, won or lost; the results the client reads as a win and a loss.
+        static readonly int[] factionHonour = { 20, 5 };
+        static readonly int[] factionMoney = { 200, 50 };
+        const int factionWon = 11;
+        const int factionLost = 12;
+        // The fights fought so far, which number the war report's lines.
+        int factionFights;
 
         // The role enters (on the side with fewer roles, the left first) and is told the battle:
         // its own data, the roles in it and the time left; the others are told of it, and all of
@@ -55,7 +70,7 @@ namespace GameServer
                     me = new FactionFighter { roleId = role.id, side = left <= factionFighters.Count - left ? leftSide : rightSide };
                     factionFighters.Add(me);
                 }
-                reply.m_CampWarBaseData.Add(new GM_CampWarBaseData_GM { m_WinNum = me.wins, m_Inspire = me.inspire });
+                reply.m_CampWarBaseData.Add(FactionData(me));
                 foreach (FactionFighter one in factionFighters)
                     reply.m_PlayerIntoCampWar.Add(FactionPlayer(one));
                 reply.m_RestTime = (int)Math.Max(0, (factionBattleEnd - DateTime.UtcNow).TotalSeconds);
@@ -126,8 +141,80 @@ namespace GameServer
             session.Send(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_RETURN, new GM_CampWarBattleResult_GM { m_Result = me == null ? 1 : 0 });
             if (foe == null)
                 return;
-            SendIntoCopy(me.roleId, factionCopy, 0, BATTLETYPE.BATTLE_FACTION, me.side - 1);
-            SendIntoCopy(foe.roleId, factionCopy, 0, BATTLETYPE.BATTLE_FACTION, foe.side - 1);
+            SendIntoCopy(me.roleId, factionCopy, 0, BATTLETYPE.BATTLE_FACTION, me.side - 1, FactionKill);
+            SendIntoCopy(foe.roleId, factionCopy, 0, BATTLETYPE.BATTLE_FACTION, foe.side - 1, FactionKill);
+        }
+
+        // A fight ends with a death: the killer wins (its wins and streak grow), the one killed
+        // loses (its streak ends); each gets its prestige and gold and is told the result and its
+        // data; the roles in the battle get the war report's line, the two streaks for the kill
+        // ranking and the sides' scores.
+        void FactionKill(Session killed, Session killer)
+        {
+            GM_BroadCastBattleReport_GM report = new GM_BroadCastBattleReport_GM { m_Count = 1 };
+            GM_CampWarBattleReport_GM line = new GM_CampWarBattleReport_GM();
+            FactionFighter winner, loser;
+            int[] all;
+            lock (stateLock)
+            {
+                winner = factionFighters.Find(one => one.roleId == killer.roleId);
+                loser = factionFighters.Find(one => one.roleId == killed.roleId);
+                if (winner == null || loser == null)
+                    return;
+                line.m_Num = ++factionFights;
+                line.m_WinId = winner.roleId;
+                line.m_RoseId = loser.roleId;
+                line.m_LoseCurrentKill = loser.streak;
+                line.m_WinCurrentKill = ++winner.streak;
+                winner.maxStreak = Math.Max(winner.maxStreak, winner.streak);
+                line.m_PresitNum = factionHonour[0];
+                line.m_GoldNum = factionMoney[0];
+                winner.wins++;
+                loser.losses++;
+                loser.streak = 0;
+                all = factionFighters.ConvertAll(one => one.roleId).ToArray();
+            }
+            report.m_CampWarBattleReport.Add(line);
+            FactionFought(killer, winner, line, 0);
+            FactionFought(killed, loser, line, 1);
+            foreach (int roleId in all)
+            {
+                Logic.SendToRole(roleId, GameMessage.GM_FACTIONBATTLE_ZHANBAO_NOTIY, report);
+                Logic.SendToRole(roleId, GameMessage.GM_FACTIONBATTLE_CURRENTKILLRANK_NOTIY, new GM_RoleKill_GM { m_RoleId = winner.roleId, m_Kills = line.m_WinCurrentKill });
+                Logic.SendToRole(roleId, GameMessage.GM_FACTIONBATTLE_CURRENTKILLRANK_NOTIY, new GM_RoleKill_GM { m_RoleId = loser.roleId });
+            }
+            TellFactionScores();
+        }
+
+        // The fight's prestige and gold (share 0 won, 1 lost) go to the role; it is told them in
+        // the fight's result, and its battle data.
+        void FactionFought(Session session, FactionFighter fighter, GM_CampWarBattleReport_GM line, int share)
+        {
+            Role role = SessionRole(session);
+            if (role == null)
+                return;
+            GM_CampWarBaseData_GM data;
+            lock (stateLock)
+            {
+                role.prestige += factionHonour[share];
+                role.money += factionMoney[share];
+                fighter.prestige += factionHonour[share];
+                fighter.money += factionMoney[share];
+                data = FactionData(fighter);
+            }
+            SendChange(session, PropertyPrestige, role.prestige);
+            SendChange(session, PropertyMoney, role.money);
+            session.Send(GameMessage.GM_FACTIONBATTLE_FIGHTRESULT_RETURN, new GM_CampWarBattleFight_Return_GM
+            {
+                m_Result = share == 0 ? factionWon : factionLost,
+                m_Money = factionMoney[share],
+                m_PersitNum = factionHonour[share],
+                m_WinId = line.m_WinId,
+                m_RoseId = line.m_RoseId,
+                m_WinCurrentKill = line.m_WinCurrentKill,
+                m_LoseCurrentKill = line.m_LoseCurrentKill
+            });
+            session.Send(GameMessage.GM_FACTIONBATTLE_UPDATEBASEINFO, data);
         }
 
         void CancelFactionMatch(Session session, GTNetPacket packet)
@@ -156,6 +243,12 @@ namespace GameServer
             }
             foreach (int roleId in all)
                 Logic.SendToRole(roleId, GameMessage.GM_FACTIONBATTLE_SOCRE_NOTIY, scores);
+        }
+
+        // Called under the state lock.
+        static GM_CampWarBaseData_GM FactionData(FactionFighter one)
+        {
+            return new GM_CampWarBaseData_GM { m_WinNum = one.wins, m_LoseNum = one.losses, m_NowCurrentKill = one.streak, m_MaxCurrentKill = one.maxStreak, m_Presit = one.prestige, m_Money = one.money, m_Inspire = one.inspire };
         }
 
         // Called under the state lock.

@@ -43,12 +43,7 @@ public class Arena3v3Tests
 
             // Red's attack kills blue: red's side scores, and the match is over.
             StartPathTests.RunUntil(() => StartPathTests.EngineCall("UnityEngine.GameObject", "Find", "player 2") != null, "the foe");
-            for (int i = 0; i < 80 && !StartPathTests.Screen().Contains(Score + "self/score: label \"PK3V3 UI Red:50/150\""); i++)
-            {
-                StartPathTests.Do("click " + FightTests.Skills + "attack/action");
-                FightTests.Play(0.3f);
-            }
-            StartPathTests.RunUntilShown(Score + "self/score: label \"PK3V3 UI Red:50/150\"");
+            FightTests.AttackUntil(() => StartPathTests.Screen().Contains(Score + "self/score: label \"PK3V3 UI Red:50/150\""), "the kill");
             LeaveByPause();
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(Score + "other/score: label \"PK3V3 UI Red:50/150\"");

@@ -36,22 +36,13 @@ public class ColosseumTests
             Assert.Contains(Report + "2/Label count: label \"0\"", StartPathTests.Screen());
 
             // The first role's attack hits the second, whose head loses the figures shown over it.
-            for (int i = 0; i < 10 && FightTests.Hits(false).Count == 0; i++)
-            {
-                StartPathTests.Do("click " + FightTests.Skills + "attack/action");
-                FightTests.Play(0.3f);
-            }
+            FightTests.AttackUntil(() => FightTests.Hits(false).Count > 0, "a hit");
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntil(() => FightTests.Hits(true).Sum() > 0 && FightTests.HeadHp() == 380 - FightTests.Hits(true).Sum(), "the other role's hit");
 
             // Attacked on, it dies: the report counts the kill, and the dead role is offered its revive.
             StartPathTests.SwitchPlayer();
-            for (int i = 0; i < 80 && !StartPathTests.Screen().Contains(Report + "1/Label count: label \"1\""); i++)
-            {
-                StartPathTests.Do("click " + FightTests.Skills + "attack/action");
-                FightTests.Play(0.3f);
-            }
-            StartPathTests.RunUntilShown(Report + "1/Label count: label \"1\"");
+            FightTests.AttackUntil(() => StartPathTests.Screen().Contains(Report + "1/Label count: label \"1\""), "the kill");
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"10\"");
             Assert.Contains(FightTests.Head + "hp_label: label \"0/380\"", StartPathTests.Screen());

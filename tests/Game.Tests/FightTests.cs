@@ -67,6 +67,17 @@ public class FightTests
         StartPathTests.RunUntilShown(Head + "hp_label: label \"380/380\"");
     }
 
+    // The HUD's attack, again and again, until what it is for is done.
+    public static void AttackUntil(Func<bool> done, string step)
+    {
+        for (int i = 0; i < 80 && !done(); i++)
+        {
+            StartPathTests.Do("click " + Skills + "attack/action");
+            Play(0.3f);
+        }
+        StartPathTests.RunUntil(done, step);
+    }
+
     // The HUD's attack, again and again, until the wave is killed and the copy's result shows.
     public static void WinCopy()
     {

@@ -104,7 +104,8 @@ namespace ZalveFen
 
         /// <summary>
         /// A scene change run as a coroutine: waits a frame so the caller's work ends first, changes
-        /// the scene and holds loadMoment until the new scene reports it has loaded.
+        /// the scene and holds loadMoment until the new scene reports it has loaded; then the scene
+        /// is entered (EnterSceneFinished).
         /// </summary>
         public IEnumerator LoadAndGotoSceneWithLoading(Type sceneType, GTScene from, object intent)
         {
@@ -116,6 +117,10 @@ namespace ZalveFen
                 yield return null;
             }
             loadMoment = false;
+            if (scene != null)
+            {
+                ClientEvent.singleton().sendEvent(EventId.EnterSceneFinished, new EventBase());
+            }
         }
 
         public IEnumerator LoadAndGoSceneWithLoading(Type sceneType, GTScene from, object intent)
