@@ -59,7 +59,18 @@ namespace GameServer
         readonly Dictionary<int, int> copyDifficulty = new Dictionary<int, int>();
         // The wave of each copy and difficulty: its monsters (type_monster) and where they stand
         // (server coordinates). Copy 1101: a wolf and a scout; when hard, the bandit chief.
-        static readonly int[][] copyWave = { new[] { 1101, 0, 1200101, 4, 4 }, new[] { 1101, 0, 1200102, -4, 4 }, new[] { 1101, 1, 1200103, 0, 5 } };
+        static readonly int[][] copyWave = { new[] { 1101, 0, 1200101, 4, 4 }, new[] { 1101, 0, 1200102, -4, 4 }, new[] { 1101, 1, 1200103, 0, 5 },
+            // The elite copies and the first devil copy: the wolf and the scout; the other devil
+            // copies and the world boss: the bandit chief; the goblin and trap copies: the scout; the relics tower's floors (by
+            // floor, from 0): the wolf, the scout, both, then the chief.
+            new[] { 1301, 0, 1200101, 4, 4 }, new[] { 1301, 0, 1200102, -4, 4 }, new[] { 1302, 0, 1200101, 4, 4 }, new[] { 1302, 0, 1200102, -4, 4 },
+            new[] { 1401, 0, 1200101, 4, 4 }, new[] { 1401, 0, 1200102, -4, 4 }, new[] { 1402, 0, 1200103, 0, 5 }, new[] { 1403, 0, 1200103, 0, 5 }, new[] { 1801, 0, 1200103, 0, 5 },
+            new[] { 1501, 0, 1200102, 4, 4 }, new[] { 1601, 0, 1200102, 4, 4 },
+            new[] { 1901, 0, 1200101, 4, 4 }, new[] { 1901, 0, 1200102, -4, 4 }, new[] { 1901, 0, 1200002, 0, 2 },
+            new[] { 8001, 0, 1200101, 4, 4 }, new[] { 8001, 0, 1200102, -4, 4 },
+            new[] { 2401, 0, 1200101, 4, 4 }, new[] { 2401, 0, 1200102, -4, 4 }, new[] { 2402, 0, 1200103, 0, 5 },
+            new[] { 1701, 0, 1200101, 4, 4 }, new[] { 1701, 1, 1200102, 4, 4 }, new[] { 1701, 2, 1200101, 4, 4 }, new[] { 1701, 2, 1200102, -4, 4 },
+            new[] { 1701, 3, 1200103, 0, 5 } };
         // The potions of a copy, and the share of the role's health one restores (in percent).
         const int copyPotions = 3;
         const int potionPercent = 60;
@@ -89,6 +100,15 @@ namespace GameServer
             info.hp = info.maxHp;
             info.mp = info.maxMp;
             return info;
+        }
+
+        // A monster's kind (type_role_show): a monster that fights, or a box that fights back with
+        // nothing and holds no wave.
+        CharacterType MonsterType(int typeId)
+        {
+            CharacterType type = CharacterType.CT_Monster;
+            ReadGameData("SELECT type FROM type_role_show WHERE id = $id", row => type = (CharacterType)Enum.Parse(typeof(CharacterType), row.GetString(0)), new SqliteParameter("$id", typeId));
+            return type;
         }
 
         // The role's fight attributes: its level's in type_playerupgrade, and what it wears adds
@@ -133,13 +153,13 @@ namespace GameServer
                 if (one[0] == copy && one[1] == battle.difficulty)
                 {
                     GM_BattleRoleInfo info = FightInfo("type_monster", "id = $id", new SqliteParameter("$id", one[2]));
-                    Fighter monster = new Fighter { id = monsterIds + battle.monsters.Count, type = CharacterType.CT_Monster, typeId = one[2], level = (int)info.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, x = one[3], y = one[4] };
+                    Fighter monster = new Fighter { id = monsterIds + battle.monsters.Count, type = MonsterType(one[2]), typeId = one[2], level = (int)info.level, hp = (int)info.maxHp, maxHp = (int)info.maxHp, x = one[3], y = one[4] };
                     battle.monsters.Add(monster);
                     info.roleId = monster.id;
                     info.camps = 1;
                     GM_RoleEntryInfo entry = new GM_RoleEntryInfo();
                     entry.id = monster.id;
-                    entry.type = (int)CharacterType.CT_Monster;
+                    entry.type = (int)monster.type;
                     entry.typeId = monster.typeId;
                     entry.name = info.name;
                     entry.sceneID = copy;
@@ -216,7 +236,7 @@ namespace GameServer
             {
                 hit = battle.monsters.Find(one => one.id == request.damagerId && (int)one.type == request.damagerType)
                     ?? (request.damagerId == battle.role.id ? battle.role : foeBattle?.role);
-                if (hit == null || hit.hp <= 0 || battle.won != null)
+                if (hit == null || hit.hp <= 0 || VipBoxRefused(session, hit) || battle.won != null)
                     return;
                 int before = hit.hp;
                 hit.hp = Math.Min(hit.maxHp, Math.Max(0, hit.hp + request.damageInfo[0].damage));
@@ -225,7 +245,7 @@ namespace GameServer
                 if (hit.hp == 0 && hit != battle.role && hit != foeBattle?.role)
                 {
                     battle.exp += expPerLevel * hit.level;
-                    won = battle.monsters.TrueForAll(one => one.hp == 0);
+                    won = battle.monsters.TrueForAll(one => one.hp == 0 || one.type != CharacterType.CT_Monster);
                     if (battle.ended == null)
                         notices.AddRange(Loot(battle, hit, won ? role.profession : noLoot));
                     if (won)
@@ -233,8 +253,11 @@ namespace GameServer
                 }
             }
             SendHp(session, hit);
+            if (hit == battle.role)
+                WearDown(role);
             if (hit == foeBattle?.role)
             {
+                WearDown(SessionRole(foe));
                 PacketServer.SendTo(others, GameMessage.GM_ATTACK_RETURN, request);
                 others.ForEach(one => SendHp(one, hit));
             }
@@ -257,6 +280,7 @@ namespace GameServer
             }
             foreach (object notice in notices)
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
+            DropRune(session, battle, hit);
             if (hit == battle.role)
                 SendReliveFee(session, battle);
             if (!won)
@@ -265,6 +289,7 @@ namespace GameServer
             GM_BattleResult result = new GM_BattleResult();
             result.battleResult = true;
             session.Send(GameMessage.GM_REQUEST_PVEBATTLE_RETURN, result);
+            CopyWon(session, role, battle);
         }
 
         List<object> Loot(Battle battle, Fighter monster, int profession)
