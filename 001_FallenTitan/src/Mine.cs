@@ -111,7 +111,7 @@ public class Mine : MonoBehaviour {
 		yield return StartCoroutine(Helper.loadObject("model/mine/kuangshi.prefab", holder,gameObject));
 		if(holder.obj != null && holder.obj.GetComponent<Renderer>() != null)
 		{
-			GTSceneManager.SetLayerRecursively(gameObject,(int)GTSceneManager.LAYER.PLAYER);
+			GTSceneManager.SetLayerRecursively(gameObject,(int)GTSceneManager.LAYER.Mine);
 			m_Render = holder.obj.GetComponent<Renderer>();
 			if(m_Render != null && !m_IsSelf)
 			{

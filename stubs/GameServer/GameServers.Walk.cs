@@ -47,6 +47,7 @@ namespace GameServer
                 entry.posy = action.posY;
             });
             PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_ACTION, relay);
+            MinesOnMove(session, action);
         }
 
         // The role goes out of sight (it leaves the game or the scene).

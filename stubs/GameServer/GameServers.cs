@@ -400,6 +400,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, CheerFaction);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST, MatchFaction);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST, CancelFactionMatch);
+            // Job 55: mine ore in the city (GameServers.Mining.cs; the ores are told with the roles' moves).
+            Logic.Handle(GameMessage.GM_MINING_REQUEAST, Mining);
 
             Login.Start(settings.host, settings.loginPort);
             Logic.Start(settings.host, settings.logicPort);

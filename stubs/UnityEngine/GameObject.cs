@@ -121,7 +121,8 @@ namespace UnityEngine
         {
             foreach (Component c in components)
                 if (type.IsInstanceOfType(c)) return c;
-            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts) return AddComponent(type);
+            // The widget kit's event camera sits on the object "Camera" only, as the interface prefabs hold it.
+            if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != namedScripts && (type.Name != "UICamera" || name == "Camera")) return AddComponent(type);
             return null;
         }
 

@@ -118,6 +118,25 @@ namespace UnityPlayer
                 case "release":
                     UICamera.Release();
                     return true;
+                case "tap":
+                    {
+                        // A finger on a body in the scene for a frame: the engine's input holds it at the
+                        // body's screen point under the scene camera, and a ray through there hits its collider.
+                        FrameLoop.RunStarts();
+                        GameObject go = Find(argument);
+                        Collider body = go != null ? Shown<Collider>(go) : null;
+                        if (body == null || !Clickable(go) || Camera.main == null)
+                            output.WriteLine("cannot tap " + argument + " (no body there, hidden or switched off)");
+                        else
+                        {
+                            Physics.underFinger = body;
+                            Input.SetFinger(true, Camera.main.WorldToScreenPoint(body.bounds.center));
+                            FrameLoop.Frame();
+                            Input.SetFinger(false, Input.mousePosition);
+                            Physics.underFinger = null;
+                        }
+                        return true;
+                    }
                 case "type":
                     {
                         // The path may hold spaces: the text is what follows the longest path that names an object.
@@ -136,7 +155,7 @@ namespace UnityPlayer
                         return true;
                     }
                 default:
-                    output.WriteLine("commands: click PATH, drag PATH ONTO_PATH, press PATH, move X Y, release, type PATH TEXT, screen, wait SECONDS, quit");
+                    output.WriteLine("commands: click PATH, drag PATH ONTO_PATH, press PATH, move X Y, release, tap PATH, type PATH TEXT, screen, wait SECONDS, quit");
                     return true;
             }
         }

@@ -29,7 +29,7 @@ namespace ZalveFen
             SUMMONING = 16,
             SCENE_EFF = 17,
             PET = 18,
-            Mine = 19,
+            Mine = 26,
             FLYER = 20,
             DROP_ITEM = 21,
             VISIBLE_TRIGGER = 22,
