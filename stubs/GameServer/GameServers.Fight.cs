@@ -245,6 +245,8 @@ namespace GameServer
                 }
             }
             SendHp(session, hit);
+            if (hit == battle.role)
+                WearDown(role);
             if (hit.hp > 0)
                 return;
             GM_NotifyDie die = new GM_NotifyDie();
@@ -258,6 +260,7 @@ namespace GameServer
             }
             foreach (object notice in notices)
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
+            DropRune(session, battle, hit);
             if (hit == battle.role)
                 SendReliveFee(session, battle);
             if (!won)
