@@ -29,6 +29,7 @@ public class StoryTests
             StartPathTests.EnterCity("teller01", "Tella");
             Accept("The Captain's Call");
             StartPathTests.RunUntilShown(Task + "Button_Auto/Label: label \"task complete\"");
+            StartPathTests.RunUntilShown(Row + "/name: label \"[1EFF00]The Captain's Call\""); // the server's finish, after the accept
             StartPathTests.Do("click " + Task + "Button_Auto");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,100\"");
             Accept("Wolves at the Gate");
