@@ -24,16 +24,26 @@ public class RuneTests
             }
             Assert.Contains(Label, StartPathTests.Screen());
 
-            // Once the role's attack is over (mid-attack it keeps its facing), the stick pushed up
-            // and right runs it into the rune.
+            // Once the role's attack is over (mid-attack it keeps its facing), the stick pushed
+            // towards the rune (up is the scene's +z) runs the role into it; a monster's hit at the
+            // press leaves the role standing, so the stick is pushed again.
             object role = StartPathTests.ClientCall("FallenTitan.FTPlayerLocal", "Instance");
-            StartPathTests.RunUntil(() => role.GetType().GetMethod("currentMotion").Invoke(role, null).ToString() == "RMT_Idle", "the attack over");
-            StartPathTests.Do("press " + WalkTests.Stick);
-            StartPathTests.Do("move 40 40");
+            System.Type runeType = role.GetType().Assembly.GetType("Runes");
+            object rune;
+            for (int i = 0; i < 5 && (rune = StartPathTests.EngineCall("UnityEngine.Object", "FindObjectOfType", runeType)) != null; i++)
+            {
+                StartPathTests.RunUntil(() => role.GetType().GetMethod("currentMotion").Invoke(role, null).ToString() == "RMT_Idle", "the attack over");
+                object from = role.GetType().GetProperty("pos").GetValue(role), to = rune.GetType().GetProperty("pos").GetValue(rune);
+                float dx = Axis(to, "x") - Axis(from, "x"), dz = Axis(to, "z") - Axis(from, "z");
+                float length = System.Math.Max(System.MathF.Sqrt(dx * dx + dz * dz), 0.01f);
+                StartPathTests.Do("press " + WalkTests.Stick);
+                StartPathTests.Do(string.Format(System.Globalization.CultureInfo.InvariantCulture, "move {0} {1}", 56 * dx / length, 56 * dz / length));
+                StartPathTests.RunFor(length / 2);
+                StartPathTests.Do("release");
+            }
             object runes = role.GetType().Assembly.GetType("RuneMode").GetField("m_RuneData").GetValue(null);
             IList held = (IList)runes.GetType().GetField("m_RunicGrid").GetValue(runes);
             StartPathTests.RunUntil(() => (held = (IList)runes.GetType().GetField("m_RunicGrid").GetValue(runes)).Count > 0, "the role's runes");
-            StartPathTests.Do("release");
             Assert.DoesNotContain(Label, StartPathTests.Screen());
             Assert.Equal(1, held[0].GetType().GetProperty("typeId").GetValue(held[0]));
             Assert.Equal(1, held[0].GetType().GetProperty("num").GetValue(held[0]));
@@ -42,5 +52,10 @@ public class RuneTests
         {
             servers.Stop();
         }
+    }
+
+    static float Axis(object vector, string axis)
+    {
+        return (float)vector.GetType().GetField(axis).GetValue(vector);
     }
 }
