@@ -269,4 +269,36 @@ public class BaseModel
             UnityEngine.Object.Destroy(m_object);
         }
     }
+
+    /// <summary>
+    /// The logic server's client, null before it is made.
+    /// </summary>
+    protected FallenTitan.FTGameClient GetClient()
+    {
+        return FallenTitan.FTClientManager.GetManager().GetClient(FallenTitan.FTClientManager.ClientId.Logic);
+    }
+
+    /// <summary>
+    /// Sends a request with no body to the logic server, when its client is there.
+    /// </summary>
+    protected void SendEmpty(GameMessage command)
+    {
+        FallenTitan.FTGameClient client = GetClient();
+        if (client != null)
+        {
+            client.SendMessageEmpty((int)command);
+        }
+    }
+
+    /// <summary>
+    /// Sends a request to the logic server, when its client is there.
+    /// </summary>
+    protected void Send<T>(GameMessage command, T message)
+    {
+        FallenTitan.FTGameClient client = GetClient();
+        if (client != null)
+        {
+            client.SendProtoBuf<T>((int)command, message);
+        }
+    }
 }

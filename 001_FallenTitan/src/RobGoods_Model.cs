@@ -357,27 +357,4 @@ public class RobGoods_Model : BaseModel
         }
         return ComposeType.gold;
     }
-
-    private FTGameClient GetClient()
-    {
-        return FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-    }
-
-    private void SendEmpty(GameMessage command)
-    {
-        FTGameClient client = GetClient();
-        if (client != null)
-        {
-            client.SendMessageEmpty((int)command);
-        }
-    }
-
-    private void Send<T>(GameMessage command, T message)
-    {
-        FTGameClient client = GetClient();
-        if (client != null)
-        {
-            client.SendProtoBuf<T>((int)command, message);
-        }
-    }
 }

@@ -422,27 +422,4 @@ public class ShengHenModel : BaseModel
         }
         return info;
     }
-
-    private FTGameClient GetClient()
-    {
-        return FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
-    }
-
-    private void SendEmpty(GameMessage command)
-    {
-        FTGameClient client = GetClient();
-        if (client != null)
-        {
-            client.SendMessageEmpty((int)command);
-        }
-    }
-
-    private void Send<T>(GameMessage command, T message)
-    {
-        FTGameClient client = GetClient();
-        if (client != null)
-        {
-            client.SendProtoBuf<T>((int)command, message);
-        }
-    }
 }
