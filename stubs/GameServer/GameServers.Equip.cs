@@ -68,27 +68,37 @@ namespace GameServer
             else
                 lock (stateLock)
                 {
-                    Item worn = role.items.Find(other => other.bag == (int)BagType.BT_Dress && other.grid == place);
-                    GMObject emptied = BagObject(item);
-                    emptied.m_Count = 0;
+                    Item worn = Wear(role, item, BagType.BT_Dress, place, changed);
                     if (worn != null)
-                    {
-                        worn.bag = item.bag;
-                        worn.grid = item.grid;
                         reply.m_ExchGMID = worn.id;
-                        changed.Add(BagObject(worn));
-                    }
-                    else
-                        changed.Add(emptied);
-                    item.bag = (int)BagType.BT_Dress;
-                    item.grid = place;
-                    changed.Add(BagObject(item));
                 }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             if (changed.Count > 0)
                 SendFightData(session, role);
             session.Send(GameMessage.GM_PACK_EQUIP_RETURN, reply);
+        }
+
+        // The item goes to its place of the worn bag, and what was worn there (returned, else null)
+        // takes the item's grid; the changed grids are added (an emptied grid with a count of 0).
+        // Called under the state's lock.
+        Item Wear(Role role, Item item, BagType wornBag, int place, List<GMObject> changed)
+        {
+            Item worn = role.items.Find(other => other.bag == (int)wornBag && other.grid == place);
+            GMObject emptied = BagObject(item);
+            emptied.m_Count = 0;
+            if (worn != null)
+            {
+                worn.bag = item.bag;
+                worn.grid = item.grid;
+                changed.Add(BagObject(worn));
+            }
+            else
+                changed.Add(emptied);
+            item.bag = (int)wornBag;
+            item.grid = place;
+            changed.Add(BagObject(item));
+            return worn;
         }
 
         // One of the stack is used up; its grid is told to the client (a count of 0 empties it),

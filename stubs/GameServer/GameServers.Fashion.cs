@@ -33,20 +33,7 @@ namespace GameServer
             else
                 lock (stateLock)
                 {
-                    Item worn = role.items.Find(other => other.bag == (int)BagType.BT_Clothed && other.grid == place);
-                    GMObject emptied = BagObject(item);
-                    emptied.m_Count = 0;
-                    if (worn != null)
-                    {
-                        worn.bag = item.bag;
-                        worn.grid = item.grid;
-                        changed.Add(BagObject(worn));
-                    }
-                    else
-                        changed.Add(emptied);
-                    item.bag = (int)BagType.BT_Clothed;
-                    item.grid = place;
-                    changed.Add(BagObject(item));
+                    Wear(role, item, BagType.BT_Clothed, place, changed);
                     reply.place = place;
                 }
             foreach (GMObject obj in changed)
