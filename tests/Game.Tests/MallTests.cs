@@ -2,12 +2,14 @@ using GameServer;
 using Xunit;
 
 // The mall, opened from the city's hall menu: the goods of its first tab as the server lists them,
-// named from the game data, and one bought with the role's diamonds.
+// named from the game data, and one bought with the role's diamonds; the mall closes by its return
+// button and opens again.
 public class MallTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
     const string Count = "FTSceneManager/FTSceneMain/ui_dialog-Shoping_dialog-select-num/Camera/";
-    const string Table = "FTSceneManager/FTSceneMain/ui_scene_shopmall_ui/Camera/Anchor/Body/public/table/";
+    const string Mall = "FTSceneManager/FTSceneMain/ui_scene_shopmall_ui/";
+    const string Table = Mall + "Camera/Anchor/Body/public/table/";
 
     [Fact]
     public void AGoodOfTheMallIsBoughtWithDiamonds()
@@ -27,6 +29,12 @@ public class MallTests
             StartPathTests.RunUntilShown(Count + "Panel/text/lb-para3-value: label \"30\"");
             StartPathTests.Do("click " + Count + "Panel/dialog/btn-ok");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"970\"");
+
+            StartPathTests.Do("click " + Mall + "Camera/Anchor/bk/return");
+            StartPathTests.RunUntilClosed(Mall);
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/shop");
+            StartPathTests.RunUntilShown(Table + "0000000001/name: label \"[00F0FF]Wish Gift Box\"");
         }
         finally
         {

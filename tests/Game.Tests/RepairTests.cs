@@ -43,6 +43,11 @@ public class RepairTests
             Assert.Contains(Fix + "DragPanel/ItemList/item1/name: label \"[00F0FF]Copper Ring\"", StartPathTests.Screen());
             Assert.Contains(Fix + "DragPanel/ItemList/item0/naijiudu: label \"100/100\"", StartPathTests.Screen());
             Assert.Contains(Fix + "money: label \"60\"", StartPathTests.Screen());
+            // The repair page closes by its button and opens again.
+            StartPathTests.Do("click " + Fix + "close");
+            StartPathTests.RunUntilClosed(Fix);
+            StartPathTests.Do("click " + Shop + "fix/btn_wear");
+            StartPathTests.RunUntilShown(Fix + "DragPanel/ItemList/item1/naijiudu: label \"20/80\"");
             // Nothing chosen: the client refuses.
             StartPathTests.Do("click " + Fix + "DragPanel/ItemList/item0");
             StartPathTests.Do("click " + Fix + "DragPanel/ItemList/item1");
@@ -58,6 +63,9 @@ public class RepairTests
 
             StartPathTests.Do("click " + Shop + "fix/btn_all");
             StartPathTests.RunUntilShown(Prompt + "\"npc_shop_fix 3\"");
+            // The shop closes by its return button.
+            StartPathTests.Do("click " + Shop + "button_return");
+            StartPathTests.RunUntilClosed(Shop);
 
             // The wand put on (head_btn, the wand in the bag beside, its equip button), the monsters
             // of copy 1101 bite the role, each bite wearing the wand down a point; back in the

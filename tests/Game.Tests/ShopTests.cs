@@ -4,13 +4,14 @@ using Xunit;
 
 // The merchant's shop, as the player meets it: her store button opens the shop on the goods the
 // server lists for her, and a potion bought there costs the role its price in money and lands in its bag.
+// The shop closes by its return button.
 public class ShopTests
 {
     const string Talk = "FTSceneManager/FTSceneMain/ui_scene_npc_interaction_ui/Camera/AnchorBottom/";
-    const string Row = "FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/Camera/Anchor/shop_panel/drag_panel/item_table/item0/";
+    const string Shop = "FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/";
+    const string Row = Shop + "Camera/Anchor/shop_panel/drag_panel/item_table/item0/";
     const string Count = "FTSceneManager/FTSceneMain/ui_dialog-select-num_dialog-select-num/Camera/";
-    const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
-    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
+    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_bagui/Panel bag_goods/";
     const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
 
     [Fact]
@@ -37,12 +38,16 @@ public class ShopTests
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"980\"");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Any(line => line.StartsWith("FTSceneManager/FTSceneMain/PromptMessage: ") && line.Contains("[Small Healing Potion]1")), "the purchase's prompt");
             // Her second tab (Shop_layer MP_harmacy 31) holds the mana potion.
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/Camera/Anchor/shop_tag/tag31");
+            StartPathTests.Do("click " + Shop + "Camera/Anchor/shop_tag/tag31");
             StartPathTests.RunUntilShown(Row + "label_name: label \"[FFFFFF]Small Mana Potion[-]\"");
 
-            // The bag's consumables: the bought potion as a stack of its own after the role's two.
-            StartPathTests.Do("click " + Menu + "ui_btn");
-            StartPathTests.Do("click " + Menu + "UI/Grid/bag");
+            // Her store closes by its return button; the head then opens the role window (a window
+            // of the store's type) with the bag beside it, whose consumables show the bought potion
+            // as a stack of its own after the role's two.
+            StartPathTests.Do("click " + Shop + "Camera/Anchor/button_return");
+            StartPathTests.RunUntilClosed(Shop);
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel property/Panel/first/name: label \"Shoppa\"");
             StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
             StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
