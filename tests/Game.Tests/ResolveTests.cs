@@ -5,6 +5,7 @@ using Xunit;
 // quality the shop checks at once, broken down through the server into the Machine Parts of
 // game.db (type_equip_refine's resolvenum); then its exchange tab lists type_equip_store's gear,
 // refuses by the client the ring the parts cannot pay for, and exchanges them for a Cloth Robe.
+// The parts to come follow the pieces checked.
 public class ResolveTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -24,6 +25,11 @@ public class ResolveTests
             StartPathTests.RunUntilShown(Shop + "resolve/Panel/1/name: label \"[00F0FF]Copper Ring\"");
             Assert.Contains(Shop + "resolve/Panel/1: checkbox on", StartPathTests.Screen());
             Assert.Contains(Shop + "resolve/material/Label: label \"2\"", StartPathTests.Screen());
+            // The total follows the rows' checks: nothing with the ring unchecked, its 2 parts again checked.
+            StartPathTests.Do("click " + Shop + "resolve/Panel/1");
+            StartPathTests.RunUntilShown(Shop + "resolve/material/Label: label \"0\"");
+            StartPathTests.Do("click " + Shop + "resolve/Panel/1");
+            StartPathTests.RunUntilShown(Shop + "resolve/material/Label: label \"2\"");
 
             StartPathTests.Do("click " + Shop + "resolve/Button");
             StartPathTests.RunUntilShown(Received + "Title: label \"GoodsRecieve_Title\"");
@@ -44,6 +50,13 @@ public class ResolveTests
             StartPathTests.RunUntilShown(Bag + "dragobject 1/ico: texture 1100000004");
             StartPathTests.RunUntilShown(Received + "Title: label \"GoodsRecieve_Title\"");
             StartPathTests.Do("click " + Received + "Btn_sure");
+
+            // The window closes by its button and opens again, listing the robe.
+            StartPathTests.Do("click " + Shop + "bk/close");
+            StartPathTests.RunUntilClosed(Shop);
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/resolve");
+            StartPathTests.RunUntilShown(Shop + "resolve/Panel/1/name: label \"[FFFFFF]Cloth Robe\"");
         }
         finally
         {

@@ -4,7 +4,7 @@ using Xunit;
 // Attribute training from the city's practice button: the profession's attributes of type_soul
 // at level 0; with no Soul Stone the training offers the quick buy, which sells them for the
 // role's diamonds; a training through the server starts its cooldown, and a Soul Stone clears it,
-// so the attribute shows its next level's value.
+// so the attribute shows its next level's value. The window closes by its button.
 public class TrainingTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -41,6 +41,13 @@ public class TrainingTests
             StartPathTests.RunUntilShown(Practice + "right/1/prop/Label (value): label \"50\"");
             Assert.Contains(Practice + "bottom/1/Label: label \"0\"", StartPathTests.Screen());
             Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"", StartPathTests.Screen());
+
+            // The window closes by its button; the break-down window (of the same window type) then opens.
+            StartPathTests.Do("click " + Practice + "bk/close");
+            StartPathTests.RunUntilClosed(Practice);
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/resolve");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_smithy_equipShop/Camera/Anchor/Panel/resolve/material/Label: label \"2\"");
         }
         finally
         {
