@@ -3,7 +3,7 @@ using Xunit;
 
 // The chapter's star reward: the server's chapter info tells the chooser the stars the role won in
 // copy 1101; the chooser's reward button opens the chapter's rewards, and claiming the one the role
-// has the stars for has the server pay its gold.
+// has the stars for has the server pay its gold. The rewards close by their button.
 public class ChapterRewardTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -32,6 +32,12 @@ public class ChapterRewardTests
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,560\"");
             Assert.Contains(Main + "PromptMessage: label \"get reward 1\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Rewards + "Panel/table/03/"));
+
+            // The rewards close by their return button, then the chooser by its own.
+            StartPathTests.Do("click " + Rewards + "bk/return");
+            StartPathTests.RunUntilClosed(Rewards);
+            StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
+            StartPathTests.RunUntilClosed(Chooser);
         }
         finally
         {

@@ -2,7 +2,8 @@ using GameServer;
 using Xunit;
 
 // The city's mail button opens the inbox, which lists the server's welcome mail under its day; the
-// mail opens on its text and its attached potions, which the player then collects.
+// mail opens on its text and its attached potions, which the player then collects; the window
+// closes by its button.
 public class MailTests
 {
     const string List = "FTSceneManager/FTSceneMain/ui_scene_email_ui/Camera/Panel/Anchor/";
@@ -33,6 +34,12 @@ public class MailTests
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"vip_machine 2[FFFFFF]Small Healing Potion[-]*5 \"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Detail));
             Assert.Contains(row, StartPathTests.Screen());
+
+            // The mail window closes by its button, and the city's mail button opens it again.
+            StartPathTests.Do("click " + List + "bk/close");
+            StartPathTests.RunUntilClosed(List);
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/email_btn");
+            StartPathTests.RunUntilShown(row);
         }
         finally
         {
