@@ -26,6 +26,11 @@ public class StaminaTests
             StartPathTests.RunUntilShown(Fatigue + "bar/value: label \"100/100\"");
             Assert.Contains(Fatigue + "detail/price: label \"20\"", StartPathTests.Screen());
             Assert.Contains(Fatigue + "detail/price1: label \"60\"", StartPathTests.Screen());
+            // The window closes by its return button, and the "+" opens it again.
+            StartPathTests.Do("click " + Fatigue + "return");
+            StartPathTests.RunUntilClosed(Fatigue);
+            StartPathTests.Do("click " + StartPathTests.CityHead + "ScaleInfo/add");
+            StartPathTests.RunUntilShown(Fatigue + "bar/value: label \"100/100\"");
 
             StartPathTests.Do("click " + Fatigue + "buy");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_triedValue: label \"160/100\"");

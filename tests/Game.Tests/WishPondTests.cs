@@ -50,6 +50,13 @@ public class WishPondTests
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
             StartPathTests.RunUntilShown(Pond + "CurrencyShow/Background/table3/num: label \"956\"");
             Assert.DoesNotContain(Land + "2/extend/name/count: label \"20\"", StartPathTests.Screen());
+
+            // The pond closes by its button, and the menu opens it again.
+            StartPathTests.Do("click " + Pond + "pond/close");
+            StartPathTests.RunUntilClosed(Pond);
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/tree");
+            StartPathTests.RunUntilShown(Pond + "CurrencyShow/Background/table3/num: label \"956\"");
         }
         finally
         {
