@@ -44,6 +44,13 @@ public class FriendTests
             StartPathTests.Do("click " + Window + "poppanel/button_delete_friend");
             StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Table + "item" + other));
+
+            // The window closes by its exit button, and the menu opens it again.
+            StartPathTests.Do("click " + Window + "Btn_exit");
+            StartPathTests.RunUntilClosed(Window);
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
+            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
         }
         finally
         {

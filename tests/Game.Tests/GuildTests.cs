@@ -52,6 +52,19 @@ public class GuildTests
             StartPathTests.Do("click " + row + "apply_" + gang);
             StartPathTests.RunUntilShown(row + "apply_" + gang + "/text: label \"applay union\"");
 
+            // The create dialog closes by its button, the list by its return, and the menu opens
+            // the list again.
+            string confirm = Apply + "Panel-Common/Panel-Confirm/";
+            StartPathTests.Do("click " + Apply + "btn-create");
+            StartPathTests.RunUntilShown(confirm + "Dialog/lb-text: label \"union input name\"");
+            StartPathTests.Do("click " + confirm + "Dialog/btn-close");
+            StartPathTests.RunUntilClosed(confirm);
+            StartPathTests.Do("click " + Apply + "bk/return");
+            StartPathTests.RunUntilClosed(Apply);
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+            StartPathTests.RunUntilShown(row + "name: label \"Ironclad\"");
+
             StartPathTests.Do("click " + Apply + "btn-create");
             StartPathTests.Do("type " + Apply + "Panel-Common/Panel-Confirm/Dialog/Input Stoneguard");
             StartPathTests.Do("click " + Apply + "Panel-Common/Panel-Confirm/Dialog/btn-ok");

@@ -31,6 +31,13 @@ public class ProfileTests
             StartPathTests.RunUntilShown(Profile + "Panel property/Panel/first/name: label \"Viewedb\"");
             Assert.Contains(Profile + "Panel property/Panel/first/level: label \"1\"", StartPathTests.Screen());
             Assert.Contains(Profile + "Panel property/Panel/first/profession: label \"professional 2\"", StartPathTests.Screen());
+
+            // The profile closes by its exit button, and the row's menu opens it again.
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_view_profile_view_playerinfo_ui/Camera/Anchor/Btn_exit");
+            StartPathTests.RunUntilClosed(Profile);
+            StartPathTests.Do("click " + row);
+            StartPathTests.Do("click " + Friend + "poppanel/button_view_role");
+            StartPathTests.RunUntilShown(Profile + "Panel/Label score: label \"0\"");
         }
         finally
         {
