@@ -43,9 +43,16 @@ public class HelpTests
         try
         {
             StartPathTests.EnterCity("hall01", "Halla");
+            // The hall (which shows no text) closes by its button, and the city's button opens it again.
+            string hall = Main + "ui_scene_main_Campaign/Camera/Panel/";
+            string relics = hall + "Table/btn_4";
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
             StartPathTests.RunFor(1f);
-            string relics = Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_4";
+            StartPathTests.Do("click " + hall + "close");
+            StartPathTests.RunFor(0.5f);
+            Assert.ThrowsAny<Exception>(() => StartPathTests.Do("click " + relics));
+            StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + relics);
             StartPathTests.RunFor(1f);
             // The relics window is open (its help reads the relics topic), and the hall has closed.
@@ -68,6 +75,11 @@ public class HelpTests
             StartPathTests.EnterCity("grow01", "Growa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "Figth_Val/fight_up_btn");
             string battlePoint = Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/Content/label_BattlePoint: label \"Battle Point 238\"";
+            StartPathTests.RunUntilShown(battlePoint);
+            // It closes by its button, and a second click on the stronger button opens it again.
+            StartPathTests.Do("click " + Main + "ui_scene_GrowUp_growUpUI/Camera/Anchor/Panel/close");
+            StartPathTests.RunUntilClosed(Main + "ui_scene_GrowUp_growUpUI/");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "Figth_Val/fight_up_btn");
             StartPathTests.RunUntilShown(battlePoint);
 
             // The forge opens in place of the ways to grow, and the role window opens after it.

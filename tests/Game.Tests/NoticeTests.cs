@@ -19,6 +19,12 @@ public class NoticeTests
             StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
             StartPathTests.RunUntilShown(Menu + "Checkbox6/Label: label \"notice title\"");
+            // The menu closes by its button, and the menu's button opens it again.
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_system_ui_system/Camera/Panel/Anchor/bk/close");
+            StartPathTests.RunUntilClosed(Menu);
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
+            StartPathTests.RunUntilShown(Menu + "Checkbox6/Label: label \"notice title\"");
             StartPathTests.Do("click " + Menu + "Checkbox6");
             StartPathTests.RunUntilShown(Notice + "Label: label \"system welcome\"");
             Assert.Contains(Notice + "bk/title: label \"notice title\"", StartPathTests.Screen());

@@ -23,6 +23,14 @@ public class VendingTests
 
             StartPathTests.Do("click " + Machine + "Panel/left_panel/button_start");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"vip_machine 3\"");
+
+            // The window closes by its return button, and once the camera has turned back from the
+            // machine, the machine's icon opens it again.
+            StartPathTests.Do("click " + Machine + "Panel/button_return");
+            StartPathTests.RunUntilClosed(Machine);
+            StartPathTests.RunFor(0.5f);
+            StartPathTests.Do("click " + machineIcon.Substring(0, machineIcon.IndexOf(": ")));
+            StartPathTests.RunUntilShown(Machine + "Panel/left_panel/rest/Label: label \"vip_machine 1  1000\"");
         }
         finally
         {
