@@ -56,8 +56,8 @@ namespace GameServer
             lock (stateLock)
             {
                 Dictionary<int, int> joins;
-                if (activityJoins.TryGetValue(role.id, out joins))
-                    joins.TryGetValue(id, out left);
+                if (activityJoins.TryGetValue(role.id, out joins) && joins.ContainsKey(id))
+                    left = joins[id];
             }
             activity.jointimes = left;
             return activity;

@@ -4,7 +4,7 @@ using Xunit;
 
 // The city's activity button opens the limited-time activities: the server's world boss with its
 // time, and its rewards from game.db's type_activityaward; the free stamina claimed once a day, the
-// world boss refused while it sleeps.
+// world boss refused while it sleeps; a second activity joined the same day.
 public class ActivityTests
 {
     const string Table = "FTSceneManager/FTSceneMain/ui_scene_limited_activity_ui/Camera/Anchor/panel_activity/panel/table/";
@@ -41,6 +41,13 @@ public class ActivityTests
             StartPathTests.RunUntilShown(Stamina + "Counts/count: label \"[FF0000]0limited_activity 3\"");
             StartPathTests.Do("click " + Stamina + "joinButton");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"get_free_tired 3\"");
+
+            // Another limited activity the same day: the 3v3 arena takes the join (its house opens for
+            // the wait), and its row counts one join less.
+            StartPathTests.Do("click " + Table + "1000/joinButton");
+            StartPathTests.RunUntilClosed(Table);
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/Grid/activity");
+            StartPathTests.RunUntilShown(Table + "1000/Counts/count: label \"[00FF00]2limited_activity 3\"");
         }
         finally
         {
