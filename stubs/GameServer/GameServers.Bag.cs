@@ -62,7 +62,7 @@ namespace GameServer
                 else
                 {
                     source.count -= request.m_Count;
-                    Item split = AddItem(role, source.typeId, source.bag, request.m_Count);
+                    Item split = NewStack(role, source.typeId, source.bag, request.m_Count);
                     reply.m_NewGrid = free;
                     reply.m_NewGMID = split.id;
                     changed.Add(BagObject(source));

@@ -121,8 +121,8 @@ namespace GameServer
             session.Send(GameMessage.GM_QUICKBUY_PRICE_RETURN, reply);
         }
 
-        // The price leaves the role's gold and the item goes to a new stack of its bag (silver to
-        // its money); the client is told the new grid (or money) and gold, then the result. 1: no
+        // The price leaves the role's gold and the item joins its stack in its bag (silver to
+        // its money); the client is told the grid (or money) and gold, then the result. 1: no
         // such item; 2: too little gold.
         void QuickBuy(Session session, GTNetPacket packet)
         {

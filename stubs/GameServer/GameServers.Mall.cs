@@ -64,9 +64,9 @@ namespace GameServer
             session.Send(GameMessage.GM_REQUEST_SHOPLIST_RETURN, reply);
         }
 
-        // Each good bought: the price times the count leaves the role's diamonds and the items go
-        // to a new stack of their bag (result 0); result 1: no such good or too few diamonds. The
-        // client is told each new stack and the diamonds left, then the results.
+        // Each good bought: the price times the count leaves the role's diamonds and the items join
+        // their stack in their bag (result 0); result 1: no such good or too few diamonds. The
+        // client is told each stack and the diamonds left, then the results.
         void MallBuy(Session session, GTNetPacket packet)
         {
             GM_Buy request = Session.Read<GM_Buy>(packet);

@@ -96,7 +96,7 @@ namespace GameServer
             session.Send(GameMessage.GM_MYSTERYSHOP_OPEN_RETURN, MysteryShopInfo(role.id));
         }
 
-        // The good at the position is paid in its currency and goes to a new stack of its bag.
+        // The good at the position is paid in its currency and joins its stack in its bag.
         // Result 1: too little gold or diamonds; 2: no such good there; 3: already bought.
         void BuyMysteryShop(Session session, GTNetPacket packet)
         {

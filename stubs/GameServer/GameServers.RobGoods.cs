@@ -257,7 +257,7 @@ namespace GameServer
             session.Send(GameMessage.GM_ROBGOODS_QUERYGOODS_RETURN, reply);
         }
 
-        // The recipe's pieces leave the chip bag and its item goes to a new stack of its bag.
+        // The recipe's pieces leave the chip bag and its item joins its stack in its bag.
         // Result 1: a piece is missing; 2: no such recipe.
         void ComposeFromPieces(Session session, GTNetPacket packet)
         {

@@ -61,7 +61,7 @@ namespace GameServer
         }
 
         // A purchase (flag 1, typeid the item): the price times the count leaves the role's money
-        // and the items go to a new stack of the bag; the client is told the new grid and money,
+        // and the items join their stack in the bag (AddItem); the client is told the grid and money,
         // then the result. NPC_NO_Npc_Object: the NPC sells no such item (or a buy-back, flag 0);
         // NPC_NO_Gold: the role's money falls short.
         void NpcBuy(Session session, GTNetPacket packet)

@@ -61,7 +61,7 @@ namespace GameServer
                 {
                     source.count -= count;
                     changed.Add(BagObject(source));
-                    moved = AddItem(role, source.typeId, bag, count);
+                    moved = NewStack(role, source.typeId, bag, count);
                 }
                 else
                 {

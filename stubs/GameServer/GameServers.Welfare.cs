@@ -121,7 +121,7 @@ namespace GameServer
             session.Send(GameMessage.GM_DAYREWARD_ACHIEVE_RETURN, reply);
         }
 
-        // A new stack of the item in the bag of its kind, as the client is told of it.
+        // The item, into its stack in the bag of its kind, as the client is told of it.
         GMObject GiveGoods(Role role, int typeId, int count)
         {
             string name;

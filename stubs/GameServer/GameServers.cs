@@ -703,8 +703,22 @@ namespace GameServer
             session.Send(GameMessage.GM_ROLE_LOGIN_RETURN, reply);
         }
 
-        // A new stack at the bag's first free grid.
+        // A gain of the good: it joins the bag's stack of that good that has room for it within the
+        // good's stacklimit (type_object, which the client's bag reads too); else a new stack.
         Item AddItem(Role role, int typeId, int bag, int count)
+        {
+            int limit = 0;
+            ReadGameData("SELECT stacklimit FROM type_object WHERE id = $id", reader => limit = reader.IsDBNull(0) ? 0 : reader.GetInt32(0),
+                new Microsoft.Data.Sqlite.SqliteParameter("$id", typeId));
+            Item stack = role.items.Find(item => item.typeId == typeId && item.bag == bag && item.count + count <= limit);
+            if (stack == null)
+                return NewStack(role, typeId, bag, count);
+            stack.count += count;
+            return stack;
+        }
+
+        // A new stack at the bag's first free grid.
+        Item NewStack(Role role, int typeId, int bag, int count)
         {
             Item item = new Item();
             item.id = nextItemId++;

@@ -40,12 +40,14 @@ public class ShopTests
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_NPC_Shop_ui/Camera/Anchor/shop_tag/tag31");
             StartPathTests.RunUntilShown(Row + "label_name: label \"[FFFFFF]Small Mana Potion[-]\"");
 
-            // The bag's consumables: the bought potion as a stack of its own after the role's two.
+            // The bag's consumables: the bought potion joins the role's stack of five (stacks hold 99).
             StartPathTests.Do("click " + Menu + "ui_btn");
             StartPathTests.Do("click " + Menu + "UI/Grid/bag");
             StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
-            StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1305610001");
+            Assert.Contains(Page + "dragobject 0/Label: label \"6\"", StartPathTests.Screen());
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Page + "dragobject 2/"));
         }
         finally
         {
