@@ -337,6 +337,12 @@ namespace GameServer
             // Job 13: follow the guide, unlock systems.
             Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
             Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
+            // The client's notes with no reply to read: a main-menu function entered
+            // (Guide_Model.ClickMainUIFunNeedSave, the map's among them) and a quest's go-now or
+            // tracker row clicked (TaskModel.SendTaskGuideLogMsg). Taken; nothing the client shows
+            // follows from them, so nothing is kept.
+            Logic.Handle(GameMessage.GM_ENTERSYSTEM_REQUEST, (session, packet) => { });
+            Logic.Handle(GameMessage.GM_TASK_GUIDE_LOG, (session, packet) => { });
 
             // Jobs 56, 57, 58: the ladder arena, its honor shop, the champion's statue.
             Logic.Handle(GameMessage.GM_REQUEST_LADDER, LadderList);

@@ -28,7 +28,9 @@ public class MapTests
         {
             StartPathTests.EnterCity("mapper01", "Mappa");
             StartPathTests.RunFor(1f); // the city's NPCs come in
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/map");
+            // The map button sends the client's note of the function entered, which the server takes.
+            Assert.Equal("[logic] request GM_ENTERSYSTEM_REQUEST", StartPathTests.LoggedRequest("GM_ENTERSYSTEM_REQUEST",
+                () => StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/map")));
             StartPathTests.RunUntilShown(Map + "background/map_type: sprite ditu-chengzhenditu");
 
             StartPathTests.Do("click " + Map + "panel_town/direct");

@@ -86,6 +86,31 @@ public class StartPathTests
         RunUntil(() => !Screen().Exists(line => line.StartsWith(window)), "the window closed: " + window);
     }
 
+    // The servers' log line of a request the steps send: "[logic] request NAME" once a handler has
+    // taken it, or the line that leaves it unanswered. (The console's writer locks itself a write.)
+    public static string LoggedRequest(string request, Action steps)
+    {
+        StringWriter log = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(log);
+        string line = null;
+        try
+        {
+            steps();
+            RunUntil(() =>
+            {
+                lock (Console.Out)
+                    line = log.ToString().Split('\n').FirstOrDefault(one => one.Contains("request " + request));
+                return line != null;
+            }, "the servers' log of " + request);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return line.TrimEnd();
+    }
+
     public static void Do(string command)
     {
         StringWriter output = new StringWriter();
