@@ -84,13 +84,17 @@ namespace GameServer
         }
 
         // Result 1: the role holds no such quest waiting to be accepted. A quest whose conditions
-        // are all met once accepted is finished at once.
+        // are all met once accepted is finished at once; else it is under way (state 1). The quest
+        // window marks the quest ready on any accept's result (TaskManageEnvent.ReceiveTaskResoult),
+        // so the quest as the server holds it follows: its finish, or the quest under way
+        // (ALLOC_TASK_RETURN, which the client puts in place of its copy and shows).
         void AcceptTask(Session session, GTNetPacket packet)
         {
             GM_AcceptTask request = Session.Read<GM_AcceptTask>(packet);
             GM_TaskResult reply = new GM_TaskResult();
             reply.m_gmid = request.m_gmid;
             bool finished = false;
+            GMTask accepted = null;
             lock (stateLock)
             {
                 GMTask task = SessionTask(session, request.m_gmid);
@@ -102,9 +106,12 @@ namespace GameServer
                 {
                     finished = task.m_Condition.TrueForAll(condition => condition.m_FinishNum >= condition.m_NeedNum);
                     task.m_State = finished ? 2u : 1u;
+                    accepted = task;
                 }
             }
             session.Send(GameMessage.GM_ROLE_ACCEPT_TASK_RETURN, reply);
+            if (accepted != null && !finished)
+                session.Send(GameMessage.GM_ROLE_ALLOC_TASK_RETURN, accepted);
             if (!finished)
                 return;
             GM_Task_Finsh finish = new GM_Task_Finsh();

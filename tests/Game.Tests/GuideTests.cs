@@ -56,7 +56,7 @@ public class GuideTests
             StartPathTests.RunUntilShown(Task + "Button_Auto/Label: label \"task sendnow\"");
             StartPathTests.Do("click " + Task + "Button_accept");
             StartPathTests.RunUntilShown(Task + "Button_Auto/Label: label \"task complete\"");
-            StartPathTests.RunUntilShown(row + "/name: label \"[1EFF00]The Captain's Call\""); // the server's finish, after the accept
+            StartPathTests.RunUntilShown(row + "/name: label \"[1EFF00]The Captain's Call\""); // the server's finish: the window marks any quest ready on the accept's result alone
             StartPathTests.Do("click " + Task + "Button_Auto");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "Level/Label: label \"2\"");
 

@@ -26,7 +26,7 @@ public class RiseTests
             StartPathTests.RunUntilShown(Quests + "Button_Auto/Label: label \"task sendnow\"");
             StartPathTests.Do("click " + Quests + "Button_accept");
             StartPathTests.RunUntilShown(Quests + "Button_Auto/Label: label \"task complete\"");
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/taskQuick/taskList/taskPanel/allTask/1/name: label \"[1EFF00]The Captain's Call\""); // the server's finish, after the accept
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/taskQuick/taskList/taskPanel/allTask/1/name: label \"[1EFF00]The Captain's Call\""); // the server's finish: the window marks any quest ready on the accept's result alone
             StartPathTests.Do("click " + Quests + "Button_Auto");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,100\"");
 

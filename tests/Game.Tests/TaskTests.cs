@@ -2,7 +2,8 @@ using GameServer;
 using Xunit;
 
 // Quests, as the player meets them: the server gives the new role its first quest, the city's
-// tracker shows it and opens the quest window on it, the player accepts it there and hands it in.
+// tracker shows it and opens the quest window on it, the player accepts it there and hands it in;
+// the next quest, taken, shows under way.
 public class TaskTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/";
@@ -27,12 +28,24 @@ public class TaskTests
             // Accepted, the talk quest has nothing left to do: it is ready to hand in.
             StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_accept");
             StartPathTests.RunUntilShown(Window + "Panel Right/Group/Btn/Button_Auto/Label: label \"task complete\"");
-            StartPathTests.RunUntilShown(row + "/name: label \"[1EFF00]The Captain's Call\"");
+            StartPathTests.RunUntilShown(row + "/name: label \"[1EFF00]The Captain's Call\""); // the server's finish: the window marks any quest ready on the accept's result alone
 
             // Handed in: its money reaches the role and the next quest takes its place.
             StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_Auto");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,100\"");
             StartPathTests.RunUntilShown(row + "/name: label \"[FF0000]Wolves at the Gate\"");
+
+            // The next quest: its go-now before accepting sends the client's note of the click, which
+            // the server takes. Taken, the hunt is under way (its goal, no wolf yet) once its story
+            // has played (StoryTests), not finished.
+            StartPathTests.RunUntilShown(Window + "Panel Right/Group/Panel Clip/descripe: label \"Wolves from the forest attack travellers at the gate.\"");
+            Assert.Equal("[logic] request GM_TASK_GUIDE_LOG", StartPathTests.LoggedRequest("GM_TASK_GUIDE_LOG",
+                () => StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_Auto")));
+            StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_accept");
+            StoryTests.WatchStory();
+            StartPathTests.RunUntilShown(Window + "Panel Right/Group/Panel Clip/descripe: label \"Drive off the Forest Wolves.\"");
+            Assert.Contains(Window + "Panel Right/Group/Btn/Button_Auto/Label: label \"task sendnow\"", StartPathTests.Screen());
+            Assert.Contains(Window + "Panel Right/Group/Panel Clip/conditionText: label \"[ff0000]Forest Wolf  0/5\"", StartPathTests.Screen());
         }
         finally
         {
