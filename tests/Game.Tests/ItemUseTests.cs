@@ -46,11 +46,11 @@ public class ItemUseTests
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel button_row/Checkbox consum");
             StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1308230002");
 
-            // The gift bag gives three healing potions and a Reinforce Stone.
+            // The gift bag gives three healing potions, which join the role's five, and a Reinforce Stone.
             UseFromBag("2");
             StartPathTests.RunUntilShown(Received + "RecieveGoods/item0/GoodsName: label \"[FFFFFF]Small Healing Potion * 3\"");
             Assert.Contains(Received + "RecieveGoods/item1/GoodsName: label \"[FFFFFF]Reinforce Stone * 1\"", StartPathTests.Screen());
-            Assert.Contains(Page + "dragobject 2/Label: label \"3\"", StartPathTests.Screen());
+            Assert.Contains(Page + "dragobject 0/Label: label \"8\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Received + "Btn_sure");
 
             // The wish box (grid 3) gives two mana potions.
