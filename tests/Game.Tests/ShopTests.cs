@@ -43,14 +43,16 @@ public class ShopTests
 
             // Her store closes by its return button; the head then opens the role window (a window
             // of the store's type) with the bag beside it, whose consumables show the bought potion
-            // as a stack of its own after the role's two.
+            // joined to the role's stack of five (stacks hold 99).
             StartPathTests.Do("click " + Shop + "Camera/Anchor/button_return");
             StartPathTests.RunUntilClosed(Shop);
             StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel property/Panel/first/name: label \"Shoppa\"");
             StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click " + Bag + "Panel button_row/Checkbox consum");
-            StartPathTests.RunUntilShown(Page + "dragobject 2/ico: texture 1305610001");
+            StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1305610001");
+            Assert.Contains(Page + "dragobject 0/Label: label \"6\"", StartPathTests.Screen());
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Page + "dragobject 2/"));
         }
         finally
         {
