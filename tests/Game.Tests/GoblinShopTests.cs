@@ -41,6 +41,7 @@ public class GoblinShopTests
             StartPathTests.Do("click " + Shop + "box1/body/detail/page2/Button1");
             StartPathTests.RunUntil(() => Given().Length == 1, "one item from the box");
             Assert.Contains(Given()[0], LowBoxGoods);
+            int consumables = Given().Count(name => name != "Reinforce Stone");
             Assert.Contains(Shop + "box1/body/detail/page2/one/Label: label \"100\"", StartPathTests.Screen());
             CloseOpened();
 
@@ -58,6 +59,7 @@ public class GoblinShopTests
             StartPathTests.Do("click " + Shop + "box1/body/detail/page2/Button2");
             StartPathTests.RunUntil(() => Given().Length == 10, "ten items from the box");
             Assert.All(Given(), name => Assert.Contains(name, LowBoxGoods));
+            consumables += Given().Count(name => name != "Reinforce Stone");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"100\"");
             CloseOpened();
             StartPathTests.Do("click " + Shop + "bk/close");
@@ -66,7 +68,9 @@ public class GoblinShopTests
             StartPathTests.Do("click " + Menu + "UI/Grid/bag");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel button_row/Checkbox consum");
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.Contains("/SampleScrollPanel 0/dragobject 3/ico: texture ")), "the box's goods in the bag");
+            // The consumables the low box gave join the role's five and five potions (goods stack).
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Where(line => line.Contains("/SampleScrollPanel 0/dragobject ") && line.Contains("/Label: label \""))
+                .Sum(line => int.Parse(line.Substring(line.IndexOf("label \"") + 7).TrimEnd('"'))) >= 10 + consumables, "the box's goods in the bag");
         }
         finally
         {
