@@ -5,7 +5,8 @@ using Xunit;
 // The guide and the unlocks, as a new role meets them: the server's guide for the vending
 // machine points at its start button until the player follows it, and the server keeps it
 // followed; the secretary stays locked, with the client's own message, until the role's first
-// quest raises it to level 2, when it opens with its table's pages.
+// quest raises it to level 2, when it opens with its table's pages, whose go button opens the page's
+// window.
 public class GuideTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
@@ -63,6 +64,11 @@ public class GuideTests
             ClickSecretary();
             StartPathTests.RunUntilShown(Secretary + "left/Panel/grid/1/Label: label \"Getting stronger\"");
             StartPathTests.RunUntilShown(Secretary + "right/Panel/grid/0/Label1: label \"Clear dungeons\"");
+            // The page's go button opens the role window (direction 1) and hides the secretary until it closes.
+            StartPathTests.Do("click " + Secretary + "right/Panel/grid/0/Button");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith("FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/")), "the role window");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Button close");
+            StartPathTests.RunFor(0.5f);
             StartPathTests.Do("click " + Secretary + "bk/close");
 
             // Back in the city after a switch of roles, the server no longer has the guide.

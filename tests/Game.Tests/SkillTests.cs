@@ -86,7 +86,7 @@ public class SkillTests
             StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"900\"");
             DungeonTests.EnterForestEdge();
-            string bar = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/Skill/offset/";
+            string bar = FightTests.Skills;
             StartPathTests.RunUntilShown(bar + "group_2/skill_1/icon: texture 11001");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(bar + "group_3/skill_2/icon"));
         }
