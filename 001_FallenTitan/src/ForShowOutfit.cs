@@ -69,6 +69,7 @@ public class ForShowOutfit : MonoBehaviour
         bagmodel.RegisterViewObject("UpdateOneOutfitChange", gameObject);
         eqmodel.RegisterViewObject("ReceiveEquipDurable", gameObject);
         UpdateTitleInfo();
+        ShowDressedOutfit();
 
     }
 

@@ -2,8 +2,8 @@ using GameServer;
 using Xunit;
 
 // The bag's items put to use: the role's weapon put on from the bag beside the role window (the city's
-// head button), which the server moves to the worn bag, so the window shows it worn, and dragged
-// back onto the bag to take it off; the new role's sealed ring unsealed for gold; a healing potion
+// head button), which the server moves to the worn bag, so the window shows it worn (and again when
+// opened again), and dragged back onto the bag to take it off; the new role's sealed ring unsealed for gold; a healing potion
 // used from the bag's consumables, which the server takes one off.
 public class EquipTests
 {
@@ -55,6 +55,14 @@ public class EquipTests
             StartPathTests.Do("click " + RolePage + "dragobject 0");
             StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
             StartPathTests.Do("click " + EquipDetails + "btn/equip");
+            StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
+
+            // The role window opened again shows the worn wand in its slot.
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Button close");
+            StartPathTests.Do("click " + RoleBag + "Image Button close");
+            StartPathTests.RunUntilClosed(Outfit);
+            StartPathTests.RunUntilClosed(RoleBag);
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
             StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
 
             // Dragged from its worn slot onto the bag, the wand goes back to the bag's first free grid.
