@@ -372,7 +372,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1301120001,'Chipped Sapphire',11,0,1,1,0,0,'1301120001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small sapphire to inlay in equipment.');
 INSERT INTO type_gem VALUES (1301110001,1,1,1,1,'gem_ruby_1',0),(1301110002,2,1,1,2,'gem_ruby_2',1301110001),(1301120001,1,2,2,3,'gem_sapphire_1',0);
 INSERT INTO type_gemappend VALUES (1,1301110001,0,8,10,0),(2,1301110002,0,8,25,0),(3,1301120001,0,1,50,0);
-INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,50,0);
+INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,0,50);
 -- Equipment work (issue 17): fashion.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1200000002,'Old Festival Hat',12,1,2,1,0,0,'1200000002',1,1,0,0,0,0,0,30,'0',1,1,0,'','A hat from a past festival.');

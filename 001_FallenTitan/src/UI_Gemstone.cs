@@ -187,7 +187,7 @@ public class UI_Gemstone : MonoBehaviour
 		Transform item = transform.Find("gems/item");
 		for (int i = 0; i < gemList.Count; ++i)
 		{
-			Destroy(item.parent.Find(i.ToString()).gameObject);
+			DestroyImmediate(item.parent.Find(i.ToString()).gameObject);
 		}
 		gemList.Clear();
 		Bag bag = PlayerBagManager.getInstance().getBagByType(BagType.BT_Material);

@@ -4,8 +4,8 @@ using Xunit;
 // Gems from the city's gem button (GemstoneModel.OpenGenstoneUI, the gem window on its inlay tab):
 // the wand's first hole opened through the server for 20 diamonds after the model's confirmation,
 // a Chipped Ruby of the new role's gem bag inlaid in it (type_gemappend's bonus shown), an inlay
-// without a chosen hole refused; then on the compose tab three rubies composed into a Ruby
-// (type_gemcompose).
+// without a chosen hole refused; then on the compose tab three rubies composed into a Ruby for the
+// 50 diamonds the dialog shows (type_gemcompose).
 public class GemTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -45,11 +45,14 @@ public class GemTests
             StartPathTests.Do("click " + Gem + "top/compose");
             StartPathTests.RunUntilShown(Gem + "gems/title: label \"gem tab 1\"");
             StartPathTests.Do("click " + Gem + "gems/0/btn");
-            StartPathTests.RunUntilShown(Sure + "Label text: label \"gem compose sure0\"");
+            StartPathTests.RunUntilShown(Sure + "Label text: label \"gem compose sure50\"");
             StartPathTests.Do("click " + Sure + "btnOK");
             StartPathTests.RunUntilShown(Prompt + "\"gem compose result 0[00F0FF]Ruby\"");
             StartPathTests.RunUntilShown(Gem + "gems/1/name: label \"[00F0FF]Ruby[-] x1\"");
-            Assert.Contains(Gem + "gems/0/name: label \"[FFFFFF]Chipped Ruby[-] x1\"", StartPathTests.Screen());
+            // The price shown is the price taken; the list holds one row a gem.
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"930\"");
+            Assert.Equal(new[] { Gem + "gems/0/name: label \"[FFFFFF]Chipped Ruby[-] x1\"", Gem + "gems/1/name: label \"[00F0FF]Ruby[-] x1\"" },
+                StartPathTests.Screen().FindAll(line => line.StartsWith(Gem + "gems/") && line.Contains("/name: ")));
             StartPathTests.Do("click " + Gem + "bk/close");
         }
         finally
