@@ -2,8 +2,8 @@ using GameServer;
 using Xunit;
 
 // Copy 1101, won with three stars, is swept from the chooser: the hard difficulty, not won, is
-// refused by the client; the normal one, for want of a sweep scroll, costs diamonds and stamina,
-// and its rewards are listed and paid.
+// refused by the client; the normal one, swept twice (the count set by the arrows), for want of
+// sweep scrolls costs diamonds and stamina, and its rewards are listed and paid.
 public class SweepTests
 {
     const string Chooser = FightTests.Main + "ui_scene_chooseFB_ui/Camera/";
@@ -24,26 +24,31 @@ public class SweepTests
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/ClearFB");
             StartPathTests.RunUntilShown(FightTests.Main + "PromptMessage: label \"dungeon mopup diff 0\"");
 
-            // Normal: one sweep for 10 stamina, and 10 diamonds for the scroll the bag lacks.
+            // Normal: two sweeps (the arrows raise and lower the count) for 10 stamina each, and 10
+            // diamonds for each scroll the bag lacks.
             StartPathTests.Do("click " + Chooser + "ChooseDiff/offset/Kind/btn_1");
             StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/ClearFB");
             StartPathTests.RunUntilShown(Chooser + "ClearFBUI/mopup/chooseNum/tired/num: label \"10\"");
+            StartPathTests.Do("click " + Chooser + "ClearFBUI/mopup/chooseNum/left");
+            StartPathTests.Do("click " + Chooser + "ClearFBUI/mopup/chooseNum/left");
+            StartPathTests.Do("click " + Chooser + "ClearFBUI/mopup/chooseNum/right");
+            StartPathTests.RunUntilShown(Chooser + "ClearFBUI/mopup/chooseNum/tired/num: label \"20\"");
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopup/start_btn");
             string dialog = FightTests.Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
             StartPathTests.RunUntilShown(dialog + "Label text: label \"dungeon mopup 0\"");
             StartPathTests.Do("click " + dialog + "btnOK");
 
-            // The wave's exp and gold, the mage's wand, the stamina left.
-            StartPathTests.RunUntilShown(Result + "exp/num: label \"30\"");
-            Assert.Contains(Result + "gold/num: label \"60\"", StartPathTests.Screen());
-            Assert.Contains(Result + "Panel/table/0/name: label \"Oak Wand*1\"", StartPathTests.Screen());
-            StartPathTests.RunUntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"90/100\"");
+            // The wave's exp and gold twice, the mage's wand each time, the stamina left.
+            StartPathTests.RunUntilShown(Result + "exp/num: label \"60\"");
+            Assert.Contains(Result + "gold/num: label \"120\"", StartPathTests.Screen());
+            Assert.Contains(Result + "Panel/table/1/name: label \"Oak Wand*1\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"80/100\"");
 
             // Closed, the city shows the diamonds and money after it (the win's gold and the sweep's).
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
             StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,120\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"");
+            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,180\"", StartPathTests.Screen());
         }
         finally
         {
