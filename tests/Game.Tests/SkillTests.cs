@@ -2,8 +2,8 @@ using GameServer;
 using Xunit;
 
 // The skill window from the city's menu: the role's profession's skills, and one learned through
-// the server for its gold; raising it past the role's level is refused; the second row chosen; the
-// skills reset for their gold. A learned skill's hot key, read at the next login, on the battle bar.
+// the server for its gold; raising it past the role's level is refused; its passive learned; the
+// second row chosen; the skills reset for their gold. A learned skill's hot key, read at the next login, on the battle bar.
 public class SkillTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -35,10 +35,16 @@ public class SkillTests
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"skill result ERROR_LVLESS\"");
             Assert.Contains(Skill + "Passive Skills/Mainskill/state1/currentlevel: label \"1\"", StartPathTests.Screen());
 
-            // The second row, locked below its level 3.
+            // Fire Bolt's passive, Kindling, learned by its own button for 100 gold.
+            StartPathTests.Do("click " + Skill + "Passive Skills/PassiveSkillParent/skill1/state2/Btn_learnskill");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"( Kindling )skill_upgrade 0\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"800\"");
+
+            // The second row, locked below its level 3, with its own passive under it.
             StartPathTests.Do("click " + Skill + "MainSkillPanel/MainSkillParent/skill11002/Checkbox");
             StartPathTests.RunUntilShown(Skill + "Passive Skills/Mainskill/state3/skillname: label \"Frost Nova\"");
             Assert.Contains(Skill + "Passive Skills/Mainskill/state1/needlevel: label \"skill_tips 9\"", StartPathTests.Screen());
+            Assert.Contains(Skill + "Passive Skills/PassiveSkillParent/skill1/state1/skillname: label \"Deep Freeze\"", StartPathTests.Screen());
 
             // The reset, free below level 30, gives the gold back; reopened, the skill is unlearned.
             StartPathTests.Do("click " + Skill + "Btn_panel/Btn_resetskill");
