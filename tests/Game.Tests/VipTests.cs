@@ -44,7 +44,7 @@ public class VipTests
 
     // The other players' pets are shown until the player switches them off, and the players shown
     // rise by five; closing the window sends the changes, and the server's answer is what the
-    // window shows when opened again.
+    // window shows when opened again. Music and sound, switched off, are kept in the local config.
     [Fact]
     public void SettingsWindowShowsATogglesNewStateAsTheServerKeptIt()
     {
@@ -56,6 +56,9 @@ public class VipTests
             Assert.Contains(Set + "center/SET_SHOWPET/Button/open: sprite set_open", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Set + "center/SET_SHOWPET/Button");
+            Assert.Contains(Set + "center/music/Button/open: sprite set_open", StartPathTests.Screen());
+            StartPathTests.Do("click " + Set + "center/music/Button");
+            StartPathTests.Do("click " + Set + "center/sound/Button");
             StartPathTests.RunUntilShown(Set + "center/player/Label: label \"20\"");
             StartPathTests.Do("click " + Set + "center/player/Button (increase)");
             StartPathTests.RunUntilShown(Set + "center/player/Label: label \"25\"");
@@ -66,6 +69,8 @@ public class VipTests
             Assert.Contains(Set + "center/SET_SHOWPET/Button/close: sprite set_close", StartPathTests.Screen());
             Assert.DoesNotContain(Set + "center/SET_SHOWPET/Button/open: sprite set_open", StartPathTests.Screen());
             Assert.Contains(Set + "center/player/Label: label \"25\"", StartPathTests.Screen());
+            Assert.Contains(Set + "center/music/Button/close: sprite set_close", StartPathTests.Screen());
+            Assert.Contains(Set + "center/sound/Button/close: sprite set_close", StartPathTests.Screen());
         }
         finally
         {
