@@ -5,8 +5,8 @@ using Xunit;
 // with the tries left today, and one above the role's level is refused by the client; the first is
 // fought as a team (the team window makes one with the role as leader, its start takes it in), won,
 // and back in the city the window shows its try taken. The elite window lists its copies (one above
-// the role's level locked); an elite copy is entered and won, and the window then shows the try
-// taken and the role's win as the copy's record.
+// the role's level locked), a row chosen at a time; an elite copy is entered and won, and the
+// window then shows the try taken and the role's win as the copy's record.
 public class EliteTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -65,6 +65,13 @@ public class EliteTests
             StartPathTests.RunUntilShown(Elite + "FBDetail/today: label \"Tries left today: 3\"");
             Assert.Contains(Elite + "AllElite/Grid/1301/name: label \"Forest Edge (Elite)\"", StartPathTests.Screen());
             Assert.Contains(Elite + "AllElite/Grid/1302/state: label \"elite unlock 0\"", StartPathTests.Screen());
+            // The rows are chosen one at a time, as a group; a click on the chosen row keeps it.
+            StartPathTests.Do("click " + Elite + "AllElite/Grid/1302");
+            StartPathTests.Do("click " + Elite + "AllElite/Grid/1301");
+            Assert.Contains(Elite + "AllElite/Grid/1301: checkbox on", StartPathTests.Screen());
+            Assert.Contains(Elite + "AllElite/Grid/1302: checkbox off", StartPathTests.Screen());
+            StartPathTests.Do("click " + Elite + "AllElite/Grid/1301");
+            Assert.Contains(Elite + "AllElite/Grid/1301: checkbox on", StartPathTests.Screen());
             StartPathTests.Do("click " + Elite + "FBReward/enter_btn");
             string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
             StartPathTests.RunUntilShown(head + "hp_label: label \"380/380\"");
