@@ -222,6 +222,7 @@ public class StartPathTests
             Do("type " + Regist + "RegistUI/Input/Input (Account) newbie01");
             Do("type " + Regist + "RegistUI/Input/Input (PasswordFirst) secret1");
             Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret2");
+            Assert.Contains(Regist + "RegistUI/Input/Input (PasswordFirst): input \"*******\"", Screen());
             Do("click " + Regist + "RegistUI/Btn/Button (Register)");
             RunUntilShown(Dialog + "Label text: label \"password inconsistent\"");
             Do("click " + Dialog + "btnOK");
