@@ -522,6 +522,10 @@ public class LoginModel : BaseModel
                     m_account_create_return.m_accountID = response.m_AccountID;
                     m_account_create_return.m_password = response.m_Password;
                     m_account_create_return.m_result = response.m_Result;
+                    if (m_account_create_return.m_result == 0)
+                    {
+                        updateView("startToBindAfterRegist", m_area_account);
+                    }
 
                     if (bRegistForBind)
                     {
@@ -941,6 +945,8 @@ public class LoginModel : BaseModel
 
     void DealBindTryAcountInfo(GM_BindTestAccountReturn infoBind)
     {
+        FTClientManager.GetManager().Disconnect(FTClientManager.ClientId.Login);
+        bLisnering = false;
         if (infoBind.result == 0)
         {
             string testAccount = PlayerPrefs.GetString(m_login_TryAccount_key, string.Empty);
@@ -957,6 +963,12 @@ public class LoginModel : BaseModel
             PlayerPrefs.DeleteKey(m_login_RegistUID_key);
             PromptMessage.GetInterface().notifyOneEvent(Localization.Localize("BindTryAccount Success"));
             updateView("BindAcountSuccess", null);
+        }
+        else
+        {
+            PlayerPrefs.DeleteKey(m_login_TryAccountForBind_key);
+            PlayerPrefs.DeleteKey(m_login_TryPasswordForBind_key);
+            GTDialogManager.DialogBox(Localization.Localize("account create error " + m_account_create_return.m_result));
         }
     }
 }

@@ -3,8 +3,9 @@ using Xunit;
 
 // Play as a guest, bind the account later: the login window's try button logs in with a guest
 // account the account server makes; in the city the settings' bind button opens the register
-// window, which binds the guest to a typed account. The next run logs in with that account and
-// finds the guest's role.
+// window, which binds the guest to a typed account (a name another player holds is refused, and
+// another name then binds) and closes. The next run logs in with that account and finds the
+// guest's role.
 public class GuestTests
 {
     const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
@@ -25,6 +26,8 @@ public class GuestTests
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
+            StartPathTests.EnterCity("held01", "Helda");
+            StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.Do("click " + Login + "Btn/ButtonTry");
             StartPathTests.PlayNewRole("Gusta");
 
@@ -36,11 +39,14 @@ public class GuestTests
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"account create error 5\"");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
 
+            // A name another player holds: the server refuses the bind.
+            TypeAccount("held01", "secret1");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"account create error 1\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+
             TypeAccount("bound01", "secret1");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"BindTryAccount Success\"");
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Set + "Button (bindAccount)"));
-            StartPathTests.Do("click " + Regist + "Btn/Button (Cancel)");
-            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Regist)), "the register window closed");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Set + "Button (bindAccount)") || line.StartsWith(Regist));
 
             // The next run of the player: the bound account's login leads to the guest's role.
             StartPathTests.StartAnotherPlayer(servers);

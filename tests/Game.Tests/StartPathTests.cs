@@ -206,9 +206,10 @@ public class StartPathTests
         RunUntil(() => Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]" + role + "\"")), "the role in the city");
     }
 
-    // The login window's register button opens the register window: passwords that differ are
-    // refused by the client; a new name is made on the server and logged in with (the area list
-    // shows), after which the server refuses the same name again.
+    // The login window's register button opens the register window, whose passwords show stars:
+    // passwords that differ are refused by the client; a new name is made on the server and logged
+    // in with (the area list shows, the window gone), after which, in the next run, the server
+    // refuses the same name again.
     [Fact]
     public void ANewAccountIsRegisteredAndLoggedInWith()
     {
@@ -230,6 +231,14 @@ public class StartPathTests
             Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret1");
             Do("click " + Regist + "RegistUI/Btn/Button (Register)");
             RunUntilShown(Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
+            RunUntilClosed(Regist);
+
+            StartAnotherPlayer(servers);
+            Do("click " + Login + "Btn/Button (Register)");
+            RunUntilShown(Regist + "RegistUI/Input/Input (Account): input \"\"");
+            Do("type " + Regist + "RegistUI/Input/Input (Account) newbie01");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordFirst) secret1");
+            Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) secret1");
             Do("click " + Regist + "RegistUI/Btn/Button (Register)");
             RunUntilShown(Dialog + "Label text: label \"account create error 1\"");
             Do("click " + Dialog + "btnOK");
