@@ -158,18 +158,26 @@ INSERT INTO type_skill VALUES
 (10002,0,0,-1,'Whirlwind','Spins and hits everything around.',3,1,1,'CC_Skill_2',8000),
 (10003,0,0,-1,'War Cry','A shout that weakens the enemies around.',5,2,2,'CC_Skill_3',15000),
 (10011,0,1,10001,'Sharp Edge','Cleave hits harder.',4,1,-3,'',0),
+(10012,0,1,10002,'Second Wind','Whirlwind spins longer.',6,1,-3,'',0),
+(10013,0,1,10003,'Battle Fury','War Cry weakens more.',8,1,-3,'',0),
 (11001,1,0,-1,'Fire Bolt','Throws a bolt of fire.',1,1,0,'CC_Skill_1',4000),
 (11002,1,0,-1,'Frost Nova','Freezes the enemies nearby.',3,1,1,'CC_Skill_2',10000),
 (11003,1,0,-1,'Meteor','Calls a burning rock from the sky.',5,2,2,'CC_Skill_3',15000),
-(11011,1,1,11001,'Kindling','Fire Bolt burns longer.',4,1,-3,'',0),
+(11011,1,1,11001,'Kindling','Fire Bolt burns longer.',1,1,-3,'',0),
+(11012,1,1,11002,'Deep Freeze','Frost Nova holds longer.',6,1,-3,'',0),
+(11013,1,1,11003,'Scorched Earth','Meteor leaves the ground burning.',8,1,-3,'',0),
 (12001,2,0,-1,'Power Shot','A strong single arrow.',1,1,0,'CC_Skill_1',4000),
 (12002,2,0,-1,'Multi Shot','Fires three arrows at once.',3,1,1,'CC_Skill_2',8000),
 (12003,2,0,-1,'Arrow Rain','A rain of arrows on an area.',5,2,2,'CC_Skill_3',15000),
 (12011,2,1,12001,'Steady Aim','Power Shot hits more often.',4,1,-3,'',0),
+(12012,2,1,12002,'Wide Spread','Multi Shot fires wider.',6,1,-3,'',0),
+(12013,2,1,12003,'Heavy Rain','Arrow Rain lasts longer.',8,1,-3,'',0),
 (13001,3,0,-1,'Holy Strike','Strikes with holy light.',1,1,0,'CC_Skill_1',5000),
 (13002,3,0,-1,'Healing Light','Heals the saint.',3,1,1,'CC_Skill_2',12000),
 (13003,3,0,-1,'Judgement','Calls judgement on the enemies around.',5,2,2,'CC_Skill_3',15000),
 (13011,3,1,13001,'Devotion','Holy Strike costs less mana.',4,1,-3,'',0),
+(13012,3,1,13002,'Mercy','Healing Light heals more.',6,1,-3,'',0),
+(13013,3,1,13003,'Wrath','Judgement strikes harder.',8,1,-3,'',0),
 (19001,1606410001,0,-1,'Bite','The pet bites its target.',1,0,0,'CC_Skill_1',4000),
 (19002,1606410001,1,-1,'Thick Fur','The pet takes less damage.',1,0,-3,'',0),
 (19003,1606410001,0,-1,'Pounce','The pet leaps at its target.',1,0,1,'CC_Skill_2',8000);
@@ -372,7 +380,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1301120001,'Chipped Sapphire',11,0,1,1,0,0,'1301120001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small sapphire to inlay in equipment.');
 INSERT INTO type_gem VALUES (1301110001,1,1,1,1,'gem_ruby_1',0),(1301110002,2,1,1,2,'gem_ruby_2',1301110001),(1301120001,1,2,2,3,'gem_sapphire_1',0);
 INSERT INTO type_gemappend VALUES (1,1301110001,0,8,10,0),(2,1301110002,0,8,25,0),(3,1301120001,0,1,50,0);
-INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,50,0);
+INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,0,50);
 -- Equipment work (issue 17): fashion.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1200000002,'Old Festival Hat',12,1,2,1,0,0,'1200000002',1,1,0,0,0,0,0,30,'0',1,1,0,'','A hat from a past festival.');
