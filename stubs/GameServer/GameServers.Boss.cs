@@ -170,10 +170,10 @@ namespace GameServer
                 fighter.gold = fighter.score / 10;
                 fighter.exp = battle.exp;
                 role.money = money = role.money + fighter.gold;
-                role.exp = exp = role.exp + fighter.exp;
+                exp = fighter.exp;
             }
             SendChange(session, PropertyMoney, money);
-            SendChange(session, PropertyExp, exp);
+            GainExp(session, role, exp);
         }
 
         // The fight's account, the boss killed or the role fallen: the fighters at the role's

@@ -50,8 +50,22 @@ namespace GameServer
             return opened;
         }
 
+        // Experience the role won (a copy, a sweep, a plunder, the world boss, a quest): its total
+        // grows, the client is told the total (its bar counts the level's share from it) and the
+        // level follows.
+        void GainExp(Session session, Role role, long exp)
+        {
+            long total;
+            lock (stateLock)
+                role.exp = total = role.exp + exp;
+            SendChange(session, PropertyExp, total);
+            LevelUp(session, role);
+        }
+
         // The role's level follows its experience (the highest level of its profession in
-        // type_playerupgrade whose total it has); each system the new level opens is told.
+        // type_playerupgrade whose total it has). The new level is told as the client's level-up
+        // notice (the int32 change of the level), then the new level's attributes and fight value
+        // and each system the level opens.
         void LevelUp(Session session, Role role)
         {
             int level = role.level;
@@ -63,7 +77,8 @@ namespace GameServer
             List<int> opened = SystemsOpened(role.level, level);
             lock (stateLock)
                 role.level = level;
-            SendChange(session, PropertyLevel, level);
+            session.Send(GameMessage.GM_NOTIFY_CHANGE_int32, new GM_Commonint32ChangeNotify { property = PropertyLevel, value = level });
+            SendFightData(session, role);
             foreach (int system in opened)
                 session.Send(GameMessage.GM_UNLOCKSYSTEM, new GM_UnlockSystem { enumID = system });
         }

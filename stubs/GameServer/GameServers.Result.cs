@@ -38,7 +38,6 @@ namespace GameServer
                 return;
             GM_PostResult result = new GM_PostResult();
             GM_StarState stars = new GM_StarState();
-            long exp;
             int had;
             lock (stateLock)
             {
@@ -50,7 +49,6 @@ namespace GameServer
                     count += one ? 1 : 0;
                     stars.m_State += !one ? "0" : count > had ? "2" : "1";
                 }
-                role.exp = exp = role.exp + battle.exp;
                 result.timerank = (uint)battle.won.Value.TotalSeconds;
                 result.expgot = (uint)battle.exp;
                 result.totalrank = (uint)count;
@@ -59,7 +57,7 @@ namespace GameServer
                 deals[role.id] = new Deal { copy = battle.copy };
             }
             ClearCopy(role.name, battle.copy, Math.Max(had, (int)result.totalrank));
-            SendChange(session, PropertyExp, exp);
+            GainExp(session, role, battle.exp);
             session.Send(GameMessage.GM_NOTIFY_RESULT, result);
             // No extra exp (VIP, cards, activities) for a role that has none of them.
             session.Send(GameMessage.GM_NOTIFY_EXTEND_RESULT, new GM_PostExtendResult());

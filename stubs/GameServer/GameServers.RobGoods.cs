@@ -173,7 +173,6 @@ namespace GameServer
                         reply.m_ObjNum = 1;
                         reply.m_Exp = 10 * role.level;
                         reply.m_Gold = 50 * role.level;
-                        role.exp += reply.m_Exp;
                         role.money += reply.m_Gold;
                         plunder.cardsDealt = true;
                     }
@@ -183,7 +182,7 @@ namespace GameServer
             {
                 session.Send(GameMessage.GM_PACK_NOTIFY, added);
                 SendChange(session, PropertyMoney, role.money);
-                SendChange(session, PropertyExp, role.exp);
+                GainExp(session, role, reply.m_Exp);
             }
             session.Send(GameMessage.GM_ROBGOODS_QUICKROBGOODS_RETURN, reply);
         }

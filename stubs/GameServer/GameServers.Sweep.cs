@@ -64,7 +64,6 @@ namespace GameServer
                     }
                     reply.getExp = expPerLevel * levels * runs;
                     reply.getGold = goldPerLevel * levels * runs;
-                    role.exp += reply.getExp;
                     role.money += reply.getGold;
                     if (loot != 0)
                     {
@@ -81,7 +80,7 @@ namespace GameServer
                 session.Send(GameMessage.GM_NOTIFY_CHANGE_int32, stamina);
                 SendChange(session, PropertyGold, role.gold);
                 SendChange(session, PropertyMoney, role.money);
-                SendChange(session, PropertyExp, role.exp);
+                GainExp(session, role, reply.getExp);
                 foreach (GMObject one in changed)
                     session.Send(GameMessage.GM_PACK_NOTIFY, one);
             }

@@ -122,6 +122,7 @@ namespace GameServer
             reply.m_gmid = request.m_gmid;
             Role role = SessionRole(session);
             GMTask next = null;
+            long exp = 0;
             lock (stateLock)
             {
                 GMTask task = SessionTask(session, request.m_gmid);
@@ -133,7 +134,7 @@ namespace GameServer
                 {
                     roleTasks[role.id].Remove(task);
                     role.money += task.m_Money;
-                    role.exp += task.m_EXP;
+                    exp = task.m_EXP;
                     GMTask[] line = QuestLine();
                     int index = System.Array.FindIndex(line, quest => quest.m_TaskID == task.m_TaskID);
                     if (index + 1 < line.Length)
@@ -144,8 +145,7 @@ namespace GameServer
             if (reply.m_byte != 0)
                 return;
             SendChange(session, PropertyMoney, role.money);
-            SendChange(session, PropertyExp, role.exp);
-            LevelUp(session, role);
+            GainExp(session, role, exp);
             if (next != null)
                 session.Send(GameMessage.GM_ROLE_ALLOC_TASK_RETURN, next);
         }

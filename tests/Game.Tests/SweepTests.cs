@@ -3,7 +3,8 @@ using Xunit;
 
 // Copy 1101, won with three stars, is swept from the chooser: the hard difficulty, not won, is
 // refused by the client; the normal one, for want of a sweep scroll, costs diamonds and stamina,
-// and its rewards are listed and paid.
+// and its rewards are listed and paid; the experience of the win and three sweeps raises the role
+// to level 2.
 public class SweepTests
 {
     const string Chooser = FightTests.Main + "ui_scene_chooseFB_ui/Camera/";
@@ -39,11 +40,30 @@ public class SweepTests
             Assert.Contains(Result + "Panel/table/0/name: label \"Oak Wand*1\"", StartPathTests.Screen());
             StartPathTests.RunUntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"90/100\"");
 
-            // Closed, the city shows the diamonds and money after it (the win's gold and the sweep's).
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
+
+            // Two sweeps more: the role's 120 experience passes the 100 where level 2 starts
+            // (type_playerupgrade), which the server tells as the client's level-up. The bar is the
+            // client's share: the experience less the last level's totalexp (0), of the 250 that
+            // level 2 asks.
+            for (int sweep = 0; sweep < 2; sweep++)
+            {
+                StartPathTests.RunFor(1f);
+                StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/ClearFB");
+                StartPathTests.Do("click " + Chooser + "ClearFBUI/mopup/start_btn");
+                StartPathTests.RunUntilShown(dialog + "Label text: label \"dungeon mopup 0\"");
+                StartPathTests.Do("click " + dialog + "btnOK");
+                StartPathTests.RunUntilShown(Result + "exp/num: label \"30\"");
+                StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
+            }
+
+            // Closed, the city shows the level, its bar, and the diamonds and money after it (the
+            // win's gold and the sweeps').
             StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
-            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,120\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "Level/Label: label \"2\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 48%\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"970\"");
+            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,240\"", StartPathTests.Screen());
         }
         finally
         {
