@@ -152,7 +152,7 @@ INSERT INTO type_forging_voucher VALUES (1306750021,10,15,1);
 INSERT INTO type_equip_refine VALUES (1,1,1,0.1,1,2),(1,1,2,0.1,1,2),(1,2,1,0.2,2,3),(1,2,2,0.2,2,3);
 INSERT INTO type_openpackage VALUES (1,10,1),(2,20,1),(3,30,1);
 INSERT INTO type_objectguid VALUES (1307130003,'Forest Edge',1101,1,1);
-INSERT INTO type_attributehide VALUES (1,0,1),(3,0,1),(7,0,1),(9,0,1),(12,1,10);
+INSERT INTO type_attributehide VALUES (1,0,0),(3,0,0),(4,0,0),(5,0,0),(7,1,0),(8,1,0),(10,1,0),(11,1,0),(12,1,10),(13,1,10);
 INSERT INTO type_skill VALUES
 (10001,0,0,-1,'Cleave','Strikes the enemies in front.',1,1,0,'CC_Skill_1',5000),
 (10002,0,0,-1,'Whirlwind','Spins and hits everything around.',3,1,1,'CC_Skill_2',8000),

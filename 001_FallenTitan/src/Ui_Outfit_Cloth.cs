@@ -60,11 +60,35 @@ public class Ui_Outfit_Cloth : MonoBehaviour
         }
     }
 
+    void Start()
+    {
+        // The model reaches the window by the method name "RoleBaseInfoChange".
+        BaseModel model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_RoleBaseInfo);
+        if (model != null)
+        {
+            model.RegisterViewObject("RoleBaseInfoChange", gameObject);
+        }
+    }
+
+    /// <summary>
+    /// The role's data changed (its attributes, fight value or level): the open window's property
+    /// page shows them again.
+    /// </summary>
+    void RoleBaseInfoChange(Role_BaseInfo roleInfo)
+    {
+        GetComponent<ShowPropertyDetail>().ShowProperty();
+    }
+
     void OnDestroy()
     {
         if (m_instance == this)
         {
             m_instance = null;
+        }
+        BaseModel model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_RoleBaseInfo);
+        if (model != null)
+        {
+            model.UngisterViewObject("RoleBaseInfoChange", gameObject);
         }
     }
 

@@ -3,6 +3,7 @@
 // in the bag; a worn one taken off goes back to the equipment bag; a sealed one is unsealed for
 // gold; a used item leaves its stack one fewer.
 using System.Collections.Generic;
+using System.Reflection;
 using PBMessage;
 using ZalveFen;
 
@@ -19,30 +20,71 @@ namespace GameServer
             return place;
         }
 
-        // The fight attributes an equipment adds (type_equip's columns), in FightAttribute order
-        // from enHP, as GM_CheckRoleInfo holds them from its field 50.
-        static readonly string[] RoleAttributes = { "hp", "mp", "strength", "intellect", "stamina", "spirit", "phyattack", "magattack", "indattack", "phydefense", "magdefense", "phycritical" };
+        // The fight attributes in FightAttribute order (from enHP = 1), as GM_CheckRoleInfo holds
+        // them from its field 50 on (the client's Role_BaseInfo reads them so), each with its
+        // figure in GM_BattleRoleInfo (hp and mp as maxHp and maxMp).
+        static readonly Dictionary<int, PropertyInfo[]> FightFields = ReadFightFields();
 
-        // The role's fight value by the client's own measure of an equipment
-        // (PlayerBagManager.GetEquipGap), taken over all its attributes.
-        static int FightValue(GM_BattleRoleInfo fight)
+        static Dictionary<int, PropertyInfo[]> ReadFightFields()
         {
-            return (int)((fight.maxHp + fight.maxMp + 8 * (fight.phyattack + fight.magattack) + 3 * (fight.phydefense + fight.magdefense)
-                + 40 * (fight.strength + fight.intellect + fight.stamina + fight.spirit + fight.indattack)) / 10);
+            Dictionary<int, PropertyInfo[]> fields = new Dictionary<int, PropertyInfo[]>();
+            foreach (PropertyInfo check in typeof(GM_CheckRoleInfo).GetProperties())
+            {
+                ProtoBuf.ProtoMemberAttribute member = (ProtoBuf.ProtoMemberAttribute)System.Attribute.GetCustomAttribute(check, typeof(ProtoBuf.ProtoMemberAttribute));
+                PropertyInfo battle = typeof(GM_BattleRoleInfo).GetProperty(check.Name == "hp" ? "maxHp" : check.Name == "mp" ? "maxMp" : check.Name);
+                if (member != null && member.Tag >= 50 && battle != null)
+                    fields[member.Tag - 49] = new[] { check, battle };
+            }
+            return fields;
         }
 
-        // The role's attributes and fight value after what it wears changed.
+        // Adds value to a fight attribute (FightAttribute) of the figures.
+        static void AddFigure(GM_BattleRoleInfo fight, int attribute, long value)
+        {
+            PropertyInfo[] field;
+            if (FightFields.TryGetValue(attribute, out field))
+                field[1].SetValue(fight, System.Convert.ChangeType(System.Convert.ToInt64(field[1].GetValue(fight)) + value, field[1].PropertyType));
+        }
+
+        // The role's fight value by the client's own measure of an equipment
+        // (PlayerBagManager.GetEquipGap), taken over all its attributes, and the fight its forge
+        // levels give (type_forging's fighting, as the forge window shows it).
+        static int FightValue(GM_BattleRoleInfo fight, int forging)
+        {
+            return (int)((fight.maxHp + fight.maxMp + 8 * (fight.phyattack + fight.magattack) + 3 * (fight.phydefense + fight.magdefense)
+                + 40 * (fight.strength + fight.intellect + fight.stamina + fight.spirit + fight.indattack)) / 10) + forging;
+        }
+
+        int RoleFightValue(Role role)
+        {
+            int forging;
+            return FightValue(RoleFight(role, out forging), forging);
+        }
+
+        // The role's figures as GM_CheckRoleInfo holds them: its health, its fight attributes from
+        // field 52 on and its fight value.
+        void RoleFigures(Role role, GM_CheckRoleInfo info)
+        {
+            int forging;
+            GM_BattleRoleInfo fight = RoleFight(role, out forging);
+            info.hpfull = info.hpnow = info.hp = (int)fight.maxHp;
+            foreach (KeyValuePair<int, PropertyInfo[]> field in FightFields)
+                if (field.Key > (int)FightAttribute.enMP)
+                    field.Value[0].SetValue(info, System.Convert.ChangeType(field.Value[1].GetValue(fight), field.Value[0].PropertyType));
+            info.fightvalue = FightValue(fight, forging);
+        }
+
+        // The role's attributes and fight value after they changed (what it wears, its equipment's
+        // work, its trainings, its level).
         void SendFightData(Session session, Role role)
         {
-            GM_BattleRoleInfo fight = RoleFight(role);
+            int forging;
+            GM_BattleRoleInfo fight = RoleFight(role, out forging);
             GM_FightDataChangeNotify notify = new GM_FightDataChangeNotify();
-            for (int i = 0; i < RoleAttributes.Length; i++)
-            {
-                System.Reflection.PropertyInfo field = typeof(GM_BattleRoleInfo).GetProperty(i == 0 ? "maxHp" : i == 1 ? "maxMp" : RoleAttributes[i]);
-                notify.changeitems.Add(new GM_FightDataChangeItem { property = (int)FightAttribute.enHP + i, changevalue = System.Convert.ToInt32(field.GetValue(fight)) });
-            }
+            foreach (KeyValuePair<int, PropertyInfo[]> field in FightFields)
+                notify.changeitems.Add(new GM_FightDataChangeItem { property = field.Key, changevalue = System.Convert.ToInt32(field.Value[1].GetValue(fight)) });
             session.Send(GameMessage.GM_NOTIFY_FIGHTDATA_CHANGE, notify);
-            session.Send(GameMessage.GM_NOTIFY_FIGHTVAL_CHANGE, new GM_UPDATEFightVal { fightval = FightValue(fight) });
+            session.Send(GameMessage.GM_NOTIFY_FIGHTVAL_CHANGE, new GM_UPDATEFightVal { fightval = FightValue(fight, forging) });
         }
 
         // Both changed grids are told to the client, then the result. E_GRID_NULL: no such item

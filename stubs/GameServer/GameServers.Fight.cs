@@ -111,23 +111,70 @@ namespace GameServer
             return type;
         }
 
-        // The role's fight attributes: its level's in type_playerupgrade, and what it wears adds
-        // its type_equip figures.
         GM_BattleRoleInfo RoleFight(Role role)
         {
+            int forging;
+            return RoleFight(role, out forging);
+        }
+
+        // The role's fight attributes: its level's in type_playerupgrade; each piece it wears adds
+        // its type_equip figures, each with the share its forge and refine levels give it
+        // (property_ratio of type_forging and type_equip_refine, rounded as the client's
+        // Smithy_LocalTable.GetEquipProp rounds them), and its gems' numbers (type_gemappend,
+        // valuetype 0); each trained attribute adds its level's value (type_soul). forging: the
+        // fight the worn pieces' forge levels give (type_forging's fighting).
+        GM_BattleRoleInfo RoleFight(Role role, out int forging)
+        {
             GM_BattleRoleInfo info = FightInfo("type_playerupgrade", "profession = $p AND level = $l", new SqliteParameter("$p", role.profession), new SqliteParameter("$l", role.level));
-            List<int> worn;
+            // Each worn piece: its type id, forge and refine levels, then its holes' gems; each
+            // trained attribute: its index and level.
+            List<int[]> worn = new List<int[]>();
+            List<int[]> trained = new List<int[]>();
             lock (stateLock)
-                worn = role.items.FindAll(item => item.bag == (int)BagType.BT_Dress).ConvertAll(item => item.typeId);
-            foreach (int typeId in worn)
             {
-                GM_BattleRoleInfo equip = FightInfo("type_equip", "id = $id", new SqliteParameter("$id", typeId));
-                foreach (string attribute in RoleAttributes)
+                foreach (Item item in role.items.FindAll(item => item.bag == (int)BagType.BT_Dress))
                 {
-                    System.Reflection.PropertyInfo field = typeof(GM_BattleRoleInfo).GetProperty(attribute == "hp" ? "maxHp" : attribute == "mp" ? "maxMp" : attribute);
-                    field.SetValue(info, Convert.ChangeType(Convert.ToInt64(field.GetValue(info)) + Convert.ToInt64(field.GetValue(equip)), field.PropertyType));
+                    int forge, refine;
+                    List<int> gems;
+                    forgeLevels.TryGetValue(item.id, out forge);
+                    refineLevels.TryGetValue(item.id, out refine);
+                    List<int> piece = new List<int> { item.typeId, forge, refine };
+                    if (gemHoles.TryGetValue(item.id, out gems))
+                        piece.AddRange(gems);
+                    worn.Add(piece.ToArray());
                 }
+                Dictionary<int, Training> own;
+                if (trainings.TryGetValue(role.id, out own))
+                    foreach (KeyValuePair<int, Training> one in own)
+                        trained.Add(new[] { one.Key, one.Value.level });
             }
+            int fighting = 0;
+            foreach (int[] piece in worn)
+            {
+                GM_BattleRoleInfo equip = FightInfo("type_equip", "id = $id", new SqliteParameter("$id", piece[0]));
+                float forgeRatio = 0, refineRatio = 0;
+                ReadGameData("SELECT property_ratio, fighting FROM type_forging WHERE equipid = $id AND forginglevel = $level", reader =>
+                {
+                    forgeRatio = reader.GetFloat(0);
+                    fighting += reader.GetInt32(1);
+                }, new SqliteParameter("$id", piece[0]), new SqliteParameter("$level", piece[1]));
+                ReadGameData("SELECT r.property_ratio FROM type_equip_refine r, type_object o, type_equip e WHERE o.id = $id AND e.id = $id"
+                    + " AND r.equiptype = o.color AND r.equiprank = $level AND r.equipposition = e.equipvariety",
+                    reader => refineRatio = reader.GetFloat(0), new SqliteParameter("$id", piece[0]), new SqliteParameter("$level", piece[2]));
+                foreach (KeyValuePair<int, System.Reflection.PropertyInfo[]> field in FightFields)
+                {
+                    long value = Convert.ToInt64(field.Value[1].GetValue(equip));
+                    AddFigure(info, field.Key, value + Convert.ToInt32(refineRatio * value) + Convert.ToInt32(forgeRatio * value));
+                }
+                for (int hole = 3; hole < piece.Length; hole++)
+                    ReadGameData("SELECT propertyindex, propertyvalue FROM type_gemappend WHERE objectid = $gem AND propertytype = 0 AND valuetype = 0",
+                        reader => AddFigure(info, reader.GetInt32(0), reader.GetInt32(1)), new SqliteParameter("$gem", piece[hole]));
+            }
+            foreach (int[] one in trained)
+                ReadGameData("SELECT propertyvalue FROM type_soul WHERE soulnumber = $level AND profession = $profession AND propertytype = $index",
+                    reader => AddFigure(info, one[0], reader.GetInt32(0)),
+                    new SqliteParameter("$level", one[1]), new SqliteParameter("$profession", role.profession), new SqliteParameter("$index", one[0]));
+            forging = fighting;
             info.hp = info.maxHp;
             info.mp = info.maxMp;
             info.roleId = role.id;

@@ -86,6 +86,8 @@ namespace GameServer
                 }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (reply.result == 1)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_EQUIP_FORGE_RETURN, reply);
         }
 

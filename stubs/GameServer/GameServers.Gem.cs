@@ -128,6 +128,8 @@ namespace GameServer
             }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (reply.result == 0)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_JEWEL_INSERT_RETURN, reply);
         }
 

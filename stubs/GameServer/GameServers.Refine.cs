@@ -103,9 +103,12 @@ namespace GameServer
             GM_RefinTrueReturn reply = new GM_RefinTrueReturn();
             List<GMObject> changed = new List<GMObject>();
             int done, level;
-            reply.m_Result = Refine(SessionRole(session), request.m_Gmid, 1, true, changed, out done, out level);
+            Role role = SessionRole(session);
+            reply.m_Result = Refine(role, request.m_Gmid, 1, true, changed, out done, out level);
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (reply.m_Result == 0)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_KTRUEREFIN_RETURN, reply);
         }
 
@@ -118,11 +121,14 @@ namespace GameServer
             reply.m_type = request.m_type;
             List<GMObject> changed = new List<GMObject>();
             int done, level;
-            reply.m_result = Refine(SessionRole(session), request.m_Gmid, int.MaxValue, request.m_type == 2, changed, out done, out level);
+            Role role = SessionRole(session);
+            reply.m_result = Refine(role, request.m_Gmid, int.MaxValue, request.m_type == 2, changed, out done, out level);
             reply.m_refinCount = done;
             reply.m_refinlevel = level;
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (reply.m_result == 0 && request.m_type == 2)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_KTRUEREFINMAX_RETURN, reply);
         }
     }

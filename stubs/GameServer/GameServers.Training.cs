@@ -81,7 +81,8 @@ namespace GameServer
             session.Send(GameMessage.GM_IntensifyAttribute_Open_Return, reply);
         }
 
-        // The level rises by one at the cooldown's end; the client is told.
+        // The level rises by one at the cooldown's end; the client is told, and the role's new
+        // attributes.
         void FinishTraining(Session session, int index, Training training)
         {
             GM_IntensifyAttribute_UpFinish_Notify notify = new GM_IntensifyAttribute_UpFinish_Notify();
@@ -101,6 +102,9 @@ namespace GameServer
             try
             {
                 session.Send(GameMessage.GM_IntensifyAttribute_CDFinish_Notify, notify);
+                Role role = SessionRole(session);
+                if (role != null)
+                    SendFightData(session, role);
             }
             catch (System.Net.Sockets.SocketException) { }
             catch (System.ObjectDisposedException) { }
@@ -178,6 +182,8 @@ namespace GameServer
                 }
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
+            if (reply.result == (int)IntensifyAttributeResult.INTENSIFYATTRIBUTE_CDTOZERO_SUCCESS)
+                SendFightData(session, role);
             session.Send(GameMessage.GM_IntensifyAttribute_CDToZero_Return, reply);
         }
     }

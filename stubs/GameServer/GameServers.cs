@@ -691,12 +691,7 @@ namespace GameServer
                     reply.tiredvalue = role.tiredValue;
                     reply.prestige = role.prestige;
                     reply.gang_rich = GangRich(gangRiches, role.id);
-                    GM_BattleRoleInfo fight = RoleFight(role);
-                    reply.hpfull = reply.hpnow = reply.hp = (int)fight.maxHp;
-                    // The other fight attributes from field 52 on, and the fight value.
-                    for (int i = 2; i < RoleAttributes.Length; i++)
-                        typeof(GM_CheckRoleInfo).GetProperty(RoleAttributes[i]).SetValue(reply, System.Convert.ToInt32(typeof(GM_BattleRoleInfo).GetProperty(RoleAttributes[i]).GetValue(fight)));
-                    reply.fightvalue = FightValue(fight);
+                    RoleFigures(role, reply);
                     reply.mpfull = reply.mpnow = reply.mp = 50 * role.level;
                 }
             }

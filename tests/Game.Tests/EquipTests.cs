@@ -17,6 +17,16 @@ public class EquipTests
     const string EquipDetails = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_details_ui/Camera/Anchor/Panel out_details/";
     const string Seal = "FTSceneManager/FTSceneMain/ui_scene_role_info_relieve_seal_ui/Camera/Anchor/Panel/";
 
+    // The role window open (the head button), the wand in the bag beside it put on.
+    public static void PutOnTheWand()
+    {
+        StartPathTests.RunUntilShown(RolePage + "dragobject 0/ico: texture 1100000003");
+        StartPathTests.Do("click " + RolePage + "dragobject 0");
+        StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
+        StartPathTests.Do("click " + EquipDetails + "btn/equip");
+        StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
+    }
+
     [Fact]
     public void TheWandIsPutOnFromTheBagBesideTheRoleWindow()
     {
@@ -29,10 +39,7 @@ public class EquipTests
             // The server's grade of the wand (its fight value) beats the nothing worn: the bag marks it.
             StartPathTests.RunUntilShown(RolePage + "dragobject 0/Sprite kuang: sprite 112");
 
-            StartPathTests.Do("click " + RolePage + "dragobject 0");
-            StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
-            StartPathTests.Do("click " + EquipDetails + "btn/equip");
-            StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
+            PutOnTheWand();
             Assert.DoesNotContain(RolePage + "dragobject 0/ico: texture 1100000003", StartPathTests.Screen());
             // The wand's figures join the role's: its fight value on the city's head rises from 238.
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "Figth_Val/figth_val: label \"266\"");
@@ -51,11 +58,7 @@ public class EquipTests
         {
             StartPathTests.EnterCity("stripper01", "Stripa");
             StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
-            StartPathTests.RunUntilShown(RolePage + "dragobject 0/ico: texture 1100000003");
-            StartPathTests.Do("click " + RolePage + "dragobject 0");
-            StartPathTests.RunUntilShown(EquipDetails + "first/Label name: label \"[FFFFFF]Oak Wand[-]\"");
-            StartPathTests.Do("click " + EquipDetails + "btn/equip");
-            StartPathTests.RunUntilShown(Outfit + "Image Button 0/dragitem/icon: texture 1100000003");
+            PutOnTheWand();
 
             // Dragged from its worn slot onto the bag, the wand goes back to the bag's first free grid.
             StartPathTests.Do("drag " + Outfit + "Image Button 0/dragitem " + RolePage + "grid(Clone)_0_0");

@@ -7,8 +7,31 @@ using Xunit;
 public class ForgeTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
-    const string Forge = "FTSceneManager/FTSceneMain/ui_scene_forge_ui/Camera/Anchor/Panel/";
+    public const string Forge = "FTSceneManager/FTSceneMain/ui_scene_forge_ui/Camera/Anchor/Panel/";
     const string QuickBuy = "FTSceneManager/FTSceneMain/ui_dialog_dialog_quickbuy/Camera/AnchorCenter/Panel/";
+
+    // The forge from the city's menu, on the wand.
+    public static void ChooseTheWand()
+    {
+        StartPathTests.Do("click " + City + "ui_btn");
+        StartPathTests.Do("click " + City + "UI/Grid/forge");
+        StartPathTests.RunFor(1f); // the window loads
+        StartPathTests.Do("click " + Forge + "left/equip_btn");
+        StartPathTests.RunUntilShown(Forge + "optEquip/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
+        StartPathTests.Do("click " + Forge + "optEquip/Panel/grid/0");
+        StartPathTests.RunUntilShown(Forge + "right/equip/top/name: label \"[FFFFFF]Oak Wand\"");
+    }
+
+    // No Reinforce Stone for the level: the forge's quick buy sells one for the role's gold.
+    public static void BuyTheStone()
+    {
+        StartPathTests.Do("click " + Forge + "left/forge_btn");
+        StartPathTests.RunUntilShown(QuickBuy + "tips/label_diamond: label \"100\"");
+        StartPathTests.Do("click " + QuickBuy + "btn_buy");
+        StartPathTests.RunUntilShown(Forge + "left/consume/text: label \"[00FF00]1/1\"");
+        StartPathTests.Do("click " + QuickBuy + "btn_close");
+        StartPathTests.RunUntilClosed(QuickBuy);
+    }
 
     [Fact]
     public void TheWandIsForgedOnceWithABoughtStone()
@@ -17,24 +40,12 @@ public class ForgeTests
         try
         {
             StartPathTests.EnterCity("forger01", "Forga");
-            StartPathTests.Do("click " + City + "ui_btn");
-            StartPathTests.Do("click " + City + "UI/Grid/forge");
-            StartPathTests.RunFor(1f); // the window loads
-            StartPathTests.Do("click " + Forge + "left/equip_btn");
-            StartPathTests.RunUntilShown(Forge + "optEquip/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
-            StartPathTests.Do("click " + Forge + "optEquip/Panel/grid/0");
-            StartPathTests.RunUntilShown(Forge + "right/equip/top/name: label \"[FFFFFF]Oak Wand\"");
+            ChooseTheWand();
             Assert.Contains(Forge + "right/equip/bottom/level: label \"0\"", StartPathTests.Screen());
             Assert.Contains(Forge + "right/equip/top/property/table/0/1name: label \"mp\"", StartPathTests.Screen());
             Assert.Contains(Forge + "right/equip/top/property/table/0/later: label \"1\"", StartPathTests.Screen());
-            // No Reinforce Stone for the level: the quick buy sells one for the role's gold.
-            StartPathTests.Do("click " + Forge + "left/forge_btn");
-            StartPathTests.RunUntilShown(QuickBuy + "tips/label_diamond: label \"100\"");
-            StartPathTests.Do("click " + QuickBuy + "btn_buy");
-            StartPathTests.RunUntilShown(Forge + "left/consume/text: label \"[00FF00]1/1\"");
+            BuyTheStone();
             Assert.Contains(StartPathTests.CityHead + "ResUI/diamond/Label: label \"900\"", StartPathTests.Screen());
-            StartPathTests.Do("click " + QuickBuy + "btn_close");
-            StartPathTests.RunUntilClosed(QuickBuy);
 
             // The forge takes the stone; the wand shows level 1 and the next level's bonus.
             StartPathTests.Do("click " + Forge + "left/forge_btn");
