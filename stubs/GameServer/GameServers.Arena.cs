@@ -87,6 +87,7 @@ namespace GameServer
             player.playername = role.name;
             player.professionID = (uint)role.profession;
             player.level = (uint)role.level;
+            player.fightval = (uint)RoleFightValue(role);
             player.challengeLast = (uint)arena.tries;
             player.buycount = (uint)(arenaBuys - arena.buys);
             player.CDtime = (uint)CooldownLeft(arena);
@@ -148,6 +149,7 @@ namespace GameServer
                     top.level = (uint)placed[i].level;
                     top.roleID = (uint)placed[i].id;
                     top.profession = (uint)placed[i].profession;
+                    top.fightval = (uint)RoleFightValue(placed[i]);
                     reply.topPlayer.Add(top);
                 }
             }

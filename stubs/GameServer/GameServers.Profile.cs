@@ -1,5 +1,5 @@
 // Stands in for the logic server's answer when a player views another role's profile: that role's
-// name, profession and level, as the server holds them.
+// name, profession, level and figures (attributes, fight value), and its guild, as the server holds them.
 using PBMessage;
 using ZalveFen;
 
@@ -24,6 +24,10 @@ namespace GameServer
                     reply.roleinfo.profession = role.profession;
                     reply.roleinfo.level = role.level;
                     reply.roleinfo.exp = role.exp;
+                    RoleFigures(role, reply.roleinfo);
+                    Gang gang = RoleGang(role.id);
+                    if (gang != null)
+                        reply.ganginfo = new GM_GangInfoResult { gangname = gang.name, gangjob = Job(gang, role.id) };
                 }
             }
             session.Send(GameMessage.GM_OTHERPLAYER_RETURN, reply);

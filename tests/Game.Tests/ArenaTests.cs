@@ -29,6 +29,9 @@ public class ArenaTests
         OpenArena("Arinb");
         StartPathTests.RunUntilShown(Arena + "JJCPanel/OtherInfo/name: label \"Arina\"");
         Assert.Contains(Arena + "JJCPanel/MyInfo/Rankvalue/clonenum: sprite 2", StartPathTests.Screen());
+        // The challenger's row: its fight value (its level's figures) and the mage's head, as the city's.
+        Assert.Contains(Arena + "JJCPanel/ChallengePlayers/0/fightvalue: label \"238\"", StartPathTests.Screen());
+        Assert.Contains(Arena + "JJCPanel/ChallengePlayers/0/headicon: sprite profession_2", StartPathTests.Screen());
 
         StartPathTests.Do("click " + Arena + "JJCPanel/Btn_Challenge");
         StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");

@@ -13,7 +13,8 @@ public class FactionBattleTests
 
     static void InFight(string foe)
     {
-        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(StartPathTests.CityHead + "hp_label: label ")), "the fight");
+        // The role's own head shows its health (its level's, type_playerupgrade).
+        StartPathTests.RunUntilShown(StartPathTests.CityHead + "hp_label: label \"380/380\"");
         StartPathTests.RunUntil(() => StartPathTests.EngineCall("UnityEngine.GameObject", "Find", foe) != null, "the foe in the fight");
         Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Window));
     }

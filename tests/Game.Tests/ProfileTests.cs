@@ -2,7 +2,7 @@ using GameServer;
 using Xunit;
 
 // The friend window's row menu of a role found by name opens its profile; the attribute tab shows the role's name,
-// level and profession as the server answers them.
+// level, profession, figures and guild as the server answers them.
 public class ProfileTests
 {
     const string Friend = "FTSceneManager/FTSceneMain/ui_scene_friend_ui/Camera/Panel/anchor/";
@@ -15,6 +15,7 @@ public class ProfileTests
         try
         {
             int other = servers.AddRole("viewed02", "Viewedb", 2);
+            servers.AddGang(other, "Archers");
             StartPathTests.EnterCity("viewer02", "Lookra");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
@@ -31,6 +32,16 @@ public class ProfileTests
             StartPathTests.RunUntilShown(Profile + "Panel property/Panel/first/name: label \"Viewedb\"");
             Assert.Contains(Profile + "Panel property/Panel/first/level: label \"1\"", StartPathTests.Screen());
             Assert.Contains(Profile + "Panel property/Panel/first/profession: label \"professional 2\"", StartPathTests.Screen());
+            // The archer's figures of its level (type_playerupgrade): health, attack, defences (with the
+            // client's rates), its fight value, and the guild it leads (rank 0).
+            string panel = Profile + "Panel property/Panel/";
+            Assert.Contains(panel + "second/Label property: label \"0\n100\n440\"", StartPathTests.Screen());
+            Assert.Contains(panel + "third/Label property: label \"45\n7(2% )\n500(106% )\n0\"", StartPathTests.Screen());
+            Assert.Contains(panel + "four/Label property: label \"20(5% )\n18(4% )\n8(1% )\n0(0% )\n4\"", StartPathTests.Screen());
+            Assert.Contains(panel + "six/Label property: label \"Archers\n0\"", StartPathTests.Screen());
+            Assert.Contains(Profile + "Panel property/fight_val/0: sprite two", StartPathTests.Screen());
+            Assert.Contains(Profile + "Panel property/fight_val/1: sprite one", StartPathTests.Screen());
+            Assert.Contains(Profile + "Panel property/fight_val/2: sprite eight", StartPathTests.Screen());
         }
         finally
         {
