@@ -197,7 +197,8 @@ public class Friend_ViewUpdate : MonoBehaviour
 
 			profix = "name/head";
 			UISprite temp_sprite = item.transform.Find(profix).GetComponent<UISprite>();
-			temp_sprite.spriteName = "profession_"+pair.Value.profession.ToString();
+			// Head sprite names count from 1 while profession counts from 0, as on the city's head.
+			temp_sprite.spriteName = "profession_"+(pair.Value.profession + 1).ToString();
 
 			++pos_index;
 		}

@@ -59,7 +59,8 @@ public class OneRobPlayerUI : MonoBehaviour {
     {
         if (ImgPhoto!=null && playerInfo!=null )
         {
-            ImgPhoto.spriteName = "profession_" + playerInfo.m_RolePro;
+            // Head sprite names count from 1 while profession counts from 0, as on the city's head.
+            ImgPhoto.spriteName = "profession_" + (playerInfo.m_RolePro + 1);
             // The difficulty text is the localized key built from the probability value.
             label_Hard.text = Localization.Localize("RobGoods RobProbability " + playerInfo.m_Probability);
             label_Name.text = playerInfo.m_RoleName + string.Empty;

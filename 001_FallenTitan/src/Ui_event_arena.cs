@@ -720,7 +720,8 @@ public class Ui_event_arena : MonoBehaviour {
                     Transform iconobj = clone.transform.Find("headicon");
                     if (iconobj != null)
                     {
-                        Helper.ChangeSprite(iconobj.gameObject, "profession_" + info.professionID.ToString());
+                        // Head sprite names count from 1 while profession counts from 0, as on the city's head.
+                        Helper.ChangeSprite(iconobj.gameObject, "profession_" + (info.professionID + 1).ToString());
                         // The head icon is forced to a fixed 70 by 75 size.
                         iconobj.localScale = new Vector3(70f,75f,1f);
                     }

@@ -38,7 +38,8 @@ public class FriendTests
             StartPathTests.Do("click " + Window + "button_childpanel/myfriend");
             StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"1/99\"");
             Assert.Contains(Table + "item" + other + "/name/value: label \"Friendb\"", StartPathTests.Screen());
-            Assert.Contains(Table + "item" + other + "/name/head: sprite profession_2", StartPathTests.Screen());
+            // The archer's head: head sprites count from 1, as on the city's head.
+            Assert.Contains(Table + "item" + other + "/name/head: sprite profession_3", StartPathTests.Screen());
 
             StartPathTests.Do("click " + Table + "item" + other);
             StartPathTests.Do("click " + Window + "poppanel/button_delete_friend");
