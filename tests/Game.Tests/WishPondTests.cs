@@ -49,7 +49,8 @@ public class WishPondTests
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"WishPond_tip 1\"");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
             StartPathTests.RunUntilShown(Pond + "CurrencyShow/Background/table3/num: label \"956\"");
-            Assert.DoesNotContain(Land + "2/extend/name/count: label \"20\"", StartPathTests.Screen());
+            // The land's redraw comes with the server's land list, apart from the diamonds' notice.
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Contains(Land + "2/extend/name/count: label \"20\""), "the land opened");
 
             // The pond closes by its button, and the menu opens it again.
             StartPathTests.Do("click " + Pond + "pond/close");
