@@ -64,30 +64,23 @@ namespace GameServer
             session.Send(GameMessage.GM_GET_PLAYER_ID_BY_NAME_RETURN, reply);
         }
 
-        // The role becomes the asker's friend at once (the stand-in asks the other player nothing).
-        // Result 1: no such role, or the asker itself; 2: already a friend. The new friend follows.
+        // The role is asked to be the asker's friend (GameServers.Requests.cs), and its answer makes
+        // them friends or not. Result 1: no such role, or the asker itself; 2: already a friend.
         void AddFriend(Session session, GTNetPacket packet)
         {
             GM_Request request = Session.Read<GM_Request>(packet);
             GM_Result reply = new GM_Result();
-            GM_Friend added = null;
             lock (stateLock)
             {
                 Role role = roles.Find(r => r.id == request.request);
-                List<int> friends = Listed(friendLists, session.roleId);
                 if (role == null || role.id == session.roleId)
                     reply.m_Result = 1;
-                else if (friends.Contains(role.id))
+                else if (Listed(friendLists, session.roleId).Contains(role.id))
                     reply.m_Result = 2;
-                else
-                {
-                    friends.Add(role.id);
-                    added = FriendOf(role);
-                }
             }
             session.Send(GameMessage.GM_ADD_FRIEND_REQUEST_RESULT, reply);
-            if (added != null)
-                session.Send(GameMessage.GM_GS_SEND_FRIEND_TO_CLIENT, added);
+            if (reply.m_Result == 0)
+                AskFriend(session.roleId, request.request);
         }
 
         // Sends the removed friend's id back; nothing when the role was no friend.

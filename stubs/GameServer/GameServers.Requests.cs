@@ -25,14 +25,13 @@ namespace GameServer
             return session;
         }
 
-        // A friend request of another player's role to the named role, which is told if it is online.
-        public void AskFriend(int fromRoleId, string roleName)
+        // A friend request of a role to another, which is told if it is online.
+        void AskFriend(int fromRoleId, int roleId)
         {
             Session session;
             GM_ADDFriendPack ask;
             lock (stateLock)
             {
-                int roleId = roles.Find(r => r.name == roleName).id;
                 if (!Listed(friendRequests, roleId).Contains(fromRoleId))
                     Listed(friendRequests, roleId).Add(fromRoleId);
                 ask = FriendAsk(fromRoleId, roleId);
@@ -83,8 +82,8 @@ namespace GameServer
                 session.Send(GameMessage.GM_SEND_ALL_MESSAGE, all);
         }
 
-        // add_f_flag 1: the asking role and the role become each other's friends, and the role gets
-        // its new friend; 0: the request is refused. The asking role, if online, is told the answer.
+        // add_f_flag 1: the asking role and the role become each other's friends, and each gets its
+        // new friend; 0: the request is refused. The asking role, if online, is told the answer.
         void AnswerFriendRequest(Session session, GTNetPacket packet)
         {
             GM_ADDFriendPack request = Session.Read<GM_ADDFriendPack>(packet);
@@ -113,6 +112,8 @@ namespace GameServer
                 session.Send(GameMessage.GM_GS_SEND_FRIEND_TO_CLIENT, added);
             if (asker != null)
                 asker.Send(GameMessage.GM_GS_SEND_ADD_FRIEND_NOTIFY, answer);
+            if (asker != null && added != null)
+                asker.Send(GameMessage.GM_GS_SEND_FRIEND_TO_CLIENT, FriendOf(SessionRole(session)));
         }
 
         // The role invites another role (operId) into its guild; the invited role, if online, is

@@ -2,7 +2,7 @@ using GameServer;
 using Xunit;
 
 // The city's friend button opens the friend window; the search finds another player's role by name,
-// its row's menu adds it as a friend, and the friend list then shows it until it is removed.
+// and its row's menu asks it to be a friend.
 public class FriendTests
 {
     const string Window = "FTSceneManager/FTSceneMain/ui_scene_friend_ui/Camera/Panel/anchor/";
@@ -10,7 +10,7 @@ public class FriendTests
     const string AddWindow = "FTSceneManager/FTSceneMain/ui_scene_friend_add_friend/Camera/Panel/";
 
     [Fact]
-    public void ARoleFoundByNameIsAddedToTheFriendListAndRemoved()
+    public void ARoleFoundByNameIsAskedToBeAFriend()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -31,18 +31,14 @@ public class FriendTests
             StartPathTests.RunUntilShown(Table + "item" + other + "/name/value: label \"Friendb\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("/name/value: label \"Frienda\""));
 
-            // The row's menu adds the role; the server's answer is told, and the friend tab counts and lists the friend.
+            // The row's menu asks the role to be a friend; the server's answer is told, and until the
+            // role accepts (RequestTests) the friend tab counts no friend.
             StartPathTests.Do("click " + Table + "item" + other);
             StartPathTests.Do("click " + Window + "poppanel/button_add_friend");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"friend_tip 0\"");
             StartPathTests.Do("click " + Window + "button_childpanel/myfriend");
-            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"1/99\"");
-            Assert.Contains(Table + "item" + other + "/name/value: label \"Friendb\"", StartPathTests.Screen());
-            Assert.Contains(Table + "item" + other + "/name/head: sprite profession_2", StartPathTests.Screen());
-
-            StartPathTests.Do("click " + Table + "item" + other);
-            StartPathTests.Do("click " + Window + "poppanel/button_delete_friend");
-            StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"0/99\"");
+            StartPathTests.RunFor(1f);
+            Assert.Contains(Window + "MaxFriendTips/count: label \"0/99\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Table + "item" + other));
         }
         finally
