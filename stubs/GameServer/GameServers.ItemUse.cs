@@ -114,7 +114,12 @@ namespace GameServer
             foreach (GMObject obj in changed)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             if (reply.result == 0)
-                session.Send(GameMessage.GM_NOTIFY_ROLE_NAME_CHANGE, new GM_RoleNameChange { id = role.id, type = (int)CharacterType.CT_Player, name = role.name });
+            {
+                // The role shows to those coming into sight later under its new name too.
+                List<Session> told = InSightOf(session, entry => entry.name = role.name);
+                told.Add(session);
+                PacketServer.SendTo(told, GameMessage.GM_NOTIFY_ROLE_NAME_CHANGE, new GM_RoleNameChange { id = role.id, type = (int)CharacterType.CT_Player, name = role.name });
+            }
             session.Send(GameMessage.GM_USE_NAMECHANGECARD_RETURN, reply);
         }
     }

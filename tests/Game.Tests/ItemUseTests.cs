@@ -3,7 +3,8 @@ using Xunit;
 
 // Boxes and cards bought in the mall and used from the bag: a gift bag and a wish box open in their
 // windows and the server's goods show in the receive window and the bag; a rename card's window
-// refuses an empty name itself, and the server's new name shows over the role.
+// refuses an empty name itself, and the server's new name shows over the role, for a second player
+// in the city too.
 public class ItemUseTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -12,6 +13,7 @@ public class ItemUseTests
     const string Use = "FTSceneManager/FTSceneMain/ui_scene_role_info_material_details_ui/Camera/Anchor/Panel out_details/details/btn/use";
     const string Received = "FTSceneManager/FTSceneMain/ui_scene_goods_use_goodsrecieve_UI/Camera/Anchor/Panel/goodsinfo/";
     const string Rename = "FTSceneManager/FTSceneMain/ui_scene_goods_use_ChangeName_changename_ui/Camera/Anchor/Panel/windows/";
+    const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";
 
     static void Buy(string good, string diamondsLeft)
     {
@@ -58,14 +60,28 @@ public class ItemUseTests
             StartPathTests.RunUntilShown(Received + "RecieveGoods/item0/GoodsName: label \"[FFFFFF]Small Mana Potion * 2\"");
             StartPathTests.Do("click " + Received + "Btn_sure");
 
+            // A second player in the city sees the role come into sight under its name.
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("watcher01", "Watcha");
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[FFFFFF]Opena\"");
+            StartPathTests.SwitchPlayer();
+
             UseFromBag("4");
             StartPathTests.RunUntilShown(Rename + "name: label \"Opena\"");
             StartPathTests.Do("click " + Rename + "Image Button sure");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"change_name_error 0\"");
             StartPathTests.Do("type " + Rename + "Input Renamed");
             StartPathTests.Do("click " + Rename + "Image Button sure");
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Renamed\"");
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Renamed\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Rename));
+
+            // The second player is told the new name, and sees it again when it comes into the city anew.
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[FFFFFF]Renamed\"");
+            RankTests.SwitchRole("Watcha");
+            StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
+            StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
+            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[FFFFFF]Renamed\"");
         }
         finally
         {
