@@ -40,10 +40,36 @@ namespace GameServer
             session.Send(GameMessage.GM_REQUEST_RANKLIST_RETURN, reply);
         }
 
-        // The stand-in ranks no gangs: the gang ranking is empty and gives the role no place.
+        // Every guild, ranked by the diamonds given to it, which make its level (the value shown;
+        // the first founded first among equals); the asking role's guild and its place come with
+        // the list (none for a role in no guild).
         void GangRankList(Session session, GTNetPacket packet)
         {
-            session.Send(GameMessage.GM_RETURN_GANGRANK, new GM_GangRank());
+            GM_GangRank reply = new GM_GangRank();
+            reply.m_myGangName = string.Empty;
+            lock (stateLock)
+            {
+                List<Gang> ranked = new List<Gang>(gangs);
+                ranked.Sort((a, b) => a.exp != b.exp ? b.exp.CompareTo(a.exp) : a.id.CompareTo(b.id));
+                foreach (Gang gang in ranked)
+                {
+                    int nextExp;
+                    GM_GangRankInfo info = new GM_GangRankInfo();
+                    info.m_place = reply.gangrank.Count + 1;
+                    info.m_gangName = gang.name;
+                    info.m_level = GangLevel(gang.exp, out nextExp);
+                    info.m_people = gang.members.Count;
+                    info.m_value = gang.exp;
+                    reply.gangrank.Add(info);
+                    if (gang.members.Contains(session.roleId))
+                    {
+                        reply.m_myGangName = gang.name;
+                        reply.m_myGangRank = info.m_place;
+                    }
+                }
+            }
+            reply.count = reply.gangrank.Count;
+            session.Send(GameMessage.GM_RETURN_GANGRANK, reply);
         }
     }
 }

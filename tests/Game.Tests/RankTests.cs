@@ -2,7 +2,7 @@ using GameServer;
 using Xunit;
 
 // The rankings, opened from the city's hall menu: the server's level ranking first, then its gang
-// ranking. And the system menu's switch role, back to the role list and into the city again; its
+// ranking of the guilds. And the system menu's switch role, back to the role list and into the city again; its
 // reset of a stuck position and its log out.
 public class RankTests
 {
@@ -10,9 +10,10 @@ public class RankTests
     const string Rank = "FTSceneManager/FTSceneMain/ui_scene_rank_ui/Camera/Panel/Anchor/";
 
     // The role leads the level ranking (a medal in place of its number) and the window names its
-    // place; in the gang ranking, as the role is in no gang, the window shows no place and no rows.
+    // place; a second player's role founds a guild after the first's: its gang ranking lists both
+    // guilds, the first's above, and names the place of its own.
     [Fact]
-    public void TheLevelRankingListsTheRoleAndTheGangRankingGivesItNoPlace()
+    public void TheLevelRankingListsTheRoleAndTheGangRankingTheGuilds()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
@@ -25,11 +26,24 @@ public class RankTests
             Assert.Contains(row + "lb2: label \"Ranka\"", StartPathTests.Screen());
             Assert.Contains(row + "lb4: label \"1\"", StartPathTests.Screen());
             Assert.Contains(row + "top3: sprite label_GH_9", StartPathTests.Screen());
+            StartPathTests.Do("click " + Rank + "btn-close");
+            StartPathTests.RunUntilClosed(Rank);
+            GuildTests.FoundGuild("Ironclad");
 
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("ranker02", "Rankb");
+            GuildTests.FoundGuild("Brightwater");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/rank");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Rank + "myrank: label ")), "the level ranking");
             StartPathTests.Do("click " + Rank + "top-title/btn-union");
-            StartPathTests.RunUntilShown(Rank + "myrank: label \"no rank\"");
-            Assert.Contains(Rank + "title/union/rolename: label \"rank_title_union 2\"", StartPathTests.Screen());
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(row));
+            string guilds = Rank + "Panel-Content/itemlist/";
+            StartPathTests.RunUntilShown(guilds + "item1/lb2: label \"Brightwater\"");
+            StartPathTests.RunUntilShown(Rank + "myrank: label \"2\"");
+            Assert.Contains(guilds + "item0/lb2: label \"Ironclad\"", StartPathTests.Screen());
+            Assert.Contains(guilds + "item0/top3: sprite label_GH_9", StartPathTests.Screen());
+            Assert.Contains(guilds + "item1/lb2: label \"Brightwater\"", StartPathTests.Screen());
+            Assert.Contains(guilds + "item1/lb4: label \"1\"", StartPathTests.Screen());
         }
         finally
         {
