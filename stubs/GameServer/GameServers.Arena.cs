@@ -382,7 +382,19 @@ namespace GameServer
             session.Send(GameMessage.GM_RETURN_CHALLENGE_RESULT, new ChallengeResult());
             session.Send(GameMessage.GM_NOTIFY_REWARD_PRESTIGE, result);
             if (newChampion)
-                session.Send(GameMessage.GM_LADDERFIRST_RETURN, Champion(role.area));
+                TellChampion(role.area);
+        }
+
+        // A new champion: every role of the area in the game is told, whose city then shows its
+        // statue.
+        void TellChampion(int area)
+        {
+            GM_LadderStatue statue = Champion(area);
+            List<int> told;
+            lock (stateLock)
+                told = roles.FindAll(one => one.area == area).ConvertAll(one => one.id);
+            foreach (int roleId in told)
+                Logic.SendToRole(roleId, GameMessage.GM_LADDERFIRST_RETURN, statue);
         }
 
         // The champion: the first place of the role's area (role id 0 while the ladder is empty).

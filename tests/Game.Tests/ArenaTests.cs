@@ -26,19 +26,25 @@ public class ArenaTests
     {
         StartPathTests.EnterCity("arena01", "Arina");
         RankTests.SwitchToNewRole("Arina", "Arinb");
-        OpenArena("Arinb");
-        StartPathTests.RunUntilShown(Arena + "JJCPanel/OtherInfo/name: label \"Arina\"");
+        ChallengeTheFirst("Arinb", "Arina");
+    }
+
+    // The role, second on the ladder, challenges the first one (role id 1) and beats it.
+    public static void ChallengeTheFirst(string role, string first)
+    {
+        OpenArena(role);
+        StartPathTests.RunUntilShown(Arena + "JJCPanel/OtherInfo/name: label \"" + first + "\"");
         Assert.Contains(Arena + "JJCPanel/MyInfo/Rankvalue/clonenum: sprite 2", StartPathTests.Screen());
 
         StartPathTests.Do("click " + Arena + "JJCPanel/Btn_Challenge");
         StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
-        StartPathTests.RunUntilShown(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[FFFFFF]Arina\"");
+        StartPathTests.RunUntilShown(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[FFFFFF]" + first + "\"");
         for (int i = 0; i < 80 && !StartPathTests.Screen().Exists(line => line.StartsWith(Result)); i++)
         {
             StartPathTests.Do("click " + FightTests.Skills + "attack/action");
             FightTests.Play(0.3f);
         }
-        StartPathTests.RunUntilShown(Result + "success/Label show: label \"Arina\"");
+        StartPathTests.RunUntilShown(Result + "success/Label show: label \"" + first + "\"");
         Assert.Contains(Result + "success/Label prestige: label \"arena_fight_result 250\"", StartPathTests.Screen());
         Assert.Contains(Result + "success/Label rank: label \"arena_fight_result 5[FFFFFF]1。\"", StartPathTests.Screen());
         StartPathTests.Do("click " + Result + "Image Button");
