@@ -258,12 +258,18 @@ public class BaseModel
     }
 
     /// <summary>
-    /// Ends the model: its OnDestroy (or OnDestory) runs and its object goes.
+    /// Ends the model: its OnDestroy (or OnDestory) runs, the handlers it left registered on the
+    /// logic server's client go (the model made in its place registers its own), and its object goes.
     /// </summary>
     public void Destroy()
     {
         CallMethod("OnDestroy", null);
         CallMethod("OnDestory", null);
+        FallenTitan.FTGameClient client = GetClient();
+        if (client != null)
+        {
+            client.UnRegisterMessageHandlers(this);
+        }
         if (m_object != null)
         {
             UnityEngine.Object.Destroy(m_object);

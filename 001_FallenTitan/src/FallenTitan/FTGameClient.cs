@@ -132,6 +132,23 @@ namespace FallenTitan
             }
         }
 
+        /// <summary>
+        /// Drops every handler of that object (a model that ends), whatever command it was for.
+        /// </summary>
+        public void UnRegisterMessageHandlers(object target)
+        {
+            foreach (int command in new List<int>(m_Handlers.Keys))
+            {
+                foreach (System.Delegate handler in m_Handlers[command]?.GetInvocationList() ?? new System.Delegate[0])
+                {
+                    if (handler.Target == target)
+                    {
+                        UnRegisterMessageHandler(command, (OnRecvMessageDelegate)handler);
+                    }
+                }
+            }
+        }
+
         public bool SendProtoBuf<T>(int command, T message)
         {
             using (MemoryStream stream = new MemoryStream())
