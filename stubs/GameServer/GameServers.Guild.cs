@@ -79,36 +79,41 @@ namespace GameServer
                 {
                     reply.gang.Add(GangInfo(gang, session.roleId));
                     if (gang.members.Contains(session.roleId))
-                    {
-                        mine = new GM_MyGang();
-                        mine.roleId = session.roleId;
-                        mine.baseInfo = GangInfo(gang, session.roleId);
-                        mine.notice = gang.notice;
-                        mine.exp = gang.exp;
-                        int nextExp;
-                        GangLevel(gang.exp, out nextExp);
-                        mine.nextExp = nextExp;
-                        mine.richies = GangRich(gangRiches, session.roleId);
-                        mine.hisRichies = GangRich(gangRichTotals, session.roleId);
-                        foreach (int member in gang.members)
-                        {
-                            Role role = roles.Find(r => r.id == member);
-                            GM_GangRole gangRole = new GM_GangRole();
-                            gangRole.roleId = role.id;
-                            gangRole.name = role.name;
-                            gangRole.lv = role.level;
-                            gangRole.vocation = role.profession;
-                            gangRole.job = Job(gang, role.id);
-                            gangRole.richies = GangRich(gangRiches, role.id);
-                            gangRole.hisRichies = GangRich(gangRichTotals, role.id);
-                            mine.roles.Add(gangRole);
-                        }
-                    }
+                        mine = MyGang(gang, session.roleId);
                 }
             }
             session.Send(GameMessage.GM_ALL_GANG_INFO_RETURN, reply);
             if (mine != null)
                 session.Send(GameMessage.GM_MY_GANG_INFO_RETURN, mine);
+        }
+
+        // The role's guild as its window shows it: the guild, its notice and members (under stateLock).
+        GM_MyGang MyGang(Gang gang, int roleId)
+        {
+            GM_MyGang mine = new GM_MyGang();
+            mine.roleId = roleId;
+            mine.baseInfo = GangInfo(gang, roleId);
+            mine.notice = gang.notice;
+            mine.exp = gang.exp;
+            int nextExp;
+            GangLevel(gang.exp, out nextExp);
+            mine.nextExp = nextExp;
+            mine.richies = GangRich(gangRiches, roleId);
+            mine.hisRichies = GangRich(gangRichTotals, roleId);
+            foreach (int member in gang.members)
+            {
+                Role role = roles.Find(r => r.id == member);
+                GM_GangRole gangRole = new GM_GangRole();
+                gangRole.roleId = role.id;
+                gangRole.name = role.name;
+                gangRole.lv = role.level;
+                gangRole.vocation = role.profession;
+                gangRole.job = Job(gang, role.id);
+                gangRole.richies = GangRich(gangRiches, role.id);
+                gangRole.hisRichies = GangRich(gangRichTotals, role.id);
+                mine.roles.Add(gangRole);
+            }
+            return mine;
         }
 
         // Result -1: the role is in a guild already; -3: the name is taken; -100: too few diamonds.

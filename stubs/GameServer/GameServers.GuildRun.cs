@@ -9,15 +9,6 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // Another player's role applies to the guild. Its id.
-        public int AddGangApplicant(string gangName, string accountName, string roleName, int profession)
-        {
-            int roleId = AddRole(accountName, roleName, profession);
-            lock (stateLock)
-                gangs.Find(g => g.name == gangName).applicants.Add(roleId);
-            return roleId;
-        }
-
         // The guild the role is in (under stateLock), or null.
         Gang RoleGang(int roleId)
         {
@@ -50,6 +41,8 @@ namespace GameServer
         // isAgree 0: the applicant joins the leader's guild (and leaves its other applications);
         // else it is refused. Result: the applicant's id; -1: the role leads no guild or operId did
         // not apply; -2: the applicant is in a guild already; -3: the guild is full. userData: isAgree.
+        // The applicant, if online, is told the answer (result 0: it joined; 1: refused; userData the
+        // guild's name), and the guild's members the guild with its new member.
         void HandleGangApply(Session session, GTNetPacket packet)
         {
             GM_GangRoleOperate request = Session.Read<GM_GangRoleOperate>(packet);
@@ -69,7 +62,11 @@ namespace GameServer
                 {
                     gang.applicants.Remove(request.operId);
                     if (request.isAgree == 0)
+                    {
                         AddToGang(gang, request.operId);
+                        TellGang(gang);
+                    }
+                    Logic.SendToRole(request.operId, GameMessage.GM_GANG_APPLY_HANDLE_NOTIFY, new GM_Result { m_Result = request.isAgree == 0 ? 0 : 1, userData = gang.name });
                 }
             }
             session.Send(GameMessage.GM_HANDLE_GANG_APPLY_RETURN, reply);
@@ -123,6 +120,14 @@ namespace GameServer
             return roles.Find(r => r.id == roleId).name;
         }
 
+        // Each member of the guild in the game gets the guild as it is now (its count, leader and
+        // members), as on opening its window (under stateLock).
+        void TellGang(Gang gang)
+        {
+            foreach (int member in gang.members)
+                Logic.SendToRole(member, GameMessage.GM_MY_GANG_INFO_RETURN, MyGang(gang, member));
+        }
+
         static void GangLog(Gang gang, string text)
         {
             GM_GangLog log = new GM_GangLog();
@@ -165,13 +170,13 @@ namespace GameServer
             session.Send(GameMessage.GM_GANG_ROLE_JOB_CHANGE_RETURN, reply);
         }
 
-        // A member put out of the guild by a role ranking above it, which is told if it is online.
+        // A member put out of the guild by a role ranking above it, which is told if it is online
+        // (the member's id, userData the guild's name); the members left get the guild without it.
         // Result: the member's id; -1, -2 as GangOver.
         void KickOutGang(Session session, GTNetPacket packet)
         {
             GM_GangRoleOperate request = Session.Read<GM_GangRoleOperate>(packet);
             GM_Result reply = new GM_Result();
-            Session kicked = null;
             lock (stateLock)
             {
                 int result;
@@ -182,16 +187,17 @@ namespace GameServer
                     gang.members.Remove(request.operId);
                     gang.jobs.Remove(request.operId);
                     GangLog(gang, RoleName(request.operId) + " was put out");
-                    gangSessions.TryGetValue(request.operId, out kicked);
+                    Logic.SendToRole(request.operId, GameMessage.GM_NOTIFY_KICKED_OUT_GANG, new GM_Result { m_Result = request.operId, userData = gang.name });
+                    TellGang(gang);
                 }
             }
             session.Send(GameMessage.GM_KICK_OUT_GANG_RETURN, reply);
-            if (kicked != null)
-                kicked.SendEmpty(GameMessage.GM_NOTIFY_KICKED_OUT_GANG);
         }
 
         // The leader hands the guild on to a member and becomes a member. Result: the new leader's
-        // id; -1 as GangOver; -2 the role does not lead the guild.
+        // id; -1 as GangOver; -2 the role does not lead the guild. The other members in the game are
+        // told both new ranks as rank changes (the new leader's 0, the old leader's 3), and every
+        // member the guild with its new leader.
         void ChangeGangLeader(Session session, GTNetPacket packet)
         {
             GM_GangRoleOperate request = Session.Read<GM_GangRoleOperate>(packet);
@@ -210,6 +216,13 @@ namespace GameServer
                     gang.jobs.Remove(request.operId);
                     gang.jobs[session.roleId] = 3;
                     GangLog(gang, gang.leaderName + " leads the guild now");
+                    foreach (int member in gang.members)
+                        if (member != session.roleId)
+                        {
+                            Logic.SendToRole(member, GameMessage.GM_GANG_ROLE_JOB_CHANGE_RETURN, new GM_Result { m_Result = request.operId, userData = "0" });
+                            Logic.SendToRole(member, GameMessage.GM_GANG_ROLE_JOB_CHANGE_RETURN, new GM_Result { m_Result = session.roleId, userData = "3" });
+                        }
+                    TellGang(gang);
                 }
             }
             session.Send(GameMessage.GM_CHANGE_LEADER_RETURN, reply);

@@ -1,8 +1,9 @@
 using GameServer;
 using Xunit;
 
-// The leader of a guild sees another role's application on the log tab, accepts it and finds the
-// role in the member list; the leader's new notice is kept and shown. A leader invites a role,
+// The leader of a guild sees a second player's application on the log tab, accepts it and finds the
+// role in the member list, and the applicant is told; the leader's new notice is kept and shown; the
+// guild handed on and a member put out are seen at once by both players. A leader invites a role,
 // ranks, kicks and hands the guild on to its members, reads the guild's log and quits; a refused
 // invitation leaves the leader a system notice. A member's
 // donation raises its contribution and leads the guild's donors; the contribution raises a guild
@@ -16,19 +17,44 @@ public class GuildRunTests
     const string Function = Panel + "Index/Function/table/";
     const string Ok = Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK";
 
+    const string Dialog = Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
+
+    static void OpenGuild()
+    {
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+    }
+
+    // Two players: the second's role, which has come into the city twice, applies to the first's
+    // guild and is accepted, told so once; the leader changes the notice and hands the guild on to
+    // it, which both open windows show at once; the new leader puts the old one out, whose window
+    // closes on being told, and whose guild button then opens the guild list.
     [Fact]
-    public void LeaderAcceptsAnApplicantAndChangesTheNotice()
+    public void AnApplicantAcceptedTakesTheLeadAndPutsTheOldLeaderOut()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
             StartPathTests.EnterCity("leader01", "Leada");
             GuildTests.FoundGuild("Sunward");
-            int applicant = servers.AddGangApplicant("Sunward", "leader02", "Leadb", 2);
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
-            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Sunward\"");
+            string leader = StartPathTests.Screen().Find(line => line.EndsWith("/name: label \"[00FF00]Leada\"")).Split(new[] { "TopUi_CT_Player_" }, System.StringSplitOptions.None)[1].Split('/')[0];
 
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("leader02", "Leadb");
+            string applicant = StartPathTests.Screen().Find(line => line.EndsWith("/name: label \"[00FF00]Leadb\"")).Split(new[] { "TopUi_CT_Player_" }, System.StringSplitOptions.None)[1].Split('/')[0];
+            RankTests.SwitchRole("Leadb");
+            StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
+            StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
+            StartPathTests.RunUntilShown(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_" + applicant + "/name: label \"[00FF00]Leadb\"");
+            OpenGuild();
+            string apply = Main + "ui_scene_union_apply/Camera/Panel/Panel-content/grid/0000000001/";
+            StartPathTests.RunUntilShown(apply + "name: label \"Sunward\"");
+            StartPathTests.Do("click " + apply + "apply_1");
+            StartPathTests.RunUntilShown(apply + "apply_1/text: label \"applay no\"");
+
+            StartPathTests.SwitchPlayer();
+            OpenGuild();
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Sunward\"");
             StartPathTests.Do("click " + Panel + "Kind/log_btn");
             string row = Panel + "Union_log/Applay/Panel/Table/" + applicant + "/";
             StartPathTests.RunUntilShown(row + "name: label \"Leadb\"");
@@ -36,13 +62,53 @@ public class GuildRunTests
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(row)), "the application handled");
             StartPathTests.Do("click " + Panel + "Kind/index_btn");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/number: label \"2/30\"");
-            Assert.Contains(Panel + "Index/AllPlayers/Panel/Table/" + applicant + "/" + applicant + ": label \"Leadb\"", StartPathTests.Screen());
+            Assert.Contains(Table + applicant + "/" + applicant + ": label \"Leadb\"", StartPathTests.Screen());
 
             string message = Panel + "Index/Detail/Message/";
             StartPathTests.Do("click " + message + "update_btn");
             StartPathTests.Do("type " + message + "Input Raid at dusk");
             StartPathTests.Do("click " + message + "update_btn");
             StartPathTests.RunUntilShown(message + "news: label \"Raid at dusk\"");
+
+            // The applicant is told once; its answer opens the guild's window in place of the list.
+            StartPathTests.SwitchPlayer();
+            string joined = Dialog + "Label text: label \"Sunwardunion warn 9\"";
+            StartPathTests.RunUntilShown(joined);
+            StartPathTests.RunFor(0.5f);
+            Assert.Single(StartPathTests.Screen().FindAll(line => line == joined));
+            StartPathTests.Do("click " + Dialog + "btnOK");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/number: label \"2/30\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Dialog) || line.StartsWith(apply));
+            StartPathTests.RunUntilShown(Table + leader + "/job: label \"job 1\"");
+
+            // Handed on: the old leader's window shows the new leader, and so does the new leader's,
+            // whose menu on the old leader's row is now the leader's.
+            StartPathTests.SwitchPlayer();
+            StartPathTests.Do("click " + Table + applicant + "/collider");
+            StartPathTests.Do("click " + Function + "7_" + applicant);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntilShown(Table + leader + "/job: label \"job 4\"");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/boss: label \"Leadb\"");
+            Assert.Contains(Table + applicant + "/job: label \"job 1\"", StartPathTests.Screen());
+
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/boss: label \"Leadb\"");
+            StartPathTests.RunUntilShown(Table + applicant + "/job: label \"job 1\"");
+            Assert.Contains(Table + leader + "/job: label \"job 4\"", StartPathTests.Screen());
+            StartPathTests.Do("click " + Table + leader + "/collider");
+            StartPathTests.Do("click " + Function + "4_" + leader);
+            StartPathTests.Do("click " + Ok);
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Table + leader + "/")), "the old leader put out");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/number: label \"1/30\"");
+
+            // The one put out is told; its window closes, and its guild button opens the guild list.
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(Dialog + "Label text: label \"union warn 11\"");
+            StartPathTests.Do("click " + Dialog + "btnOK");
+            StartPathTests.RunUntilClosed(Main + "ui_scene_union_ui/");
+            OpenGuild();
+            StartPathTests.RunUntilShown(apply + "name: label \"Sunward\"");
+            Assert.Contains(apply + "number: label \"1/30\"", StartPathTests.Screen());
         }
         finally
         {
