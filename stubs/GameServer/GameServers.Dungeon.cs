@@ -106,6 +106,11 @@ namespace GameServer
             {
                 SessionBattle(session).killed = shared.killed;
                 Appear(session, entry);
+                // A team in a guild copy fights one wave: the first member's there.
+                Battle mate = shared.type == BATTLETYPE.BATTLE_GANGFB ? InSightOf(session, one => { }).ConvertAll(SessionBattle).Find(one => one?.copy == request.FBID) : null;
+                if (mate != null)
+                    lock (stateLock)
+                        SessionBattle(session).monsters = mate.monsters;
             }
             if (request.FBID == arenaScene)
                 StartArenaFight(session, role);

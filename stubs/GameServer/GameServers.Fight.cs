@@ -45,6 +45,8 @@ namespace GameServer
             public TimeSpan? won;
             public int lost;
             public int exp;
+            // The health the role's hits took from the monsters.
+            public int damage;
             public int relives;
             // What ends a fight between roles (won or not), in place of the copy's loot, revive and win.
             public Action<Session, bool> ended;
@@ -232,6 +234,9 @@ namespace GameServer
             List<Session> others = InSightOf(session, entry => { });
             Session foe = others.Find(one => one.roleId == request.damagerId && request.damagerType == (int)CharacterType.CT_Player);
             Battle foeBattle = foe == null ? null : SessionBattle(foe);
+            // The roles fighting the same wave (a guild copy's team) see its monsters hit and die,
+            // and win with it.
+            List<Session> mates = others.FindAll(one => one != foe && SessionBattle(one)?.monsters == battle.monsters);
             lock (stateLock)
             {
                 hit = battle.monsters.Find(one => one.id == request.damagerId && (int)one.type == request.damagerType)
@@ -242,6 +247,8 @@ namespace GameServer
                 hit.hp = Math.Min(hit.maxHp, Math.Max(0, hit.hp + request.damageInfo[0].damage));
                 if (hit == battle.role)
                     battle.lost += Math.Max(0, before - hit.hp);
+                else if (hit != foeBattle?.role)
+                    battle.damage += Math.Max(0, before - hit.hp);
                 if (hit.hp == 0 && hit != battle.role && hit != foeBattle?.role)
                 {
                     battle.exp += expPerLevel * hit.level;
@@ -253,6 +260,8 @@ namespace GameServer
                 }
             }
             SendHp(session, hit);
+            if (hit != battle.role)
+                mates.ForEach(one => SendHp(one, hit));
             if (hit == battle.role)
                 WearDown(role);
             if (hit == foeBattle?.role)
@@ -278,6 +287,8 @@ namespace GameServer
                 battle.ended(session, won);
                 return;
             }
+            if (hit != battle.role)
+                PacketServer.SendTo(mates, GameMessage.GM_NOTIFY_DIE, die);
             foreach (object notice in notices)
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
             DropRune(session, battle, hit);
@@ -285,6 +296,19 @@ namespace GameServer
                 SendReliveFee(session, battle);
             if (!won)
                 return;
+            WaveWon(session, role, battle);
+            foreach (Session mate in mates)
+            {
+                Battle mateBattle = SessionBattle(mate);
+                lock (stateLock)
+                    mateBattle.won = DateTime.UtcNow - mateBattle.start;
+                WaveWon(mate, SessionRole(mate), mateBattle);
+            }
+        }
+
+        // The wave cleared: the battle's result, and the copy won.
+        void WaveWon(Session session, Role role, Battle battle)
+        {
             session.Send(GameMessage.GM_NOTIFY_NEWWAVE_END, Wave());
             GM_BattleResult result = new GM_BattleResult();
             result.battleResult = true;

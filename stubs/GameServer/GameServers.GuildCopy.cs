@@ -19,6 +19,8 @@ namespace GameServer
         // copy, by copy and role id.
         readonly Dictionary<long, Dictionary<int, int>> guildCopyWinsDone = new Dictionary<long, Dictionary<int, int>>();
         readonly Dictionary<int, Dictionary<int, int>> guildCopyDamage = new Dictionary<int, Dictionary<int, int>>();
+        // The wave each guild's last win was counted for.
+        readonly Dictionary<long, object> guildCopyWaveWon = new Dictionary<long, object>();
 
         int GuildCopyWins(Gang gang, int copy)
         {
@@ -85,23 +87,25 @@ namespace GameServer
             session.Send(GameMessage.GM_GANGFB_FBRANK_RETURN, reply);
         }
 
-        // A guild copy won: the member's damage (its wave's health) counts for it and the win for
-        // its guild, and it gets the copy's loot (type_copyloot), shown with the damage.
+        // A guild copy won: the damage the member's own hits did counts for it and the win (once for
+        // a wave its team beat together) for its guild, and it gets the copy's loot (type_copyloot),
+        // shown with the damage.
         void GuildCopyWon(Session session, Role role, Battle battle)
         {
             GM_GangFB_TakeFight reward = new GM_GangFB_TakeFight();
             lock (stateLock)
             {
-                foreach (Fighter monster in battle.monsters)
-                    reward.damage += monster.maxHp;
+                reward.damage = battle.damage;
                 if (!guildCopyDamage.ContainsKey(battle.copy))
                     guildCopyDamage[battle.copy] = new Dictionary<int, int>();
                 int done;
                 guildCopyDamage[battle.copy].TryGetValue(role.id, out done);
                 guildCopyDamage[battle.copy][role.id] = done + reward.damage;
                 Gang gang = RoleGang(role.id);
-                if (gang != null)
+                object counted;
+                if (gang != null && !(guildCopyWaveWon.TryGetValue(gang.id, out counted) && counted == battle.monsters))
                 {
+                    guildCopyWaveWon[gang.id] = battle.monsters;
                     if (!guildCopyWinsDone.ContainsKey(gang.id))
                         guildCopyWinsDone[gang.id] = new Dictionary<int, int>();
                     guildCopyWinsDone[gang.id][battle.copy] = GuildCopyWins(gang, battle.copy) + 1;

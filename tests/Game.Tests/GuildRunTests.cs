@@ -46,11 +46,8 @@ public class GuildRunTests
             StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
             StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
             StartPathTests.RunUntilShown(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_" + applicant + "/name: label \"[00FF00]Leadb\"");
-            OpenGuild();
+            GuildTests.ApplyToFirstGuild("Sunward");
             string apply = Main + "ui_scene_union_apply/Camera/Panel/Panel-content/grid/0000000001/";
-            StartPathTests.RunUntilShown(apply + "name: label \"Sunward\"");
-            StartPathTests.Do("click " + apply + "apply_1");
-            StartPathTests.RunUntilShown(apply + "apply_1/text: label \"applay no\"");
 
             StartPathTests.SwitchPlayer();
             OpenGuild();

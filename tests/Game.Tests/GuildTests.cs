@@ -29,6 +29,17 @@ public class GuildTests
         StartPathTests.RunUntilClosed(Main + "ui_scene_union_ui/");
     }
 
+    // The first guild of the list (its id 1), opened from the city's hall menu, applied to.
+    public static void ApplyToFirstGuild(string name)
+    {
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
+        string row = Apply + "Panel-content/grid/0000000001/";
+        StartPathTests.RunUntilShown(row + "name: label \"" + name + "\"");
+        StartPathTests.Do("click " + row + "apply_1");
+        StartPathTests.RunUntilShown(row + "apply_1/text: label \"applay no\"");
+    }
+
     [Fact]
     public void QuickJoinsAndCancelsThenFoundsAGuildAndDismissesIt()
     {
