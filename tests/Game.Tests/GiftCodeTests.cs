@@ -21,6 +21,10 @@ public class GiftCodeTests
             StartPathTests.EnterCity("codes01", "Coda");
             StartPathTests.Do("click " + Scene + "ui/Camera/Panel/RightTop_AnChor/Grid/welfare");
             StartPathTests.RunUntilShown(Rows + "202/Label (name): label \"Gift Code\"");
+            // A player clicks a row once the rows stand: they slide in under the window's click
+            // blocker (0.45 s). Till the next frame the window's wait spinner may still be loading,
+            // and the client opens no window while another loads.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Rows + "202/Button");
             StartPathTests.RunUntilShown(Key + "Label: label \"Type a gift code to receive its gift; each code pays once.\"");
             StartPathTests.Do("click " + Key + "bottom/Button (submit)");

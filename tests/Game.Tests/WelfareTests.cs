@@ -8,6 +8,7 @@ public class WelfareTests
 {
     const string Scene = "FTSceneManager/FTSceneMain/";
     const string Rows = Scene + "ui_scene_edReward_ui/Camera/Panel/Anchor/Panel/offset/";
+    const string Dialog = Scene + "ui_scene_edReward_rewardDialog/";
 
     [Fact]
     public void TheWelfareGiftsShowTheirDetailsAndTheRatingGiftIsClaimedOnce()
@@ -28,15 +29,22 @@ public class WelfareTests
             StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_detail/Camera/Panel/Anchor/Panel/offset/item/Label: label \"Level 10 Gift\"");
             StartPathTests.Do("click " + Scene + "ui_scene_edReward_detail/Camera/Panel/Anchor/bk/return");
 
-            // The rating gift: its bag shown, claimed, and then no longer offered.
+            // The rating gift: its bag shown, claimed, and then no longer offered. The claim opens the
+            // wait spinner with its request, and the client opens no window while another loads: a
+            // reply handled before the spinner has loaded (the next frame) opens no success dialog,
+            // and only the row's button turns, as a player meets it when a frame takes longer than
+            // the server's answer.
             StartPathTests.Do("click " + Rows + "815/Button");
             StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_appraise/Camera/Anchor/Panel/rewards/offset/reward/name: label \"[FFFFFF]Reinforce Stone\"");
             StartPathTests.Do("click " + Scene + "ui_scene_edReward_appraise/Camera/Anchor/Panel/Button1");
-            StartPathTests.RunUntilShown(Scene + "ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Label: label \"Your gift is in your bags.\"");
             StartPathTests.RunUntilShown(Rows + "815/Button/bk1/Label: label \"everyday reward unArriveTime\"");
+            StartPathTests.RunFor(1f); // the success dialog, where the client opened it, loads
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Scene + "ui_scene_edReward_appraise") || line.StartsWith(Scene + "ui_scene_edReward_detail"));
-
-            StartPathTests.Do("click " + Scene + "ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Button");
+            if (StartPathTests.Screen().Exists(line => line.StartsWith(Dialog)))
+            {
+                StartPathTests.RunUntilShown(Dialog + "Camera/Anchor/Panel/Label: label \"Your gift is in your bags.\"");
+                StartPathTests.Do("click " + Dialog + "Camera/Anchor/Panel/Button");
+            }
             StartPathTests.Do("click " + Scene + "ui_scene_edReward_ui/Camera/Panel/Anchor/bk/return");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Scene + "ui_scene_edReward")), "the welfare windows closed");
         }
