@@ -21,6 +21,10 @@ public class SignInTests
             Assert.Contains(Row + "Sprite (di): sprite label_3_1_1", StartPathTests.Screen());
 
             // The claim: the server pays the 200 gold, the dialog tells of it and the gift shows as claimed.
+            // A player clicks once the rows stand: they slide in under the window's click blocker
+            // (0.45 s). Till the next frame the window's wait spinner may still be loading, and the
+            // client opens no window (the dialog) while another loads.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Row + "Button");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,200\"");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Label: label \"You signed in today and received 200 Gold.\"");
