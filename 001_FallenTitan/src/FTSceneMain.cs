@@ -510,7 +510,9 @@ public class FTSceneMain : GTScene {
 	{
 		base.OnLateUpdate();
 		
-		HandleTouch();
+		// A touch is taken once the scene has loaded: until then it has no scene camera to cast from.
+		if (IsLoaded)
+			HandleTouch();
 	}
 
 	public void GTUIImageButtonOnPress(GameObject obj, bool pressed)

@@ -155,13 +155,12 @@ public class UICamera : MonoBehaviour
 		Notify(go, "OnDrag", delta);
 	}
 
-	/// <summary>The finger is lifted: the pressed object gets OnPress(false).</summary>
+	/// <summary>The finger is lifted: the pressed object, if it is still there, gets OnPress(false).</summary>
 	static public void Release ()
 	{
 		GameObject go = currentTouch.pressed;
-		if (go == null) return;
 		Input.SetFinger(false, currentTouch.pos);
-		Notify(go, "OnPress", false);
+		if (go != null) Notify(go, "OnPress", false);
 		currentTouch.dragStarted = false;
 		currentTouch.pressed = null;
 		currentTouch.dragged = null;

@@ -1,22 +1,19 @@
-using System;
 using GameServer;
 using Xunit;
 
 // The world map from the city's map button (NPG_MAP; Map_Model's handler, the last registered, opens it),
-// and the walk through the city's portal to the harbor.
+// and the walk through the city's portal to the harbor and back through the harbor's.
 public class MapTests
 {
     const string Map = "FTSceneManager/FTSceneMain/ui_scene_map_ui/Camera/Anchor/";
     const string Stick = "FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base";
 
-    // The front (z) of the role's body in the engine's physics.
-    static float BodyFront()
+    // The city the client shows the role in.
+    static int SceneId()
     {
-        object go = StartPathTests.EngineCall("UnityEngine.GameObject", "Find", "character 1");
-        object body = go.GetType().GetMethod("GetComponent", new[] { typeof(Type) }).Invoke(go, new object[] { go.GetType().Assembly.GetType("UnityEngine.CharacterController") });
-        object bounds = body.GetType().GetProperty("bounds").GetValue(body);
-        object front = bounds.GetType().GetProperty("max").GetValue(bounds);
-        return (float)front.GetType().GetField("z").GetValue(front);
+        object characters = StartPathTests.ClientCall("FallenTitan.FTCharacterManager", "GetManager");
+        object scene = characters.GetType().GetMethod("GetScene").Invoke(characters, null);
+        return scene != null ? (int)scene.GetType().GetProperty("id").GetValue(scene) : 0;
     }
 
     // The town map's guide lists the city's NPCs by their type_npc names and remarks.
@@ -37,20 +34,30 @@ public class MapTests
             StartPathTests.Do("click " + Map + "button_return");
             StartPathTests.RunUntilClosed(Map);
 
-            // The role walks ahead (the joystick pushed up) into the city's portal to the harbor:
-            // the server lets it in, and the harbor's scene text brings its NPCs, which the map lists.
-            StartPathTests.RunFor(1.5f); // the client takes the next city only 1.5 s after the last
+            // The role walks ahead (the joystick pushed up) into the city's portal to the harbor,
+            // the stick held through the change: the server lets it in, and it comes in on the
+            // harbor's start point, whose portal lies behind it, and runs on ahead: it stays there.
+            StartPathTests.RunFor(1.5f); // the client sends no travel within 1.5 s of the last scene reply
             StartPathTests.Do("press " + Stick);
             StartPathTests.Do("move 0 60");
-            // The finger is lifted as the role's body reaches the portal, which takes it the next frame.
-            StartPathTests.RunUntil(() => BodyFront() >= 8f, "the role at the portal");
-            StartPathTests.Do("release");
-            StartPathTests.RunUntil(() =>
+            StartPathTests.RunUntil(() => SceneId() == 2, "the role in the harbor");
+            for (int i = 0; i < 60; i++)
             {
-                object characters = StartPathTests.ClientCall("FallenTitan.FTCharacterManager", "GetManager");
-                object scene = characters.GetType().GetMethod("GetScene").Invoke(characters, null);
-                return scene != null && (int)scene.GetType().GetProperty("id").GetValue(scene) == 2;
-            }, "the role in the harbor");
+                StartPathTests.RunFor(0.05f);
+                Assert.Equal(2, SceneId());
+            }
+            // The city's stick went with the city: the harbor's, touched and let go, stops the role.
+            StartPathTests.Do("release");
+            StartPathTests.Do("press " + Stick);
+            StartPathTests.Do("release");
+            Assert.True(WalkTests.Ground("character 1")[1] > 5f, "ran on ahead");
+            // The system menu's reset, which the server answers for the role's city, puts it back
+            // on the harbor's start point.
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/system");
+            StartPathTests.RunUntilShown(RankTests.Menu + "Checkbox4/Label: label \"reborn title\"");
+            StartPathTests.Do("click " + RankTests.Menu + "Checkbox4");
+            StartPathTests.RunUntil(() => WalkTests.Ground("character 1")[1] == 0f, "the role on the harbor's start point");
             StartPathTests.RunFor(1f); // the harbor's NPCs come in
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/map");
             StartPathTests.RunUntilShown(Map + "background/map_type: sprite ditu-chengzhenditu");
@@ -58,6 +65,19 @@ public class MapTests
             StartPathTests.RunUntilShown(Map + "panel_town/npc_list/panel/table/1105020/npc_name: label \"Harbor Master Odell(Keeper of the harbor)\"");
             Assert.Contains(Map + "panel_town/npc_list/panel/table/1105021/npc_name: label \"Fishmonger Tess(Sells the catch of the day)\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Map + "panel_town/npc_list/panel/table/1105001/"));
+            StartPathTests.Do("click " + Map + "button_return");
+            StartPathTests.RunUntilClosed(Map);
+
+            // Back (the stick pulled down) through the harbor's portal to the city, once.
+            StartPathTests.Do("press " + Stick);
+            StartPathTests.Do("move 0 -60");
+            StartPathTests.RunUntil(() => SceneId() == 1, "the role back in the city");
+            StartPathTests.Do("release");
+            for (int i = 0; i < 40; i++)
+            {
+                StartPathTests.RunFor(0.05f);
+                Assert.Equal(1, SceneId());
+            }
         }
         finally
         {

@@ -37,7 +37,7 @@ public class RankTests
         }
     }
 
-    const string Menu = "FTSceneManager/FTSceneMain/ui_scene_system_ui_system/Camera/Panel/Anchor/center/";
+    internal const string Menu = "FTSceneManager/FTSceneMain/ui_scene_system_ui_system/Camera/Panel/Anchor/center/";
     public const string Select = "FTSceneManager/FTSceneLoginRole/ui_scene_login_select_role_ui/Camera/Panel/";
     const string Create = "FTSceneManager/FTSceneLoginRole/ui_scene_login_create_role_ui/Camera/";
     const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";

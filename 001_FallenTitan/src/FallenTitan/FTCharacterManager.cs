@@ -1973,7 +1973,8 @@ namespace FallenTitan
 				FTSceneManager.GetManager().StartCoroutine( GTSceneManager.GetManager().LoadAndGotoSceneWithLoading(typeof(FTSceneMain), mScene, intent ) );
 				
             }
-            else if (mScene.type == SceneType.ST_City)
+            // No travel within 1.5 s of the last scene reply: its reply would be dropped (OnRecvMessage).
+            else if (mScene.type == SceneType.ST_City && UnityEngine.Time.realtimeSinceStartup - mlastReceiveChangeScene >= 1.5f)
             {
                 GM_GotoNextScene packet = new GM_GotoNextScene();
                 packet.sceneID = FTWorldInformation.Instance().GetCityId(citySceneId);
