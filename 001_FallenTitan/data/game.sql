@@ -349,6 +349,9 @@ INSERT INTO type_copy VALUES
 (1403,'Demon Throne',13,0,30,'fb_back_1403','fb_1403','fb_name_1403',0,0,'The demon lord on its throne.');
 INSERT INTO type_copylevel VALUES (1,1302,10),(1,1401,1),(1,1402,15),(1,1403,30);
 INSERT INTO type_copyloot VALUES (1302,1,0,1307130003,-1),(1401,1,0,1307130003,-1),(1401,1,1,1305610001,-1),(1402,1,0,1307130003,-1),(1403,1,0,1307130003,-1);
+-- Issue 31: the elite and devil copies deal the four cards their window offers (FbCardModelNew.m_max_card_nums), as copy 1101.
+INSERT INTO type_copyloot VALUES (1301,1,3,1305610001,-1),(1301,1,4,1305710001,-1),(1302,1,1,1306970001,-1),(1302,1,2,1305610001,-1),(1302,1,3,1305710001,-1),
+(1401,1,2,1305710001,-1),(1401,1,3,1306970001,-1),(1402,1,1,1305610001,-1),(1402,1,2,1305710001,-1),(1402,1,3,1306970001,-1),(1403,1,1,1305610001,-1),(1403,1,2,1305710001,-1),(1403,1,3,1306970001,-1);
 -- Job 51: the relics tower's five floors (the fourth opens at level 10) and what each floor gives.
 INSERT INTO type_secret VALUES
 (1,1,300,'Wolves hold the first floor.',0,1),(2,2,400,'Bandits hold the second floor.',0,1),(3,3,600,'Wolves and bandits together.',0,1),

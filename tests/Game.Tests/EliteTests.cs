@@ -14,13 +14,14 @@ public class EliteTests
     const string Elite = Main + "ui_scene_chooseFB_elite/Camera/Anchor/Panel/";
     const string Devil = Main + "ui_scene_chooseFB_Prince/Camera/Anchor/";
 
-    // The wolf and the scout killed, the copy's result, its account and a card; back in the city.
-    static void WinAndReturn()
+    // The wolf and the scout killed, the copy's result, its account and a card (ButtonCard_N, from 0,
+    // of the four the copy deals); back in the city.
+    static void WinAndReturn(int card)
     {
         FightTests.WinCopy();
         string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Account + "AnchorBottomRight/GoOnUI"), "the result's end");
-        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_" + card), "the cards dealt");
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
         StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(FightTests.Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_") && line.EndsWith("/name: label \"[00FF00]Elia\"")), "the role in the city");
     }
@@ -49,7 +50,7 @@ public class EliteTests
             StartPathTests.RunUntilShown(team + "funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Start\"");
             StartPathTests.Do("click " + team + "funContent/btn_Function");
             StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
-            WinAndReturn();
+            WinAndReturn(1);
 
             // Back in the city the devil window shows the try taken.
             StartPathTests.Do("click " + Hall);
@@ -70,9 +71,10 @@ public class EliteTests
             StartPathTests.RunUntilShown(head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Elite) || line.StartsWith(head + "ResUI/"));
 
-            // The wolf and the scout killed, the copy's result and its account; back in the city
-            // the window shows the try taken and the role's win as the copy's record.
-            WinAndReturn();
+            // The wolf and the scout killed, the copy's result and its account, its last card
+            // turned; back in the city the window shows the try taken and the role's win as the
+            // copy's record.
+            WinAndReturn(3);
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,120\"");
             StartPathTests.Do("click " + Hall);
             StartPathTests.RunFor(1f);
