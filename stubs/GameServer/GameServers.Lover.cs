@@ -57,20 +57,40 @@ namespace GameServer
         }
 
         // The copy held: the guard's kills, with a soul stone (into its bag) and a diamond for each.
+        // The account lists the copy's guards: the role and the roles in sight with it there (its
+        // team), each with the monsters it has killed and what those give.
         void LoverWon(Session session, Role role, Battle battle)
         {
             long gold;
+            GM_LoverResultPack result = new GM_LoverResultPack();
+            result.result.Add(LoverGuard(role, battle));
+            int killed = result.result[0].killed;
+            GiveGoods(session, role, loverSoulStone, killed);
+            lock (stateLock)
+                role.gold = gold = role.gold + killed;
+            SendChange(session, PropertyGold, gold);
+            foreach (Session mate in InSightOf(session, entry => { }))
+            {
+                Role mateRole = SessionRole(mate);
+                Battle mateBattle = SessionBattle(mate);
+                if (mateRole != null && mateBattle != null)
+                    result.result.Add(LoverGuard(mateRole, mateBattle));
+            }
+            result.count = result.result.Count;
+            session.Send(GameMessage.GM_POST_LOVER_RESULT, result);
+        }
+
+        // A guard of the copy: its monsters killed, and a soul stone and a diamond for each.
+        GM_LoverResult LoverGuard(Role role, Battle battle)
+        {
             GM_LoverResult guard = new GM_LoverResult();
             guard.id = role.id;
             guard.name = role.name;
             guard.level = role.level;
             guard.proffesion = role.profession;
             guard.gang = string.Empty;
-            guard.killed = battle.monsters.Count;
-            GiveGoods(session, role, loverSoulStone, guard.killed);
             lock (stateLock)
-                role.gold = gold = role.gold + guard.killed;
-            SendChange(session, PropertyGold, gold);
+                guard.killed = battle.monsters.FindAll(monster => monster.hp == 0).Count;
             foreach (int reward in new[] { loverSoulStone, loverDiamond })
             {
                 GM_LoverObject won = new GM_LoverObject();
@@ -78,10 +98,7 @@ namespace GameServer
                 won.objectcount = guard.killed;
                 guard.objects.Add(won);
             }
-            GM_LoverResultPack result = new GM_LoverResultPack();
-            result.result.Add(guard);
-            result.count = result.result.Count;
-            session.Send(GameMessage.GM_POST_LOVER_RESULT, result);
+            return guard;
         }
     }
 }

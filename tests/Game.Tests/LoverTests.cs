@@ -2,9 +2,10 @@ using GameServer;
 using Xunit;
 
 // Guard the lover, from the activity hall: a role under level 12 is refused by the client; one of
-// level 12 (the test's server settings) makes its team and enters the copy, where the guard's HUD
-// buys the statue's repair for diamonds; the wave killed, the copy's result lists the guard with
-// its kills and what it won, and back in the city the diamonds show both.
+// level 12 (the test's server settings) makes its team, which a second one joins, and both enter the
+// copy, where each sees the other's health bar in the team's colour; the guard's HUD buys the statue's
+// repair for diamonds; the wave killed, the copy's result lists both guards with their kills and what
+// they won, and back in the city the diamonds show both.
 public class LoverTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -33,8 +34,23 @@ public class LoverTests
             OpenLoverGuard();
             string team = Main + "ui_scene_team_info_teamUI/Camera/Anchor/Panel/";
             StartPathTests.RunUntilShown(team + "funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Start\"");
+
+            // A third player's window joins the team, which the leader starts.
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("lover03", "Lovc");
+            StartPathTests.CloseNotice();
+            OpenLoverGuard();
+            StartPathTests.RunUntilShown(team + "curTeam/teamInfo/member2/Label_Name: label \"[Lovc]\"");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(team + "curTeam/teamInfo/member2/Label_Name: label \"[Lovc]\"");
             StartPathTests.Do("click " + team + "funContent/btn_Function");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(FightTests.Head + "hp_label: ")), "the battle HUD");
+            // In the copy each sees the other (roles 2 and 3) with its health bar in the team's colour.
+            string bar = Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_";
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(bar + "2/blood/top: sprite xue3");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(bar + "3/blood/top: sprite xue3");
             string guard = Main + "ui_scene_guard_lover_TestGuard/Camera/Anchor/";
             StartPathTests.RunUntil(() => StartPathTests.Try("click " + guard + "buy"), "the guard's HUD");
             StartPathTests.RunUntilShown(guard + "Panel buy/fix/Image Button/Label: label \"20\"");
@@ -49,10 +65,14 @@ public class LoverTests
                 FightTests.Play(0.3f);
             }
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(account)), "the guard's account");
+            // Both guards: Lovb with the two it killed and what they give, Lovc (its wave still
+            // standing) with none.
             string row = account + "Panel/offset/item/";
             StartPathTests.RunUntilShown(row + "Label1: label \"Lovb\"");
+            Assert.Contains(row + "Label1: label \"Lovc\"", StartPathTests.Screen());
             Assert.Contains(row + "Label4: label \"2\"", StartPathTests.Screen());
             Assert.Contains(row + "Label5: label \"2\"", StartPathTests.Screen());
+            Assert.Contains(row + "Label4: label \"0\"", StartPathTests.Screen());
 
             // Back in the city: the help's diamonds taken, the two won given.
             StartPathTests.Do("click " + account + "Btn_return");
