@@ -267,6 +267,8 @@ namespace GameServer
             die.roleID = (uint)hit.id;
             die.playerType = (int)hit.type;
             session.Send(GameMessage.GM_NOTIFY_DIE, die);
+            if (hit != battle.role && hit != foeBattle?.role)
+                QuestKill(session, hit.typeId);
             if (hit == foeBattle?.role)
             {
                 PacketServer.SendTo(others, GameMessage.GM_NOTIFY_DIE, die);

@@ -112,12 +112,54 @@ namespace GameServer
             session.Send(GameMessage.GM_ROLE_ACCEPT_TASK_RETURN, reply);
             if (accepted != null && !finished)
                 session.Send(GameMessage.GM_ROLE_ALLOC_TASK_RETURN, accepted);
-            if (!finished)
-                return;
+            if (finished)
+                SendFinish(session, request.m_gmid);
+        }
+
+        static void SendFinish(Session session, long gmid)
+        {
             GM_Task_Finsh finish = new GM_Task_Finsh();
-            finish.m_TaskID = request.m_gmid;
+            finish.m_TaskID = gmid;
             finish.m_TaskDescribe = string.Empty;
             session.Send(GameMessage.GM_ROLE_FINSH_TASK, finish);
+        }
+
+        // A monster of the type killed by the role: in each quest it holds under way, each
+        // condition on that monster (type 0) not yet met counts one more kill, and the client is
+        // told the quest's new counts (TASK_PROGRESS_CHANGE, which TaskModel reads by the quest's
+        // GMID and the condition's id). A quest whose conditions are all met then is finished
+        // (state 2), as an accept does, and can be handed in.
+        void QuestKill(Session session, int monsterTypeId)
+        {
+            List<GMUpdateTaskCondition> updates = new List<GMUpdateTaskCondition>();
+            List<long> finished = new List<long>();
+            lock (stateLock)
+            {
+                List<GMTask> tasks;
+                if (!roleTasks.TryGetValue(session.roleId, out tasks))
+                    return;
+                foreach (GMTask task in tasks)
+                {
+                    if (task.m_State != 1)
+                        continue;
+                    List<GMTaskCondition> raised = task.m_Condition.FindAll(condition =>
+                        condition.m_Type == 0 && condition.m_ID == monsterTypeId && condition.m_FinishNum < condition.m_NeedNum);
+                    if (raised.Count == 0)
+                        continue;
+                    raised.ForEach(condition => condition.m_FinishNum++);
+                    GMUpdateTaskCondition update = new GMUpdateTaskCondition();
+                    update.m_GMID = task.m_GMID;
+                    update.m_condition.AddRange(raised);
+                    updates.Add(update);
+                    if (task.m_Condition.TrueForAll(condition => condition.m_FinishNum >= condition.m_NeedNum))
+                    {
+                        task.m_State = 2;
+                        finished.Add(task.m_GMID);
+                    }
+                }
+            }
+            updates.ForEach(update => session.Send(GameMessage.GM_TASK_PROGRESS_CHANGE, update));
+            finished.ForEach(gmid => SendFinish(session, gmid));
         }
 
         // Result 1: the role holds no such finished quest. Otherwise the role gets the quest's
