@@ -58,13 +58,14 @@ public class FightTests
         StartPathTests.RunUntilShown(Chooser + "ChooseDiff/Title: label \"Forest Edge\"");
     }
 
-    // Copy 1101 entered at a difficulty (btn_1 normal, btn_2 hard), up to the HUD's full health.
-    public static void EnterCopy(int difficulty)
+    // Copy 1101 entered at a difficulty (btn_1 normal, btn_2 hard), up to the HUD's full health
+    // (a level-1 mage's, unless told).
+    public static void EnterCopy(int difficulty, string health = "380/380")
     {
         OpenCopy();
         StartPathTests.Do("click " + Chooser + "ChooseDiff/offset/Kind/btn_" + difficulty);
         StartPathTests.Do("click " + Chooser + "ChooseDiff/btnsTable/EnterFB");
-        StartPathTests.RunUntilShown(Head + "hp_label: label \"380/380\"");
+        StartPathTests.RunUntilShown(Head + "hp_label: label \"" + health + "\"");
     }
 
     // The HUD's attack, again and again, until what it is for is done.
@@ -93,13 +94,19 @@ public class FightTests
     // its result, a card and the way back to the city.
     public static void WinCopyAndReturn()
     {
-        EnterCopy(1);
+        WinCopyAndLeave("380/380");
+        StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 30%\"");
+    }
+
+    // Copy 1101 entered at its normal difficulty with that full health, won, and left by the way back.
+    public static void WinCopyAndLeave(string health)
+    {
+        EnterCopy(1, health);
         WinCopy();
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + Account + "AnchorBottomRight/GoOnUI"), "the result's end");
         string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
-        StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 30%\"");
     }
 
     // The damage figures the HUD shows over the roles, each a row of sprite digits; the local

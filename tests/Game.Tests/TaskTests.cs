@@ -3,7 +3,7 @@ using Xunit;
 
 // Quests, as the player meets them: the server gives the new role its first quest, the city's
 // tracker shows it and opens the quest window on it, the player accepts it there and hands it in;
-// the next quest, taken, shows under way.
+// the next quest, taken, shows under way, and a Forest Wolf killed in a copy counts for it.
 public class TaskTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/";
@@ -46,6 +46,13 @@ public class TaskTests
             StartPathTests.RunUntilShown(Window + "Panel Right/Group/Panel Clip/descripe: label \"Drive off the Forest Wolves.\"");
             Assert.Contains(Window + "Panel Right/Group/Btn/Button_Auto/Label: label \"task sendnow\"", StartPathTests.Screen());
             Assert.Contains(Window + "Panel Right/Group/Panel Clip/conditionText: label \"[ff0000]Forest Wolf  0/5\"", StartPathTests.Screen());
+
+            // Copy 1101's wave holds a Forest Wolf: won (by the level-2 role), the hunt counts it,
+            // which the tracker shows back in the city once the story has played again.
+            StartPathTests.Do("click " + Window + "Panel Right/Button_Return");
+            FightTests.WinCopyAndLeave("430/430");
+            StoryTests.WatchStory();
+            StartPathTests.RunUntilShown(row + "/detail: label \"[FFFFFF]Forest Wolf  1/5\"");
         }
         finally
         {
