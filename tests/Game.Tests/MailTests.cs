@@ -90,9 +90,14 @@ public class MailTests
             StartPathTests.Do("click " + row.Substring(0, row.Length - subject.Length));
             StartPathTests.RunUntilShown(Detail + "Panel/offset/Label: label \"Meet me at the gate.\"");
             StartPathTests.RunUntilShown(row);
+            // The opened mail closes by its own button and opens again from the list.
+            StartPathTests.Do("click " + Detail + "bk/close");
+            StartPathTests.RunUntilClosed(Detail);
+            StartPathTests.Do("click " + row.Substring(0, row.Length - subject.Length));
+            StartPathTests.RunUntilShown(Detail + "Panel/offset/Label: label \"Meet me at the gate.\"");
             StartPathTests.Do("click " + Detail + "Button (delete)");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.EndsWith(subject)), "the mail deleted");
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Detail));
+            StartPathTests.RunUntilClosed(Detail);
         }
         finally
         {
