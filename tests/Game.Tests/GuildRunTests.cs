@@ -3,10 +3,10 @@ using Xunit;
 
 // The leader of a guild sees a second player's application on the log tab, accepts it and finds the
 // role in the member list, and the applicant is told; the leader's new notice is kept and shown; the
-// guild handed on and a member put out are seen at once by both players. A leader invites a role,
-// ranks, kicks and hands the guild on to its members, reads the guild's log and quits; a refused
-// invitation leaves the leader a system notice. A member's
-// donation raises its contribution and leads the guild's donors; the contribution raises a guild
+// guild handed on and a member put out are seen at once by both players. A leader invites a second
+// player's role, which is told at once and refuses in its notice window, and the leader gets a system
+// notice of it; the leader ranks, kicks and hands the guild on to its members, reads the guild's log
+// and quits. A member's donation raises its contribution and leads the guild's donors; the contribution raises a guild
 // skill and buys from the guild shop, whose offer diamonds refresh. The activity tab opens the
 // blessings, of which a member gives one a day, and the life tree, which grows as it is watered.
 public class GuildRunTests
@@ -123,25 +123,43 @@ public class GuildRunTests
             GuildTests.FoundGuild("Dawnguard");
             int vice = servers.AddGangMember("Dawnguard", "leader04", "Leadd", 2);
             int kicked = servers.AddGangMember("Dawnguard", "leader05", "Leade", 3);
-            int invited = servers.AddRole("leader06", "Leadf", 1);
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("leader06", "Leadf");
 
-            // The friend window's row menu invites a found role.
+            // The leader's friend window's row menu invites the second player's role, found by name.
+            StartPathTests.SwitchPlayer();
             string friend = Main + "ui_scene_friend_ui/Camera/Panel/anchor/";
+            string found = friend + "button_childpanel/drag_panel/table/";
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/friend");
             StartPathTests.RunUntilShown(friend + "button_childpanel/nearfriend/Label: label \"friend_near\"");
             StartPathTests.Do("click " + friend + "button_childpanel/searchfriend");
             StartPathTests.Do("type " + friend + "panel_search/Input Leadf");
             StartPathTests.Do("click " + friend + "panel_search/Btn_search");
-            StartPathTests.RunUntilShown(friend + "button_childpanel/drag_panel/table/item" + invited + "/name/value: label \"Leadf\"");
-            StartPathTests.Do("click " + friend + "button_childpanel/drag_panel/table/item" + invited);
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(found) && line.EndsWith("/name/value: label \"Leadf\"")), "the role found");
+            string row = StartPathTests.Screen().Find(line => line.StartsWith(found) && line.EndsWith("/name/value: label \"Leadf\"")).Substring(found.Length).Split('/')[0];
+            StartPathTests.Do("click " + found + row);
             StartPathTests.Do("click " + friend + "poppanel/button_invite_union");
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"Leadfunion invite 0\"");
 
-            // The invited role refuses: the notice button shows the leader's system notice of it.
-            servers.RefuseGangInvites("Leadf");
+            // The invited player is told at once and refuses in its notice window's guild tab.
             string notice = Main + "ui/Camera/Panel/RightTop_AnChor/Notice_btn";
             string info = Main + "ui_scene_information_source_ui/Camera/Panel/Anchor/";
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown(notice + ": sprite main_notice");
+            StartPathTests.Do("click " + notice);
+            StartPathTests.RunUntilShown(info + "check_panel/check_union/Label: label \"information_table 2\"");
+            StartPathTests.Do("click " + info + "check_panel/check_union");
+            string invited = "/label_request/Label: label \"[9900FF]Dawnguard[-] information_source 2\"";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith(invited)), "the invitation");
+            string invitation = StartPathTests.Screen().Find(line => line.EndsWith(invited)).Replace(invited, "");
+            StartPathTests.Do("click " + invitation + "/button_refuse");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(invitation));
+            StartPathTests.Do("click " + info + "Btn_return");
+            StartPathTests.RunUntilClosed(info);
+
+            // The leader's notice button shows the system notice of the refusal.
+            StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(notice + ": sprite main_notice");
             StartPathTests.Do("click " + notice);
             StartPathTests.RunUntilShown(info + "check_panel/check_system/Label: label \"information_table 4\"");

@@ -1,10 +1,10 @@
 using GameServer;
 using Xunit;
 
-// A second player's friend request (its friend window's search, the row's add) and another guild's
-// invitation light the city's notice button, which opens them: the request is accepted and each
-// player's friend list shows the other, until the asker removes the friend; the invitation is
-// refused and its row removed.
+// A second player's friend request (its friend window's search, the row's add) lights the city's
+// notice button, which opens it: the request is accepted and each player's friend list shows the
+// other, until the asker removes the friend. (A guild's invitation, refused in the same window, is
+// played in GuildRunTests.)
 public class RequestTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -21,17 +21,14 @@ public class RequestTests
     }
 
     [Fact]
-    public void AFriendRequestIsAcceptedAndAGuildInvitationRefused()
+    public void AFriendRequestIsAccepted()
     {
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
-            int inviter = servers.AddRole("inviter01", "Invitera", 3);
-            servers.AddGang(inviter, "Moonward");
             StartPathTests.EnterCity("asker01", "Askera");
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.EnterCity("answer01", "Answera");
-            servers.InviteToGang(inviter, "Answera");
 
             // The first player finds the second's role and asks it to be a friend.
             StartPathTests.SwitchPlayer();
@@ -52,12 +49,7 @@ public class RequestTests
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith(asked)), "the friend request");
             string request = StartPathTests.Screen().Find(line => line.EndsWith(asked)).Replace(asked, "");
             StartPathTests.Do("click " + request + "/button_accept");
-            StartPathTests.Do("click " + Info + "check_panel/check_union");
-            string invitation = Info + "info/info_panel/table/item" + inviter;
-            StartPathTests.RunUntilShown(invitation + "/label_request/Label: label \"[9900FF]Moonward[-] information_source 2\"");
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(request));
-            StartPathTests.Do("click " + invitation + "/button_refuse");
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(invitation));
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(request)), "the request answered");
             StartPathTests.Do("click " + Info + "Btn_return");
             StartPathTests.RunUntilClosed(Info);
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
