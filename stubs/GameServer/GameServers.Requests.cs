@@ -128,15 +128,6 @@ namespace GameServer
             session.Send(GameMessage.GM_INVITE_JOIN_GANG_RETURN, reply);
         }
 
-        // Another player's role invites the named role into its guild, as its client would.
-        public void InviteToGang(int inviterId, string roleName)
-        {
-            int roleId;
-            lock (stateLock)
-                roleId = roles.Find(r => r.name == roleName).id;
-            InviteToGang(inviterId, roleId);
-        }
-
         int InviteToGang(int inviterId, int roleId)
         {
             GM_AllInviteData told = new GM_AllInviteData();
@@ -198,17 +189,6 @@ namespace GameServer
             }
             if (joined != null)
                 session.Send(GameMessage.GM_GANG_APPLY_HANDLE_NOTIFY, joined);
-        }
-
-        // Another player's role refuses the guild invitations it holds, as its client would.
-        public void RefuseGangInvites(string roleName)
-        {
-            lock (stateLock)
-            {
-                int roleId = roles.Find(r => r.name == roleName).id;
-                foreach (GM_InviteData invite in gangInvites.FindAll(i => i.operId == roleId))
-                    AnswerGangInvite(invite, 1);
-            }
         }
 
         // The invitation answered (under stateLock); the notice of joining, or null.
