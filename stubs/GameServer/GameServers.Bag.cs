@@ -1,4 +1,5 @@
-// Stands in for the game's logic server: the bag's requests (split, tidy, discard).
+// Stands in for the game's logic server: the bag's requests (split, tidy, discard) and the
+// consumables' shortcut bar the bag model reads at login.
 using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
@@ -102,6 +103,47 @@ namespace GameServer
             else
                 session.Send(GameMessage.GM_PACK_NOTIFY, emptied);
             session.Send(GameMessage.GM_PACK_DELOBJECT_RETURN, reply);
+        }
+
+        // The consumables each role put on its shortcut bar, by role id: slot (from 0) to item type.
+        readonly Dictionary<int, SortedDictionary<int, int>> consumableHotKeys = new Dictionary<int, SortedDictionary<int, int>>();
+
+        // A slot of the role's shortcut bar takes the item type the client puts there (type 0
+        // empties it); result 0, on which the client sets its slot.
+        void SetConsumableHotKey(Session session, GTNetPacket packet)
+        {
+            GM_SetConsumableHotkey request = Session.Read<GM_SetConsumableHotkey>(packet);
+            lock (stateLock)
+            {
+                SortedDictionary<int, int> keys;
+                if (!consumableHotKeys.TryGetValue(session.roleId, out keys))
+                    consumableHotKeys[session.roleId] = keys = new SortedDictionary<int, int>();
+                if (request.type > 0)
+                    keys[request.keypos] = request.type;
+                else
+                    keys.Remove(request.keypos);
+            }
+            GM_SetConsumableHotkeyReturn reply = new GM_SetConsumableHotkeyReturn();
+            reply.keypos = request.keypos;
+            reply.type = request.type;
+            session.Send(GameMessage.GM_SET_CONSUMABLE_HOTKEY_RETURN, reply);
+        }
+
+        // The role's shortcut bar as it was set: each slot's item type (skillid) at its slot
+        // (postion); a new role's bar is empty.
+        void ConsumableHotKeys(Session session, GTNetPacket packet)
+        {
+            GM_HotKeyList reply = new GM_HotKeyList();
+            reply.roleid = session.roleId;
+            lock (stateLock)
+            {
+                SortedDictionary<int, int> keys;
+                if (consumableHotKeys.TryGetValue(session.roleId, out keys))
+                    foreach (KeyValuePair<int, int> key in keys)
+                        reply.hotskill.Add(new GM_HotKey { skillid = key.Value, postion = key.Key });
+            }
+            reply.count = reply.hotskill.Count;
+            session.Send(GameMessage.GM_CONSUM_HOTKEY_RETURN, reply);
         }
 
         static GMObject BagObject(Item item)

@@ -99,6 +99,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SERVERTIMEREQUEST, ServerTimeReturn);
             Logic.Handle(GameMessage.GM_CHECKTIME_REQUEST, CheckTime);
             Logic.Handle(GameMessage.GM_PACK_REQUEST, Bags);
+            Logic.Handle(GameMessage.GM_CONSUM_HOTKEY_REQUEST, ConsumableHotKeys);
+            Logic.Handle(GameMessage.GM_SET_CONSUMABLE_HOTKEY, SetConsumableHotKey);
             Logic.Handle(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, (session, packet) => session.Send(GameMessage.GM_REQUEST_FASHIONHIDE_FLAG, new GM_HideFashionReturn()));
             Logic.Handle(GameMessage.GM_MAIL_REQUEST, Mails);
             Logic.Handle(GameMessage.GM_GS_GET_FRIEND_REQUEST_FROM_CLIENT, (session, packet) => session.Send(GameMessage.GM_GS_SEND_FRIEND_DATA_TO_CLIENT, Friends(session, friendLists)));
