@@ -1,6 +1,7 @@
 // Stands in for the logic server's first-charge offer: the weapon and the goods a role's first
 // recharge earns, with their states. A role has charged once one of its payment orders is paid;
-// none ever is (see Recharge), so the offer waits for a charge and nothing can be claimed.
+// none ever is (see Recharge), so the offer waits for a charge and nothing can be claimed. Also the
+// gift activities the client asks for at login, and which of them hold a gift for the role.
 using PBMessage;
 using ZalveFen;
 
@@ -11,6 +12,35 @@ namespace GameServer
         // The weapon of the offer (the Oak Wand) and its goods: item and count.
         const int firstChargeWeapon = 1100000003;
         static readonly int[,] firstChargeGoods = { { 1305610001, 10 }, { 1307130003, 2 } };
+
+        // The activity ids (the client's ActivityEnum) of the first charge and the online gift, and
+        // the class of gift activities that holds the charge offers.
+        const int firstChargeActivity = 101, onlineGiftActivity = 301, chargeActivityClass = 1;
+
+        // The gift activities of the class the client asks for: the charge class holds the first
+        // charge, its gift waiting once the role has charged, which no role has (no order is paid);
+        // the server runs no gift activities of the other classes.
+        void GiftActivities(Session session, GTNetPacket packet)
+        {
+            GM_OtherActivityClass request = Session.Read<GM_OtherActivityClass>(packet);
+            GM_OtherActivityPack reply = new GM_OtherActivityPack();
+            reply.roleid = session.roleId;
+            reply.activityclass = request.activityclass;
+            if (request.activityclass == chargeActivityClass)
+                reply.activitys.Add(new GM_OtherActivity { activityid = firstChargeActivity, name = "First Charge", hasgift = false });
+            session.Send(GameMessage.SM_GB_ACTIVITYS_DATA_TO_CLIENT, reply);
+        }
+
+        // The activities with a gift waiting for the role, whose buttons the client marks: the
+        // online gift once its time is served (see Online); the first charge's never (no charge).
+        void ActivitiesWithGifts(Session session, GTNetPacket packet)
+        {
+            GM_ActivityList reply = new GM_ActivityList();
+            if (OnlineSecondsLeft(session.roleId) == 0)
+                reply.activityid.Add(onlineGiftActivity);
+            reply.count = (uint)reply.activityid.Count;
+            session.Send(GameMessage.GM_GET_OTHER_ACTIVITY_HAS_GIFTBAG_RETURN, reply);
+        }
 
         // weapon_state 0: not yet claimable (no charge).
         void FirstChargeWeapon(Session session, GTNetPacket packet)

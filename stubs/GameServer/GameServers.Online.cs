@@ -20,15 +20,21 @@ namespace GameServer
         void OnlineGift(Session session, GTNetPacket packet)
         {
             GM_OnlineData reply = new GM_OnlineData();
+            reply.lefttime = OnlineSecondsLeft(session.roleId);
+            reply.objects.Add(new GM_RewardObject { objectid = onlineGift[0], count = (uint)onlineGift[1] });
+            session.Send(GameMessage.GM_GET_ONLINE_DATE_RETURN, reply);
+        }
+
+        // The seconds the role still has to stay online for its gift; its time counts from the first ask.
+        int OnlineSecondsLeft(int roleId)
+        {
             lock (stateLock)
             {
                 DateTime since;
-                if (!onlineSince.TryGetValue(session.roleId, out since))
-                    onlineSince[session.roleId] = since = DateTime.UtcNow;
-                reply.lefttime = Math.Max(0, settings.onlineGiftSeconds - (int)(DateTime.UtcNow - since).TotalSeconds);
+                if (!onlineSince.TryGetValue(roleId, out since))
+                    onlineSince[roleId] = since = DateTime.UtcNow;
+                return Math.Max(0, settings.onlineGiftSeconds - (int)(DateTime.UtcNow - since).TotalSeconds);
             }
-            reply.objects.Add(new GM_RewardObject { objectid = onlineGift[0], count = (uint)onlineGift[1] });
-            session.Send(GameMessage.GM_GET_ONLINE_DATE_RETURN, reply);
         }
     }
 }

@@ -271,6 +271,8 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
             Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
             Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
+            Logic.Handle(GameMessage.GM_GB_ACTIVITYS_REQUEST_FROM_CLIENT, GiftActivities);
+            Logic.Handle(GameMessage.GM_GET_OTHER_ACTIVITY_HAS_GIFTBAG, ActivitiesWithGifts);
             Logic.Handle(GameMessage.GM_DAYREWARD_DETAIL_REQUEST, DayRewardDetail);
             Logic.Handle(GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST, ArenaRewardDetail);
             Logic.Handle(GameMessage.GM_USE_KEY_REQUEST, UseGiftCode);
