@@ -41,6 +41,23 @@ namespace GameServer
             session.Send(GameMessage.GM_DAYREWARD_LIST_RETURN, reply);
         }
 
+        // The count of daily gifts the role may claim now (the rows above with activeState 1), which
+        // the client asks for at login (GM_NOTIFY_DAYREWARD) and reads as GM_LOGIN_REWARDNOTIFY_RETURN:
+        // its welfare button's mark. A claim of one tells it one less (GM_NOTIFY_REWARDCOUNT -1), a
+        // gift that falls due one more (+1).
+        int DayRewardsDue(Session session)
+        {
+            return (SignInState(session) == 1 ? 1 : 0) + WelfareGifts(session).FindAll(gift => gift.activeState == 1).Count;
+        }
+
+        void DayRewardCount(Session session, GTNetPacket packet)
+        {
+            GM_Result reply = new GM_Result();
+            lock (stateLock)
+                reply.m_Result = DayRewardsDue(session);
+            session.Send(GameMessage.GM_LOGIN_REWARDNOTIFY_RETURN, reply);
+        }
+
         // m_result as RewardResult: 0 paid, 1 no such gift, 3 already claimed today.
         void ClaimDayReward(Session session, GTNetPacket packet)
         {
@@ -53,6 +70,7 @@ namespace GameServer
                 return;
             }
             long money = 0;
+            int due = 0;
             lock (stateLock)
             {
                 if (role == null || request.activeID != signInActiveId)
@@ -65,16 +83,26 @@ namespace GameServer
                 }
                 else
                 {
+                    due = DayRewardsDue(session);
                     signInDays[role.id] = DateTime.UtcNow.Date;
                     signInCounts[role.id] = signInCounts.GetValueOrDefault(role.id) + 1;
                     role.money = money = role.money + signInMoney;
                     reply.m_describe = "You signed in today and received " + signInMoney + " Gold.";
+                    due = DayRewardsDue(session) - due;
                 }
             }
             session.Send(GameMessage.GM_DAYREWARD_ACHIEVE_RETURN, reply);
             if (reply.m_result != 0)
                 return;
             SendChange(session, PropertyMoney, money);
+            SendDayRewardsDue(session, due);
+        }
+
+        // The change in the count of daily gifts due, told a step at a time, as the client counts them.
+        static void SendDayRewardsDue(Session session, int change)
+        {
+            for (; change != 0; change -= Math.Sign(change))
+                session.Send(GameMessage.GM_NOTIFY_REWARDCOUNT, new GM_Result { m_Result = Math.Sign(change) });
         }
     }
 }

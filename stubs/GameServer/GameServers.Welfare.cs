@@ -95,8 +95,10 @@ namespace GameServer
         {
             GM_AchieveResult reply = new GM_AchieveResult();
             List<GMObject> added = new List<GMObject>();
+            int due = 0;
             lock (stateLock)
             {
+                due = DayRewardsDue(session);
                 int days;
                 signInCounts.TryGetValue(session.roleId, out days);
                 if (role == null || (request.activeID != rateGiftId && request.activeID != signDaysGiftId))
@@ -115,10 +117,12 @@ namespace GameServer
                     }
                     reply.m_describe = "Your gift is in your bags.";
                 }
+                due = DayRewardsDue(session) - due;
             }
             foreach (GMObject obj in added)
                 session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             session.Send(GameMessage.GM_DAYREWARD_ACHIEVE_RETURN, reply);
+            SendDayRewardsDue(session, due);
         }
 
         // The item, into its stack in the bag of its kind, as the client is told of it.

@@ -119,6 +119,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_REQUEST_BUY_TIREDVALUE, BuyStamina);
             Logic.Handle(GameMessage.GM_DAYREWARD_LIST_REQUEST, DayRewards);
             Logic.Handle(GameMessage.GM_DAYREWARD_ACHIEVE_REQUEST, ClaimDayReward);
+            Logic.Handle(GameMessage.GM_NOTIFY_DAYREWARD, DayRewardCount);
             Logic.Handle(GameMessage.GM_UNLOCKSYSTEMLIST_REQUEST, OpenSystems);
             Logic.Handle(GameMessage.GM_EQUIP_GRADE_REQUEST, EquipGrades);
             Logic.Handle(GameMessage.GM_SKILL_UPGRADE, SkillUpgrade);
@@ -270,9 +271,9 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_CREATE_PAYMENT_REQUEST, CreatePayment);
             Logic.Handle(GameMessage.GM_FIRST_CHARGE_DATA_REQUEST, FirstChargeWeapon);
             Logic.Handle(GameMessage.GM_REQUEST_CHARGE_INFO, ChargeInfo);
-            Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
             Logic.Handle(GameMessage.GM_GB_ACTIVITYS_REQUEST_FROM_CLIENT, GiftActivities);
             Logic.Handle(GameMessage.GM_GET_OTHER_ACTIVITY_HAS_GIFTBAG, ActivitiesWithGifts);
+            Logic.Handle(GameMessage.GM_TITLE_REQUEST, RiseData);
             Logic.Handle(GameMessage.GM_DAYREWARD_DETAIL_REQUEST, DayRewardDetail);
             Logic.Handle(GameMessage.GM_DAYREWARD_JJDETAIL_REQUEST, ArenaRewardDetail);
             Logic.Handle(GameMessage.GM_USE_KEY_REQUEST, UseGiftCode);

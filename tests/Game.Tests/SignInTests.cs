@@ -2,9 +2,11 @@ using GameServer;
 using Xunit;
 
 // The city's welfare button opens the daily gifts, where today's sign-in gift from the server's list
-// waits; claiming it has the server pay its gold and mark it claimed.
+// waits (the button marked for it); claiming it has the server pay its gold and mark it claimed, and
+// the mark goes.
 public class SignInTests
 {
+    const string Mark = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/Grid/welfare/icon: sprite red_point";
     const string Window = "FTSceneManager/FTSceneMain/ui_scene_edReward_ui/Camera/Panel/Anchor/";
     const string Row = Window + "Panel/offset/801/";
 
@@ -15,6 +17,7 @@ public class SignInTests
         try
         {
             StartPathTests.EnterCity("signer01", "Signa");
+            StartPathTests.RunUntilShown(Mark);
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/Grid/welfare");
             StartPathTests.RunUntilShown(Row + "Label (name): label \"Daily Sign-in\"");
             Assert.Contains(Row + "Label (detail): label \"200 Gold\"", StartPathTests.Screen());
@@ -30,6 +33,7 @@ public class SignInTests
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Label: label \"You signed in today and received 200 Gold.\"");
             StartPathTests.RunUntilShown(Row + "Button/bk1/Label: label \"everyday reward unArriveTime\"");
             Assert.Contains(Row + "Sprite (di): sprite label_3_1", StartPathTests.Screen());
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Contains(Mark), "the welfare button's mark gone");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/Camera/Anchor/Panel/Button");
             StartPathTests.RunUntilClosed("FTSceneManager/FTSceneMain/ui_scene_edReward_rewardDialog/");
         }
