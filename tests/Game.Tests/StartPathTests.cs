@@ -87,28 +87,35 @@ public class StartPathTests
     }
 
     // The servers' log line of a request the steps send: "[logic] request NAME" once a handler has
-    // taken it, or the line that leaves it unanswered. (The console's writer locks itself a write.)
+    // taken it, or the line that leaves it unanswered.
     public static string LoggedRequest(string request, Action steps)
+    {
+        return ServerLog(request, steps).First(line => line.Contains("request " + request));
+    }
+
+    // The servers' log lines from the steps on, once it holds the line of a request they send (see
+    // LoggedRequest). (The console's writer locks itself a write.)
+    public static List<string> ServerLog(string request, Action steps)
     {
         StringWriter log = new StringWriter();
         TextWriter console = Console.Out;
         Console.SetOut(log);
-        string line = null;
+        List<string> lines = null;
         try
         {
             steps();
             RunUntil(() =>
             {
                 lock (Console.Out)
-                    line = log.ToString().Split('\n').FirstOrDefault(one => one.Contains("request " + request));
-                return line != null;
+                    lines = log.ToString().Split('\n').Select(one => one.TrimEnd()).ToList();
+                return lines.Exists(one => one.Contains("request " + request));
             }, "the servers' log of " + request);
         }
         finally
         {
             Console.SetOut(console);
         }
-        return line.TrimEnd();
+        return lines;
     }
 
     public static void Do(string command)
@@ -300,7 +307,12 @@ public class StartPathTests
             RunUntilShown("FTSceneManager/FTSceneNewLogin/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"account create error 5\"");
 
             // The city's head shows the new role's profession, level and money as the server gave them.
-            EnterCity("hero01", "Aria");
+            // Each request on the way in is answered or taken (the last, the activities' gifts, asked
+            // on the activities' reply), but the two the README names: the rune set's, asked before a
+            // role is chosen, and the top duel's frame.
+            List<string> log = ServerLog("GM_GET_OTHER_ACTIVITY_HAS_GIFTBAG", () => EnterCity("hero01", "Aria"));
+            Assert.Equal(new[] { "GM_RUNIC_REQUEST", "GM_TOPFIGHT_BACKFRAME_REQUEST" },
+                log.Where(line => line.EndsWith("left unanswered")).Select(line => line.Split(' ')[3]).Distinct().OrderBy(name => name));
             Assert.Contains(CityHead + "head_btn: sprite profession_2", Screen());
             Assert.Contains(CityHead + "ResUI/Gold/Label: label \"1,000\"", Screen());
             RunFor(4f); // past the three seconds after the first HP change, which hide only a blood bar
