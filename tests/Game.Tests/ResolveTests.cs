@@ -23,6 +23,9 @@ public class ResolveTests
             StartPathTests.Do("click " + City + "ui_btn");
             StartPathTests.Do("click " + City + "UI/Grid/resolve");
             StartPathTests.RunUntilShown(Shop + "resolve/Panel/1/name: label \"[00F0FF]Copper Ring\"");
+            // The shop opens the bag beside it as it starts; a player breaks down once both stand.
+            // While the bag still loads the client opens no other window (the received goods).
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Bag)), "the bag beside the shop");
             Assert.Contains(Shop + "resolve/Panel/1: checkbox on", StartPathTests.Screen());
             Assert.Contains(Shop + "resolve/material/Label: label \"2\"", StartPathTests.Screen());
             // The total follows the rows' checks: nothing with the ring unchecked, its 2 parts again checked.
