@@ -22,9 +22,11 @@ namespace GameServer
         readonly List<Gladiator> gladiators = new List<Gladiator>();
         DateTime colosseumEnd;
         System.Threading.Timer colosseumRound;
-        // The arena's copy (the client's own temporary PvP join names it) and a round's length.
+        // The arena's copy (the client's own temporary PvP join names it) and a round's length,
+        // counted by the server's clock: long enough for a second role to come and a fight (the
+        // test's kill takes some 5 s of play), also where the player's frames run slowly.
         const uint colosseumCopy = 10000;
-        const int colosseumSeconds = 8;
+        const int colosseumSeconds = 20;
         // Result 4: the role is in the round already (the client shows no prompt for it).
         const uint colosseumIn = 4;
 
