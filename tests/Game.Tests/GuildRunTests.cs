@@ -282,6 +282,9 @@ public class GuildRunTests
             StartPathTests.Do("click " + Panel + "Index/InputPanel/OK");
             StartPathTests.RunUntilShown(Panel + "Index/Contribution_panel/my_honor_label: label \"30\"");
             StartPathTests.Do("click " + Panel + "Kind/skill_btn");
+            // The contribution the client checks the price against comes with a notice of its own,
+            // after the donation's answer: a player upgrades once the skill tab shows it.
+            StartPathTests.RunUntilShown(skills + "valuenum: label \"30\"");
             StartPathTests.Do("click " + skills + "Skill_panel/upgrade_btn");
             StartPathTests.RunUntilShown(row + "lv: label \"1\"");
             Assert.Contains(skills + "Skill_panel/now_detail: label \"Max HP +50\"", StartPathTests.Screen());
