@@ -116,6 +116,10 @@ public class GuildCopyTests
             // the try taken, and its ranking each member's damage.
             StartPathTests.Do("click " + result + "Btn_return");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_") && line.EndsWith("/name: label \"[00FF00]Gilda\"")), "the role in the city");
+            // The city asks for the guilds anew as it starts: between the answer's list of guilds and
+            // the role's own guild the client takes the role for guildless, and the menu's guild
+            // opens the list of guilds. A player opens the guild once the city stands.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Wolfbane\"");
