@@ -37,9 +37,9 @@ public class FriendTests
             StartPathTests.Do("click " + Window + "poppanel/button_add_friend");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"friend_tip 0\"");
             StartPathTests.Do("click " + Window + "button_childpanel/myfriend");
-            StartPathTests.RunFor(1f);
+            // The tab's list is drawn anew with the server's answer, however long it takes.
+            StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Table + "item" + other)), "the friend tab's list");
             Assert.Contains(Window + "MaxFriendTips/count: label \"0/99\"", StartPathTests.Screen());
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Table + "item" + other));
 
             // The window closes by its exit button, and the menu opens it again.
             StartPathTests.Do("click " + Window + "Btn_exit");
