@@ -73,7 +73,8 @@ public class ItemUseTests
             StartPathTests.Do("type " + Rename + "Input Renamed");
             StartPathTests.Do("click " + Rename + "Image Button sure");
             StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Renamed\"");
-            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Rename));
+            // The new name is told apart from the card's answer, which closes the window.
+            StartPathTests.RunUntilClosed(Rename);
 
             // The second player is told the new name, and sees it again when it comes into the city anew.
             StartPathTests.SwitchPlayer();
