@@ -288,7 +288,7 @@ public class GuildRunTests
             StartPathTests.Do("click " + skills + "Skill_panel/upgrade_btn");
             StartPathTests.RunUntilShown(row + "lv: label \"1\"");
             Assert.Contains(skills + "Skill_panel/now_detail: label \"Max HP +50\"", StartPathTests.Screen());
-            Assert.Contains(skills + "valuenum: label \"20\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(skills + "valuenum: label \"20\""); // its own notice, after the upgrade's answer
 
             string shop = Panel + "UnionShop/";
             StartPathTests.Do("click " + Panel + "Kind/shop_btn");
