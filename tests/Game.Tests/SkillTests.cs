@@ -52,6 +52,9 @@ public class SkillTests
             StartPathTests.Do("click " + Dialog + "btnOK");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/PromptMessage: label \"skill reset skill result 0\"");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,000\"");
+            // The reset asks for the skills anew; the open window is not redrawn under the player,
+            // and one reopened before that answer shows the old levels: a player closes it later.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Skill + "Btn_panel/Btn_exit");
             StartPathTests.RunUntilClosed(Skill);
             StartPathTests.Do("click " + City + "ui_btn");
