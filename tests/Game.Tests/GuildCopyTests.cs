@@ -34,7 +34,8 @@ public class GuildCopyTests
     {
         StartPathTests.Do("click " + Panel + "Kind/fight_btn");
         StartPathTests.RunFor(1f);
-        StartPathTests.Do("click " + Panel + "UnionActivity/DragPanel/Parent/item3");
+        // The tab shows its activities with the server's answer to their lock state.
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + Panel + "UnionActivity/DragPanel/Parent/item3"), "the guild's activities");
     }
 
     [Fact]
@@ -84,6 +85,9 @@ public class GuildCopyTests
             StartPathTests.RunUntilShown(team + "funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Start\"");
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"Wolfbaneunion warn 9\"");
+            // The notice asks for the guilds anew; between the answer's list and the role's own
+            // guild its OK opens the list of guilds. A player reads the notice first.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Wolfbane\"");
             OpenCopies();
