@@ -34,7 +34,8 @@ public class GuildCopyTests
     {
         StartPathTests.Do("click " + Panel + "Kind/fight_btn");
         StartPathTests.RunFor(1f);
-        StartPathTests.Do("click " + Panel + "UnionActivity/DragPanel/Parent/item3");
+        // The tab shows its activities with the server's answer to their lock state.
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + Panel + "UnionActivity/DragPanel/Parent/item3"), "the guild's activities");
     }
 
     [Fact]
@@ -84,6 +85,9 @@ public class GuildCopyTests
             StartPathTests.RunUntilShown(team + "funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Start\"");
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"Wolfbaneunion warn 9\"");
+            // The notice asks for the guilds anew; between the answer's list and the role's own
+            // guild its OK opens the list of guilds. A player reads the notice first.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Wolfbane\"");
             OpenCopies();
@@ -116,6 +120,10 @@ public class GuildCopyTests
             // the try taken, and its ranking each member's damage.
             StartPathTests.Do("click " + result + "Btn_return");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_") && line.EndsWith("/name: label \"[00FF00]Gilda\"")), "the role in the city");
+            // The city asks for the guilds anew as it starts: between the answer's list of guilds and
+            // the role's own guild the client takes the role for guildless, and the menu's guild
+            // opens the list of guilds. A player opens the guild once the city stands.
+            StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightBottom_AnChor/UI/Grid/guild");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Wolfbane\"");
