@@ -78,7 +78,7 @@ namespace GameServer
         const int potionPercent = 60;
         // A monster's gold and exp for each of its levels; the profession of no loot.
         const int goldPerLevel = 20;
-        const int expPerLevel = 10;
+        const int expPerLevel = 20;
         const int noLoot = -2;
         // The first battle ids of monsters.
         const int monsterIds = 900001;
@@ -264,7 +264,7 @@ namespace GameServer
 
         // A hit the client worked out (its damage, negative): the one hit loses that much health,
         // down to 0, and dies there; a monster that dies drops its gold where it fell, and gives
-        // 10 exp for each of its levels. The last monster of the wave drops the copy's loot for the
+        // 20 exp for each of its levels. The last monster of the wave drops the copy's loot for the
         // role's profession too (type_copyloot), and the copy is won.
         void Attack(Session session, GTNetPacket packet)
         {

@@ -95,7 +95,7 @@ public class FightTests
     public static void WinCopyAndReturn()
     {
         WinCopyAndLeave("380/380");
-        StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 30%\"");
+        StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 60%\"");
     }
 
     // Copy 1101 entered at its normal difficulty with that full health, won, and left by the way back.

@@ -20,9 +20,9 @@ public class ResultTests
             FightTests.EnterCopy(1);
             FightTests.WinCopy();
 
-            // Two kills of 10 exp a level; the wolf's and the scout's gold; the stars' conditions.
+            // Two kills of 20 exp a level; the wolf's and the scout's gold; the stars' conditions.
             string awards = FightTests.Account + "AnchorBottomLeft/";
-            StartPathTests.RunUntilShown(awards + "Awards/award_1/LabelTime: label \"30\"");
+            StartPathTests.RunUntilShown(awards + "Awards/award_1/LabelTime: label \"60\"");
             StartPathTests.RunUntilShown(awards + "AwardsItem/goldUI/Label_gold: label \"60\"");
             string conditions = FightTests.Account + "AnchorBottomRight/Conditions/";
             StartPathTests.RunUntilShown(conditions + "condition_0/Label: label \"Clear the dungeon\"");
@@ -35,7 +35,7 @@ public class ResultTests
             StartPathTests.RunUntil(() => StartPathTests.Try("click " + Cards + "Cards/ButtonCard_1"), "the cards dealt");
             StartPathTests.RunUntilShown(Cards + "Items/ButtonItem_0/Label: label \"color 1Iron Spear[-] x1\"");
             StartPathTests.RunUntil(() => StartPathTests.Try("click " + Cards + "background/Button/ButtonReturnCity"), "the way back");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 30%\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 60%\"");
 
             // The chapter's chooser shows the copy's three stars.
             FightTests.OpenChooser();
