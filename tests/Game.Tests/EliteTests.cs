@@ -19,10 +19,7 @@ public class EliteTests
     static void WinAndReturn(int card)
     {
         FightTests.WinCopy();
-        string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
-        StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Account + "AnchorBottomRight/GoOnUI"), "the result's end");
-        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_" + card), "the cards dealt");
-        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
+        FightTests.TurnCardAndReturn(card);
         StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(FightTests.Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_") && line.EndsWith("/name: label \"[00FF00]Elia\"")), "the role in the city");
     }
 

@@ -103,9 +103,15 @@ public class FightTests
     {
         EnterCopy(1, health);
         WinCopy();
+        TurnCardAndReturn(1);
+    }
+
+    // The won copy's result ended, its card ButtonCard_N (from 0) turned and the way back taken.
+    public static void TurnCardAndReturn(int card)
+    {
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + Account + "AnchorBottomRight/GoOnUI"), "the result's end");
         string cards = Main + "ui_scene_fbcardnew_OpenPlateNew/Camera/Panel/";
-        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_1"), "the cards dealt");
+        StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "Cards/ButtonCard_" + card), "the cards dealt");
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + cards + "background/Button/ButtonReturnCity"), "the way back");
     }
 
