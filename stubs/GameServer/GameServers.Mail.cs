@@ -107,13 +107,15 @@ namespace GameServer
             session.Send(GameMessage.GM_SEND_MAIL_RETURN, reply);
         }
 
-        // Moves every attachment of the mail into the role's consumable bag. Result 1: no such mail
-        // or nothing attached; otherwise userData names the mail as "gmid;".
+        // Moves every attachment of the mail into the role's consumable bag; the client is told each
+        // stack changed or made, then the result. Result 1: no such mail or nothing attached;
+        // otherwise userData names the mail as "gmid;".
         void CollectMailItems(Session session, GTNetPacket packet)
         {
             GM_MailOperate request = Session.Read<GM_MailOperate>(packet);
             GM_Result reply = new GM_Result();
             Role role = SessionRole(session);
+            List<GMObject> changed = new List<GMObject>();
             lock (stateLock)
             {
                 GM_Mail mail = Mailbox(session.roleId).Find(m => (long)m.gmid == request.gmid);
@@ -124,11 +126,13 @@ namespace GameServer
                 else
                 {
                     foreach (GM_MailItem item in mail.items)
-                        AddItem(role, item.typeId, 13, item.num);
+                        changed.Add(BagObject(AddItem(role, item.typeId, 13, item.num)));
                     mail.items.Clear();
                     reply.userData = mail.gmid + ";";
                 }
             }
+            foreach (GMObject obj in changed)
+                session.Send(GameMessage.GM_PACK_NOTIFY, obj);
             session.Send(GameMessage.GM_GET_ALL_ITEM_RETURN, reply);
         }
     }

@@ -6,8 +6,8 @@ using Xunit;
 public class BagTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
-    const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
-    const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
+    internal const string Bag = "FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/";
+    internal const string Page = Bag + "Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/";
     const string Details = "FTSceneManager/FTSceneMain/ui_scene_role_info_material_details_ui/Camera/Anchor/Panel out_details/details/";
     const string Dialog = "FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/";
     const string Slider = "FTSceneManager/FTSceneMain/ui_scene_role_info_select_slider/Camera/Panel/";

@@ -2,8 +2,8 @@ using GameServer;
 using Xunit;
 
 // The city's mail button opens the inbox, which lists the server's welcome mail under its day; the
-// mail opens on its text and its attached potions, which the player then collects; the window
-// closes by its button.
+// mail opens on its text and its attached potions, which the player then collects into the bag; the
+// window closes by its button.
 public class MailTests
 {
     const string List = "FTSceneManager/FTSceneMain/ui_scene_email_ui/Camera/Panel/Anchor/";
@@ -40,6 +40,15 @@ public class MailTests
             StartPathTests.RunUntilClosed(List);
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/email_btn");
             StartPathTests.RunUntilShown(row);
+
+            // Closed again, the bag's consumables show the potions joined to the role's stack of five.
+            StartPathTests.Do("click " + List + "bk/close");
+            StartPathTests.RunUntilClosed(List);
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/bag");
+            StartPathTests.RunUntilShown(BagTests.Page + "dragobject 0/ico: texture 1100000003");
+            StartPathTests.Do("click " + BagTests.Bag + "Panel button_row/Checkbox consum");
+            StartPathTests.RunUntilShown(BagTests.Page + "dragobject 0/Label: label \"10\"");
         }
         finally
         {
