@@ -254,14 +254,14 @@ INSERT INTO type_pet_compound VALUES (1606410001,1306970001,0,10,1.0),(160641000
 INSERT INTO type_pet_property VALUES (1,1,100,300,20,10),(1,2,250,360,24,12),(1,3,450,420,28,14);
 INSERT INTO type_pet_riseproperty VALUES (1,1,1,50),(1,1,7,5);
 INSERT INTO type_pet_skill VALUES (1606410001,19001,0,0,1,19001),(1606410001,19003,1,0,0,19003),(1606410001,19002,0,1,0,19002);
-INSERT INTO type_vip VALUES (0,0,0,0),(1,1,100,100),(2,2,500,600),(3,3,1000,1600);
-INSERT INTO type_vipdiscribe VALUES (1,1,'Fatigue cap raised to 120'),(1,2,'Tree shop opens'),(2,1,'Fatigue cap raised to 140'),(2,2,'Mystery shop opens'),(3,1,'Fatigue cap raised to 160'),(3,2,'Two more wish pond plots');
+INSERT INTO type_vip VALUES (0,0,0,0),(1,1,100,100),(2,2,500,600),(3,3,1000,1600),(4,4,2000,3600),(5,5,5000,8600),(6,6,10000,18600),(7,7,20000,38600),(8,8,50000,88600),(9,9,100000,188600),(10,10,200000,388600);
+INSERT INTO type_vipdiscribe VALUES (1,1,'Fatigue cap raised to 120'),(1,2,'Tree shop opens'),(2,1,'Fatigue cap raised to 140'),(2,2,'Mystery shop opens'),(3,1,'Fatigue cap raised to 160'),(3,2,'Two more wish pond plots'),(4,1,'Fatigue cap raised to 180'),(4,2,'Stamina bought up to 6 times a day'),(5,1,'Fatigue cap raised to 200'),(5,2,'Stamina bought up to 7 times a day'),(6,1,'Fatigue cap raised to 220'),(6,2,'Stamina bought up to 8 times a day'),(7,1,'Fatigue cap raised to 240'),(7,2,'Stamina bought up to 9 times a day'),(8,1,'Fatigue cap raised to 260'),(8,2,'Stamina bought up to 10 times a day'),(9,1,'Fatigue cap raised to 280'),(9,2,'Stamina bought up to 11 times a day'),(10,1,'Fatigue cap raised to 300'),(10,2,'Stamina bought up to 12 times a day');
 INSERT INTO type_vipaccess VALUES
-(0,0,100),(1,0,120),(2,0,140),(3,0,160),
-(0,15,1),(1,15,1),(2,15,1),(3,15,1),
-(0,27,0),(1,27,0),(2,27,1),(3,27,1),
-(0,28,0),(1,28,1),(2,28,1),(3,28,1),
-(0,29,2),(1,29,2),(2,29,3),(3,29,4);
+(0,0,100),(1,0,120),(2,0,140),(3,0,160),(4,0,180),(5,0,200),(6,0,220),(7,0,240),(8,0,260),(9,0,280),(10,0,300),
+(0,15,1),(1,15,1),(2,15,1),(3,15,1),(4,15,1),(5,15,1),(6,15,1),(7,15,1),(8,15,1),(9,15,1),(10,15,1),
+(0,27,0),(1,27,0),(2,27,1),(3,27,1),(4,27,1),(5,27,1),(6,27,1),(7,27,1),(8,27,1),(9,27,1),(10,27,1),
+(0,28,0),(1,28,1),(2,28,1),(3,28,1),(4,28,1),(5,28,1),(6,28,1),(7,28,1),(8,28,1),(9,28,1),(10,28,1),
+(0,29,2),(1,29,2),(2,29,3),(3,29,4),(4,29,4),(5,29,4),(6,29,4),(7,29,4),(8,29,4),(9,29,4),(10,29,4);
 INSERT INTO type_systemfunction VALUES
 (1,'Character',-1,0,1,1),(2,'Backpack',-1,1,1,1),(3,'Settings',-1,2,1,1),(4,'Map',-1,3,1,1),(8,'Dungeons',-1,4,1,1),
 (30,'Quests',-1,5,1,1),(14,'Equipment',-1,6,1,1),(26,'Skills',-1,7,1,1),(7,'Mall',-1,8,1,1),(23,'VIP',-1,9,1,1),
@@ -276,7 +276,7 @@ INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP
 INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20);
 INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0),(1305710001,0,0,0);
 INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
-INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5);
+INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5),(4,4,6),(5,4,7),(6,4,8),(7,4,9),(8,4,10),(9,4,11),(10,4,12);
 INSERT INTO type_role_show VALUES (1105018,'Storekeeper Bran','CT_Npc',1105018,'',0,10000,0,0,1);
 INSERT INTO type_role_module_info VALUES ('1105018',1.8,0.5,0);
 INSERT INTO type_activityaward VALUES (900,1307130003,1),(900,1305610001,2);

@@ -10,7 +10,7 @@ public class VipTests
     const string Set = "FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/";
 
     // The VIP badge opens the window: the role's level and the experience to the next one from the
-    // server's reply and type_vip, each level's privileges from type_vipdiscribe.
+    // server's reply and type_vip, each level's privileges, 1 to 10, from type_vipdiscribe.
     [Fact]
     public void VipWindowShowsTheRolesLevelAndEachLevelsPrivileges()
     {
@@ -26,6 +26,9 @@ public class VipTests
             StartPathTests.Do("click " + Vip + "vip_detail/list/table/2");
             StartPathTests.RunUntilShown(Vip + "vip_detail/content/left/text/text: label \"1.Fatigue cap raised to 1402.Mystery shop opens\"");
             Assert.Contains(Vip + "vip_detail/content/left/title/vip/2 number: label \"2\"", StartPathTests.Screen());
+            // The last level the window lists has its privileges too.
+            StartPathTests.Do("click " + Vip + "vip_detail/list/table/10");
+            StartPathTests.RunUntilShown(Vip + "vip_detail/content/left/text/text: label \"1.Fatigue cap raised to 3002.Stamina bought up to 12 times a day\"");
         }
         finally
         {
