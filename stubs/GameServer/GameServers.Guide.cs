@@ -63,13 +63,14 @@ namespace GameServer
         }
 
         // The role's level follows its experience (the highest level of its profession in
-        // type_playerupgrade whose total it has). The new level is told as the client's level-up
+        // type_playerupgrade whose start, the last level's totalexp, it has: a level ends at its
+        // totalexp, where the client's bar fills). The new level is told as the client's level-up
         // notice (the int32 change of the level), then the new level's attributes and fight value
         // and each system the level opens.
         void LevelUp(Session session, Role role)
         {
             int level = role.level;
-            ReadGameData("SELECT MAX(level) FROM type_playerupgrade WHERE profession = $profession AND totalexp <= $exp",
+            ReadGameData("SELECT MAX(level) FROM type_playerupgrade WHERE profession = $profession AND totalexp - exp <= $exp",
                 reader => level = reader.IsDBNull(0) ? level : System.Math.Max(level, reader.GetInt32(0)),
                 new SqliteParameter("$profession", role.profession), new SqliteParameter("$exp", role.exp));
             if (level == role.level)

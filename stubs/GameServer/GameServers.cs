@@ -646,9 +646,13 @@ namespace GameServer
                     role.profession = request.m_RoleProfession;
                     // A new role starts with its profession's weapon (type_object: warrior, mage,
                     // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' level, gold,
-                    // diamonds and goods.
+                    // diamonds and goods, with the experience where that level starts (the last
+                    // level's totalexp in type_playerupgrade).
                     AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
                     role.level = settings.newRoleLevel;
+                    ReadGameData("SELECT totalexp - exp FROM type_playerupgrade WHERE profession = $profession AND level = $level",
+                        reader => role.exp = reader.GetInt64(0), new Microsoft.Data.Sqlite.SqliteParameter("$profession", role.profession),
+                        new Microsoft.Data.Sqlite.SqliteParameter("$level", role.level));
                     role.money = settings.newRoleGold;
                     role.gold = settings.newRoleDiamonds;
                     foreach (ServerSettings.Goods goods in settings.newRoleGoods)

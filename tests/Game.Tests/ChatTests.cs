@@ -42,7 +42,9 @@ public class ChatTests
     // stand-in's microphone hearing its tone) goes to the voice server, which tells every role in
     // the game; another player's chat shows it as a voice line of two seconds, whose tap reads it
     // back and plays it. A second press within the panel's five seconds is refused by the client.
-    // Recording needs level 10: the roles start at it (the test's server settings).
+    // Recording needs level 10: the roles start at it (the test's server settings), with the
+    // experience where it starts (level 9's totalexp): the head's bar is empty, and the role window
+    // shows none of the 3250 that level 10 asks.
     [Fact]
     public void AVoiceClipRecordedInTheChatIsPlayedInAnotherPlayersChat()
     {
@@ -51,6 +53,14 @@ public class ChatTests
         try
         {
             StartPathTests.EnterCity("speaker01", "Speaka");
+            Assert.Contains(StartPathTests.CityHead + "Level/Label: label \"10\"", StartPathTests.Screen());
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 0%\"");
+            StartPathTests.CloseNotice();
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(RoleInfoTests.Property + "Panel/second/Label property: label \"0\n3250\n")), "the role window's experience");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Button close");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_bagui/Panel bag_goods/Image Button close");
+            StartPathTests.RunUntilClosed(RoleInfoTests.Property);
             StartPathTests.Do("click " + Chat + "chat_com/chat_button");
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.EnterCity("listener01", "Lista");

@@ -50,7 +50,8 @@ public class GuideTests
             StartPathTests.RunUntilShown(Prompt + "\"system LockInLevel\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Secretary));
 
-            // The first quest, accepted and handed in, brings the role to level 2.
+            // The first quest, accepted and handed in, brings the role to level 2: its 100
+            // experience fills level 1's bar (type_playerupgrade's totalexp), and level 2's starts.
             string row = "FTSceneManager/FTSceneMain/ui/Camera/taskQuick/taskList/taskPanel/allTask/1";
             StartPathTests.RunUntilShown(row + "/name: label \"[FF0000]The Captain's Call\"");
             StartPathTests.Do("click " + row);
@@ -60,6 +61,7 @@ public class GuideTests
             StartPathTests.RunUntilShown(row + "/name: label \"[1EFF00]The Captain's Call\""); // the server's finish: the window marks any quest ready on the accept's result alone
             StartPathTests.Do("click " + Task + "Button_Auto");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "Level/Label: label \"2\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 0%\"");
 
             ClickSecretary();
             StartPathTests.RunUntilShown(Secretary + "left/Panel/grid/1/Label: label \"Getting stronger\"");

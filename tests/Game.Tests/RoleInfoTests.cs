@@ -6,7 +6,7 @@ using Xunit;
 // window follows the wand put on and forged, as the city's head does.
 public class RoleInfoTests
 {
-    const string Property = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel property/";
+    internal const string Property = "FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel property/";
 
     // The window's fight value, a sprite a digit.
     static void RunUntilFightValue(string digits)

@@ -19,13 +19,13 @@ public class SweepTests
             StartPathTests.EnterCity("sweeper01", "Swea");
             FightTests.WinCopyAndReturn();
 
-            // The second win's 60 experience makes the role's 120, past the 100 where level 2
-            // starts (type_playerupgrade), which the server tells as the client's level-up. The bar
-            // is the client's share: the experience less the last level's totalexp (0), of the 250
-            // that level 2 asks.
+            // The second win's 60 experience makes the role's 120, past the 100 where level 1 ends
+            // (type_playerupgrade's totalexp), which the server tells as the client's level-up. The
+            // bar is the client's share: the experience less the last level's totalexp (100), of
+            // the 250 that level 2 asks.
             FightTests.WinCopyAndLeave("380/380");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "Level/Label: label \"2\"");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 48%\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 8%\"");
             FightTests.OpenCopy();
 
             // Sweeping hard needs six stars.
@@ -54,10 +54,10 @@ public class SweepTests
             StartPathTests.RunUntilShown(Chooser + "Body/Anchor_TopLeft/offset/Trited/Label: label \"80/100\"");
             StartPathTests.Do("click " + Chooser + "ClearFBUI/mopupResult/offset/close_btn");
 
-            // Closed, the city shows the bar with the sweeps' experience, and the diamonds and money
-            // after them (the wins' gold and the sweeps').
+            // Closed, the city shows the bar with the sweeps' experience (240: 140 of the 250), and
+            // the diamonds and money after them (the wins' gold and the sweeps').
             StartPathTests.Do("click " + Chooser + "Body/Anchor_TopRight/close_btn");
-            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 96%\"");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 56%\"");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,240\"", StartPathTests.Screen());
         }
