@@ -39,7 +39,7 @@ namespace GameServer
             return listed;
         }
 
-        // A role as the friend window shows it.
+        // A role as the friend window shows it, with the fight value its own head shows.
         GM_Friend FriendOf(Role role)
         {
             GM_Friend friend = new GM_Friend();
@@ -48,6 +48,7 @@ namespace GameServer
             friend.profession = role.profession;
             friend.level = role.level;
             friend.experience = (int)role.exp;
+            friend.fight = RoleFightValue(role);
             return friend;
         }
 

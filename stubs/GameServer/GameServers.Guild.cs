@@ -87,7 +87,8 @@ namespace GameServer
                 session.Send(GameMessage.GM_MY_GANG_INFO_RETURN, mine);
         }
 
-        // The role's guild as its window shows it: the guild, its notice and members (under stateLock).
+        // The role's guild as its window shows it: the guild, its notice and members, each with its
+        // fight value (under stateLock).
         GM_MyGang MyGang(Gang gang, int roleId)
         {
             GM_MyGang mine = new GM_MyGang();
@@ -108,6 +109,7 @@ namespace GameServer
                 gangRole.name = role.name;
                 gangRole.lv = role.level;
                 gangRole.vocation = role.profession;
+                gangRole.power = RoleFightValue(role);
                 gangRole.job = Job(gang, role.id);
                 gangRole.richies = GangRich(gangRiches, role.id);
                 gangRole.hisRichies = GangRich(gangRichTotals, role.id);

@@ -15,7 +15,7 @@ namespace GameServer
             return gangs.Find(g => g.members.Contains(roleId));
         }
 
-        // The roles that applied to the role's guild.
+        // The roles that applied to the role's guild, each with its fight value.
         void GangApplicants(Session session, GTNetPacket packet)
         {
             GM_AllGangRole reply = new GM_AllGangRole();
@@ -32,6 +32,7 @@ namespace GameServer
                         gangRole.name = role.name;
                         gangRole.lv = role.level;
                         gangRole.vocation = role.profession;
+                        gangRole.power = RoleFightValue(role);
                         reply.roles.Add(gangRole);
                     }
             }

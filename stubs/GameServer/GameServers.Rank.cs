@@ -8,9 +8,10 @@ namespace GameServer
 {
     public partial class GameServers
     {
-        // Rank type 1 ranks by level (then experience, the value shown); 0 (fighting power) and 2
-        // (equipment) rank by a value the stand-in does not keep, 0 for every role, so by level too.
-        // The asking role's own entry comes as the self info (place 0 when it is not ranked).
+        // Rank type 1 ranks by level (then experience, the value shown); 0 (fighting power) by the
+        // role's fight value (the value shown, as its head shows it), then as type 1; 2 (equipment)
+        // by a value the stand-in does not keep, 0 for every role, so by level too. The asking
+        // role's own entry comes as the self info (place 0 when it is not ranked).
         void RankList(Session session, GTNetPacket packet)
         {
             GM_RequestRank request = Session.Read<GM_RequestRank>(packet);
@@ -22,7 +23,11 @@ namespace GameServer
             lock (stateLock)
             {
                 List<Role> ranked = roles.FindAll(role => self != null && role.area == self.area);
-                ranked.Sort((a, b) => a.level != b.level ? b.level.CompareTo(a.level) : b.exp.CompareTo(a.exp));
+                Dictionary<Role, int> values = new Dictionary<Role, int>();
+                foreach (Role role in ranked)
+                    values[role] = request.m_RankType == 1 ? (int)role.exp : request.m_RankType == 0 ? RoleFightValue(role) : 0;
+                ranked.Sort((a, b) => values[a] != values[b] && request.m_RankType == 0 ? values[b].CompareTo(values[a])
+                    : a.level != b.level ? b.level.CompareTo(a.level) : b.exp.CompareTo(a.exp));
                 foreach (Role role in ranked)
                 {
                     GM_RankInfo info = new GM_RankInfo();
@@ -31,7 +36,7 @@ namespace GameServer
                     info.m_roleName = role.name;
                     info.m_Profession = role.profession;
                     info.m_level = role.level;
-                    info.m_value = request.m_RankType == 1 ? (int)role.exp : 0;
+                    info.m_value = values[role];
                     reply.m_RankInfo.Add(info);
                     if (role == self)
                         reply.m_SelfInfo = info;

@@ -30,6 +30,8 @@ public class FriendTests
             StartPathTests.Do("click " + Window + "panel_search/Btn_search");
             StartPathTests.RunUntilShown(Table + "item" + other + "/name/value: label \"Friendb\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("/name/value: label \"Frienda\""));
+            // The found role's fight value, as its head and profile show it (the archer's level 1 figures).
+            Assert.Contains(Table + "item" + other + "/fighting/value: label \"218\"", StartPathTests.Screen());
 
             // The row's menu asks the role to be a friend; the server's answer is told, and until the
             // role accepts (RequestTests) the friend tab counts no friend.
@@ -75,8 +77,9 @@ public class FriendTests
             StartPathTests.Do("click " + AddWindow + "btn_add");
             StartPathTests.RunUntilShown(Window + "MaxFriendTips/count: label \"1/99\"");
             Assert.Contains(Table + "item" + other + "/name/value: label \"Friendb\"", StartPathTests.Screen());
-            // The archer's head: head sprites count from 1, as on the city's head.
+            // The archer's head: head sprites count from 1, as on the city's head; its fight value.
             Assert.Contains(Table + "item" + other + "/name/head: sprite profession_3", StartPathTests.Screen());
+            Assert.Contains(Table + "item" + other + "/fighting/value: label \"218\"", StartPathTests.Screen());
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(row));
 
             StartPathTests.Do("click " + Table + "item" + other);

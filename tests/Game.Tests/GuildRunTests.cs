@@ -42,6 +42,7 @@ public class GuildRunTests
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.EnterCity("leader02", "Leadb");
             string applicant = StartPathTests.Screen().Find(line => line.EndsWith("/name: label \"[00FF00]Leadb\"")).Split(new[] { "TopUi_CT_Player_" }, System.StringSplitOptions.None)[1].Split('/')[0];
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "Figth_Val/figth_val: label \"238\"");
             RankTests.SwitchRole("Leadb");
             StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
             StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
@@ -55,6 +56,7 @@ public class GuildRunTests
             StartPathTests.Do("click " + Panel + "Kind/log_btn");
             string row = Panel + "Union_log/Applay/Panel/Table/" + applicant + "/";
             StartPathTests.RunUntilShown(row + "name: label \"Leadb\"");
+            Assert.Contains(row + "fightval: label \"238\"", StartPathTests.Screen()); // as the applicant's head shows it
             StartPathTests.Do("click " + row + "yes");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(row)), "the application handled");
             StartPathTests.Do("click " + Panel + "Kind/index_btn");

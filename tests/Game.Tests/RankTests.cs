@@ -10,7 +10,8 @@ public class RankTests
     const string Rank = "FTSceneManager/FTSceneMain/ui_scene_rank_ui/Camera/Panel/Anchor/";
 
     // The role leads the level ranking (a medal in place of its number) and the window names its
-    // place; a second player's role founds a guild after the first's: its gang ranking lists both
+    // place; a second player's role puts on its wand and leads the fighting-power ranking with the
+    // fight value its head shows, and founds a guild after the first's: its gang ranking lists both
     // guilds, the first's above, and names the place of its own.
     [Fact]
     public void TheLevelRankingListsTheRoleAndTheGangRankingTheGuilds()
@@ -32,10 +33,24 @@ public class RankTests
 
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.EnterCity("ranker02", "Rankb");
+            StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
+            EquipTests.PutOnTheWand();
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "Figth_Val/figth_val: label \"266\"");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Button close");
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_bagui/Panel bag_goods/Image Button close");
+            StartPathTests.RunUntilClosed(RoleInfoTests.Property);
             GuildTests.FoundGuild("Brightwater");
             StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
             StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/rank");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Rank + "myrank: label ")), "the level ranking");
+            // Fighting power: the wand's 266 above the first role's 238, both shown.
+            StartPathTests.Do("click " + Rank + "top-title/btn-power");
+            string powers = Rank + "Panel-Content/itemlist/";
+            StartPathTests.RunUntilShown(powers + "item2/lb5: label \"266\"");
+            StartPathTests.RunUntilShown(Rank + "myrank: label \"1\"");
+            Assert.Contains(powers + "item2/top3: sprite label_GH_9", StartPathTests.Screen());
+            Assert.Contains(powers + "item1/lb5: label \"238\"", StartPathTests.Screen());
+            Assert.Contains(powers + "item1/top3: sprite label_GH_10", StartPathTests.Screen());
             StartPathTests.Do("click " + Rank + "top-title/btn-union");
             string guilds = Rank + "Panel-Content/itemlist/";
             StartPathTests.RunUntilShown(guilds + "item1/lb2: label \"Brightwater\"");
