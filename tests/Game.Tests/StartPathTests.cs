@@ -217,15 +217,35 @@ public class StartPathTests
         PlayNewRole(role);
     }
 
-    // After the login: the area, the start and a new role of the second profession, up to the city.
-    public static void PlayNewRole(string role)
+    // After the login: the area at that place of the list, and the start.
+    public static void StartInArea(int area)
     {
-        string area = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
-        RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
-
-        Do("click " + area);
+        string row = Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_" + area;
+        RunUntilShown(row + "/State: label \"SERVER_STATE_OK\"");
+        Do("click " + row);
         RunFor(1f); // the start button takes no second click within a second of the login scene's start
         Do("click " + Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
+    }
+
+    // The system menu, which names the role's area, the settings' log out, confirmed: back to the
+    // login window.
+    public static void LogOut(string area)
+    {
+        Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+        Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/system");
+        RunUntilShown(RankTests.Menu.Replace("center/", "bottom/detail/Label: label \"current server " + area + "\""));
+        Do("click " + RankTests.Menu + "Checkbox7");
+        RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/bk/title: label \"set title\"");
+        Do("click FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/center/Button (logout)");
+        RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"are you sure logout\"");
+        Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+    }
+
+    // After the login: the area (the first unless named), the start and a new role of the second
+    // profession, up to the city.
+    public static void PlayNewRole(string role, int area = 0)
+    {
+        StartInArea(area);
         RunUntilShown(CreateRole + "Panel/Anchor-bottom/Input (Name): input \"\"");
 
         Do("type " + CreateRole + "Panel/Anchor-bottom/Input (Name) " + role);
@@ -295,7 +315,7 @@ public class StartPathTests
     [Fact]
     public void UpdateLoginAreaRoleAndCityFollowTheServersReplies()
     {
-        GameServers servers = StartServersAndPlayer();
+        GameServers servers = StartServersAndPlayer(settings => settings.areas.Add(new ServerSettings.Area { id = 2, name = "Dusk" }));
         try
         {
             Assert.True(File.Exists(Path.Combine(dataFolder, "persistent", "game.db")));
@@ -317,6 +337,20 @@ public class StartPathTests
             Assert.Contains(CityHead + "ResUI/Gold/Label: label \"1,000\"", Screen());
             RunFor(4f); // past the three seconds after the first HP change, which hide only a blood bar
             RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Aria\"");
+
+            // The second area holds none of the first's roles (the start leads to a new role), and
+            // the system menu names it; Dawn, chosen again, holds Aria and not Duska.
+            LogOut("Dawn");
+            RunUntilShown(Login + "Input/Input (Account): input \"hero01\"");
+            Do("click " + Login + "Btn/Button (Login)");
+            PlayNewRole("Duska", 1);
+            LogOut("Dusk");
+            RunUntilShown(Login + "Input/Input (Account): input \"hero01\"");
+            Do("click " + Login + "Btn/Button (Login)");
+            StartInArea(0);
+            RunUntilShown(RankTests.Select + "role_list/role_0/Label (name): label \"Aria\"");
+            Assert.DoesNotContain(Screen(), line => line.Contains("Duska"));
+            RankTests.EnterListedRole(0, "Aria");
         }
         finally
         {
