@@ -439,6 +439,7 @@ public class LoginNormal : LoginInterface
     }
     private void ClickToLogonUI()
     {
+        ChangeWindowByType(LoginWindowType.LoginType);
     }
     private void ClickToRegistUI()
     {

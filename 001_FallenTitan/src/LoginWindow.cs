@@ -4,7 +4,9 @@ using UnityEngine;
 /// The account and password window (ui/scene_login/ui_login). LoginNormal fills and reads its
 /// inputs and switches its panels; the window hands each button clicked on to m_click_event, by
 /// the name LoginNormal.OnButtonClick takes it: the login panel's register button leads to the
-/// register window (ButtonRegist), the try button plays as a guest (ButtonTry).
+/// register window (ButtonRegist), the try button plays as a guest (ButtonTry); the try-play panel,
+/// shown after a guest's play, logs the guest in again (Button (Login)) or leads to the login panel
+/// (ButtonLogon).
 /// </summary>
 public class LoginWindow : GTWindow
 {
@@ -15,6 +17,8 @@ public class LoginWindow : GTWindow
         { "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Login)", "Button (Login)" },
         { "Camera/PanelLogin/AnchorCenter/Background/Btn/Button (Register)", "ButtonRegist" },
         { "Camera/PanelLogin/AnchorCenter/Background/Btn/ButtonTry", "ButtonTry" },
+        { "Camera/PanelTryPlay/AnchorCenter/Background/Btn/Button (Login)", "Button (Login)" },
+        { "Camera/PanelTryPlay/AnchorCenter/Background/Btn/ButtonLogon", "ButtonLogon" },
     };
 
     void Start()

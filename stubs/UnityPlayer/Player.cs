@@ -151,7 +151,13 @@ namespace UnityPlayer
                         if (input == null)
                             output.WriteLine("no input in " + argument);
                         else
+                        {
                             input.text = text;
+                            // The typing reaches the object's listener as well, as the keyboard's characters do.
+                            UIEventListener listener = Shown<UIEventListener>(go);
+                            if (listener != null && listener.onInput != null)
+                                listener.onInput(go, text);
+                        }
                         return true;
                     }
                 default:

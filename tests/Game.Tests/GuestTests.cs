@@ -2,13 +2,15 @@ using GameServer;
 using Xunit;
 
 // Play as a guest, bind the account later: the login window's try button logs in with a guest
-// account the account server makes; in the city the settings' bind button opens the register
-// window, which binds the guest to a typed account (a name another player holds is refused, and
-// another name then binds) and closes. The next run logs in with that account and finds the
-// guest's role.
+// account the account server makes; logged out, the player comes back through the login window's
+// try-play panel, as a named account or as the guest; in the city the settings' bind button opens
+// the register window, which binds the guest to a typed account (a name another player holds is
+// refused, and another name then binds) and closes. The next run logs in with that account and
+// finds the guest's role.
 public class GuestTests
 {
     const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
+    const string TryPlay = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelTryPlay/AnchorCenter/Background/";
     const string Set = "FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/center/";
     const string Regist = "FTSceneManager/FTSceneMain/ui_scene_login_ui_Regist/Camera/PanelRegister/AnchorCenter/Background/";
 
@@ -30,6 +32,22 @@ public class GuestTests
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.Do("click " + Login + "Btn/ButtonTry");
             StartPathTests.PlayNewRole("Gusta");
+
+            // Logged out, the guest finds the try-play panel with its account: the panel's logon
+            // button leads to the login panel and a named account's play; logged out again, the
+            // panel's login button to the guest's role.
+            StartPathTests.LogOut("Dawn");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(TryPlay + "Input/Input (Account): input \"guest")), "the try-play panel");
+            StartPathTests.Do("click " + TryPlay + "Btn/ButtonLogon");
+            StartPathTests.EnterCity("named01", "Nameda");
+            StartPathTests.LogOut("Dawn");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(TryPlay + "Input/Input (Account): input \"guest")), "the try-play panel");
+            StartPathTests.Do("click " + TryPlay + "Btn/Button (Login)");
+            StartPathTests.StartInArea(0);
+            StartPathTests.RunUntilShown(RankTests.Select + "role_list/role_0/Label (name): label \"Gusta\"");
+            StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
+            StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_2/name: label \"[00FF00]Gusta\"");
 
             VipTests.OpenSettings();
             StartPathTests.Do("click " + Set + "Button (bindAccount)");
