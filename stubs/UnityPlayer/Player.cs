@@ -102,13 +102,17 @@ namespace UnityPlayer
                         else if (!Clickable(go))
                             output.WriteLine("cannot press " + argument + " (hidden or switched off)");
                         else
+                        {
                             UICamera.Press(go);
+                            pressedPath = argument;
+                        }
                         return true;
                     }
                 case "move":
                     {
                         // The held finger moves by X and Y pixels (up is +Y).
                         string[] by = argument.Split(' ');
+                        KeepFinger();
                         if (UICamera.currentTouch.pressed == null)
                             output.WriteLine("no finger is down");
                         else
@@ -116,7 +120,9 @@ namespace UnityPlayer
                         return true;
                     }
                 case "release":
+                    KeepFinger();
                     UICamera.Release();
+                    pressedPath = null;
                     return true;
                 case "tap":
                     {
@@ -158,6 +164,18 @@ namespace UnityPlayer
                     output.WriteLine("commands: click PATH, drag PATH ONTO_PATH, press PATH, move X Y, release, tap PATH, type PATH TEXT, screen, wait SECONDS, quit");
                     return true;
             }
+        }
+
+        // The path of the object the held finger was put down on (press, until release).
+        static string pressedPath;
+
+        // The finger stays where it was put down: when its object went with its scene (a scene
+        // changed under the held finger), the one shown at that path now takes its moves and lift.
+        static void KeepFinger()
+        {
+            GameObject go = pressedPath != null && UICamera.currentTouch.pressed == null ? Find(pressedPath) : null;
+            if (go != null && Clickable(go))
+                UICamera.currentTouch.pressed = go;
         }
 
         // NGUI's camera reaches only shown objects whose colliders are on.
