@@ -1596,6 +1596,14 @@ namespace FallenTitan
 			}
 			else if (entryInfo.type != (uint)CharacterType.CT_Monster)
 			{
+				// A role that left and came back since the last frame: its leave is done first, so that
+				// the entry brings it back where it now stands.
+				Character left = m_LeavePackBuff.Remove(key) ? getCharacter(key) : null;
+				if (left != null)
+				{
+					m_Charaters.Remove(key);
+					left.destory();
+				}
 				FTSceneManager.GetManager().StartCoroutine(addCharacter(entryInfo));	
 			}
 			else
