@@ -1,12 +1,16 @@
+using System;
+using System.Linq;
 using GameServer;
 using Xunit;
 
 // The world map from the city's map button (NPG_MAP; Map_Model's handler, the last registered, opens it),
-// and the walk through the city's portal to the harbor and back through the harbor's.
+// and the walk through the city's portal to the harbor and back through the harbor's, a second
+// player in the city.
 public class MapTests
 {
     const string Map = "FTSceneManager/FTSceneMain/ui_scene_map_ui/Camera/Anchor/";
     const string Stick = "FTSceneManager/FTSceneMain/ui/Camera/Fixed/direction/joystick base";
+    const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";
 
     // The city the client shows the role in.
     static int SceneId()
@@ -14,6 +18,33 @@ public class MapTests
         object characters = StartPathTests.ClientCall("FallenTitan.FTCharacterManager", "GetManager");
         object scene = characters.GetType().GetMethod("GetScene").Invoke(characters, null);
         return scene != null ? (int)scene.GetType().GetProperty("id").GetValue(scene) : 0;
+    }
+
+    // The function icons over the heads of the NPCs the player sees.
+    static string[] NpcHeads()
+    {
+        return StartPathTests.Screen().Where(line => line.StartsWith(Top + "TopUi_CT_Npc_") && line.Contains("/funcIcon: "))
+            .Select(line => line.Substring(line.LastIndexOf(' ') + 1)).OrderBy(icon => icon).ToArray();
+    }
+
+    // Whether the player sees the other role, its head over it, near that point of the ground.
+    static bool Sees(int id, string name, float[] at)
+    {
+        if (!StartPathTests.Screen().Contains(Top + "TopUi_CT_Player_" + id + "/name: label \"[FFFFFF]" + name + "\""))
+            return false;
+        float[] ground = WalkTests.Ground("player " + id);
+        return Math.Abs(ground[0] - at[0]) + Math.Abs(ground[1] - at[1]) < 0.7f;
+    }
+
+    // The stick let go: the role stops and stands where it stopped.
+    static float[] Release()
+    {
+        StartPathTests.Do("release");
+        StartPathTests.RunFor(0.5f);
+        float[] stop = WalkTests.Ground("character 1");
+        StartPathTests.RunFor(1f);
+        Assert.Equal(stop, WalkTests.Ground("character 1"));
+        return stop;
     }
 
     // The town map's guide lists the city's NPCs by their type_npc names and remarks.
@@ -24,6 +55,9 @@ public class MapTests
         try
         {
             StartPathTests.EnterCity("mapper01", "Mappa");
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("watcher02", "Watcha");
+            StartPathTests.SwitchPlayer();
             StartPathTests.RunFor(1f); // the city's NPCs come in
             // The map button sends the client's note of the function entered, which the server takes.
             Assert.Equal("[logic] request GM_ENTERSYSTEM_REQUEST", StartPathTests.LoggedRequest("GM_ENTERSYSTEM_REQUEST",
@@ -39,20 +73,20 @@ public class MapTests
             // The role walks ahead (the joystick pushed up) into the city's portal to the harbor,
             // the stick held through the change: the server lets it in, and it comes in on the
             // harbor's start point, whose portal lies behind it, and runs on ahead: it stays there.
+            // Let go (the finger on the harbor's stick, which took the city's place), it stops among
+            // the harbor's NPCs.
             StartPathTests.RunFor(1.5f); // the client sends no travel within 1.5 s of the last scene reply
             StartPathTests.Do("press " + Stick);
             StartPathTests.Do("move 0 60");
             StartPathTests.RunUntil(() => SceneId() == 2, "the role in the harbor");
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < 30; i++)
             {
                 StartPathTests.RunFor(0.05f);
                 Assert.Equal(2, SceneId());
             }
-            // The city's stick went with the city: the harbor's, touched and let go, stops the role.
-            StartPathTests.Do("release");
-            StartPathTests.Do("press " + Stick);
-            StartPathTests.Do("release");
-            Assert.True(WalkTests.Ground("character 1")[1] > 5f, "ran on ahead");
+            Assert.True(Release()[1] > 5f, "ran on ahead");
+            StartPathTests.RunUntil(() => NpcHeads().SequenceEqual(new[] { "func_shop", "func_task" }), "the harbor's NPC heads");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Watcha"));
             // The system menu's reset, which the server answers for the role's city, puts it back
             // on the harbor's start point.
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
@@ -70,16 +104,35 @@ public class MapTests
             StartPathTests.Do("click " + Map + "button_return");
             StartPathTests.RunUntilClosed(Map);
 
-            // Back (the stick pulled down) through the harbor's portal to the city, once.
+            // Back (the stick pulled down) through the harbor's portal to the city, once: let go, the
+            // role stops among the city's NPCs, and the two players see each other where they stand.
             StartPathTests.Do("press " + Stick);
             StartPathTests.Do("move 0 -60");
             StartPathTests.RunUntil(() => SceneId() == 1, "the role back in the city");
-            StartPathTests.Do("release");
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < 30; i++)
             {
                 StartPathTests.RunFor(0.05f);
                 Assert.Equal(1, SceneId());
             }
+            float[] back = Release();
+            StartPathTests.RunUntil(() => NpcHeads().SequenceEqual(new[] { "func_black", "func_shop", "func_storage", "func_task", "func_vip" }), "the city's NPC heads");
+            Assert.True(Sees(2, "Watcha", new[] { 0f, 0f }), "the other role on the city's start point");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntil(() => Sees(1, "Mappa", back), "the role back where it stopped");
+
+            // A switch role and Enter bring the role back into the city, its start point, where it
+            // stays; the other player, who did not play meanwhile, sees it leave and come back there.
+            StartPathTests.SwitchPlayer();
+            RankTests.SwitchRole("Mappa");
+            RankTests.EnterListedRole(0, "Mappa");
+            for (int i = 0; i < 60; i++)
+            {
+                StartPathTests.RunFor(0.05f);
+                Assert.Equal(1, SceneId());
+            }
+            Assert.Equal(new[] { 0f, 0f }, WalkTests.Ground("character 1"));
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntil(() => Sees(1, "Mappa", new[] { 0f, 0f }), "the role back on the start point");
         }
         finally
         {
