@@ -5,8 +5,8 @@ using Xunit;
 // role in the member list, and the applicant is told; the leader's new notice is kept and shown; the
 // guild handed on and a member put out are seen at once by both players. A leader invites a second
 // player's role, which is told at once and refuses in its notice window, and the leader gets a system
-// notice of it; the leader ranks, kicks and hands the guild on to its members, reads the guild's log
-// and quits. A member's donation raises its contribution and leads the guild's donors; the contribution raises a guild
+// notice of it; the leader refuses its application, ranks, kicks and hands the guild on to its
+// members, reads the guild's log and quits. A member's donation raises its contribution and leads the guild's donors; the contribution raises a guild
 // skill and buys from the guild shop, whose offer diamonds refresh. The activity tab opens the
 // blessings, of which a member gives one a day, and the life tree, which grows as it is watered.
 public class GuildRunTests
@@ -157,6 +157,7 @@ public class GuildRunTests
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(invitation));
             StartPathTests.Do("click " + info + "Btn_return");
             StartPathTests.RunUntilClosed(info);
+            GuildTests.ApplyToFirstGuild("Dawnguard");
 
             // The leader's notice button shows the system notice of the refusal.
             StartPathTests.SwitchPlayer();
@@ -183,13 +184,21 @@ public class GuildRunTests
             StartPathTests.Do("click " + Ok);
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Exists(line => line.StartsWith(Table + kicked + "/")), "the member put out");
 
+            // The invited role's own application is refused: its row goes, and it is not a member.
             StartPathTests.Do("click " + Panel + "Kind/log_btn");
+            string applications = Panel + "Union_log/Applay/Panel/Table/";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(applications) && line.EndsWith("/name: label \"Leadf\"")), "the application");
+            string application = StartPathTests.Screen().Find(line => line.StartsWith(applications) && line.EndsWith("/name: label \"Leadf\"")).Replace("/name: label \"Leadf\"", "/");
+            StartPathTests.Do("click " + application + "no");
+            StartPathTests.RunUntilClosed(application);
             StartPathTests.RunUntilShown(Panel + "Union_log/Log/Panel/Table/0000000000/text: label \"Leade was put out\"");
             Assert.Contains(Panel + "Union_log/Log/Panel/Table/0000000001/text: label \"Leadd is now rank 1\"", StartPathTests.Screen());
             Assert.Contains(Panel + "Union_log/Log/Panel/Table/0000000002/text: label \"Leadc invited Leadf\"", StartPathTests.Screen());
 
             // Handed on, the leader is a member, whose menu offers no rank change for the new leader.
             StartPathTests.Do("click " + Panel + "Kind/index_btn");
+            StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/number: label \"2/30\"");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Table) && line.EndsWith(": label \"Leadf\""));
             StartPathTests.Do("click " + Table + vice + "/collider");
             StartPathTests.Do("click " + Function + "7_" + vice);
             StartPathTests.Do("click " + Ok);
