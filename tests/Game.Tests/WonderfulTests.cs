@@ -2,13 +2,14 @@ using GameServer;
 using Xunit;
 
 // The city's events button opens the server's events: the seven-day sign-in, whose day's gift is
-// claimed through the server (another day's cell only shows its goods), and the hero investment,
-// whose plan is bought with diamonds.
+// claimed through the server (another day's cell only shows its goods, closed by their button), and
+// the hero investment, whose plan is bought with diamonds.
 public class WonderfulTests
 {
     const string Scene = "FTSceneManager/FTSceneMain/";
     const string Panel = Scene + "ui_scene_Wonderful_WonderfulUI/Camera/Anchor/Panel/";
     const string Days = Panel + "ActiveUI/sign/RewardContent/itemPanel/itemTable/";
+    const string Details = Scene + "ui_scene_role_info_material_details_ui/";
 
     [Fact]
     public void TodaysSignInGiftIsClaimedAndAPlanIsBought()
@@ -21,10 +22,13 @@ public class WonderfulTests
             StartPathTests.RunUntilShown(Days + "1_item/label_Name: label \"[FFFFFF]Small Mana Potion[-]\"");
             Assert.Contains(Days + "0_item/Label_Count: label \"5\"", StartPathTests.Screen());
 
-            // Day 2 is not today's: its cell shows the goods, and nothing is claimed.
-            StartPathTests.Do("click " + Days + "1_item");
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith("Label details: label \"Restores 100 MP.\"")), "the goods of day 2");
+            // Day 4 is not reached yet: its cell shows the goods, which close by their button, and
+            // nothing is claimed.
+            StartPathTests.Do("click " + Days + "3_item");
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Details) && line.EndsWith("Label details: label \"Restores 200 HP.\"")), "the goods of day 4");
             Assert.DoesNotContain(Days + "0_item/imgState: sprite signed", StartPathTests.Screen());
+            StartPathTests.Do("click " + Details + "Camera/Anchor/Panel out_details/details/bk/close");
+            StartPathTests.RunUntilClosed(Details);
             StartPathTests.Do("click " + Days + "0_item");
             StartPathTests.RunUntilShown(Scene + "PromptMessage: label \"everyday Reward_Success\"");
             StartPathTests.RunUntilShown(Days + "0_item/imgState: sprite signed");
