@@ -3,7 +3,8 @@ using Xunit;
 
 // Quests, as the player meets them: the server gives the new role its first quest, the city's
 // tracker shows it and opens the quest window on it, the player accepts it there and hands it in;
-// the next quest, taken, shows under way, and a Forest Wolf killed in a copy counts for it.
+// the next quest, taken, shows under way, and a Forest Wolf killed in a copy counts for it; five
+// finish it, and handed in, the last quest leaves the tracker.
 public class TaskTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/";
@@ -53,6 +54,23 @@ public class TaskTests
             FightTests.WinCopyAndLeave("430/430");
             StoryTests.WatchStory();
             StartPathTests.RunUntilShown(row + "/detail: label \"[FFFFFF]Forest Wolf  1/5\"");
+
+            // Four wins more finish the hunt, the last quest.
+            for (int wolves = 2; wolves <= 5; wolves++)
+            {
+                FightTests.WinCopyAndLeave("430/430");
+                if (wolves < 5)
+                    StoryTests.WatchStory();
+            }
+            StartPathTests.RunUntilShown(row + "/detail: label \"[1EFF00]Forest Wolf  5/5\"");
+            // The tracker's task button opens the quest window (after a copy not under the city's
+            // scene: found by its path's end), whose hand-in then empties the tracker.
+            StartPathTests.Do("click " + City + "taskQuick/task_btn");
+            string handIn = "ui_scene_task_ui/Camera/Panel Right/Group/Btn/Button_Auto";
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith(handIn + "/Label: label \"task complete\"")), "the quest window");
+            string shown = StartPathTests.Screen().Find(line => line.EndsWith(handIn + "/Label: label \"task complete\""));
+            StartPathTests.Do("click " + shown.Substring(0, shown.IndexOf(handIn) + handIn.Length));
+            StartPathTests.RunUntilClosed(row + "/");
         }
         finally
         {
