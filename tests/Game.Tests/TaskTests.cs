@@ -63,13 +63,12 @@ public class TaskTests
                     StoryTests.WatchStory();
             }
             StartPathTests.RunUntilShown(row + "/detail: label \"[1EFF00]Forest Wolf  5/5\"");
-            // The tracker's task button opens the quest window (after a copy not under the city's
-            // scene: found by its path's end), whose hand-in then empties the tracker.
+            // Back in the city, the tracker's task button opens the quest window, whose hand-in
+            // empties the tracker.
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]Questa\"")), "the role in the city");
             StartPathTests.Do("click " + City + "taskQuick/task_btn");
-            string handIn = "ui_scene_task_ui/Camera/Panel Right/Group/Btn/Button_Auto";
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith(handIn + "/Label: label \"task complete\"")), "the quest window");
-            string shown = StartPathTests.Screen().Find(line => line.EndsWith(handIn + "/Label: label \"task complete\""));
-            StartPathTests.Do("click " + shown.Substring(0, shown.IndexOf(handIn) + handIn.Length));
+            StartPathTests.RunUntilShown(Window + "Panel Right/Group/Btn/Button_Auto/Label: label \"task complete\"");
+            StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_Auto");
             StartPathTests.RunUntilClosed(row + "/");
         }
         finally
