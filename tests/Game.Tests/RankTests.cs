@@ -137,19 +137,10 @@ public class RankTests
 
             // The settings' log out, confirmed, goes back to the login window, which holds the
             // account, and from there into the game again.
-            StartPathTests.Do("click " + City + "RightBottom_AnChor/ui_btn");
-            StartPathTests.Do("click " + City + "RightBottom_AnChor/UI/Grid/system");
-            StartPathTests.RunUntilShown(Menu + "Checkbox7/Label: label \"set title\"");
-            StartPathTests.Do("click " + Menu + "Checkbox7");
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/bk/title: label \"set title\"");
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/center/Button (logout)");
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"are you sure logout\"");
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+            StartPathTests.LogOut("Dawn");
             StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"switcher01\"");
             StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
-            StartPathTests.RunUntilShown(StartPathTests.Start + "PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0/State: label \"SERVER_STATE_OK\"");
-            StartPathTests.RunFor(1f);
-            StartPathTests.Do("click " + StartPathTests.Start + "PanelStart/AnchorBottomRight/Background/Btn_Start");
+            StartPathTests.StartInArea(0);
             // The account's last role comes into the city again.
             StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
         }
