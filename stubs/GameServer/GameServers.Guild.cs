@@ -88,7 +88,7 @@ namespace GameServer
         }
 
         // The role's guild as its window shows it: the guild, its notice and members, each with its
-        // fight value (under stateLock).
+        // fight value, and the guild's fight value, the sum of its members' (under stateLock).
         GM_MyGang MyGang(Gang gang, int roleId)
         {
             GM_MyGang mine = new GM_MyGang();
@@ -110,6 +110,7 @@ namespace GameServer
                 gangRole.lv = role.level;
                 gangRole.vocation = role.profession;
                 gangRole.power = RoleFightValue(role);
+                mine.pow += gangRole.power;
                 gangRole.job = Job(gang, role.id);
                 gangRole.richies = GangRich(gangRiches, role.id);
                 gangRole.hisRichies = GangRich(gangRichTotals, role.id);

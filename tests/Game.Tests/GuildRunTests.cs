@@ -36,6 +36,7 @@ public class GuildRunTests
         try
         {
             StartPathTests.EnterCity("leader01", "Leada");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "Figth_Val/figth_val: label \"238\"");
             GuildTests.FoundGuild("Sunward");
             string leader = StartPathTests.Screen().Find(line => line.EndsWith("/name: label \"[00FF00]Leada\"")).Split(new[] { "TopUi_CT_Player_" }, System.StringSplitOptions.None)[1].Split('/')[0];
 
@@ -53,6 +54,7 @@ public class GuildRunTests
             StartPathTests.SwitchPlayer();
             OpenGuild();
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/name: label \"Sunward\"");
+            Assert.Contains(Panel + "Index/Detail/name_table/fight_val: label \"238\"", StartPathTests.Screen()); // the leader's, as its head shows it
             StartPathTests.Do("click " + Panel + "Kind/log_btn");
             string row = Panel + "Union_log/Applay/Panel/Table/" + applicant + "/";
             StartPathTests.RunUntilShown(row + "name: label \"Leadb\"");
@@ -62,6 +64,7 @@ public class GuildRunTests
             StartPathTests.Do("click " + Panel + "Kind/index_btn");
             StartPathTests.RunUntilShown(Panel + "Index/Detail/name_table/number: label \"2/30\"");
             Assert.Contains(Table + applicant + "/" + applicant + ": label \"Leadb\"", StartPathTests.Screen());
+            Assert.Contains(Panel + "Index/Detail/name_table/fight_val: label \"476\"", StartPathTests.Screen()); // the sum of its members'
 
             string message = Panel + "Index/Detail/Message/";
             StartPathTests.Do("click " + message + "update_btn");
