@@ -273,7 +273,8 @@ INSERT INTO type_smallsecretary VALUES (1,1,'Clear the first chapter''s copies t
 INSERT INTO type_smallsecretarymapping VALUES ('name',1,'Clear dungeons'),('menu',1,'Getting stronger'),('advertisement',1,'Ways to raise your fighting power');
 INSERT INTO type_systemfunction VALUES (10,'NPC Store',-1,13,1,1);
 INSERT INTO type_systemremark VALUES (16,'VIP\tTop up diamonds to raise your VIP level and open more privileges.'),(17,'Relics\tClimb the tower floor by floor; each floor cleared gives its reward.');
-INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20),(3,'Friendly','Make a friend',1,'achieve_3',2,0,10),(4,'Wolf Hunter','Win copy 1101',1,'achieve_4',3,0,10),(5,'Challenger','Win a ladder challenge',1,'achieve_5',4,0,10);
+INSERT INTO type_achievement VALUES (1,'First Steps','Reach level 1',1,'achieve_1',1,0,10),(2,'Seasoned','Reach level 10',10,'achieve_2',1,0,20),(3,'Friendly','Make a friend',1,'achieve_3',2,0,10),(4,'Wolf Hunter','Win copy 1101',1,'achieve_4',3,0,10),(5,'Challenger','Win a ladder challenge',1,'achieve_5',4,0,10),(6,'Risen','Reach level 2',2,'achieve_6',1,0,10);
+INSERT INTO type_systemfunction VALUES (28,'Achievements',-1,19,1,1);
 INSERT INTO type_objectuseguid VALUES (1305610001,0,0,0),(1305710001,0,0,0);
 INSERT INTO type_objectguid VALUES (1308030001,'Forest Edge',1101,1,0);
 INSERT INTO type_vipaccess VALUES (0,4,2),(1,4,3),(2,4,4),(3,4,5),(4,4,6),(5,4,7),(6,4,8),(7,4,9),(8,4,10),(9,4,11),(10,4,12);

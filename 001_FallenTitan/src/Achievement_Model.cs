@@ -152,6 +152,7 @@ public class Achievement_Model : BaseModel
         if (data != null)
         {
             AchievementManager.GetInstance().UpdateSomeoneAchievementInfo(data);			
+            updateView("UpdateAchievementCurrentPointInfo", data.successId);
         }
 		
 	}
@@ -181,6 +182,7 @@ public class Achievement_Model : BaseModel
         if (info != null)
         {
             AchievementManager.GetInstance().UpdateSomeoneAchievementInfo(info);
+            updateView("UpdateAchievementCurrentPointInfo", info.successId);
 
 			// find which achievement
 			Achievement_Detail detail = AchievementManager.GetInstance().GetAchievementByID(info.successId);

@@ -64,6 +64,22 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		UpdateDisplaySuccessInfo (success_id);
 	}
 
+	// An achievement's progress or completion told by the server: its item, the tabs' counts and
+	// the open tab's count of complete ones.
+	public void UpdateAchievementCurrentPointInfo (int success_id)
+	{
+		Achievement_Detail detail_data = AchievementManager.GetInstance ().GetAchievementByID (success_id);
+		string item_path = string.Empty;
+		if (detail_data == null || !m_clone_path.TryGetValue (detail_data.type, out item_path))
+			return;
+		Transform tran_success_item = transform.Find (item_path + success_id.ToString ());
+		if (tran_success_item != null)
+			UpdateSuccessTextInfo (tran_success_item.gameObject, detail_data);
+		UpdateRewardCount ();
+		Helper.ChangeLabeText (transform, "Anchor/rewardcount",
+                                      Localization.Localize("Achievement 5") + AchievementManager.GetInstance ().GetAchievementFinishCountByType (m_currentlayer));
+	}
+
 	//查找是否有可领奖成就
 	private int FindIsCompleteAchievement ()
 	{

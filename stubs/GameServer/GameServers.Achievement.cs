@@ -49,6 +49,22 @@ namespace GameServer
             return infos;
         }
 
+        // A new level moves the level achievements the old one had not completed: each is told its
+        // progress (GM_DEGREE_RETURN) or, once the level reaches it, its completion (GM_SUCCESS_COMPLETE).
+        void LevelAchievements(Session session, Role role, int before)
+        {
+            List<KeyValuePair<GameMessage, GM_SuccessInfo>> moved = new List<KeyValuePair<GameMessage, GM_SuccessInfo>>();
+            lock (stateLock)
+            {
+                List<GM_SuccessInfo> infos = RoleAchievements(role);
+                for (int i = 0; i < infos.Count; i++)
+                    if (achievementRows[i].type == 1 && achievementRows[i].operNum > before)
+                        moved.Add(new KeyValuePair<GameMessage, GM_SuccessInfo>(infos[i].successTime != 0 ? GameMessage.GM_SUCCESS_COMPLETE : GameMessage.GM_DEGREE_RETURN, infos[i]));
+            }
+            foreach (KeyValuePair<GameMessage, GM_SuccessInfo> change in moved)
+                session.Send(change.Key, change.Value);
+        }
+
         void Achievements(Session session, GTNetPacket packet)
         {
             GM_SuccessInfoPack reply = new GM_SuccessInfoPack();

@@ -65,8 +65,8 @@ namespace GameServer
         // The role's level follows its experience (the highest level of its profession in
         // type_playerupgrade whose start, the last level's totalexp, it has: a level ends at its
         // totalexp, where the client's bar fills). The new level is told as the client's level-up
-        // notice (the int32 change of the level), then the new level's attributes and fight value
-        // and each system the level opens.
+        // notice (the int32 change of the level), then the new level's attributes and fight value,
+        // the level achievements it moves and each system the level opens.
         void LevelUp(Session session, Role role)
         {
             int level = role.level;
@@ -76,10 +76,12 @@ namespace GameServer
             if (level == role.level)
                 return;
             List<int> opened = SystemsOpened(role.level, level);
+            int before = role.level;
             lock (stateLock)
                 role.level = level;
             session.Send(GameMessage.GM_NOTIFY_CHANGE_int32, new GM_Commonint32ChangeNotify { property = PropertyLevel, value = level });
             SendFightData(session, role);
+            LevelAchievements(session, role, before);
             foreach (int system in opened)
                 session.Send(GameMessage.GM_UNLOCKSYSTEM, new GM_UnlockSystem { enumID = system });
         }

@@ -12,7 +12,7 @@ public class StoryTests
     const string Story = "FTSceneManager/FTSceneMain/ui_story_dialoge_ui_middleblack";
 
     // The tracker's quest, taken up in the quest window.
-    static void Accept(string quest)
+    public static void Accept(string quest)
     {
         StartPathTests.RunUntilShown(Row + "/name: label \"[FF0000]" + quest + "\"");
         StartPathTests.Do("click " + Row);
