@@ -22,16 +22,23 @@ public class ArenaTests
 
     // Two roles of the area, the second below the first on the ladder; the second challenges the
     // first and beats it with the HUD's attack, and is back in the city from the result.
-    public static void WinAChallenge()
+    public static void WinAChallenge(GameServers servers)
     {
         StartPathTests.EnterCity("arena01", "Arina");
+        servers.Settings.newRoleLevel = 10; // the challenger's level (see ChallengeTheFirst)
         RankTests.SwitchToNewRole("Arina", "Arinb");
         ChallengeTheFirst("Arinb", "Arina");
     }
 
-    // The role, second on the ladder, challenges the first one (role id 1) and beats it.
+    // The role, second on the ladder and made at level 10, challenges the first one (role id 1, a
+    // mage of level 1) and beats it. Its win does not rest on the hits' chance (a miss 1 in 95, the
+    // first's critical 1 in 39 at 1.55 times, a spread of 0.98 to 1.02): from the scene's load each
+    // attacks once in 0.67 s (the taps below keep the role's attack going); the role's least hit (104)
+    // takes the first's 380 in 4 hits, the first's greatest (a critical, 72) takes the role's 875 in
+    // 13. The role loses only if 9 of its first 12 attacks miss (less than once in 10^15).
     public static void ChallengeTheFirst(string role, string first)
     {
+        StartPathTests.CloseNotice();
         OpenArena(role);
         StartPathTests.RunUntilShown(Arena + "JJCPanel/OtherInfo/name: label \"" + first + "\"");
         Assert.Contains(Arena + "JJCPanel/MyInfo/Rankvalue/clonenum: sprite 2", StartPathTests.Screen());
@@ -40,7 +47,7 @@ public class ArenaTests
         Assert.Contains(Arena + "JJCPanel/ChallengePlayers/0/headicon: sprite profession_2", StartPathTests.Screen());
 
         StartPathTests.Do("click " + Arena + "JJCPanel/Btn_Challenge");
-        StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
+        StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"875/875\"");
         StartPathTests.RunUntilShown(Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[FFFFFF]" + first + "\"");
         for (int i = 0; i < 80 && !StartPathTests.Screen().Exists(line => line.StartsWith(Result)); i++)
         {
@@ -61,7 +68,7 @@ public class ArenaTests
         GameServers servers = StartPathTests.StartServersAndPlayer(settings => settings.arenaTries = 1);
         try
         {
-            WinAChallenge();
+            WinAChallenge(servers);
             OpenArena("Arinb");
             // First now, the role sees the one it beat below it; its try is spent and the cooldown runs.
             StartPathTests.RunUntilShown(Arena + "JJCPanel/MyInfo/Rankvalue/clonenum: sprite 1");

@@ -17,7 +17,7 @@ public class HonorShopTests
         GameServers servers = StartPathTests.StartServersAndPlayer();
         try
         {
-            ArenaTests.WinAChallenge();
+            ArenaTests.WinAChallenge(servers);
             ArenaTests.OpenArena("Arinb");
             StartPathTests.Do("click " + ArenaTests.Arena + "Panelbg/ButtonGroup/Checkbox4");
             StartPathTests.RunUntilShown(Shop + "DragPanel/ItemList/1305610001/name: label \"[FFFFFF]Small Healing Potion\"");

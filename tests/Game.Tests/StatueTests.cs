@@ -28,6 +28,7 @@ public class StatueTests
             StartPathTests.EnterCity("statue01", "Stata");
             SeeStatue("Stata");
 
+            servers.Settings.newRoleLevel = 10; // the challenger's level (see ArenaTests.ChallengeTheFirst)
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.EnterCity("statue02", "Statb");
             ArenaTests.ChallengeTheFirst("Statb", "Stata");
