@@ -821,11 +821,10 @@ public class Character : MonoBehaviour
             setPos(p);
             m_PosInfo.needUpdate = false;
         }
-        if (m_TurnInfo != null && m_TurnInfo.to != Quaternion.identity)
+        if (m_TurnInfo != null && m_TurnInfo.toAngle != Vector3.zero)
         {
-            // The turn runs at speed 15, so it finishes in about 1/15 second. A target rotation of
-            // identity is read as "no turn pending", which means a turn toward identity is never
-            // animated.
+            // The turn runs at speed 15, so it finishes in about 1/15 second. A turn is pending
+            // while its target direction is set (a turn toward identity too).
             m_TurnInfo.cur += Time.deltaTime * 15;
             if (m_TurnInfo.cur >= 1.0)
             {
@@ -1889,9 +1888,8 @@ public class Character : MonoBehaviour
     {
         get
         {
-            // While a turn is pending, or after it ends with toAngle still set, the target
-            // direction is returned rather than the current forward. reset() clears toAngle once
-            // the turn ends.
+            // While a turn is pending, the target direction is returned rather than the current
+            // forward. reset() clears toAngle once the turn ends.
             if (m_TurnInfo.toAngle != Vector3.zero)
             {
                 return m_TurnInfo.toAngle;
