@@ -22,14 +22,22 @@ namespace GameServer
         }
 
         // The start point of the role's city, where a role coming into it stands (the sight entry
-        // of LoginScene: the ground's corner, 0,0); a request for a scene that is not the role's
-        // city gets no reply.
+        // of LoginScene: the ground's corner, 0,0), and where the roles in sight see it come in
+        // anew; a request for a scene that is not the role's city gets no reply.
         void SceneReset(Session session, GTNetPacket packet)
         {
             GM_RequestResetPos request = Session.Read<GM_RequestResetPos>(packet);
             if (request.sceneID != RoleCity(SessionRole(session)))
                 return;
             session.Send(GameMessage.GM_SCENE_RESET_RETURN, new GM_ReturnResetPos());
+            GM_RoleEntryInfo entry;
+            lock (stateLock)
+            {
+                if (!inSight.TryGetValue(session, out entry))
+                    return;
+                entry.posX = entry.posy = 0;
+            }
+            Appear(session, entry);
         }
     }
 }
