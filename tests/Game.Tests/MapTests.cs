@@ -47,6 +47,24 @@ public class MapTests
         return stop;
     }
 
+    // The system menu's reset, which the server answers for the role's city: the role on its start point.
+    static void Reset()
+    {
+        StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
+        StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/system");
+        StartPathTests.RunUntilShown(RankTests.Menu + "Checkbox4/Label: label \"reborn title\"");
+        StartPathTests.Do("click " + RankTests.Menu + "Checkbox4");
+        StartPathTests.RunUntil(() => WalkTests.Ground("character 1")[1] == 0f, "the role on the start point");
+    }
+
+    // The other player plays on for a moment, as the second program does beside this one.
+    static void OtherPlaysOn(float seconds)
+    {
+        StartPathTests.SwitchPlayer();
+        StartPathTests.RunFor(seconds);
+        StartPathTests.SwitchPlayer();
+    }
+
     // The town map's guide lists the city's NPCs by their type_npc names and remarks.
     [Fact]
     public void TheTownMapListsTheCitysNpcsAndThePortalLeadsToTheHarbors()
@@ -89,11 +107,7 @@ public class MapTests
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.Contains("Watcha"));
             // The system menu's reset, which the server answers for the role's city, puts it back
             // on the harbor's start point.
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/ui_btn");
-            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/UI/Grid/system");
-            StartPathTests.RunUntilShown(RankTests.Menu + "Checkbox4/Label: label \"reborn title\"");
-            StartPathTests.Do("click " + RankTests.Menu + "Checkbox4");
-            StartPathTests.RunUntil(() => WalkTests.Ground("character 1")[1] == 0f, "the role on the harbor's start point");
+            Reset();
             StartPathTests.RunFor(1f); // the harbor's NPCs come in
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui/Camera/Panel/RightTop_AnChor/map");
             StartPathTests.RunUntilShown(Map + "background/map_type: sprite ditu-chengzhenditu");
@@ -106,19 +120,42 @@ public class MapTests
 
             // Back (the stick pulled down) through the harbor's portal to the city, once: let go, the
             // role stops among the city's NPCs, and the two players see each other where they stand.
+            // The other player plays on meanwhile, as the second program does: it sees the role come
+            // in, run and stay where it stopped.
             StartPathTests.Do("press " + Stick);
             StartPathTests.Do("move 0 -60");
             StartPathTests.RunUntil(() => SceneId() == 1, "the role back in the city");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntil(() => StartPathTests.Screen().Contains(Top + "TopUi_CT_Player_1/name: label \"[FFFFFF]Mappa\""), "the role come in");
+            StartPathTests.SwitchPlayer();
             for (int i = 0; i < 30; i++)
             {
                 StartPathTests.RunFor(0.05f);
                 Assert.Equal(1, SceneId());
+                OtherPlaysOn(0.05f);
             }
             float[] back = Release();
             StartPathTests.RunUntil(() => NpcHeads().SequenceEqual(new[] { "func_black", "func_shop", "func_storage", "func_task", "func_vip" }), "the city's NPC heads");
             Assert.True(Sees(2, "Watcha", new[] { 0f, 0f }), "the other role on the city's start point");
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntil(() => Sees(1, "Mappa", back), "the role back where it stopped");
+            StartPathTests.RunFor(2f);
+            Assert.True(Sees(1, "Mappa", back), "the role stays where it stopped");
+
+            // Pushed ahead, the role turns about from the way it came and walks ahead; the reset puts
+            // it back on the city's start point, where the other player sees it too: both stand there
+            // and see each other.
+            StartPathTests.SwitchPlayer();
+            StartPathTests.Do("press " + Stick);
+            StartPathTests.Do("move 0 60");
+            StartPathTests.RunFor(0.2f);
+            Assert.True(Release()[1] > back[1] + 0.5f, "walked ahead");
+            Reset();
+            Assert.True(Sees(2, "Watcha", new[] { 0f, 0f }), "the other role on the start point");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntil(() => Sees(1, "Mappa", new[] { 0f, 0f }), "the role reset to the start point");
+            StartPathTests.RunFor(1f);
+            Assert.True(Sees(1, "Mappa", new[] { 0f, 0f }), "the role stays on the start point");
 
             // A switch role and Enter bring the role back into the city, its start point, where it
             // stays; the other player, who did not play meanwhile, sees it leave and come back there.
