@@ -267,6 +267,7 @@ namespace GameServer
             player.level = (uint)role.level;
             player.professionid = (uint)role.profession;
             player.tiredvalue = (uint)role.tiredValue;
+            player.combatValue = RoleFightValue(role);
             player.fashionInfo.AddRange(new int[4]);
             return player;
         }

@@ -3,8 +3,9 @@ using Xunit;
 
 // A team for the lover's copy, formed from the activity hall: the leader's team window makes the
 // team; a second player (under the activity's level, refused it by the client) joins through the
-// leader's chat invitation, is put out, and joins again from the window's list; the leader's start
-// counts down on both and the two enter the copy together, where each sees the other.
+// leader's chat invitation, is put out, and joins again from the window's list, each member's row
+// with the fight value its head shows; the leader's start counts down on both and the two enter the
+// copy together, where each sees the other.
 public class TeamTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -18,6 +19,12 @@ public class TeamTests
         StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Head + "hp_label: label ")), "the copy");
         StartPathTests.RunUntil(() => StartPathTests.EngineCall("UnityEngine.GameObject", "Find", mate) != null, "the team mate in the copy");
         Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Team));
+    }
+
+    // The fight value the role's head shows.
+    static string HeadFightValue()
+    {
+        return StartPathTests.Screen().Find(line => line.StartsWith(StartPathTests.CityHead + "Figth_Val/figth_val: label ")).Split('"')[1];
     }
 
     // The activity hall's row of that activity joined.
@@ -77,10 +84,15 @@ public class TeamTests
             Assert.Contains(row + "/Label_Point: label \"Leada\"", StartPathTests.Screen());
             StartPathTests.Do("click " + row);
             StartPathTests.RunUntilShown(Team + "Panel/curTeam/teamInfo/member2/Label_Name: label \"[Mema]\"");
+            string member = HeadFightValue();
+            Assert.Contains(Team + "Panel/curTeam/teamInfo/member2/Label_Point: label \"Battle Point " + member + "\"", StartPathTests.Screen());
 
             // The leader starts: both count down, then enter the copy together and see each other.
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(Team + "Panel/curTeam/teamInfo/member2/Label_Name: label \"[Mema]\"");
+            Assert.Contains(Team + "Panel/curTeam/teamInfo/member1/Label_Point: label \"Battle Point " + HeadFightValue() + "\"", StartPathTests.Screen());
+            Assert.Contains(Team + "Panel/curTeam/teamInfo/member2/Label_Point: label \"Battle Point " + member + "\"", StartPathTests.Screen());
+            Assert.NotEqual(member, HeadFightValue());
             StartPathTests.Do("click " + Team + "Panel/funContent/btn_Function");
             StartPathTests.RunUntilShown(Team + "Panel/funContent/btn_Function/Lab_Btn: label \"TeamUI BtnLabel Cancle\"");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(Head + "hp_label: label ")), "the leader in the copy");
