@@ -52,11 +52,15 @@ namespace GameServer
             }
             else if (!SharedActivity(activity))
                 return null;
+            // The lover's joins left are the day's less its copy's entries (each guard that enters
+            // spends one).
             int left = activity.times;
             lock (stateLock)
             {
                 Dictionary<int, int> joins;
-                if (activityJoins.TryGetValue(role.id, out joins) && joins.ContainsKey(id))
+                if (id == (int)ActivityEnum.AE_LAFUER)
+                    left -= CopyEntries(role, loverCopy);
+                else if (activityJoins.TryGetValue(role.id, out joins) && joins.ContainsKey(id))
                     left = joins[id];
             }
             activity.jointimes = left;
@@ -76,9 +80,10 @@ namespace GameServer
             session.Send(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_RETURN, reply);
         }
 
-        // A join takes one of the day's joins (the free stamina's gives its stamina) and the
-        // activity's new state follows the answer. Result 2: the activity is not open now; 3: no
-        // joins left today; 4: no such activity. userData: the activity's id.
+        // A join takes one of the day's joins (the free stamina's gives its stamina; the lover's is
+        // taken as its copy is entered) and the activity's new state follows the answer. Result 2:
+        // the activity is not open now; 3: no joins left today; 4: no such activity. userData: the
+        // activity's id.
         void JoinLimitActivity(Session session, GTNetPacket packet)
         {
             GM_Request request = Session.Read<GM_Request>(packet);
@@ -92,7 +97,7 @@ namespace GameServer
                 reply.m_Result = 2;
             else if (activity.jointimes <= 0)
                 reply.m_Result = 3;
-            else
+            else if (activity.activityid != (int)ActivityEnum.AE_LAFUER)
                 lock (stateLock)
                 {
                     if (!activityJoins.ContainsKey(role.id))

@@ -129,8 +129,8 @@ namespace GameServer
             return reply;
         }
 
-        // A team's member going into a copy that counts its tries (the team copies' two a day) takes
-        // one, whatever its level; with none left it is told so and stays out.
+        // A team's member going into a copy that counts its tries (the team copies' two a day, the
+        // lover's three) takes one, whatever its level; with none left it is told so and stays out.
         bool TeamTry(int roleId, uint copy)
         {
             if (!copyBattles.ContainsKey((int)copy))
@@ -140,7 +140,7 @@ namespace GameServer
             lock (stateLock)
             {
                 Role role = roles.Find(one => one.id == roleId);
-                if (CopyEntries(role, (int)copy) >= devilTries)
+                if (CopyEntries(role, (int)copy) >= (copy == loverCopy ? loverTries : devilTries))
                     refusal.result = copyNoTries;
                 else
                     TakeEntry(role, (int)copy, 0);

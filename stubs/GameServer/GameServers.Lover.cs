@@ -14,6 +14,8 @@ namespace GameServer
         const int loverHelpDiamonds = 20;
         const int statueHealth = 5000;
         const int statueHealthALevel = 1000;
+        // The copy's tries a day, as many as its activity's joins.
+        const int loverTries = 3;
         // The help that raises the statue a level (0 repairs it, 1 makes it invincible); refused for
         // want of diamonds.
         const int loverLevelUp = 2;
@@ -25,6 +27,15 @@ namespace GameServer
 
         // The statue's level in each role's copy, by role id.
         readonly Dictionary<int, int> statueLevels = new Dictionary<int, int>();
+
+        // A guard has entered the copy, a try spent: its activity's joins left are told.
+        void LoverTryTaken(int roleId)
+        {
+            Role role;
+            lock (stateLock)
+                role = roles.Find(one => one.id == roleId);
+            Logic.SendToRole(roleId, GameMessage.GM_LIMIT_ACTIVITY_UPDATE_NOTIFY, Activity(role, (int)ActivityEnum.AE_LAFUER));
+        }
 
         // A help for the statue, for its diamonds; a level raised names the new level and health.
         void LoverBuy(Session session, GTNetPacket packet)

@@ -204,7 +204,11 @@ namespace GameServer
             TellTeamRoom(team, 3, team.members.ToArray());
             foreach (int member in team.members)
                 if (TeamTry(member, team.copy))
+                {
+                    if (team.copy == loverCopy)
+                        LoverTryTaken(member);
                     SendIntoCopy(member, team.copy, team.hardLevel, CopyBattle((int)team.copy), 0);
+                }
         }
 
         // The member leaves the team (action 1 to the room); a team left empty is gone, and the

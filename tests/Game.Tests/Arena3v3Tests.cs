@@ -10,7 +10,7 @@ public class Arena3v3Tests
     const string Score = "FTSceneManager/FTSceneMain/ui/Camera/Panel/Plugs/3v3Score/";
 
     // The pause's way back to the city.
-    static void LeaveByPause()
+    internal static void LeaveByPause()
     {
         StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
         StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");

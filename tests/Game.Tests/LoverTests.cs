@@ -5,7 +5,7 @@ using Xunit;
 // level 12 (the test's server settings) makes its team, which a second one joins, and both enter the
 // copy, where each sees the other's health bar in the team's colour; the guard's HUD buys the statue's
 // repair for diamonds; the wave killed, the copy's result lists both guards with their kills and what
-// they won, and back in the city the diamonds show both.
+// they won, and back in the city the diamonds show both, and each guard's activity row one try spent.
 public class LoverTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -15,6 +15,15 @@ public class LoverTests
         StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/2_template");
         StartPathTests.RunFor(1f);
         StartPathTests.Do("click " + Main + "ui_scene_main_Campaign/Camera/Panel/Table/btn_7");
+    }
+
+    // Back in the city (the role's name shown over it), the activity hall's Guard the Lover row: one
+    // of its three tries spent.
+    static void OneTrySpent(string role)
+    {
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.EndsWith("/name: label \"[00FF00]" + role + "\"")), "the role in the city");
+        StartPathTests.Do("click " + Main + "ui/Camera/Panel/RightTop_AnChor/Grid/activity");
+        StartPathTests.RunUntilShown(Main + "ui_scene_limited_activity_ui/Camera/Anchor/panel_activity/panel/table/500/Counts/count: label \"[00FF00]2limited_activity 3\"");
     }
 
     [Fact]
@@ -77,6 +86,11 @@ public class LoverTests
             // Back in the city: the help's diamonds taken, the two won given.
             StartPathTests.Do("click " + account + "Btn_return");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"982\"");
+            OneTrySpent("Lovb");
+            // The member, who came in by the team window's list, left the copy by the pause.
+            StartPathTests.SwitchPlayer();
+            Arena3v3Tests.LeaveByPause();
+            OneTrySpent("Lovc");
         }
         finally
         {
