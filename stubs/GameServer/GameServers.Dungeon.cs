@@ -106,8 +106,8 @@ namespace GameServer
             {
                 SessionBattle(session).killed = shared.killed;
                 Appear(session, entry);
-                // A team in a guild copy fights one wave: the first member's there.
-                Battle mate = shared.type == BATTLETYPE.BATTLE_GANGFB ? InSightOf(session, one => { }).ConvertAll(SessionBattle).Find(one => one?.copy == request.FBID) : null;
+                // A team in a guild or devil copy fights one wave: the first member's there.
+                Battle mate = shared.type == BATTLETYPE.BATTLE_GANGFB || shared.type == BATTLETYPE.BATTLE_DEVILS ? InSightOf(session, one => { }).ConvertAll(SessionBattle).Find(one => one?.copy == request.FBID) : null;
                 if (mate != null)
                     lock (stateLock)
                         SessionBattle(session).monsters = mate.monsters;

@@ -277,12 +277,14 @@ namespace GameServer
             Fighter hit;
             bool won = false;
             // In a copy roles share, the one hit may be another role in sight there: its own copy
-            // keeps its health, and the roles in sight see the hit.
+            // keeps its health, and the roles in sight see the hit. A monster's hit on another role
+            // is not taken: each client runs the monsters it shows, and the client of the role hit
+            // reports that hit itself (each hit counts once, on the role it hit).
             List<Session> others = InSightOf(session, entry => { });
-            Session foe = others.Find(one => one.roleId == request.damagerId && request.damagerType == (int)CharacterType.CT_Player);
+            Session foe = others.Find(one => one.roleId == request.damagerId && request.damagerType == (int)CharacterType.CT_Player && request.attackerType != (int)CharacterType.CT_Monster);
             Battle foeBattle = foe == null ? null : SessionBattle(foe);
-            // The roles fighting the same wave (a guild copy's team) see its monsters hit and die,
-            // and win with it.
+            // The roles fighting the same wave (a team in a guild or devil copy) see its monsters
+            // hit and die, and win with it.
             List<Session> mates = others.FindAll(one => one != foe && SessionBattle(one)?.monsters == battle.monsters);
             lock (stateLock)
             {
