@@ -120,8 +120,11 @@ public class LoginModel : BaseModel
         }
     }
 
+    // The role is in the game, whose way into the city drops the login connection: the handlers go
+    // before it, so that a bind's connection registers them again (ReContentSerceAndToBind).
     public override void OnPlayerLogin()
     {
+        this.UnRegisterMsg();
     }
 
     public override void OnPlayerLogout()
@@ -945,8 +948,6 @@ public class LoginModel : BaseModel
 
     void DealBindTryAcountInfo(GM_BindTestAccountReturn infoBind)
     {
-        FTClientManager.GetManager().Disconnect(FTClientManager.ClientId.Login);
-        bLisnering = false;
         if (infoBind.result == 0)
         {
             string testAccount = PlayerPrefs.GetString(m_login_TryAccount_key, string.Empty);

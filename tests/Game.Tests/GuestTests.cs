@@ -3,10 +3,11 @@ using Xunit;
 
 // Play as a guest, bind the account later: the login window's try button logs in with a guest
 // account the account server makes; logged out, the player comes back through the login window's
-// try-play panel, as a named account or as the guest; in the city the settings' bind button opens
-// the register window, which binds the guest to a typed account (a name another player holds is
-// refused, and another name then binds) and closes. The next run logs in with that account and
-// finds the guest's role.
+// try-play panel as the guest; in the city the settings' bind button opens the register window,
+// which binds the guest to a typed account (a name another player holds is refused, and another
+// name then binds) and closes. The next run logs in with that account and finds the guest's role.
+// Another guest, logged out, takes the try-play panel's logon button to the login panel and
+// registers there: the new account takes the guest's roles and logs in to them.
 public class GuestTests
 {
     const string Login = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_login/Camera/PanelLogin/AnchorCenter/Background/";
@@ -14,12 +15,34 @@ public class GuestTests
     const string Set = "FTSceneManager/FTSceneMain/ui_scene_system_set/Camera/Panel/center/";
     const string Regist = "FTSceneManager/FTSceneMain/ui_scene_login_ui_Regist/Camera/PanelRegister/AnchorCenter/Background/";
 
-    static void TypeAccount(string account, string password)
+    const string LoginRegist = "FTSceneManager/FTSceneNewLogin/ui_scene_login_ui_Regist/Camera/PanelRegister/AnchorCenter/Background/";
+
+    static void TypeAccount(string account, string password, string window = Regist)
     {
-        StartPathTests.Do("type " + Regist + "RegistUI/Input/Input (Account) " + account);
-        StartPathTests.Do("type " + Regist + "RegistUI/Input/Input (PasswordFirst) " + password);
-        StartPathTests.Do("type " + Regist + "RegistUI/Input/Input (PasswordConfirm) " + password);
-        StartPathTests.Do("click " + Regist + "RegistUI/Btn/Button (OK)");
+        StartPathTests.Do("type " + window + "RegistUI/Input/Input (Account) " + account);
+        StartPathTests.Do("type " + window + "RegistUI/Input/Input (PasswordFirst) " + password);
+        StartPathTests.Do("type " + window + "RegistUI/Input/Input (PasswordConfirm) " + password);
+        StartPathTests.Do("click " + window + "RegistUI/Btn/Button (OK)");
+    }
+
+    // A new run of the player plays as a guest, a new role, and logs out to the try-play panel.
+    static void PlayAsGuestAndLogOut(GameServers servers, string role)
+    {
+        StartPathTests.StartAnotherPlayer(servers);
+        StartPathTests.Do("click " + Login + "Btn/ButtonTry");
+        StartPathTests.PlayNewRole(role);
+        StartPathTests.LogOut("Dawn");
+        StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(TryPlay + "Input/Input (Account): input \"guest")), "the try-play panel");
+    }
+
+    // The login panel's login with the account, the area and the start: its role list.
+    static void LogInToRole(string account, string role)
+    {
+        StartPathTests.Do("type " + Login + "Input/Input (Account) " + account);
+        StartPathTests.Do("type " + Login + "Input/Input (PasswordFirst) secret1");
+        StartPathTests.Do("click " + Login + "Btn/Button (Login)");
+        StartPathTests.StartInArea(0);
+        StartPathTests.RunUntilShown(RankTests.Select + "role_list/role_0/Label (name): label \"" + role + "\"");
     }
 
     [Fact]
@@ -29,24 +52,11 @@ public class GuestTests
         try
         {
             StartPathTests.EnterCity("held01", "Helda");
-            StartPathTests.StartAnotherPlayer(servers);
-            StartPathTests.Do("click " + Login + "Btn/ButtonTry");
-            StartPathTests.PlayNewRole("Gusta");
-
-            // Logged out, the guest finds the try-play panel with its account: the panel's logon
-            // button leads to the login panel and a named account's play; logged out again, the
-            // panel's login button to the guest's role.
-            StartPathTests.LogOut("Dawn");
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(TryPlay + "Input/Input (Account): input \"guest")), "the try-play panel");
-            StartPathTests.Do("click " + TryPlay + "Btn/ButtonLogon");
-            StartPathTests.EnterCity("named01", "Nameda");
-            StartPathTests.LogOut("Dawn");
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(TryPlay + "Input/Input (Account): input \"guest")), "the try-play panel");
+            // A guest plays; logged out, it finds the try-play panel with its account, whose login
+            // button leads back to its role (the one it played last).
+            PlayAsGuestAndLogOut(servers, "Gusta");
             StartPathTests.Do("click " + TryPlay + "Btn/Button (Login)");
             StartPathTests.StartInArea(0);
-            StartPathTests.RunUntilShown(RankTests.Select + "role_list/role_0/Label (name): label \"Gusta\"");
-            StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
-            StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_2/name: label \"[00FF00]Gusta\"");
 
             VipTests.OpenSettings();
@@ -68,15 +78,18 @@ public class GuestTests
 
             // The next run of the player: the bound account's login leads to the guest's role.
             StartPathTests.StartAnotherPlayer(servers);
-            StartPathTests.Do("type " + Login + "Input/Input (Account) bound01");
-            StartPathTests.Do("type " + Login + "Input/Input (PasswordFirst) secret1");
-            StartPathTests.Do("click " + Login + "Btn/Button (Login)");
-            string area = "FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/PanelServer/Backgrouond/AnchorBottom/Background/PanelServerList/row_clone/Checkbox_0";
-            StartPathTests.RunUntilShown(area + "/State: label \"SERVER_STATE_OK\"");
-            StartPathTests.Do("click " + area);
-            StartPathTests.RunFor(1f);
-            StartPathTests.Do("click FTSceneManager/FTSceneNewLogin/ui/scene_login/ui_start/Camera/PanelStart/AnchorBottomRight/Background/Btn_Start");
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneLoginRole/ui_scene_login_select_role_ui/Camera/Panel/role_list/role_0/Label (name): label \"Gusta\"");
+            LogInToRole("bound01", "Gusta");
+
+            // Another guest, logged out, takes the try-play panel's logon button; the login panel's
+            // register button opens the register window, whose account binds the guest on the
+            // login connection; the new account then logs in and lists the guest's role.
+            PlayAsGuestAndLogOut(servers, "Gwen");
+            StartPathTests.Do("click " + TryPlay + "Btn/ButtonLogon");
+            StartPathTests.Do("click " + Login + "Btn/Button (Register)");
+            StartPathTests.RunUntilShown(LoginRegist + "RegistUI/Input/Input (Account): input \"\"");
+            TypeAccount("gwen01", "secret1", LoginRegist);
+            StartPathTests.RunUntilClosed(LoginRegist);
+            LogInToRole("gwen01", "Gwen");
         }
         finally
         {

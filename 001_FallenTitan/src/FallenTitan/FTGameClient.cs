@@ -41,8 +41,15 @@ namespace FallenTitan
             get { return m_Listener; }
         }
 
+        /// <summary>
+        /// Each connection gets its own xConnect: the threads of the one before end as its socket
+        /// closes, and on the same xConnect they would close the new socket too.
+        /// </summary>
         public bool connect(string ip, int port)
         {
+            m_Connect.close();
+            m_Connect = new xConnect();
+            m_Connect.DisctioConnectHandle = CallDisconnect;
             return m_Connect.connect(ip, port);
         }
 
