@@ -128,11 +128,13 @@ public class ActiveModel : BaseModel
 	}
 
 	/// <summary>
-	/// Unregister first so no late reply repopulates the caches that are cleared below.
+	/// Unregister first and stop the online countdown, so no late reply or tick repopulates the
+	/// caches that are cleared below.
 	/// </summary>
 	public override void OnPlayerLogout()
 	{
 		DestroyNetWorkCommand();
+		CancelInvoke("OnlineTimeCountDown");
 		ActiveManager data = ActiveManager.GetInstance();
 		data.ClearCache();
 		data.ClearAllReceiveActive();
