@@ -114,9 +114,11 @@ public class EliteTests
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"1975/1975\"");
 
+            // The leader's head shows the full health less the chief's bites its fight shows (a bite
+            // its client shows after the server's win is not taken: checked while the fight goes on).
             StartPathTests.SwitchPlayer();
+            FightTests.AttackUntil(() => FightTests.Hits(true).Sum() > 0 && FightTests.HeadHp() == 1975 - FightTests.Hits(true).Sum(), "the chief's bites");
             FightTests.WinCopy();
-            Assert.Equal(1975 - FightTests.Hits(true).Sum(), FightTests.HeadHp());
             StartPathTests.SwitchPlayer();
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.Contains("battle_result_ui")), "the member's win");
             Assert.Contains(FightTests.Head + "hp_label: label \"1975/1975\"", StartPathTests.Screen());
