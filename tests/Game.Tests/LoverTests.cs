@@ -4,8 +4,9 @@ using Xunit;
 // Guard the lover, from the activity hall: a role under level 12 is refused by the client; one of
 // level 12 (the test's server settings) makes its team, which a second one joins, and both enter the
 // copy, where each sees the other's health bar in the team's colour; the guard's HUD buys the statue's
-// repair for diamonds; the wave killed, the copy's result lists both guards with their kills and what
-// they won, and back in the city the diamonds show both, and each guard's activity row one try spent.
+// repair for diamonds; the wave killed, the result window shows its continue, and the copy's account
+// lists both guards with their kills and what they won, and back in the city the diamonds show both,
+// and each guard's activity row one try spent.
 public class LoverTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -68,11 +69,9 @@ public class LoverTests
 
             string account = Main + "ui_scene_guard_lover_cwc_ui/Camera/Anchor/Panel/";
             string won = Main + "ui_scene_fb_battle_battle_result_ui/Camera/Anchor/Panel/success/success 1/continue";
-            for (int i = 0; i < 60 && !StartPathTests.Try("click " + won); i++)
-            {
-                StartPathTests.Do("click " + FightTests.Skills + "attack/action");
-                FightTests.Play(0.3f);
-            }
+            FightTests.WinCopy();
+            StartPathTests.RunUntilShown(won + "/Label: label \"Continue\"");
+            StartPathTests.Do("click " + won);
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(account)), "the guard's account");
             // Both guards: Lovb with the two it killed and what they give, Lovc (its wave still
             // standing) with none.
