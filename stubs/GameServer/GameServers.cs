@@ -209,7 +209,6 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
             // Job 9: walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
-            Logic.Disconnected += Leave;
             // Job 48: elite and devil copies (GameServers.Elite.cs).
             Logic.Handle(GameMessage.GM_ELITE_FB_DATA_REQUEST, EliteCopies);
             Logic.Handle(GameMessage.GM_DELIVEFB_DATA_REQUEST, DevilCopies);
@@ -335,7 +334,8 @@ namespace GameServer
             Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
             Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
 
-            // Job 88: stay connected (the role of a dropped connection waits to be taken up again).
+            // Job 88: stay connected (the role of a dropped connection leaves the others' sight and
+            // waits to be taken up again).
             Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
             Logic.Closed = Hang;
 

@@ -1,3 +1,4 @@
+using System;
 using GameServer;
 using Xunit;
 
@@ -9,6 +10,26 @@ public class ReconnectTests
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
     const string Rank = "FTSceneManager/FTSceneMain/ui_scene_rank_ui/Camera/Panel/Anchor/";
 
+    // The role run ahead with the stick and let go: where it stops.
+    static float[] WalkAhead()
+    {
+        StartPathTests.Do("press " + WalkTests.Stick);
+        StartPathTests.Do("move 0 60");
+        StartPathTests.RunFor(0.5f);
+        StartPathTests.Do("release");
+        StartPathTests.RunFor(0.5f);
+        return WalkTests.Ground("character 1");
+    }
+
+    // Whether the current player sees the first role near that point of the ground.
+    static bool SeesLinka(float[] at)
+    {
+        if (!StartPathTests.Screen().Contains("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[FFFFFF]Linka\""))
+            return false;
+        float[] ground = WalkTests.Ground("player 1");
+        return Math.Abs(ground[0] - at[0]) + Math.Abs(ground[1] - at[1]) < 0.7f;
+    }
+
     [Fact]
     public void ADroppedConnectionIsTakenUpAgainWithTheRoleInTheCity()
     {
@@ -16,10 +37,22 @@ public class ReconnectTests
         try
         {
             StartPathTests.EnterCity("linker01", "Linka");
+            float[] stood = WalkAhead();
             servers.Logic.DropAll();
             StartPathTests.RunUntil(() => servers.Logic.SessionCount == 1, "the connection made again");
             StartPathTests.RunFor(3f);
             Assert.Equal(1, servers.Logic.SessionCount);
+
+            // The restored role stands where it stood, in sight: a player who comes into the city
+            // sees it there, and sees it walk on.
+            StartPathTests.StartAnotherPlayer(servers);
+            StartPathTests.EnterCity("watcher03", "Watcha");
+            StartPathTests.RunUntil(() => SeesLinka(stood), "the restored role where it stood");
+            StartPathTests.SwitchPlayer();
+            float[] walked = WalkAhead();
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntil(() => SeesLinka(walked), "the restored role where it walked");
+            StartPathTests.SwitchPlayer();
 
             StartPathTests.Do("click " + Menu + "ui_btn");
             StartPathTests.Do("click " + Menu + "UI/Grid/rank");
