@@ -1596,9 +1596,9 @@ namespace FallenTitan
 			}
 			else if (entryInfo.type != (uint)CharacterType.CT_Monster)
 			{
-				// A role that left and came back since the last frame: its leave is done first, so that
-				// the entry brings it back where it now stands.
-				Character left = m_LeavePackBuff.Remove(key) ? getCharacter(key) : null;
+				// A role that left (or was let go of, as at a restored connection) and came back since the
+				// last frame: its leave is done first, so that the entry brings it back where it now stands.
+				Character left = m_LeavePackBuff.Remove(key) | m_CharacterTrack.Remove(getCharacter(key)) ? getCharacter(key) : null;
 				if (left != null)
 				{
 					m_Charaters.Remove(key);
