@@ -132,9 +132,15 @@ public class UI_Practice : MonoBehaviour
 				{
 					em.MoveNext ();
 					KeyValuePair<int, PropertyReinforce> pProp = em.Current;
-					Transform obj = MathOperation.Clone (temp, rightTrans).transform;
-					// Rows are stacked 105 units apart, top-down, in dictionary enumeration order.
-					obj.localPosition -= (float)(105 * i) * Vector3.up;
+					// A row shown already (the attributes sent again, as on a connection taken up
+					// after a drop) is shown anew in place.
+					Transform obj = rightTrans.Find (pProp.Value.index.ToString ());
+					if (obj == null)
+					{
+						obj = MathOperation.Clone (temp, rightTrans).transform;
+						// Rows are stacked 105 units apart, top-down, in dictionary enumeration order.
+						obj.localPosition -= (float)(105 * i) * Vector3.up;
+					}
 					// The row's PropertyReinforce is refreshed from the local table before its
 					// fields are read below.
 					Smithy_LocalTable.GetPlayerReinfoeceProp(pProp.Value, profession);//刷新玩家加成数据配置
@@ -144,7 +150,11 @@ public class UI_Practice : MonoBehaviour
 					{
 						pr.name = Localization.Localize (pr.index.ToString ().Insert(0, "enFightAttribute "));
 					}
-					PropReinforceItem obPri = obj.gameObject.AddComponent<PropReinforceItem>();
+					PropReinforceItem obPri = obj.GetComponent<PropReinforceItem>();
+					if (obPri == null)
+					{
+						obPri = obj.gameObject.AddComponent<PropReinforceItem>();
+					}
 					obPri.PR = pr;
 					obPri.timeLabel = obj.Find ("Button/time/Label").GetComponent<UILabel> ();
 					//数据

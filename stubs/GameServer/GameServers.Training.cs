@@ -81,11 +81,13 @@ namespace GameServer
             session.Send(GameMessage.GM_IntensifyAttribute_Open_Return, reply);
         }
 
-        // The level rises by one at the cooldown's end; the client is told, and the role's new
-        // attributes.
-        void FinishTraining(Session session, int index, Training training)
+        // The level rises by one at the cooldown's end; the role's connection at that time (not
+        // the one the training began on, which may have dropped or logged out since) is told, and
+        // the role's new attributes.
+        void FinishTraining(int roleId, int index, Training training)
         {
             GM_IntensifyAttribute_UpFinish_Notify notify = new GM_IntensifyAttribute_UpFinish_Notify();
+            Session session;
             lock (stateLock)
             {
                 if (training.finish == null)
@@ -95,10 +97,14 @@ namespace GameServer
                 training.level++;
                 training.cooldownEnd = System.DateTime.MinValue;
                 notify.curLevel = training.level;
+                session = RoleSession(roleId);
             }
             notify.index = index;
             notify.needStone = TrainingStones;
-            // A role that has left sees its level at its next opening.
+            // A role that has left (its last connection gone, or playing no role or another one
+            // now) sees its level at its next opening.
+            if (session == null || session.roleId != roleId)
+                return;
             try
             {
                 session.Send(GameMessage.GM_IntensifyAttribute_CDFinish_Notify, notify);
@@ -140,7 +146,7 @@ namespace GameServer
                     {
                         training.cooldownEnd = System.DateTime.UtcNow.AddSeconds(TrainingSeconds);
                         Training started = training;
-                        training.finish = new System.Threading.Timer(state => FinishTraining(session, request.attrIndex, started), null, TrainingSeconds * 1000, System.Threading.Timeout.Infinite);
+                        training.finish = new System.Threading.Timer(state => FinishTraining(role.id, request.attrIndex, started), null, TrainingSeconds * 1000, System.Threading.Timeout.Infinite);
                         reply.upRestSec = TrainingSeconds;
                         reply.result = (int)IntensifyAttributeResult.INTENSIFYATTRIBUTE_SUCCESS;
                     }
