@@ -4,7 +4,9 @@ using Xunit;
 
 // Staying connected: when the logic server drops the connection, the client connects again, the
 // server gives the new connection the role that dropped, and the role stays in the city: the
-// server's level ranking, asked on the new connection, names the role's place.
+// server's level ranking, asked on the new connection, names the role's place, and a player who
+// comes into the city sees the role where it stood and its moves; a training's end reaches the new
+// connection.
 public class ReconnectTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
