@@ -14,10 +14,7 @@ namespace GameServer
         // The connection's role goes out of the others' sight and waits, with where it stood.
         void Hang(Session session)
         {
-            GM_RoleEntryInfo entry;
-            lock (stateLock)
-                inSight.TryGetValue(session, out entry);
-            Leave(session);
+            GM_RoleEntryInfo entry = Leave(session);
             if (session.roleId == 0)
                 return;
             lock (stateLock)

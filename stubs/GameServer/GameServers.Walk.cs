@@ -50,18 +50,20 @@ namespace GameServer
             MinesOnMove(session, action);
         }
 
-        // The role goes out of sight (it leaves the game or the scene).
-        void Leave(Session session)
+        // The role goes out of sight (it leaves the game or the scene); its entry, where it last
+        // stood, is handed back (null when it was in none).
+        GM_RoleEntryInfo Leave(Session session)
         {
-            GM_LeaveBattle role = null;
-            List<Session> others = InSightOf(session, entry => role = new GM_LeaveBattle { roleID = entry.id, playerType = entry.type });
+            GM_RoleEntryInfo left = null;
+            List<Session> others = InSightOf(session, entry => left = entry);
             lock (stateLock)
                 inSight.Remove(session);
-            if (role == null)
-                return;
+            if (left == null)
+                return null;
             GM_RoleLeave leave = new GM_RoleLeave();
-            leave.leaveInfo.Add(role);
+            leave.leaveInfo.Add(new GM_LeaveBattle { roleID = left.id, playerType = left.type });
             PacketServer.SendTo(others, GameMessage.GM_NOTIFY_ROLE_LEAVESIGHT, leave);
+            return left;
         }
 
         // Two roles in sight: in the same scene of the same area.

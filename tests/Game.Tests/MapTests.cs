@@ -28,7 +28,7 @@ public class MapTests
     }
 
     // Whether the player sees the other role, its head over it, near that point of the ground.
-    static bool Sees(int id, string name, float[] at)
+    internal static bool Sees(int id, string name, float[] at)
     {
         if (!StartPathTests.Screen().Contains(Top + "TopUi_CT_Player_" + id + "/name: label \"[FFFFFF]" + name + "\""))
             return false;

@@ -21,7 +21,7 @@ public class MiningTests
     }
 
     // The joystick pushed up for that much game time.
-    static void Walk(float seconds)
+    internal static void Walk(float seconds)
     {
         StartPathTests.Do("press " + Stick);
         StartPathTests.Do("move 0 60");

@@ -1,4 +1,3 @@
-using System;
 using GameServer;
 using Xunit;
 
@@ -16,21 +15,9 @@ public class ReconnectTests
     // The role run ahead with the stick and let go: where it stops.
     static float[] WalkAhead()
     {
-        StartPathTests.Do("press " + WalkTests.Stick);
-        StartPathTests.Do("move 0 60");
-        StartPathTests.RunFor(0.5f);
-        StartPathTests.Do("release");
+        MiningTests.Walk(0.5f);
         StartPathTests.RunFor(0.5f);
         return WalkTests.Ground("character 1");
-    }
-
-    // Whether the current player sees the first role near that point of the ground.
-    static bool SeesLinka(float[] at)
-    {
-        if (!StartPathTests.Screen().Contains("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[FFFFFF]Linka\""))
-            return false;
-        float[] ground = WalkTests.Ground("player 1");
-        return Math.Abs(ground[0] - at[0]) + Math.Abs(ground[1] - at[1]) < 0.7f;
     }
 
     [Fact]
@@ -50,11 +37,11 @@ public class ReconnectTests
             // sees it there, and sees it walk on.
             StartPathTests.StartAnotherPlayer(servers);
             StartPathTests.EnterCity("watcher03", "Watcha");
-            StartPathTests.RunUntil(() => SeesLinka(stood), "the restored role where it stood");
+            StartPathTests.RunUntil(() => MapTests.Sees(1, "Linka", stood), "the restored role where it stood");
             StartPathTests.SwitchPlayer();
             float[] walked = WalkAhead();
             StartPathTests.SwitchPlayer();
-            StartPathTests.RunUntil(() => SeesLinka(walked), "the restored role where it walked");
+            StartPathTests.RunUntil(() => MapTests.Sees(1, "Linka", walked), "the restored role where it walked");
             StartPathTests.SwitchPlayer();
 
             StartPathTests.Do("click " + Menu + "ui_btn");
