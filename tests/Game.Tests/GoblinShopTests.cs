@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using GameServer;
 using Xunit;
@@ -17,6 +18,15 @@ public class GoblinShopTests
     {
         return StartPathTests.Screen().Where(line => line.StartsWith(Opened + "top/offset/") && line.Contains("/name: label \"[FFFFFF]"))
             .Select(line => line.Substring(line.IndexOf("[FFFFFF]") + 8).TrimEnd('"')).ToArray();
+    }
+
+    // How many of the goods (by their icons) the bag's first page holds.
+    static int Held(params string[] icons)
+    {
+        List<string> screen = StartPathTests.Screen();
+        return screen.Where(line => line.Contains("/SampleScrollPanel 0/dragobject ") && icons.Any(icon => line.EndsWith("/ico: texture " + icon)))
+            .Select(line => screen.Find(other => other.StartsWith(line.Substring(0, line.LastIndexOf("/ico: ")) + "/Label: label \"")))
+            .Sum(label => label == null ? 1 : int.Parse(label.Substring(label.IndexOf("label \"") + 7).TrimEnd('"')));
     }
 
     static void CloseOpened()
@@ -68,9 +78,9 @@ public class GoblinShopTests
             StartPathTests.Do("click " + Menu + "UI/Grid/bag");
             StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel/ScrollViewControl/ScrollPanelParent/SampleScrollPanel 0/dragobject 0/ico: texture 1100000003");
             StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_scene_role_info_Package/Panel bag_goods/Panel button_row/Checkbox consum");
-            // The consumables the low box gave join the role's five and five potions (goods stack).
-            StartPathTests.RunUntil(() => StartPathTests.Screen().Where(line => line.Contains("/SampleScrollPanel 0/dragobject ") && line.Contains("/Label: label \""))
-                .Sum(line => int.Parse(line.Substring(line.IndexOf("label \"") + 7).TrimEnd('"'))) >= 10 + consumables, "the box's goods in the bag");
+            // The consumables the low box gave join the role's five and five potions (goods stack);
+            // a stack of one shows no count.
+            StartPathTests.RunUntil(() => Held("1305610001", "1305710001", "1306520001") >= 10 + consumables, "the box's goods in the bag");
         }
         finally
         {
