@@ -17,12 +17,13 @@ namespace GameServer
         readonly Dictionary<int, List<GM_NewMessage>> notices = new Dictionary<int, List<GM_NewMessage>>();
         long nextNoticeId = 1;
 
-        // The connection of a role in the city (under stateLock), or null.
+        // The connection of a role in the city (under stateLock), or null: none while the connection
+        // it was last on plays no role or another one now.
         Session RoleSession(int roleId)
         {
             Session session;
             gangSessions.TryGetValue(roleId, out session);
-            return session;
+            return session != null && session.roleId == roleId ? session : null;
         }
 
         // A friend request of a role to another, which is told if it is online.

@@ -101,9 +101,8 @@ namespace GameServer
             }
             notify.index = index;
             notify.needStone = TrainingStones;
-            // A role that has left (its last connection gone, or playing no role or another one
-            // now) sees its level at its next opening.
-            if (session == null || session.roleId != roleId)
+            // A role that has left sees its level at its next opening.
+            if (session == null)
                 return;
             try
             {
