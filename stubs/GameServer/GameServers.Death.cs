@@ -1,5 +1,5 @@
-// Stands in for a copy's battle server when the role dies there: the fee of its revive, and the
-// revive itself.
+// Stands in for a copy's battle server when the role dies there: the fee of its revive, the
+// revive itself, and the copy lost when the role does not revive.
 using System;
 using System.Collections.Generic;
 using PBMessage;
@@ -20,7 +20,8 @@ namespace GameServer
             return reliveFee * (battle.relives + 1);
         }
 
-        // The role died: the fee of its next revive, and the revives it has left.
+        // The role died: the fee of its next revive, and the revives it has left; when the revive
+        // time has run out, the copy may be lost.
         void SendReliveFee(Session session, Battle battle)
         {
             GM_NotifyReliveCost fee = new GM_NotifyReliveCost();
@@ -33,6 +34,36 @@ namespace GameServer
             fee.time = reliveSeconds;
             fee.battletype = (uint)CopyBattle(battle.copy);
             session.Send(GameMessage.GM_NOTIFY_BATTLE_RELIVEFEE, fee);
+            System.Threading.Timer timeOut = null;
+            timeOut = new System.Threading.Timer(state =>
+            {
+                timeOut.Dispose();
+                ReliveTimeOut(session, battle, fee.currentTime);
+            }, null, reliveSeconds * 1000, System.Threading.Timeout.Infinite);
+        }
+
+        // A death's revive time has run out: the role still dead since (not revived, its copy
+        // neither won nor left) has lost the copy; where a team shares the copy's wave, the team
+        // has, once none of its roles is alive. Each is told as a win is told, and its copy is over.
+        void ReliveTimeOut(Session session, Battle battle, int relives)
+        {
+            List<Session> team = InSightOf(session, entry => { });
+            team.Add(session);
+            List<Battle> lost;
+            lock (stateLock)
+            {
+                team = team.FindAll(one => SessionBattle(one)?.monsters == battle.monsters);
+                lost = team.ConvertAll(SessionBattle);
+                if (SessionBattle(session) != battle || battle.relives != relives || battle.won != null || lost.Exists(one => one.role.hp > 0))
+                    return;
+                team.ForEach(one => battles.Remove(one.roleId));
+            }
+            for (int i = 0; i < team.Count; i++)
+            {
+                team[i].Send(GameMessage.GM_REQUEST_PVEBATTLE_RETURN, new GM_BattleResult());
+                if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_LOVEKEEPER)
+                    team[i].Send(GameMessage.GM_POST_LOVER_RESULT, LoverAccount(team[i], SessionRole(team[i]), lost[i]));
+            }
         }
 
         // The dead role revives with its full health where it fell, its fee taken from its

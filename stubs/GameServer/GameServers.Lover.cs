@@ -68,18 +68,25 @@ namespace GameServer
         }
 
         // The copy held: the guard's kills, with a soul stone (into its bag) and a diamond for each.
-        // The account lists the copy's guards: the role and the roles in sight with it there (its
-        // team), each with the monsters it has killed and what those give.
         void LoverWon(Session session, Role role, Battle battle)
         {
             long gold;
-            GM_LoverResultPack result = new GM_LoverResultPack();
-            result.result.Add(LoverGuard(role, battle));
+            GM_LoverResultPack result = LoverAccount(session, role, battle);
             int killed = result.result[0].killed;
             GiveGoods(session, role, loverSoulStone, killed);
             lock (stateLock)
                 role.gold = gold = role.gold + killed;
             SendChange(session, PropertyGold, gold);
+            session.Send(GameMessage.GM_POST_LOVER_RESULT, result);
+        }
+
+        // The account of the copy, held or lost (when nothing is paid): it lists the copy's guards,
+        // the role and the roles in sight with it there (its team), each with the monsters it has
+        // killed and what those give.
+        GM_LoverResultPack LoverAccount(Session session, Role role, Battle battle)
+        {
+            GM_LoverResultPack result = new GM_LoverResultPack();
+            result.result.Add(LoverGuard(role, battle));
             foreach (Session mate in InSightOf(session, entry => { }))
             {
                 Role mateRole = SessionRole(mate);
@@ -88,7 +95,7 @@ namespace GameServer
                     result.result.Add(LoverGuard(mateRole, mateBattle));
             }
             result.count = result.result.Count;
-            session.Send(GameMessage.GM_POST_LOVER_RESULT, result);
+            return result;
         }
 
         // A guard of the copy: its monsters killed, and a soul stone and a diamond for each.

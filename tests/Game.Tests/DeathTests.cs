@@ -2,8 +2,9 @@ using GameServer;
 using Xunit;
 
 // In copy 1101 when hard, the bandit chief kills the role; the death countdown shows the server's
-// fee, and the revive the role pays for brings it back with its full health; the diamonds it paid
-// are gone in the city.
+// fee, and the revive the role pays for brings it back with its full health; killed again and not
+// revived, once the countdown has run out the role has lost the copy: the lose panel's continue
+// leads to the city, where the diamonds it paid are gone and its gold and exp are as they were.
 public class DeathTests
 {
     const string Countdown = FightTests.Main + "ui_scene_fb_battle_deathCountdownUI/Camera/Anchor/Panel/";
@@ -27,10 +28,16 @@ public class DeathTests
             StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Countdown));
 
-            // Back in the city, 10 of the role's 1,000 diamonds are gone.
-            StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
-            StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");
+            // Dead again, the next revive costing 20: not taken, the copy is lost when the countdown ends.
+            StartPathTests.RunUntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"20\"");
+            string lost = FightTests.Main + "ui_scene_fb_battle_battle_result_ui/Camera/Anchor/Panel/lose/continue";
+            StartPathTests.RunUntilShown(lost + "/Label: label \"Continue\"");
+
+            // Back in the city, 10 of the role's 1,000 diamonds are gone; its gold and exp as they were.
+            StartPathTests.Do("click " + lost);
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
+            Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,000\"", StartPathTests.Screen());
+            Assert.Contains(StartPathTests.CityHead + "ScaleInfo/Label_Exp: label \"EXP 0%\"", StartPathTests.Screen());
         }
         finally
         {
