@@ -21,7 +21,8 @@ namespace GameServer
         }
 
         // The role died: the fee of its next revive, and the revives it has left; when the revive
-        // time has run out, the copy may be lost.
+        // time has run out, the copy may be lost (but the world boss's, which the client's own
+        // window leaves for the city by then).
         void SendReliveFee(Session session, Battle battle)
         {
             GM_NotifyReliveCost fee = new GM_NotifyReliveCost();
@@ -34,6 +35,8 @@ namespace GameServer
             fee.time = reliveSeconds;
             fee.battletype = (uint)CopyBattle(battle.copy);
             session.Send(GameMessage.GM_NOTIFY_BATTLE_RELIVEFEE, fee);
+            if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_BOSSFIGHT)
+                return;
             System.Threading.Timer timeOut = null;
             timeOut = new System.Threading.Timer(state =>
             {
