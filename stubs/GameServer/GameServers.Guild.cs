@@ -13,7 +13,6 @@ namespace GameServer
             public long id;
             public string name;
             public int leaderId;
-            public string leaderName;
             public List<int> members = new List<int>();
             public List<int> applicants = new List<int>();
             public string notice = string.Empty;
@@ -42,7 +41,6 @@ namespace GameServer
                 gang.id = nextGangId++;
                 gang.name = name;
                 gang.leaderId = leaderId;
-                gang.leaderName = roles.Find(r => r.id == leaderId).name;
                 gang.members.Add(leaderId);
                 gangs.Add(gang);
                 return gang.id;
@@ -56,7 +54,8 @@ namespace GameServer
             info.gmid = gang.id;
             info.rank = gangs.IndexOf(gang) + 1;
             info.name = gang.name;
-            info.leaderName = gang.leaderName;
+            // The leader by its name of the moment, as the members are named (a rename card changes it).
+            info.leaderName = RoleName(gang.leaderId);
             int nextExp;
             info.lv = GangLevel(gang.exp, out nextExp);
             info.memberNum = gang.members.Count;

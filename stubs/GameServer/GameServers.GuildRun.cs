@@ -213,10 +213,9 @@ namespace GameServer
                 if (result == 0)
                 {
                     gang.leaderId = request.operId;
-                    gang.leaderName = RoleName(request.operId);
                     gang.jobs.Remove(request.operId);
                     gang.jobs[session.roleId] = 3;
-                    GangLog(gang, gang.leaderName + " leads the guild now");
+                    GangLog(gang, RoleName(request.operId) + " leads the guild now");
                     foreach (int member in gang.members)
                         if (member != session.roleId)
                         {
