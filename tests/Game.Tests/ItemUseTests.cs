@@ -4,7 +4,7 @@ using Xunit;
 // Boxes and cards bought in the mall and used from the bag: a gift bag and a wish box open in their
 // windows and the server's goods show in the receive window and the bag; a rename card's window
 // refuses an empty name itself, and the server's new name shows over the role, for a second player
-// in the city too.
+// in the city too, and as the leader's in its guild's window, the role's own and a member's.
 public class ItemUseTests
 {
     const string Menu = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -14,6 +14,7 @@ public class ItemUseTests
     const string Received = "FTSceneManager/FTSceneMain/ui_scene_goods_use_goodsrecieve_UI/Camera/Anchor/Panel/goodsinfo/";
     const string Rename = "FTSceneManager/FTSceneMain/ui_scene_goods_use_ChangeName_changename_ui/Camera/Anchor/Panel/windows/";
     const string Top = "FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/";
+    const string Guild = "FTSceneManager/FTSceneMain/ui_scene_union_ui/Camera/Panel/";
 
     static void Buy(string good, string diamondsLeft)
     {
@@ -42,6 +43,7 @@ public class ItemUseTests
             Buy("0000000002/3", "990");
             Buy("0000000001/2", "960");
             Buy("0000000004/5", "940");
+            GuildTests.FoundGuild("Brakovia");
             StartPathTests.Do("click " + Menu + "ui_btn");
             StartPathTests.Do("click " + Menu + "UI/Grid/bag");
             StartPathTests.RunUntilShown(Page + "dragobject 0/ico: texture 1100000003");
@@ -83,6 +85,22 @@ public class ItemUseTests
             StartPathTests.Do("click " + RankTests.Select + "role_list/role_0");
             StartPathTests.Do("click " + RankTests.Select + "Anchor-bottom/Button (Enter)");
             StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[FFFFFF]Renamed\"");
+
+            // The role's guild, founded before the rename, names its leader by the new name in the
+            // leader's guild window and in that of the second player's role, which joins it.
+            GuildTests.ApplyToFirstGuild("Brakovia");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.Do("click " + Menu + "ui_btn");
+            StartPathTests.Do("click " + Menu + "UI/Grid/guild");
+            StartPathTests.RunUntilShown(Guild + "Index/Detail/name_table/boss: label \"Renamed\"");
+            StartPathTests.Do("click " + Guild + "Kind/log_btn");
+            StartPathTests.RunUntilShown(Guild + "Union_log/Applay/Panel/Table/2/name: label \"Watcha\"");
+            StartPathTests.Do("click " + Guild + "Union_log/Applay/Panel/Table/2/yes");
+            StartPathTests.SwitchPlayer();
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/Label text: label \"Brakoviaunion warn 9\"");
+            StartPathTests.RunFor(1f); // the notice's OK opens the guild window once the guild's answer is in
+            StartPathTests.Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
+            StartPathTests.RunUntilShown(Guild + "Index/Detail/name_table/boss: label \"Renamed\"");
         }
         finally
         {
