@@ -20,9 +20,7 @@ namespace GameServer
             return reliveFee * (battle.relives + 1);
         }
 
-        // The role died: the fee of its next revive, and the revives it has left; when the revive
-        // time has run out, the copy may be lost (but the world boss's, which the client's own
-        // window leaves for the city by then).
+        // The role died: the fee of its next revive, and the revives it has left.
         void SendReliveFee(Session session, Battle battle)
         {
             GM_NotifyReliveCost fee = new GM_NotifyReliveCost();
@@ -35,20 +33,30 @@ namespace GameServer
             fee.time = reliveSeconds;
             fee.battletype = (uint)CopyBattle(battle.copy);
             session.Send(GameMessage.GM_NOTIFY_BATTLE_RELIVEFEE, fee);
+        }
+
+        // The role died in a copy's wave: when the revive time has run out, the copy may be lost
+        // (but the world boss's, which the client's own window leaves for the city by then).
+        void LoseUnrevived(Session session, Battle battle)
+        {
+            DateTime died = DateTime.UtcNow;
+            lock (stateLock)
+                battle.died = died;
             if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_BOSSFIGHT)
                 return;
             System.Threading.Timer timeOut = null;
             timeOut = new System.Threading.Timer(state =>
             {
                 timeOut.Dispose();
-                ReliveTimeOut(session, battle, fee.currentTime);
+                ReliveTimeOut(session, battle, died);
             }, null, reliveSeconds * 1000, System.Threading.Timeout.Infinite);
         }
 
         // A death's revive time has run out: the role still dead since (not revived, its copy
         // neither won nor left) has lost the copy; where a team shares the copy's wave, the team
-        // has, once none of its roles is alive. Each is told as a win is told, and its copy is over.
-        void ReliveTimeOut(Session session, Battle battle, int relives)
+        // has, once none of its roles is alive or within the revive time of a later death. Each is
+        // told as a win is told, and its copy is over.
+        void ReliveTimeOut(Session session, Battle battle, DateTime died)
         {
             List<Session> team = InSightOf(session, entry => { });
             team.Add(session);
@@ -57,7 +65,7 @@ namespace GameServer
             {
                 team = team.FindAll(one => SessionBattle(one)?.monsters == battle.monsters);
                 lost = team.ConvertAll(SessionBattle);
-                if (SessionBattle(session) != battle || battle.relives != relives || battle.won != null || lost.Exists(one => one.role.hp > 0))
+                if (SessionBattle(session) != battle || battle.died != died || battle.won != null || lost.Exists(one => one.role.hp > 0 || one.died > died))
                     return;
                 team.ForEach(one => battles.Remove(one.roleId));
             }

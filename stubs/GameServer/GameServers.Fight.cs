@@ -48,6 +48,8 @@ namespace GameServer
             // The health the role's hits took from the monsters.
             public int damage;
             public int relives;
+            // When the role last died.
+            public DateTime died;
             // What ends a fight between roles (won or not), in place of the copy's loot, revive and win.
             public Action<Session, bool> ended;
             // What the role's death at another role's hands does, in a copy roles share (the
@@ -344,7 +346,10 @@ namespace GameServer
                 session.Send(notice is GM_GoldDrop ? GameMessage.GM_GOLDDROP_MSG : GameMessage.GM_OBJ_DROP_MSG, notice);
             DropRune(session, battle, hit);
             if (hit == battle.role)
+            {
                 SendReliveFee(session, battle);
+                LoseUnrevived(session, battle);
+            }
             if (!won)
                 return;
             WaveWon(session, role, battle);
