@@ -60,6 +60,8 @@ public class DeathModel : BaseModel
 
     void OnDestory()
     {
+        // A login makes the models anew (the log out clears them): GetInstance looks up the new one.
+        instance = null;
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
         if (null != client)
         {
