@@ -585,6 +585,7 @@ namespace FallenTitan
 			m_IsLoaded = false;
 			m_NeedFreshSkill = true;
 			m_Attribute.reset();
+			m_Hp = 0; // the health goes with the attributes: the next role's come with its data
 			m_IsRequestBuff = false;
 			
 			m_ChooseTargetSpace = 0;
