@@ -55,8 +55,8 @@ namespace GameServer
         // A death's revive time has run out: the role still dead since (not revived, its copy
         // neither won nor left) has lost the copy; where a team shares the copy's wave, the team
         // has, once none of its roles is alive or within the revive time of a later death. Each is
-        // told as a win is told, and its copy is over; as a won copy, it is kept until the role leaves
-        // it, so that a guard's account still lists the guard who lost.
+        // told as a win is told; its copy, over, is kept as a won one is until the role leaves it
+        // (a guard's account still lists a guard that lost).
         void ReliveTimeOut(Session session, Battle battle, DateTime died)
         {
             List<Session> team = InSightOf(session, entry => { });

@@ -2,9 +2,10 @@ using GameServer;
 using Xunit;
 
 // In copy 1101 when hard, the bandit chief kills the role; the death countdown shows the server's
-// fee, and the revive the role pays for brings it back with its full health; killed again and not
-// revived, once the countdown has run out the role has lost the copy: the lose panel's continue
-// leads to the city, where the diamonds it paid are gone and its gold and exp are as they were.
+// fee, and the revive the role pays for brings it back with its full health; the diamonds it paid
+// are gone in the city. After a log out and a new login, killed there again and not revived, once
+// the countdown has run out the role has lost the copy: the lose panel's continue leads to the city,
+// its diamonds, gold and exp as they were.
 public class DeathTests
 {
     const string Countdown = FightTests.Main + "ui_scene_fb_battle_deathCountdownUI/Camera/Anchor/Panel/";
@@ -28,12 +29,24 @@ public class DeathTests
             StartPathTests.RunUntilShown(FightTests.Head + "hp_label: label \"380/380\"");
             Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Countdown));
 
-            // Dead again, the next revive costing 20: not taken, the copy is lost when the countdown ends.
-            StartPathTests.RunUntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"20\"");
+            // Back in the city, 10 of the role's 1,000 diamonds are gone.
+            StartPathTests.Do("click " + FightTests.Hud + "Plugs/Pause/button");
+            StartPathTests.RunUntil(() => StartPathTests.Try("click " + FightTests.Main + "ui_scene_fb_battle_Pause/Camera/Anchor/Panel/BackToCity"), "the pause's way back");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
+
+            // Logged out and in again (the client's models made anew), killed in the copy again and
+            // not revived: the copy is lost once the countdown has run out.
+            StartPathTests.LogOut("Dawn");
+            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"dier01\"");
+            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
+            StartPathTests.StartInArea(0);
+            StartPathTests.RunUntilShown(FightTests.Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Diea\"");
+            FightTests.EnterCopy(2);
+            StartPathTests.RunUntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"10\"");
             string lost = FightTests.Main + "ui_scene_fb_battle_battle_result_ui/Camera/Anchor/Panel/lose/continue";
             StartPathTests.RunUntilShown(lost + "/Label: label \"Continue\"");
 
-            // Back in the city, 10 of the role's 1,000 diamonds are gone; its gold and exp as they were.
+            // Back in the city, nothing paid or won: the diamonds, gold and exp as they were.
             StartPathTests.Do("click " + lost);
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"990\"");
             Assert.Contains(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,000\"", StartPathTests.Screen());
