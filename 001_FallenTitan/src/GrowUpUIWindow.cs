@@ -86,8 +86,9 @@ public class GrowUpUIWindow : GTWindow
     }
 
 
-    void OnDestory()
+    protected override void OnDestroy()
     {
+        base.OnDestroy();
         ClientEvent.singleton().unregisterEvent(EventId.FunUIOpenedInMailHall, this.FunUIOpened);
     }
 
