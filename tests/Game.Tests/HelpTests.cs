@@ -88,6 +88,12 @@ public class HelpTests
             StartPathTests.RunFor(1f);
             StartPathTests.Do("click " + Main + "ui_scene_forge_ui/Camera/Anchor/Panel/left/equip_btn");
             StartPathTests.RunUntilShown(Main + "ui_scene_forge_ui/Camera/Anchor/Panel/optEquip/Panel/grid/0/name: label \"[FFFFFF]Oak Wand\"");
+            // The gold's quick buy, opened after the ways to grow went, stays open.
+            string quickBuy = Main + "ui_dialog_dialog_quickbuy/Camera/AnchorCenter/PanelTable/Table/0/Checkbox/Label: label \"1.Forest Edge\"";
+            StartPathTests.Do("click " + StartPathTests.CityHead + "ResUI/Gold/add");
+            StartPathTests.RunUntilShown(quickBuy);
+            StartPathTests.RunFor(2f);
+            Assert.Contains(quickBuy, StartPathTests.Screen());
             StartPathTests.Do("click " + StartPathTests.CityHead + "head_btn");
             StartPathTests.RunUntilShown(Main + "ui_scene_role_info_outfit_cloth_ui/Camera/Anchor/Panel property/Panel/first/name: label \"Growa\"");
         }
