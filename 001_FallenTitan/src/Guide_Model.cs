@@ -43,6 +43,9 @@ public class Guide_Model : BaseModel {
 	void Start()
 	{
 		base.Start();
+		// The models are made anew at each login, after the city's views left the manager holding
+		// the cleared one (or none): the next GetInterface takes this one.
+		NewGuidanceManage.GetInterface().DestoryNewGuidance();
 		InitNet ();
 		guide_num = new bool[100];
 		m_unLock = new UnLockSystem(-1,-1,string.Empty,-1,-1,-1);
