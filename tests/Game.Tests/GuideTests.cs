@@ -3,10 +3,10 @@ using GameServer;
 using Xunit;
 
 // The guide and the unlocks, as a new role meets them: the server's guide for the vending
-// machine points at its start button until the player follows it, and the server keeps it
-// followed; the secretary stays locked, with the client's own message, until the role's first
-// quest raises it to level 2, when it opens with its table's pages, whose go button opens the page's
-// window.
+// machine points at its start button until the player follows it, after a log out and a new login
+// too, and the server keeps it followed; the secretary stays locked, with the client's own message,
+// until the role's first quest raises it to level 2, when it opens with its table's pages, whose go
+// button opens the page's window.
 public class GuideTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/";
@@ -40,6 +40,11 @@ public class GuideTests
         try
         {
             StartPathTests.EnterCity("guide01", "Guida");
+            StartPathTests.LogOut("Dawn");
+            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"guide01\"");
+            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
+            StartPathTests.StartInArea(0);
+            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Guida\"");
             OpenMachine();
             Assert.Contains(Machine + "guide_NG_VIPMachine: sprite guide", StartPathTests.Screen());
             StartPathTests.Do("click " + Machine + "left_panel/button_start");
