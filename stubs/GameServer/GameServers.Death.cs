@@ -74,6 +74,8 @@ namespace GameServer
                 team[i].Send(GameMessage.GM_REQUEST_PVEBATTLE_RETURN, new GM_BattleResult());
                 if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_LOVEKEEPER)
                     team[i].Send(GameMessage.GM_POST_LOVER_RESULT, LoverAccount(team[i], SessionRole(team[i]), lost[i]));
+                if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_RELICS)
+                    RelicsLost(team[i], SessionRole(team[i]));
             }
         }
 

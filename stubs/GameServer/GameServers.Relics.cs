@@ -201,5 +201,15 @@ namespace GameServer
             reward.rewarddata.AddRange(RelicsRewards(session, role, floor));
             session.Send(GameMessage.GM_RELICS_REWARD_RETURN, reward);
         }
+
+        // The floor fought is lost (its role killed and not revived): its clearing fails (result 0),
+        // with no rewards, and the role stays on that floor; the fight taken is spent.
+        void RelicsLost(Session session, Role role)
+        {
+            GM_RelicsRewardData lost = new GM_RelicsRewardData();
+            lock (stateLock)
+                lost.floors = Relics(role).current;
+            session.Send(GameMessage.GM_RELICS_REWARD_RETURN, lost);
+        }
     }
 }
