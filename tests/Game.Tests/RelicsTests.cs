@@ -6,7 +6,8 @@ using Xunit;
 // and the fights left; three floors are fought and cleared (each clearing shows the floor's rewards
 // and the tower opens again on the next floor); the fourth, above the role's level, is refused by
 // the client; a reset takes the role back to the first floor for its diamonds, and a sweep climbs
-// the floors reached again until it is cancelled.
+// the floors reached again until it is cancelled; the last fight, lost (killed and not revived),
+// fails its clearing and leaves the floor unclimbed.
 public class RelicsTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -66,6 +67,17 @@ public class RelicsTests
             StartPathTests.RunUntilShown(Main + "PromptMessage: label \"The sweep has ended.\"");
             // Cancelled on the way, the sweep ended on the third floor, under the fourth reached.
             StartPathTests.RunUntilShown(Tower + "info/normal/title/text: label \"Tower 1:Floor 3\"");
+
+            // The last fight lost: killed on the third floor and not revived, once the countdown has
+            // run out the clearing fails, with no rewards; its ok leads back to the tower, still on
+            // the third floor, the fight spent.
+            StartPathTests.Do("click " + Tower + "btn/fight");
+            StartPathTests.RunUntilShown(Main + "ui_scene_fb_battle_deathCountdownUI/Camera/Anchor/Panel/BtnRevive/Label-ZuanshiNum: label \"10\"");
+            StartPathTests.RunUntilShown(Clearing + "fail: sprite img_Lose");
+            Assert.DoesNotContain(StartPathTests.Screen(), line => line.StartsWith(Clearing + "win"));
+            StartPathTests.Do("click " + Clearing + "ok");
+            StartPathTests.RunUntilShown(Tower + "btn/count/num: label \"0\"");
+            Assert.Contains(Tower + "info/normal/title/text: label \"Tower 1:Floor 3\"", StartPathTests.Screen());
         }
         finally
         {
