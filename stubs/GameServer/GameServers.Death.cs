@@ -54,9 +54,10 @@ namespace GameServer
 
         // A death's revive time has run out: the role still dead since (not revived, its copy
         // neither won nor left) has lost the copy; where a team shares the copy's wave, the team
-        // has, once none of its roles is alive or within the revive time of a later death. Each is
-        // told as a win is told; its copy, over, is kept as a won one is until the role leaves it
-        // (a guard's account still lists a guard that lost).
+        // has, once none of its roles is alive or within the revive time of a later death, leaving
+        // included (asked again when one leaves, LeaveCopy). Each is told as a win is told; its
+        // copy, over, is kept as a won one is until the role leaves it (a guard's account still
+        // lists a guard that lost).
         void ReliveTimeOut(Session session, Battle battle, DateTime died)
         {
             List<Session> team = InSightOf(session, entry => { });

@@ -1,5 +1,6 @@
 // Stands in for a copy's battle server when the role pauses the copy or leaves it for the city.
 using System;
+using System.Collections.Generic;
 using PBMessage;
 using ZalveFen;
 
@@ -40,12 +41,26 @@ namespace GameServer
             session.Send(GameMessage.GM_CANCELPAUSEGAME_RETURN, reply);
         }
 
-        // The role leaves the copy (won, given up or dead) for the city it came from.
+        // The role leaves the copy (won, given up or dead) for the city it came from. Where it was
+        // alive or within its revive time, each teammate still dead past its own may have lost
+        // the copy now (GameServers.Death.cs).
         void LeaveCopy(Session session, GTNetPacket packet)
         {
+            Battle battle = SessionBattle(session);
+            List<Session> team = InSightOf(session, entry => { });
+            List<Battle> dead;
             lock (stateLock)
+            {
                 battles.Remove(session.roleId);
+                DateTime reviveEnded = DateTime.UtcNow.AddSeconds(-reliveSeconds);
+                if (battle == null || battle.role.hp == 0 && battle.died <= reviveEnded)
+                    team.Clear();
+                team = team.FindAll(one => SessionBattle(one)?.monsters == battle.monsters && SessionBattle(one).died <= reviveEnded);
+                dead = team.ConvertAll(SessionBattle);
+            }
             LoginScene(session, packet);
+            for (int i = 0; i < team.Count; i++)
+                ReliveTimeOut(team[i], dead[i], dead[i].died);
         }
     }
 }
