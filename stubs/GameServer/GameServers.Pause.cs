@@ -53,9 +53,9 @@ namespace GameServer
             {
                 battles.Remove(session.roleId);
                 DateTime reviveEnded = DateTime.UtcNow.AddSeconds(-reliveSeconds);
-                if (battle == null || battle.role.hp == 0 && battle.died <= reviveEnded)
-                    team.Clear();
-                team = team.FindAll(one => SessionBattle(one)?.monsters == battle.monsters && SessionBattle(one).died <= reviveEnded);
+                Predicate<Battle> deadPast = one => one.role.hp == 0 && one.died <= reviveEnded;
+                team = battle == null || deadPast(battle) ? new List<Session>()
+                    : team.FindAll(one => SessionBattle(one)?.monsters == battle.monsters && deadPast(SessionBattle(one)));
                 dead = team.ConvertAll(SessionBattle);
             }
             LoginScene(session, packet);
