@@ -36,11 +36,7 @@ public class DeathTests
 
             // Logged out and in again (the client's models made anew), killed in the copy again and
             // not revived: the copy is lost once the countdown has run out.
-            StartPathTests.LogOut("Dawn");
-            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"dier01\"");
-            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
-            StartPathTests.StartInArea(0);
-            StartPathTests.RunUntilShown(FightTests.Main + "ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Diea\"");
+            StartPathTests.LogOutAndIn("dier01", "Diea");
             FightTests.EnterCopy(2);
             StartPathTests.RunUntilShown(Countdown + "BtnRevive/Label-ZuanshiNum: label \"10\"");
             string lost = FightTests.Main + "ui_scene_fb_battle_battle_result_ui/Camera/Anchor/Panel/lose/continue";

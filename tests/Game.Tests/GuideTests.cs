@@ -40,11 +40,7 @@ public class GuideTests
         try
         {
             StartPathTests.EnterCity("guide01", "Guida");
-            StartPathTests.LogOut("Dawn");
-            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"guide01\"");
-            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
-            StartPathTests.StartInArea(0);
-            StartPathTests.RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]Guida\"");
+            StartPathTests.LogOutAndIn("guide01", "Guida");
             OpenMachine();
             Assert.Contains(Machine + "guide_NG_VIPMachine: sprite guide", StartPathTests.Screen());
             StartPathTests.Do("click " + Machine + "left_panel/button_start");

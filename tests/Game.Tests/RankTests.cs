@@ -137,12 +137,7 @@ public class RankTests
 
             // The settings' log out, confirmed, goes back to the login window, which holds the
             // account, and from there into the game again.
-            StartPathTests.LogOut("Dawn");
-            StartPathTests.RunUntilShown(StartPathTests.Login + "Input/Input (Account): input \"switcher01\"");
-            StartPathTests.Do("click " + StartPathTests.Login + "Btn/Button (Login)");
-            StartPathTests.StartInArea(0);
-            // The account's last role comes into the city again.
-            StartPathTests.RunUntilShown(Top + "TopUi_CT_Player_1/name: label \"[00FF00]Switcha\"");
+            StartPathTests.LogOutAndIn("switcher01", "Switcha");
         }
         finally
         {

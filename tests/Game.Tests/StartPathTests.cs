@@ -241,6 +241,17 @@ public class StartPathTests
         Do("click FTSceneManager/FTSceneMain/ui_dialog_dialogTipUI/Camera/Panel/Anchor/btnOK");
     }
 
+    // The log out, and from the login window, which holds the account, into the game again: the
+    // account's last role comes into the city.
+    public static void LogOutAndIn(string account, string role)
+    {
+        LogOut("Dawn");
+        RunUntilShown(Login + "Input/Input (Account): input \"" + account + "\"");
+        Do("click " + Login + "Btn/Button (Login)");
+        StartInArea(0);
+        RunUntilShown("FTSceneManager/FTSceneMain/ui/Camera/FightUi/TopShowManager/TopUi_CT_Player_1/name: label \"[00FF00]" + role + "\"");
+    }
+
     // After the login: the area (the first unless named), the start and a new role of the second
     // profession, up to the city.
     public static void PlayNewRole(string role, int area = 0)
