@@ -62,13 +62,15 @@ namespace GameServer
         static readonly int[][] goblinGoods = { new[] { 1307130003, 2 }, new[] { 1305610001, 1 } };
         static readonly int[][] trapGoods = { new[] { 1305710001, 2 } };
 
-        // The copy's result: won (0), with its goods for the difficulty, put in the role's bag.
+        // The copy's result: won (1, as the client's account and trap read any result but 0), with
+        // its goods for the difficulty, put in the role's bag.
         void ActivityCopyWon(Session session, Role role, Battle battle)
         {
             int difficulty;
             lock (stateLock)
                 activityDifficulty.TryGetValue(role.id, out difficulty);
             GM_TrapPVE_Result result = new GM_TrapPVE_Result();
+            result.result = 1;
             foreach (int[] goods in battle.copy == trapCopy ? trapGoods : goblinGoods)
             {
                 GiveGoods(session, role, goods[0], goods[1] * difficulty);

@@ -77,6 +77,8 @@ namespace GameServer
                     team[i].Send(GameMessage.GM_POST_LOVER_RESULT, LoverAccount(team[i], SessionRole(team[i]), lost[i]));
                 if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_RELICS)
                     RelicsLost(team[i], SessionRole(team[i]));
+                if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_GANGFB)
+                    GuildCopyLost(team[i], lost[i]);
             }
         }
 

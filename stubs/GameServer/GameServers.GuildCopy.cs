@@ -123,5 +123,15 @@ namespace GameServer
             }
             session.Send(GameMessage.GM_GANGFB_TAKEFIGHT_REWARD, reward);
         }
+
+        // A guild copy lost: its result shows the damage the role's own hits did and no loot; the
+        // guild's share is not beaten, and the try taken at the entry is spent.
+        void GuildCopyLost(Session session, Battle battle)
+        {
+            GM_GangFB_TakeFight result = new GM_GangFB_TakeFight();
+            lock (stateLock)
+                result.damage = battle.damage;
+            session.Send(GameMessage.GM_GANGFB_TAKEFIGHT_REWARD, result);
+        }
     }
 }

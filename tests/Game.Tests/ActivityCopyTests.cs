@@ -4,8 +4,8 @@ using Xunit;
 // The goblin and trap activity copies, from the activity hall (a role of level 20, the first
 // difficulty's, by the test's server settings): the difficulty chooser refuses a difficulty above
 // the role's level; the one it may play is entered into the copy's scene with the battle HUD; its
-// goblin killed, the result window shows the goods the server gave for the difficulty, which the
-// bag holds back in the city.
+// goblin killed, the result window shows the win's badge and the goods the server gave for the
+// difficulty, which the bag holds back in the city.
 public class ActivityCopyTests
 {
     const string Main = "FTSceneManager/FTSceneMain/";
@@ -31,7 +31,8 @@ public class ActivityCopyTests
             string head = Main + "ui/Camera/Panel/LeftTop_AnChor/PlayerHead/";
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith(head + "hp_label: ")), "the battle HUD");
 
-            // The HUD's attack kills the copy's goblin; the result window shows what the server gave.
+            // The HUD's attack kills the copy's goblin; the result window shows the win's badge and
+            // what the server gave.
             string account = Main + "ui_scene_activefb_choosefb_account/Camera/Anchor/Panel/Win_scene/TowWin/";
             for (int i = 0; i < 60 && !StartPathTests.Screen().Exists(line => line.StartsWith(account)); i++)
             {
@@ -40,6 +41,7 @@ public class ActivityCopyTests
             }
             StartPathTests.RunUntilShown(account + "panel/Drag_panel/Page/0/Label: label \"2Reinforce Stone\"");
             Assert.Contains(account + "panel/Drag_panel/Page/1/Label: label \"1Small Healing Potion\"", StartPathTests.Screen());
+            Assert.Contains(account + "winorlose/sprite_result: sprite label_ZDJG_1", StartPathTests.Screen());
 
             // Its OK goes back to the city, where the stones are in the bag.
             StartPathTests.Do("click " + account + "Button/ImageButtonok");
