@@ -156,7 +156,7 @@ public class activefb_account : MonoBehaviour
 
 	private void OnDestroy()
 	{
-		// Asks the model to destroy the role effect spawned for the losing result.
+		// Asks the model to destroy the role effect spawned for the trap passed.
 		BaseModel model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_choosefb);
 		if(model != null)
 		{

@@ -22,6 +22,7 @@ public class choosefb_model: BaseModel
 	private PBMessage.GM_TrapPVE_Result battle_return;
 	private PBMessage.GM_battlePosition battlePositon;
     private GameObject circleEffect;
+    private GameObject roleEffect;
     private GameObject guideObj;
     private BATTLETYPE choosefb_flag;
     private TrapMachine m_Machine;
@@ -214,7 +215,7 @@ public class choosefb_model: BaseModel
         string path = "anim/skillEffct/common_relive/common_relive.prefab";
         GTResourceManager.GameObjectHolder holder = new GTResourceManager.GameObjectHolder();
         yield return FTSceneManager.GetManager().StartCoroutine(GTResourceManager.CreateGameObjectAsyncFromAssetBundle(holder, path, true));
-        GameObject roleEffect = holder.obj;
+        roleEffect = holder.obj;
         // Waits one second after the effect before opening the result window.
         Transform roleEffectTrans = roleEffect.transform;
         roleEffectTrans.parent = FTPlayerLocal.Instance().bodyObj.transform;
@@ -226,6 +227,15 @@ public class choosefb_model: BaseModel
         yield return new WaitForSeconds(1f);
         GTScene scene = FTCharacterManager.GetManager().GetScene();
 		GTWindowManager.OpenWindow(scene, "ui/scene_activefb/choosefb_account", GTWindow.WindowLayer.Window, typeof(FTWindowGuide), BattleResult);
+    }
+
+    // The result window, going, takes the role's effect with it.
+    private void DestroyRoleEffect()
+    {
+        if(roleEffect != null)
+        {
+            GameObject.Destroy(roleEffect);
+        }
     }
 
     private void CreateRoleNode(EventId eve, EventBase eveData)
