@@ -73,12 +73,19 @@ namespace GameServer
             for (int i = 0; i < team.Count; i++)
             {
                 team[i].Send(GameMessage.GM_REQUEST_PVEBATTLE_RETURN, new GM_BattleResult());
-                if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_LOVEKEEPER)
-                    team[i].Send(GameMessage.GM_POST_LOVER_RESULT, LoverAccount(team[i], SessionRole(team[i]), lost[i]));
-                if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_RELICS)
-                    RelicsLost(team[i], SessionRole(team[i]));
-                if (CopyBattle(battle.copy) == BATTLETYPE.BATTLE_GANGFB)
-                    GuildCopyLost(team[i], lost[i]);
+                // A copy that ends its own way is told so, as its win is (CopyWon).
+                switch (CopyBattle(battle.copy))
+                {
+                    case BATTLETYPE.BATTLE_LOVEKEEPER:
+                        team[i].Send(GameMessage.GM_POST_LOVER_RESULT, LoverAccount(team[i], SessionRole(team[i]), lost[i]));
+                        break;
+                    case BATTLETYPE.BATTLE_RELICS:
+                        RelicsLost(team[i], SessionRole(team[i]));
+                        break;
+                    case BATTLETYPE.BATTLE_GANGFB:
+                        GuildCopyLost(team[i], lost[i]);
+                        break;
+                }
             }
         }
 
