@@ -35,6 +35,7 @@ public class Achievement_Model : BaseModel
 	{			
 		base.Start();
 		InitNetWorkCommand();
+		ClientEvent.singleton().registerEvent(EventId.CityUIInited , CityUIInitedListen);
 		UIMain.getInstance().registerButtonClick(SYSTEM_UNLOCK_LIST.NPG_ACHIEVEMENT,OpenAchievementWindow);
 		m_success_complete_tip = false;
 	}
