@@ -249,6 +249,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		// stays on the current layer.
 		int successid = AchievementManager.GetInstance ().AchievementID;
 		if (successid > 0) {
+			AchievementManager.GetInstance ().AchievementID = 0;
 			int achievetype = AchievementManager.GetInstance ().GetAchieveTypeByID (successid);
 			if (achievetype != -1) {
 				m_currentlayer = achievetype;
@@ -275,12 +276,20 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		}
 		Helper.ChangeLabeText (transform, item_path + "/info/button_reward/Label", Localization.Localize ("Achievement_Btn 4"));
 		Transform cloneobj = transform.Find (item_path);
-		if (cloneobj == null)
-			yield return 0;
+		if (cloneobj == null) {
+			Wait.stopWait ("getachievement");
+			SetColiderEnable ("Anchor/colider", false);
+			IsLoading = false;
+			yield break;
+		}
 		
 		Transform m_table = cloneobj.parent;
-		if (m_table == null) 
-			yield return 0;
+		if (m_table == null) {
+			Wait.stopWait ("getachievement");
+			SetColiderEnable ("Anchor/colider", false);
+			IsLoading = false;
+			yield break;
+		}
 		
 		UpdateRewardCount ();
 
