@@ -84,16 +84,16 @@ class AiRoundEnemyDis : AiConditionBase
     public override void init(XmlElement data, Character owner)
     {
         base.init(data, owner);
-        // Values are parsed as integers, so a fractional distance in XML will not parse. A missing
+        // Values are parsed as floats, so a fractional distance in XML is accepted. A missing
         // attribute leaves the bound at 0.
         if (data.HasAttribute("maxDis"))
         {
-            m_MaxDis = Convert.ToInt32(data.GetAttribute("maxDis"));
+            m_MaxDis = Convert.ToSingle(data.GetAttribute("maxDis"));
         }
         
         if (data.HasAttribute("minDis"))
         {
-            m_MinDis = Convert.ToInt32(data.GetAttribute("minDis"));
+            m_MinDis = Convert.ToSingle(data.GetAttribute("minDis"));
         }
     }
     /// <summary>
