@@ -90,6 +90,10 @@ internal class AiStateMachine : StateMachine
 		while (enumerator.MoveNext())
 		{
 			XmlElement xmlElement = enumerator.Current as XmlElement;
+			if (xmlElement == null)
+			{
+				continue;
+			}
 			AiStateType type = (AiStateType)(int)Enum.Parse(typeof(AiStateType), xmlElement.GetAttribute("type"));
 			// If the same type appears twice, the first declaration wins.
 			if (base.getState((int)type) == null)
