@@ -292,6 +292,7 @@ public class AndroidApplication : GameApplicationInformation
 		if(m_login_interface == null)
 		{
 			Helper.Log("m_login_interface == null");
+			return false;
 		}
         m_login_interface.ClickLogin(user, password,platform);
         
