@@ -73,9 +73,8 @@ class ArenasBattle : BattleBase
 		base.onLoadUI(obj);
 		
 		GTScene kScene = FTCharacterManager.GetManager().GetScene();
-		// The duel UI is opened here with no callback, so Callbackforjuedou is not called from
-		// this line.
-		GTWindowManager.OpenWindow(kScene, "ui/scene_fb_battle/juedou_ui", GTWindow.WindowLayer.Base, typeof(FTwindowforopen), null, true, false);
+		// The duel UI is opened here with Callbackforjuedou as its callback.
+		GTWindowManager.OpenWindow(kScene, "ui/scene_fb_battle/juedou_ui", GTWindow.WindowLayer.Base, typeof(FTwindowforopen), Callbackforjuedou, true, false);
 	}
 	public override void onRoleRelive(Character ch)
 	{
