@@ -16,7 +16,7 @@ public class AuthorCode
         // 密匙b会用来做数据完整性验证   
         string keyb = MD5(key.Substring(16));
         // 密匙c用于变化生成的密文
-        string keyc = MD5("1398084485257");
+        string keyc = MD5(GetDateTime());
         keyc = keyc.Substring(keyc.Length - ckey_length);
 		Helper.Log("keyc = "+keyc);
         // 参与运算的密匙
