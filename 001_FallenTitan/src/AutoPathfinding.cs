@@ -49,17 +49,18 @@ public class AutoPathfinding
         {
             if (m_Path != null)
             {
-                // Arrival at the last waypoint fires the callback and then stops; stopFindPath
-                // clears the callback.
+                // Arrival at the last waypoint stops and then fires the callback; stopFindPath
+                // clears the stored callback, so it is kept aside first.
                 if (m_WaiPoint >= m_Path.vectorPath.Count - 1)
                 {
+                    FindCompleteDelegate del = m_FindCompleteDel;
+                    stopFindPath();
                     // A destroyed Unity object reads as "null" in ToString, so callbacks on
                     // destroyed targets are skipped.
-                    if (m_FindCompleteDel != null && m_FindCompleteDel.Target != null && !m_FindCompleteDel.Target.ToString().Equals("null"))
+                    if (del != null && del.Target != null && !del.Target.ToString().Equals("null"))
                     {
-                        m_FindCompleteDel();
+                        del();
                     }
-                    stopFindPath();
                 }
                 else
                 {
@@ -70,11 +71,12 @@ public class AutoPathfinding
             }
             else
             {
-                if (m_FindCompleteDel != null && m_FindCompleteDel.Target != null && !m_FindCompleteDel.Target.ToString().Equals("null"))
-                {
-                    m_FindCompleteDel();
-                }
+                FindCompleteDelegate del = m_FindCompleteDel;
                 stopFindPath();
+                if (del != null && del.Target != null && !del.Target.ToString().Equals("null"))
+                {
+                    del();
+                }
             }
         }
         else
