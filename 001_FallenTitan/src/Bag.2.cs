@@ -207,9 +207,9 @@ class Bag
 			    {
 				    equi_place = tempitem_weapon.getByColumnName("equipplace",0);
 				}
-				// close() is called even when getLocalItem gave null, which the read check above
-				// does not guard against.
-				tempitem_weapon.close() ;
+				// close() is called only when getLocalItem gave an item.
+				if(tempitem_weapon != null)
+					tempitem_weapon.close() ;
 		    }
 		    else if(tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Clothes) || tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Clothed))
 		    {
@@ -218,7 +218,8 @@ class Bag
 			    {
 				    equi_place = tempitem_clothes.getByColumnName("equipplace",0);
 			    }
-			    tempitem_clothes.close() ;
+			    if(null != tempitem_clothes)
+				    tempitem_clothes.close() ;
 		    }
             else
                 return equi_place;
