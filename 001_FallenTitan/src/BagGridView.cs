@@ -184,8 +184,8 @@ public class BagGridView : MonoBehaviour
     private Bounds mBounds;
 
     /// <summary>
-    /// Worked out once and cached; nothing shown clears mCalculatedBounds, so later changes to the
-    /// pages leave these bounds as they were.
+    /// Worked out in the panel's space and cached until onReleaseDrag clears mCalculatedBounds
+    /// before each spring-back.
     /// </summary>
     public Bounds bounds
     {
@@ -195,7 +195,7 @@ public class BagGridView : MonoBehaviour
             {
                 mCalculatedBounds = true;
 				UIPanel mPanel = m_panel.GetComponent<UIPanel>();
-				mBounds = NGUIMath.CalculateRelativeWidgetBounds(m_ParentScrollPanel.transform, m_ParentScrollPanel.transform);
+				mBounds = NGUIMath.CalculateRelativeWidgetBounds(m_panel, m_ParentScrollPanel.transform);
             }
             return mBounds;
         }
@@ -322,7 +322,7 @@ public class BagGridView : MonoBehaviour
 	{
         float allpos = 0f;
         int PageItemCount = LINE_COUNT * ROW_COUNT;
-		if (parent_control.transform.localPosition.y < 0)
+		if (parent_control.transform.localPosition.y < 0 || m_BagCount + LINE_COUNT < PageItemCount)
 		{
 			m_ParentScrollPanel.transform.localPosition = new Vector3(0,0,0);
 		}
@@ -352,6 +352,7 @@ public class BagGridView : MonoBehaviour
 
 		UIPanel mPanel = m_panel.GetComponent<UIPanel>();
 
+        mCalculatedBounds = false;
         ConstrainTargetToBounds(m_ParentScrollPanel.gameObject.transform, this.bounds, false);
 	}
 
@@ -495,7 +496,7 @@ public class BagGridView : MonoBehaviour
 		}
 		int PageItemCount = LINE_COUNT * ROW_COUNT;
 
-		BagGridPanel gp = gameObject.transform.Find("ScrollPanelParent/SampleScrollPanel " + ((m_BagCount + LINE_COUNT) / PageItemCount - 1)).GetComponent<BagGridPanel>();
+		BagGridPanel gp = gameObject.transform.Find("ScrollPanelParent/SampleScrollPanel " + Mathf.Max(0, (m_BagCount + LINE_COUNT) / PageItemCount - 1)).GetComponent<BagGridPanel>();
 
 		int residueRow = ((m_BagCount + LINE_COUNT) % PageItemCount) / ROW_COUNT;
 
