@@ -187,8 +187,13 @@ public class BagType_Listen : MonoBehaviour
 			table_cpmponent.Reposition();
 				
 			// Saves the position reached so CloneShowGoods for bag2 resumes there.
-			curI = i;
-			curJ = j;
+			if (j < 16) {
+				curI = i;
+				curJ = j;
+				break;
+			}
+			curI = i + 1;
+			curJ = 0;
 		}
 	}
 
@@ -207,11 +212,12 @@ public class BagType_Listen : MonoBehaviour
 		    case 6: bagType = BagType.BT_Task; break;
 		}
 
-		if(now_type == bagType) {
+		if(now_type == bagType && nowIndex == -1) {
 			return;
 		}
 
 		now_type = bagType;
+		nowIndex = -1;
 		updateGoods();
 	}
 
@@ -247,6 +253,9 @@ public class BagType_Listen : MonoBehaviour
 			bag2 = null;
 		} else if(nowIndex == 2) {
 			bag = PlayerBagManager.getInstance().getBagByType(BagType.BT_Clothes);
+			bag2 = null;
+		} else {
+			bag = PlayerBagManager.getInstance().getBagByType(bagType);
 			bag2 = null;
 		}
 	}
