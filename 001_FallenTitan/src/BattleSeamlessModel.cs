@@ -236,7 +236,7 @@ class ChallengerInfo
         m_sleepresistance = challengeinfo.sleepresistance;	//睡眠抵抗
         m_petriresistance = challengeinfo.petriresistance;	//石化抵抗
         m_sensresistance = challengeinfo.sensresistance;	//致盲抵抗
-        m_slowresistance = challengeinfo.sleepresistance;	//减速
+        m_slowresistance = challengeinfo.slowresistance;	//减速
         m_chaosresistance = challengeinfo.chaosresistance;	//混乱抵抗
         m_curseresistance = challengeinfo.curseresistance;	//诅咒抵抗
         m_disarmresistance = challengeinfo.disarmresistance;	//缴械抵抗
