@@ -14,8 +14,8 @@ class BlindBuffShow : BuffShow
 
     public override void onBuffTrigger()
     {
-        // If the fight UI is missing, no objects are made and update would then fail on
-        // m_blindSpriteObj, so this show should only run in battle.
+        // If the fight UI is missing, no objects are made and update then does nothing,
+        // so this show should only run in battle.
         Transform fightUI = FTSceneManager.GetManager().transform.Find("FTSceneMain/ui/Camera/FightUi");
 
         if (fightUI == null)
@@ -80,6 +80,10 @@ class BlindBuffShow : BuffShow
     public override void update()
     {
         base.update();
+        if (m_blindSpriteObj == null)
+        {
+            return;
+        }
         FTSceneMain curScene = FTSceneManager.GetManager().getMainScene();
         if (curScene == null)
         {
