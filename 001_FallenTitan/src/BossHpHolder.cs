@@ -155,8 +155,11 @@ public class BossHpHolder : MonoBehaviour
                 {
                     barNum = (int)barNum;
                 }
-                // barNum can be 0 when max HP is under half a bar, giving infinity or NaN here;
-                // the check below only catches values at or below zero.
+                // barNum can be 0 when max HP is under half a bar; such a boss still gets one bar.
+                if (barNum == 0)
+                {
+                    barNum = 1;
+                }
                 m_HpEveryBar = ch.getAttri(FightAttribute.enHP) / barNum;
             }
             if (m_HpEveryBar <= 0)
