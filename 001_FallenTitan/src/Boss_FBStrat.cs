@@ -351,8 +351,8 @@ public class Boss_FBStrat : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the button highlights and DiffIndex change. The leaderboard and labels are not reloaded
-    /// here.
+    /// The button highlights and DiffIndex change, and the leaderboard reloads from its first row.
+    /// The labels are not reloaded here.
     /// </summary>
     void ChangeDiffInfo(int index)
     {
@@ -370,6 +370,24 @@ public class Boss_FBStrat : MonoBehaviour
         ChangeSelect(index, true);
 
         DiffIndex = index;
+
+        if (Item != null)
+        {
+            for (int i = Item.parent.childCount - 1; i >= 0; i--)
+            {
+                Transform child = Item.parent.GetChild(i);
+                if (child != Item && child.name.StartsWith("Item"))
+                {
+                    Destroy(child.gameObject);
+                }
+            }
+        }
+        GMRankingsList.Clear();
+        StartPage = 0;
+        CurrentPage = 0;
+        MaxCount = 0;
+        IsStartLoad = true;
+        LoadBossFBInfo();
     }
 
     /// <summary>
