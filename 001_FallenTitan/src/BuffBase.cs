@@ -48,6 +48,7 @@ public class BuffBase
                 m_KeepTime = buffItem.getByColumnName("keep_time", 0);
             }
         }
+        buffItem.close();
 
         string clientSql = "select * from type_buff_client where buffid=" + id;
         localItem clientItem = null;
@@ -80,6 +81,7 @@ public class BuffBase
                                 m_Show = new BuffShow(showId, m_Owner);
                             }
                         }
+                        showItem.close();
                     }
                 }
 
@@ -104,8 +106,10 @@ public class BuffBase
                             }
                         }
                     }
+                    structureItem.close();
                 }
             }
+            clientItem.close();
         }
         if (keepTime != 0)
         {
