@@ -47,7 +47,8 @@ public class BuffCollect : MonoBehaviour
                 }
                 BuffBase delBuff = m_Buffs[delId];
                 //被移除时检查是否有可以相互替换的buff
-                starReady(delBuff);
+                if (!m_ReadyBuffs.ContainsValue(delBuff))
+                    starReady(delBuff);
 
                 delBuff.end();
                 m_Buffs.Remove(delId);
