@@ -33,14 +33,27 @@ class BuffHaloEff : BuffEffect
     }
 
     /// <summary>
-    /// Range is checked again only when some character moves. If the owner moves, it updates only
-    /// its own entry, so others are not re-checked.
+    /// Range is checked again only when some character moves. If the owner moves, every same-side
+    /// character is checked again.
     /// </summary>
     void onRoleMove(EventId eveId, EventBase data)
     {
         //是否是阵营相同的角色
         if (data.ch.standPoint != m_Owner.standPoint)
         {
+            return;
+        }
+
+        if (data.ch == m_Owner)
+        {
+            foreach (Character ch in new List<Character>(m_UsedRoles))
+            {
+                if ((ch.pos - m_Owner.pos).magnitude > m_Scope)
+                {
+                    removeBuffFromRole(ch);
+                }
+            }
+            FTCharacterManager.GetManager().foreachCharacter(initBuffGetter, null);
             return;
         }
 
