@@ -177,6 +177,7 @@ public class Buffs_Listen : MonoBehaviour
 		Transform delete_tf = transform.Find("Table/" + buff.btn_name);
 		if (delete_tf == null)
 		{
+			PlayerBuffManage.GetInterface().RemovePlayerBuff(buffId);
 			return;
 		}
 
