@@ -148,8 +148,8 @@ class CameraMove : MonoBehaviour
         // restoring. For example, last keys at 4 and 5 give 5*2-4 = 6. At least two keys are
         // needed.
         m_FullTime = data[data.Count - 1].time * 2 - data[data.Count - 2].time;
-        // Playback starts from key 1, so the first parsed key is never applied.
-        m_CurrentIndex = 1;
+        // Playback starts from key 0, so the first parsed key is applied.
+        m_CurrentIndex = 0;
 
         m_Moving = true;
         m_MoveData = data;
