@@ -41,8 +41,9 @@ public class CampaignUIWindow : GTWindow
         }
     }
 
-    void OnDestory()
+    protected override void OnDestroy()
     {
+        base.OnDestroy();
         ClientEvent.singleton().unregisterEvent(EventId.FunUIOpenedInMailHall, new ClientEvent.EventDelegate(FunUIOpened));
     }
 
