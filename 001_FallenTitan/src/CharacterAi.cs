@@ -314,6 +314,10 @@ public class CharacterAi : MonoBehaviour
 		while (ie.MoveNext())
 		{
 			XmlElement element = ie.Current as XmlElement;
+            if (element == null)
+            {
+                continue;
+            }
             if (element.Name == "state")
             {
                 m_AiStateMachine.init(element, owner);
@@ -326,6 +330,10 @@ public class CharacterAi : MonoBehaviour
                 while (childNode.MoveNext())
                 {
                     XmlElement childElement = childNode.Current as XmlElement;
+                    if (childElement == null)
+                    {
+                        continue;
+                    }
                     if (childElement.Name == "condition")
                     {
                         trigger.addCondition(childElement);
