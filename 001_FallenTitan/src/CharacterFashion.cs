@@ -68,12 +68,11 @@ class CharacterFashion
                 bool isFashion = false;
                 int wId = weaponId;
                 // A nonzero fashion weapon entry switches the model lookup to the fashion table,
-                // but the lookup below still uses the equipped id in wId; the fashion id is only
-                // passed on to the strengthen effect.
+                // using the fashion id in wId; the strengthen effect keeps the equipped id.
                 if (fashionInfo[(int)FashionPart.weapon] != 0)
                 {
                     isFashion = true;
-                    weaponId = fashionInfo[(int)FashionPart.weapon];
+                    wId = fashionInfo[(int)FashionPart.weapon];
                 }
                 
                 string modelName = getWeaponModel(wId, mg, isFashion);
@@ -375,6 +374,8 @@ class CharacterFashion
         newmaterial.color = new Color(0.9f, 0.9f, 0.9f, 1f);
         newcolor.Clear();
         newBone.Clear();
+        System.Array.Clear(Skins, 0, Skins.Length);
+        System.Array.Clear(combine_list, 0, combine_list.Length);
 
         Transform oldbody = oldcharacter.transform;
         int index = 0;
