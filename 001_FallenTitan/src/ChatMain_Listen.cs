@@ -512,7 +512,7 @@ public class ChatMain_Listen : MonoBehaviour
         chatInfo.word = chat_label.text;
         if (ChannelManage.GetInterface().private_chat)
         {
-            chatInfo.channel = (int)ChannelType.Privates;
+            chatInfo.channel = (int)ChannelType.Privates + 1;
             chatInfo.receName = ChannelManage.GetInterface().private_name;
             chatInfo.receroleid = ChannelManage.GetInterface().private_Id;
             // In private chat the label text starts with "name:", so the name length plus one for
@@ -831,7 +831,10 @@ public class ChatMain_Listen : MonoBehaviour
                 // 修改下一个link的 star
                 if (goodsDetail.Count - 1 > i)
                 {
-                    goodsDetail[i + 1].star = detail_star + add_str.Length;
+                    for (int k = i + 1; k < goodsDetail.Count; k++)
+                    {
+                        goodsDetail[k].star += add_str.Length - detail_length;
+                    }
                 }
 
                 i++;
