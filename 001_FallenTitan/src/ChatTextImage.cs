@@ -568,9 +568,14 @@ public class ChatTextImage : MonoBehaviour {
 
 		int index = newText.Length;
 		// WrapText returned nothing even though text remains, for example when no character fits
-		// in the remaining width. Either a two-character line break is skipped or the rest of the
-		// text is dropped. Without this the recursion could repeat forever.
-		if(newText.Length == 0 && text.Length > 0)
+		// in the remaining width. Mid-row, the text moves whole to a new row. At a row start, either
+		// a two-character line break is skipped or the rest of the text is dropped. Without this
+		// the recursion could repeat forever.
+		if(newText.Length == 0 && text.Length > 0 && posCatch.x > 0)
+		{
+			index = 0;
+		}
+		else if(newText.Length == 0 && text.Length > 0)
 		{
 			if(text.IndexOf("\n") >= 0 || text.IndexOf("\r") >= 0)
 			{
