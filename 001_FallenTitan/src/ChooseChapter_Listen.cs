@@ -93,6 +93,8 @@ public class ChooseChapter_Listen : MonoBehaviour {
 		moupjuan_label = transform.Find("Camera/mopup/chooseNum/moupjuan/num").GetComponent<UILabel>();
 		mopup_label = transform.Find("Camera/mopup/Background/fbName").GetComponent<UILabel>();
 		maxrang = bag.getAllcountBytypeid(1306530039);
+		currentnum = 1;
+		OnSliderChange();
 	}
 	
 	// Update is called once per frame
