@@ -310,9 +310,9 @@ public class ChooseFBModel:BaseModel
                 GM_BuyTiredResult buyTired_result = FTGameClient.DeserializeProtoBuf<GM_BuyTiredResult>(pack);
                 FBManage.getInitialize().now_num = buyTired_result.hasbuy_times;
                 FBManage.getInitialize().now_diamond = buyTired_result.nextneedgold;
-                // now_buy_tired is updated only when m_result is 1. The count and the next diamond
+                // now_buy_tired is updated only when m_result is 0. The count and the next diamond
                 // price are always taken from the reply.
-                if(buyTired_result.m_result == 1)
+                if(buyTired_result.m_result == 0)
                     FBManage.getInitialize().now_buy_tired = buyTired_result.tiredvalue; 
                 updateView("updateTried",null);
                 // The views are refreshed before the result prompt is shown.
