@@ -21,15 +21,8 @@ public class CollingEndEffect : MonoBehaviour
 
     void ShowEffect()
     {
-        // An existing panel or tween is destroyed, but the reference is still set up below.
-        // Destroy only takes effect at the end of the frame, so the new settings go onto that old
-        // component.
         UIPanel panel = gameObject.GetComponent<UIPanel>();
-        if (panel != null)
-        {
-            Destroy(panel);
-        }
-        else
+        if (panel == null)
         {
             panel = gameObject.AddComponent<UIPanel>();
         }
@@ -39,6 +32,7 @@ public class CollingEndEffect : MonoBehaviour
         if(tweenAlpha != null)
         {
             Destroy(tweenAlpha);
+            tweenAlpha = gameObject.AddComponent<TweenAlpha>();
         }
         else
         {
