@@ -83,7 +83,7 @@ public class CommonActiveUI : MonoBehaviour
     RewardType curShowType = RewardType.Reward_SevenSurprise;
     /// <summary>
     /// Redraws the tiers of the type picked by CheckShowBShow. dataList must already hold
-    /// curShowType, or the indexer throws KeyNotFoundException. Rows are reused: excess rows are
+    /// curShowType, or nothing is redrawn. Rows are reused: excess rows are
     /// destroyed and missing ones are cloned from the template, so row count always ends equal to
     /// sortArr.Count.
     /// </summary>
@@ -91,7 +91,7 @@ public class CommonActiveUI : MonoBehaviour
     {
         // curShowType starts as Reward_SevenSurprise, so a call before CheckShowBShow has picked a
         // type needs data stored under that key.
-        curActiveData = dataList[curShowType];
+        dataList.TryGetValue(curShowType, out curActiveData);
         if (templete != null && curActiveData != null)
         {
             // Index of the first claimable tier; it stays 0 when no tier can be claimed, and then
@@ -270,7 +270,12 @@ public class CommonActiveUI : MonoBehaviour
         }
         if (bInitDone)
         {
+            RewardType oldShowType = curShowType;
             CheckShowBShow();
+            if (oldShowType != curShowType)
+            {
+                ShowData(true);
+            }
         }
     }
     /// <summary>
