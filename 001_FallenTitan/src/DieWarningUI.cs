@@ -177,6 +177,7 @@ class DieWarningUI
         ClientEvent.singleton().unregisterEvent(EventId.HpChange, onHpChange);
         ClientEvent.singleton().unregisterEvent(EventId.RoleDie, onRoleDie);
         ClientEvent.singleton().unregisterEvent(EventId.MaxHpChange, onHpChange);
+        ClientEvent.singleton().unregisterEvent(EventId.RoleCreate, onRoleCreate);
         GameObject.Destroy(m_Object);
     }
 
