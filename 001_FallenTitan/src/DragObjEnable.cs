@@ -83,11 +83,25 @@ public class DragObjEnable : MonoBehaviour
 
         if (scroll == ScrollType.horizontal)
         {
-            target.SetActive(!CrossClipx());
+            SetVisible(!CrossClipx());
         }
         else
         {
-            target.SetActive(!CrossClipy());
+            SetVisible(!CrossClipy());
+        }
+    }
+
+    // When target is this object it stays active so Update keeps running; its widgets are toggled instead.
+    private void SetVisible(bool show)
+    {
+        if (target != gameObject)
+        {
+            target.SetActive(show);
+            return;
+        }
+        foreach (UIWidget widget in GetComponentsInChildren<UIWidget>(true))
+        {
+            widget.enabled = show;
         }
     }
 
