@@ -127,12 +127,16 @@ class EffectEvent
     public void OnDestroyEffect(EventId eve, EventBase eveBase)
     {
         // Unregistering happens before the null check, so any destroy event ends all four
-        // subscriptions even without a parent; the instance stays cached, so they are not
-        // registered again.
+        // subscriptions even without a parent; the cached instance is cleared, so the next
+        // GetInstance registers them again.
         ClientEvent.singleton().unregisterEvent(EventId.GoodUserEffect, new ClientEvent.EventDelegate(onEffectChange));
         ClientEvent.singleton().unregisterEvent(EventId.HpHintEffect, new ClientEvent.EventDelegate(HpEffect));
         ClientEvent.singleton().unregisterEvent(EventId.TowerTimeEffect, new ClientEvent.EventDelegate(onEffectAddByPath));
         ClientEvent.singleton().unregisterEvent(EventId.DestroyEffect, new ClientEvent.EventDelegate(OnDestroyEffect));
+        if (m_Instance == this)
+        {
+            m_Instance = null;
+        }
         EntranceEffectEvent e = (EntranceEffectEvent)eveBase;
         if (e.parent == null)
         {
