@@ -14,7 +14,7 @@ internal class EliteFb : BattleBase {
 	
 	/// <summary>
 	/// Left null for spectators because the constructor returns early; BattleResult then
-	/// dereferences it.
+	/// skips it.
 	/// </summary>
 	private Elitefb_info_model elitemodel= null;
 	private int TimeCount = 0;
@@ -162,7 +162,8 @@ internal class EliteFb : BattleBase {
 		m_id.m_fbtypeid = temp.id;//精英副本id传给精英
 		// if_open carries the win flag; the model keeps it as the last result for this stage id.
 		m_id.if_open = m_result;
-		elitemodel.notifyfunction("SendIfOpen",m_id);
+		if (elitemodel != null)
+			elitemodel.notifyfunction("SendIfOpen",m_id);
 		Battle_result result = wind.GetComponent<Battle_result>();
 		if(result!= null)
 		{
