@@ -33,7 +33,7 @@ public class EquipComposeSet
 			if(!localConfig.open("game.db"))
 			{
 				Helper.LogError("open local game.db failed");
-				return null;
+				return listInfo;
 			}
 
 			localItem item;
