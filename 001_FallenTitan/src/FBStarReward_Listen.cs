@@ -198,7 +198,7 @@ public class FBStarReward_Listen : MonoBehaviour {
 						// name as the row.
 						GameObject get_btn = subIitem.Find(subIitem.gameObject.name).gameObject;
 						FTImageButton btn = get_btn.GetComponent<FTImageButton>();
-						if(btn.target.spriteName == "btn_16_n")
+						if(btn.target.spriteName == "btn_4_n")
 						{
 							int temp_starNum =int.Parse (btn.name);
 							ClientEvent.singleton().sendEvent(EventId.NotifyShowRedPoint, new SetShowRedPoint(true,temp_starNum));
