@@ -162,8 +162,8 @@ public class AchievementManager
 	
 	
 	/// <summary>
-	/// Single-entry update from a server push. Whatever getReward holds, the reward flag ends up
-	/// false, so the entry shows as claimable once it is complete.
+	/// Single-entry update from a server push. As in the full snapshot, getReward 0 means claimed,
+	/// while a nonzero value means claimable once the entry is complete.
 	/// </summary>
 	public void UpdateSomeoneAchievementInfo(PBMessage.GM_SuccessInfo pdata)
 	{
@@ -189,7 +189,7 @@ public class AchievementManager
                 }
                 if (temp.getReward == 0)
                 {
-                    curAch.Value.flag_reward = false;
+                    curAch.Value.flag_reward = true;
                 }
                 else
                 {
