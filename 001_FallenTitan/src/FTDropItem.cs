@@ -67,7 +67,7 @@ public class FTDropItem : MonoBehaviour
         m_StartTime = 0;
         // 替换模型
         string assetName = string.Empty;
-        if (type != Type.Item)
+        if (type == Type.Item)
         {
             string moduleName = getModuleName();
             assetName = "model/drop item/"+moduleName;
