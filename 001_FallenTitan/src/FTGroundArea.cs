@@ -56,9 +56,9 @@ public class FTGroundArea : FTSceneObject
         }
         else if (null == astar)
         {
-            // The existence check uses a ".u" suffix, but OnLoadedXml checks for ".unity3d". The
+            // The existence check uses the ".unity3d" suffix, as OnLoadedXml does. The
             // file on disk must carry the suffix used here.
-            string asetrfilename = GTResourceManager.GetDataPath() + "model/scene/" + this.attribute.assetName + "/" + this.attribute.assetName + "_astar.bytes.u";
+            string asetrfilename = GTResourceManager.GetDataPath() + "model/scene/" + this.attribute.assetName + "/" + this.attribute.assetName + "_astar.bytes.unity3d";
             if (System.IO.File.Exists(asetrfilename))
             {
                 GTResourceManager.ObjectHolder assetHolder = new GTResourceManager.ObjectHolder();
