@@ -217,7 +217,7 @@ public class FTSceneMain : GTScene {
 	       mCameraAngle = value;
 			
 			if (mcameraParent != null) {
-			    mcameraParent.transform.position = new Vector3(0f,1f,0f);
+			    mcameraParent.transform.position = new Vector3(0f,mCameraDistance,0f);
 								
 				// Reset first for the same reason: Rotate adds to the current rotation.
 				mcameraParent.transform.rotation = Quaternion.identity;
@@ -391,7 +391,10 @@ public class FTSceneMain : GTScene {
 
         loadMonsterBody();
 
-        main_listen.ChangeUiState();
+        if (main_listen != null)
+        {
+            main_listen.ChangeUiState();
+        }
         
         base.StartCoroutine(LoadCurrentMusic());
 		IsLoaded = true;
