@@ -370,6 +370,9 @@ public class FTSceneNewLogin : GTScene
 
     void DisConnectedServer(FTClientManager.ClientId clientID)
     {
+        // The listener can still call back after the scene is gone; a destroyed object compares equal to null.
+        if (this == null) return;
+
         Helper.LogError("disconnected server");
         SetNoticeTxt(Localization.Localize("choose area error 1"), true);
         if (mUI != null)
