@@ -292,7 +292,7 @@ public class FTTRigger : FTSceneObject
     public bool Is_over
     {
         get {return m_is_over; }
-        set {m_is_over = false ; }
+        set {m_is_over = value ; }
     }
     #endregion
 
@@ -322,11 +322,11 @@ public class FTTRigger : FTSceneObject
 	{
         // Stops the distance polling that JudgeCondition may have started with InvokeRepeating.
         CancelInvoke("JudgePos");
-		if(attribute == null || attribute.paramName == null)
+		if(attribute == null)
 			return;
 		// Unregisters one listener per paramName entry, matching the registrations made in
 		// SetAttribute.
-		for(int i = 0; i < attribute.paramName.Length ; ++ i)
+		for(int i = 0; attribute.paramName != null && i < attribute.paramName.Length ; ++ i)
 		{
             Attribute.ParamNameType t_name = attribute.paramName[i];
             if (t_name == Attribute.ParamNameType.RoleID)
@@ -688,7 +688,7 @@ public class FTTRigger : FTSceneObject
 
         Init();
         // Duplicate entries in paramName register the same handler more than once.
-        for (int i = 0; i < attribute.paramName.Length; ++i)
+        for (int i = 0; attribute.paramName != null && i < attribute.paramName.Length; ++i)
         {
             Attribute.ParamNameType key = attribute.paramName[i];
 
