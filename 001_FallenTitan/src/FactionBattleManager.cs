@@ -152,6 +152,10 @@ public class FactionBattleManager
 		{
 			num = 0;
 		}
+		if (m_baseinfo == null)
+		{
+			return;
+		}
 		m_baseinfo.Inspirite = num;
 	}
 
