@@ -45,6 +45,10 @@ namespace FallenTitan
             base.init(dataObj);
             m_Monster = dataObj as NoObstacleMonster;
             BoxBloodShow bloodShow = this.gameObject.GetComponentInChildren<BoxBloodShow>();
+            if (bloodShow == null)
+            {
+                return;
+            }
             // setOwner runs before the bar's Start, which needs the monster to work out its first
             // ratio.
             bloodShow.setOwner(m_Monster);
