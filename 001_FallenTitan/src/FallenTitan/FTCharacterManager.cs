@@ -534,7 +534,7 @@ namespace FallenTitan
 			{
 				yield break;
 			}
-			FTSceneManager.GetManager().StartCoroutine(Character.createCharater(holder, data, parent, true));
+			yield return FTSceneManager.GetManager().StartCoroutine(Character.createCharater(holder, data, parent, true));
 			
 			m_LoadingKey.Remove(key);
 			if (holder.ch != null && !m_Charaters.ContainsKey(key))
@@ -819,7 +819,7 @@ namespace FallenTitan
 			if (m_NewRolePackBuff.Count != 0 && BattleBase.singleton() != null)
 			{
 				List<CharacterKey> tmpRemove = new List<CharacterKey>();
-				foreach (KeyValuePair<CharacterKey, GM_RoleEntryInfo> data in m_NewRolePackBuff)
+				foreach (KeyValuePair<CharacterKey, GM_RoleEntryInfo> data in new Dictionary<CharacterKey, GM_RoleEntryInfo>(m_NewRolePackBuff))
 				{
 					GM_RoleEntryInfo entryInfo = data.Value;
                     if (mScene.id == entryInfo.sceneID && entryInfo.type == (uint)CharacterType.CT_Player)
@@ -1190,6 +1190,7 @@ namespace FallenTitan
             MessageRecieveHandle.singleton().RegisterMessageHandler(GameMessage.GM_NOTIFY_ROLE_TITLE_CHANGE, roleShowChangeReturn);
             MessageRecieveHandle.singleton().RegisterMessageHandler(GameMessage.GM_NOTIFY_ROLE_GANG_CHANGE, roleShowChangeReturn);
             MessageRecieveHandle.singleton().RegisterMessageHandler(GameMessage.GM_NOTIFY_ROLE_VIP_CHANGE, roleShowChangeReturn);
+            MessageRecieveHandle.singleton().RegisterMessageHandler(GameMessage.GM_NOTIFY_ROLE_TOPFIGHTDATA_CHANGE, roleShowChangeReturn);
 
             //buff
             MessageRecieveHandle.singleton().RegisterMessageHandler(GameMessage.GM_REQUEST_ALL_BUFF_RETURN, allBuffReturn);
@@ -1808,7 +1809,7 @@ namespace FallenTitan
             }
 			if (m_NewRolePackBuff.Count != 0)
 			{
-				foreach (GM_RoleEntryInfo entryInfo in m_NewRolePackBuff.Values)
+				foreach (GM_RoleEntryInfo entryInfo in new List<GM_RoleEntryInfo>(m_NewRolePackBuff.Values))
 				{
 					if (mScene.id == entryInfo.sceneID)
 					{
