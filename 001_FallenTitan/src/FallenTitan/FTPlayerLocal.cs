@@ -1369,7 +1369,7 @@ namespace FallenTitan
 					if (strong.attribute.npcId == monsterId.ToString())
 					{
 						toPos(strong.transform.position);
-						break;
+						return;
 					}
 				}
 			}
