@@ -65,15 +65,18 @@ namespace FallenTitan
             //level1
             foreach(XmlNode sceneBaseNode in mXmlDoc.DocumentElement.ChildNodes)
             {
-                // The as cast gives null for comment or text nodes, and the next line would throw
-                // on them.
+                // The as cast gives null for comment or text nodes; those nodes are skipped.
                 XmlElement sceneBaseElement = sceneBaseNode as XmlElement;
+                if (sceneBaseElement == null)
+                    continue;
                 SceneBase sceneBase = new SceneBase();
                 sceneBase.name = sceneBaseElement.GetAttribute("name");
                 sceneBase.scene = new List<Scene>();
                 foreach (XmlNode sceneNode in sceneBaseElement.ChildNodes)
                 {
                     XmlElement sceneElement = sceneNode as XmlElement;
+                    if (sceneElement == null)
+                        continue;
                     Scene scene = new Scene();
                     scene.name = sceneElement.GetAttribute("name");
                     sceneBase.scene.Add(scene);
