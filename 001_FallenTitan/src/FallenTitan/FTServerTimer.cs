@@ -296,6 +296,7 @@ namespace FallenTitan
             // a resync jump; a forward jump of hours fires every callback it crosses, a backward
             // jump fires none.
             TimeSpan last_time = m_ServerDateTime.TimeOfDay;
+            DateTime last_date = m_ServerDateTime.Date;
             m_ServerDateTime = startTime.AddSeconds(pStrc.timet);
             m_lastServerTickCount = Time.realtimeSinceStartup;
             // Also restarts the 60 s window that checkHeartTime measures, and makes the next frame
@@ -311,8 +312,9 @@ namespace FallenTitan
                     continue;
                 }
 
-                // Fires when the registered time lies in [last, current).
-                if (last_time <= time_fun.m_time && current_time > time_fun.m_time)
+                // Fires when the registered time lies in [last, current), or, once the day has
+                // rolled over, at or after last or before current.
+                if (m_ServerDateTime.Date > last_date ? (last_time <= time_fun.m_time || current_time > time_fun.m_time) : (last_time <= time_fun.m_time && current_time > time_fun.m_time))
                 {
                     if (time_fun.m_fun != null)
                     {
@@ -345,7 +347,7 @@ namespace FallenTitan
                     continue;
                 }
 
-                if (last_time <= time_fun.m_time && current_time > time_fun.m_time)
+                if (current_time < last_time ? (last_time <= time_fun.m_time || current_time > time_fun.m_time) : (last_time <= time_fun.m_time && current_time > time_fun.m_time))
                 {
                     if (time_fun.m_fun != null)
                     {
