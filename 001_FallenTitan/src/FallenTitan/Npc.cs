@@ -198,6 +198,10 @@ namespace FallenTitan
                 this.m_Height = co.size.y * this.m_BodyObj.transform.localScale.y;
             }
             this.m_Anim = body.animation;
+            if (this.m_Anim == null)
+            {
+                yield break;
+            }
             // The idle clip is forced to loop because Update only cross-fades to it once and
             // expects it to keep playing.
             AnimationState idleAnim = this.m_Anim["idle"];
