@@ -378,6 +378,7 @@ public class FbCardModelNew : BaseModel
                 {
                     bNeedSendResult = false;
                     updateView("ReceiveExtendResult", m_extend_result);
+                    m_extend_result = null;
                 }
                 break;
             case GameMessage.GM_RETURN_STAR_STATE:
