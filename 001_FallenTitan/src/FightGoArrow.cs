@@ -185,7 +185,10 @@ class FightGoArrow
 	
 	public void update()
 	{		
-		int id = FTSceneManager.GetManager().getMainScene().id;
+		FTSceneMain mainScene = FTSceneManager.GetManager().getMainScene();
+		if (mainScene == null)
+			return;
+		int id = mainScene.id;
 		SceneType type = FallenTitan.FTWorldInformation.Instance().getSceneTypeById(id);
 		string sceneId = FallenTitan.FTWorldInformation.Instance().getSceneIdById(id);
 		if (type == SceneType.ST_PveDungeon)
