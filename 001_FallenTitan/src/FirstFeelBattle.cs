@@ -215,24 +215,27 @@ class FirstFeelBattle : BattleBase
 		base.onRoleDie(ch);
 
 		// A cleared wave removes its obstacle, then advances the wave index and the step. When
-		// this empties the last wave, m_waveNum becomes 0, but the victory branch below is not
-		// reached on the same death.
+		// this empties the last wave, m_waveNum becomes 0 and the victory branch below handles
+		// the same death.
 		if (m_waveNum > 0 && ch.type == CharacterType.CT_Monster)
 		{
 			if (!m_Monster.Contains(ch as Monster))
 			{
 				return;
 			}
-			m_Monster.Remove(ch as Monster);
-			if (m_Monster.Count == 0)
+			if (m_Monster.Count == 1)
 			{
 				GameObject.DestroyObject(obstacles[m_waveId].gameObject);
 
 				obstacles[m_waveId] = null;
 				m_waveId++;
 				m_waveNum--;
-				processRight();
-				return;
+				if (m_waveNum > 0)
+				{
+					processRight();
+					m_Monster.Remove(ch as Monster);
+					return;
+				}
 			}
 		}
 		if (ch.type == CharacterType.CT_Monster)
