@@ -91,7 +91,10 @@ internal class FlyerManager
                 {
                     this.m_Flyers.Remove(current2);
                 }
-                UnityEngine.Object.Destroy(current2.gameObject);
+                if (current2 != null)
+                {
+                    UnityEngine.Object.Destroy(current2.gameObject);
+                }
             }
             this.m_DeleteFlyers.Clear();
         }
@@ -247,11 +250,13 @@ internal class FlyerManager
 
     public bool destoryFlyer(Flyer flyer)
     {
-        // A flyer that was launched this frame but not yet activated is only dropped from the
-        // pending list; it is neither ended nor destroyed here.
+        // A flyer that was launched this frame but not yet activated is dropped from the
+        // pending list, ended and queued for destruction.
         if (this.m_NewFlyers.Contains(flyer))
         {
             this.m_NewFlyers.Remove(flyer);
+            flyer.end();
+            this.m_DeleteFlyers.Add(flyer);
             return true;
         }
         if (!this.m_Flyers.Contains(flyer))
