@@ -140,6 +140,7 @@ public class ForPanelCompared : MonoBehaviour
 		forExtraDetails.gmid = this.m_gmid;
 		// Requests live durability from the server; the reply is handled by
 		// ReceiveDurableForSingle, which WaitForDurable polls.
+		this._receivefordurable = false;
 		this.eqmodel.notifyfunction("SendEquipSingleDurable", forExtraDetails);
 		Forge_Info forge_Info = Forge_Info.GetInstance();
 		localItem localItem;
@@ -384,7 +385,7 @@ public class ForPanelCompared : MonoBehaviour
 		{
 			if (transform10 != null)
 			{
-				transform10.gameObject.SetActive(false);
+				transform10.gameObject.SetActive(true);
 			}
 			Transform transform11 = base.transform.Find("detail/first/score/Label score");
 			if (transform11 != null)
@@ -573,6 +574,10 @@ public class ForPanelCompared : MonoBehaviour
 				" and suitnumber = ",
 				l
 			});
+			if (localItem != null)
+			{
+				localItem.close();
+			}
 			flag = LocalConifg.getInstance().getLocalItem(value, out localItem);
 			float x = 0f;
 			int num4 = 0;
