@@ -47,11 +47,11 @@ public class ForShowOutfit : MonoBehaviour
 
     public static ForShowOutfit getinstance()
     {
-        // When no component exists yet, a MonoBehaviour is created with new, which has no
-        // GameObject behind it.
+        // When the stored instance is missing or destroyed, an active panel component in the
+        // scene is looked up; if none exists, null is returned.
         if (m_instance == null)
         {
-            m_instance = new ForShowOutfit();
+            m_instance = FindObjectOfType<ForShowOutfit>();
         }
 
         return m_instance;
