@@ -69,9 +69,9 @@ public class ForTimebackcount :MonoBehaviour{
 	
 	private void UpDateSprite()
 	{
-		string countstr = (maxcount - count).ToString();
-		// When the remaining value loses a digit, for example 100 to 99, only sprites 1 and 2
-		// update and sprite 3 keeps its old digit.
+		string countstr = (maxcount - count).ToString().PadLeft(TimeString.Length, '0');
+		// The remaining value is padded with leading zeros, for example 99 shows as 099, so
+		// every sprite updates.
 		for(int i = 0;i < countstr.Length;i++)
 		{
 			int length = System.Convert.ToInt32(countstr.Substring(i,1));
