@@ -116,12 +116,12 @@ public class FriendManager
             }
 
             // This check runs after the insert, so a blocked player is briefly added and then
-            // removed. It needs the Blacklist layer to exist; after ClearAllFriendLayerInfo this
-            // lookup throws until that layer is re-created.
+            // removed. It is skipped while the Blacklist layer is missing, as after
+            // ClearAllFriendLayerInfo until that layer is re-created.
             if(layer == Friend_layer.NearPlayer)
             {
                 // 将此人加入过黑名单依然会出现在附近玩家中，此处会将其删除
-                if (m_allfriendinfo[Friend_layer.Blacklist].ContainsKey(p_data.playerid))
+                if (m_allfriendinfo.ContainsKey(Friend_layer.Blacklist) && m_allfriendinfo[Friend_layer.Blacklist].ContainsKey(p_data.playerid))
                 { // this player has add bacalist
                     m_allfriendinfo[Friend_layer.NearPlayer].Remove(p_data.playerid); // delete it
                 }
