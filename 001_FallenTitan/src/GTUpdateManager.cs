@@ -278,6 +278,7 @@ public class GTUpdateManager : MonoBehaviour
         if (m_isRequestLoad)
         {
             System.Threading.Thread.Sleep(1000);
+            beginLoad();
         }
 
         if (mProgressSprite != null)
@@ -353,6 +354,11 @@ public class GTUpdateManager : MonoBehaviour
             }
         Helper.Log("cOnDownloadXmlComplete4");
 
+        }
+        else
+        {
+            Helper.LogError("Parse GTGamePack.xml failed");
+            mComplete = true;
         }
         Helper.Log("cOnDownloadXmlComplete5");
 
@@ -701,6 +707,13 @@ public class GTUpdateManager : MonoBehaviour
         return full.StartsWith(root, StringComparison.Ordinal);
     }
 
+    private static string ToTmpResPath(string dir, string entryName)
+    {
+        if (entryName.StartsWith(ResDirRoot + "/", StringComparison.Ordinal))
+            entryName = ResDirRoot + ".tmp" + entryName.Substring(ResDirRoot.Length);
+        return dir + "/" + entryName;
+    }
+
     bool Unzip(string path)
     {
         Helper.Log("Unzip " + path);
@@ -730,8 +743,7 @@ public class GTUpdateManager : MonoBehaviour
                     }
                     if (e.IsDirectory)
                     {
-                        string p1 = new FileInfo(path).DirectoryName + "/" + e.FileName;
-                        p1 = p1.Replace(ResDirRoot, ResDirRoot + ".tmp");
+                        string p1 = ToTmpResPath(new FileInfo(path).DirectoryName, e.FileName);
                         if (Directory.Exists(p1) == false)
                         {
                             Directory.CreateDirectory(p1);
@@ -741,8 +753,7 @@ public class GTUpdateManager : MonoBehaviour
                     {
 
 
-                        string p1 = new FileInfo(path).DirectoryName + "/" + e.FileName;
-                        p1 = p1.Replace(ResDirRoot, ResDirRoot + ".tmp");
+                        string p1 = ToTmpResPath(new FileInfo(path).DirectoryName, e.FileName);
                         FileStream stream = File.OpenWrite(p1);
                         e.Extract(stream);
                         stream.Close();
@@ -919,7 +930,11 @@ public class GTUpdateManager : MonoBehaviour
             {
                 success = UnCommonZip(filePath);
             }
-            if (idx < 0)
+            if (!success)
+            {
+                Helper.LogError("unzip failed:" + filePath);
+            }
+            else if (idx < 0)
             {
                 mExist.assetbundles.Add(downloadList[0]);
             }

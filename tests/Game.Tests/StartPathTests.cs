@@ -154,7 +154,7 @@ public class StartPathTests
 
     // The servers in-process (with the test's own settings, if it has any) and the player's first
     // scene, up to the login window.
-    public static GameServers StartServersAndPlayer(Action<ServerSettings> setting = null)
+    public static GameServers StartServersAndPlayer(Action<ServerSettings> setting = null, string folder = "start-")
     {
         ServerSettings settings = new ServerSettings { gameSql = GameSql() };
         settings.areas.Add(new ServerSettings.Area { id = 1, name = "Dawn" });
@@ -162,19 +162,19 @@ public class StartPathTests
         GameServers servers = new GameServers();
         servers.Start(settings);
         otherPlayer = null;
-        StartPlayer(servers);
+        StartPlayer(servers, folder);
         return servers;
     }
 
     // A player in a fresh load on the servers, up to the login window.
-    static void StartPlayer(GameServers servers)
+    static void StartPlayer(GameServers servers, string folder = "start-")
     {
         int logins = servers.Login.SessionCount;
         Assembly program = new ProgramLoad().LoadFromAssemblyName(new AssemblyName("UnityPlayer"));
         player = program.GetType("UnityPlayer.Player");
         frameLoop = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("UnityEngine")).GetType("UnityEngine.FrameLoop");
         client = AssemblyLoadContext.GetLoadContext(program).LoadFromAssemblyName(new AssemblyName("Assembly-CSharp"));
-        dataFolder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
+        dataFolder = Path.Combine(Path.GetTempPath(), folder + Guid.NewGuid().ToString("N"));
         Call(player, "Start", dataFolder, servers.Settings);
 
         // The update has fetched the package and unpacked game.db, the login scene has opened and
@@ -321,6 +321,21 @@ public class StartPathTests
         RunUntil(() => Screen().Exists(line => line.StartsWith(notice)), "the notice");
         Do("click " + notice + "Camera/Panel/bk/close");
         RunUntilClosed(notice);
+    }
+
+    // A data folder whose path holds "res" takes the update as any other.
+    [Fact]
+    public void TheUpdateUnpacksIntoADataFolderNamedWithRes()
+    {
+        GameServers servers = StartServersAndPlayer(null, "resources-");
+        try
+        {
+            Assert.True(File.Exists(Path.Combine(dataFolder, "persistent", "game.db")));
+        }
+        finally
+        {
+            servers.Stop();
+        }
     }
 
     [Fact]
