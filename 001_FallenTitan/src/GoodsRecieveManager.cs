@@ -214,10 +214,9 @@ public class GoodsRecieveManager
     {
         if (iteminfo != null)
         {
-            // Added directly without merging. The same instance is stored, so the caller's object
-            // is what gets shown, and it can later be changed by merges.
-            goodslist.Add(iteminfo);
-            LoadGoodsUI();
+            // Merged by typeid into entries that are already listed. A copy is stored, so the
+            // caller's object is not changed by later merges.
+            OpenGoodsRecieveUI(new List<RecieveGoodsInfo> { iteminfo });
         }
     }
 
@@ -226,8 +225,7 @@ public class GoodsRecieveManager
         if (iteminfo != null)
         {
             this.m_titlename = titlename;
-            goodslist.Add(iteminfo);
-            LoadGoodsUI();
+            OpenGoodsRecieveUI(new List<RecieveGoodsInfo> { iteminfo });
         }
     }
 
