@@ -290,7 +290,7 @@ public class Helper
         try
         {
             // The skillaction text must equal a CharacterCommand member name; an empty or unknown
-            // value lands in the catch, where cd stays unclosed.
+            // value lands in the catch, which also closes cd.
             CharacterCommand com = (CharacterCommand)Enum.Parse(typeof(CharacterCommand), temp);
             if (cd != null)
             {
@@ -300,6 +300,10 @@ public class Helper
         }
         catch (ArgumentException e)
         {
+            if (cd != null)
+            {
+                cd.close();
+            }
             Debug.LogException(e);
             return CharacterCommand.CC_None;
         }
