@@ -177,9 +177,8 @@ public class HeroInvestUI : MonoBehaviour
 				Destroy(delObj);
 			}
 			Transform templeteInvestTrans = this.templeteInvest.transform;
-			// Starts one below the kept row count, so the last kept row's index gets a second row
-			// added; at 0 rows it starts from 0.
-			for(int i = Mathf.Max(this.showedList.Count-1,0);i < this.investData.allInvestArr.Count;i++)
+			// Starts at the kept row count, so only indices without a row get a new one.
+			for(int i = this.showedList.Count;i < this.investData.allInvestArr.Count;i++)
 			{
 				OneHeroInvest investTemp = this.investData.allInvestArr[i];
 				if(this.investData.buyInvestID == -1 || this.investData.buyInvestID == investTemp.m_projectid)
