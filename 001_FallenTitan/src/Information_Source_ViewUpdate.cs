@@ -1522,11 +1522,13 @@ public class Information_Source_ViewUpdate : MonoBehaviour
 
 		{	
 
-			// Unregisters only from the source model; the friend and team models were also given
-			// this view object in Start and InitializeData.
+			// Unregisters from the source model; the friend and team models, which were also given
+			// this view object in Start and InitializeData, are unregistered below.
 			model.UngisterViewObject(gameObject);
 
 		}
+		if(m_friend_model != null) m_friend_model.UngisterViewObject(gameObject);
+		if(m_team_model != null) m_team_model.UngisterViewObject(gameObject);
         if (equipdata_isview)
         {
             Information_Source_Manager.GetInstance().ClearEquipInfoData();
