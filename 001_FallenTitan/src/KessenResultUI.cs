@@ -514,7 +514,7 @@ public class KessenResultUI : GTWindow
                     UISprite imgStar = star.GetComponent<UISprite>();
                     if (imgStar != null)
                     {
-                        imgStar.spriteName = (dataInfo.oldStarNum >= i) ? ("26") : ("27");
+                        imgStar.spriteName = (dataInfo.topfightstar >= i) ? ("26") : ("27");
                         imgStar.MakePixelPerfect();
                     }
                     yield return new WaitForSeconds(0.3f);
