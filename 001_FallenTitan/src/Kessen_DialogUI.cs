@@ -41,6 +41,8 @@ public class Kessen_DialogUI : MonoBehaviour
     UILabel militer_label;
     UILabel Label_WinRate;          //胜率
     Transform templeteStar;         //星星
+    List<GameObject> starList = new List<GameObject>();
+    GameObject selfModel;
 
     Transform modelParent;          //模型父节点
     BaseModel model;
@@ -54,7 +56,7 @@ public class Kessen_DialogUI : MonoBehaviour
     string ownStar = "23";          //有星
     /// <summary>
     /// Model offsets, one per proName entry and in the same order. ShowSelfModel indexes this
-    /// directly by the profession value.
+    /// by the proName entry of the model's name.
     /// </summary>
     Vector3[] posArr = {new Vector3(-22, -210, -500), new Vector3(-22, -162, -500), 
         new Vector3(-22, -132, -500),new Vector3(-22, -201, -500)};     //模型位置
@@ -348,12 +350,19 @@ public class Kessen_DialogUI : MonoBehaviour
                 Vector3 size = templeteStar.localScale;
                 float templeteSizeX = size.x;
                 float templetePosX = templeteStar.localPosition.x;
+                foreach (GameObject old in starList)
+                {
+                    if (old != null)
+                        Destroy(old);
+                }
+                starList.Clear();
                 // One copy of the template per star slot, with filled sprites for earned stars.
                 // Slots are spaced by the template's x scale plus 2; with a scale of 20 they land
                 // at +0, +22, +44.
                 for (int i = 0; i < item.Value.topfightstarmax; i++)
                 {
                     GameObject o_star = UnityEngine.Object.Instantiate(templeteStar.gameObject) as GameObject;
+                    starList.Add(o_star);
                     o_star.transform.parent = templeteStar.parent;
                     UISprite spStar = o_star.GetComponent<UISprite>();
                     if (spStar != null)
@@ -379,6 +388,7 @@ public class Kessen_DialogUI : MonoBehaviour
             militer_label.gameObject.SetActive(true);
             // Each tick adds one second to the display, so a 90-second match counts up to 01:30 in
             // about 1.35 seconds of real time.
+            CancelInvoke("StartTimeAdd");
             InvokeRepeating("StartTimeAdd", 0.015f, 0.015f);
         }
         int[] _fashion = FTPlayerLocal.Instance().fashion;
@@ -552,13 +562,16 @@ public class Kessen_DialogUI : MonoBehaviour
         // Waits on the scene manager's coroutine until the fashion body is loaded into holder.
         yield return FTSceneManager.GetManager().StartCoroutine(CharacterFashion.getFashionBody(holder, tempfashion, 0, profession));
         GameObject m_Player_fbx = holder.obj;
+        if (selfModel != null)
+            Destroy(selfModel);
+        selfModel = m_Player_fbx;
         m_Player_fbx.transform.parent = modelParent;
         m_Player_fbx.gameObject.name = getProfessionName((int)profession);
         m_Player_fbx.transform.localPosition = Vector3.zero;
         m_Player_fbx.transform.localEulerAngles = Vector3.zero;
         m_Player_fbx.transform.localScale = Vector3.one;
         //position
-        modelParent.transform.localPosition = posArr[(int)profession];
+        modelParent.transform.localPosition = posArr[Array.IndexOf(proName, m_Player_fbx.gameObject.name)];
         modelParent.transform.localEulerAngles = new Vector3(0, 180, 0);
         modelParent.transform.localScale = new Vector3(215, 215, 215);
         // The layer name is resolved by name at run time.
