@@ -179,9 +179,9 @@ public class Kessen_Manage
         RightBuff temp = new RightBuff();
         temp.buff_id = buffid;
         temp.buff_time = buf_time;
-        // Keyed by buff id. A second Add with the same id throws, because this store is never
+        // Keyed by buff id. A repeated id replaces the stored entry, because this store is never
         // cleared here.
-        m_info_buff.Add(buffid, temp);
+        m_info_buff[buffid] = temp;
     }
     public void ServerIdRoleInfo(GM_TopFightInfo pdata)
     {
