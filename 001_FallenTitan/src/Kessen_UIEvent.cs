@@ -648,10 +648,12 @@ public class Kessen_UIEvent : MonoBehaviour
 
             if (pdata.topfightlevel == 0)
             {
-                if (null != Label_Num)
+                Transform numRight = Right_info.transform.Find("RankInfo/Label_Num");
+                UILabel labelNumRight = null != numRight ? numRight.GetComponent<UILabel>() : null;
+                if (null != labelNumRight)
                 {
-                    Label_Num.gameObject.SetActive(true);
-                    Label_Num.text = Localization.Localize("Kessen Tip CurStarNum For topLevel") + pdata.topfightstar;
+                    labelNumRight.gameObject.SetActive(true);
+                    labelNumRight.text = Localization.Localize("Kessen Tip CurStarNum For topLevel") + pdata.topfightstar;
                 }
             }
             else if (null != templeteStarR)
