@@ -212,8 +212,8 @@ public class Local_Type_Object {
             yield return 0;
         }
 
-        // Clearing before the loop drops entries cached earlier, so Add below cannot hit a
-        // duplicate from them.
+        // Clearing before the loop drops entries cached earlier; one cached during the
+        // loop's pauses is replaced by its row.
         typeObject.Clear();
 
         while (_is && null != item && item.read()) {
@@ -240,7 +240,7 @@ public class Local_Type_Object {
             obj.m_candecompose = item.getByColumnName("candecompose", 0);
             obj.m_innoclock = item.getByColumnName("innoclock", 0);
             obj.m_describe = item.getByColumnName("describe", "");
-            typeObject.Add(obj.m_id, obj);
+            typeObject[obj.m_id] = obj;
 
             // Yields every 100 rows to spread the load over frames, e.g. 1000 rows take about 10
             // frames.
