@@ -102,6 +102,7 @@ class LogicServerListener : FTGameClient.NetStateListner
         m_ReconnectCount = 0;
         if (m_timer != null)
         {
+            m_timer.tick -= OutOfTimer;
             m_timer.tick += OutOfTimer;
             m_timer.ResetTime();
 
