@@ -228,7 +228,7 @@ public class LoginModel : BaseModel
             client.SendMessageEmpty((int)GameMessage.GM_IS_SERVERONLOGINNOTICE_REQUEST);
         }
 
-        if (UrlKeeper.bCollectData)
+        if (UrlKeeper.bCollectData && null != client)
         {
             if (LoginUIUserinfo != null)
             {
