@@ -534,7 +534,7 @@ public class LoginNormal : LoginInterface
 
     public string GetRegisterPasswordConfirm()
     {
-        return Helper.GetInputTxt(m_win.transform, m_register_password_path);
+        return Helper.GetInputTxt(m_win.transform, m_register_password_confirm_path);
     }
     public string GetRegisterActiveKey()
     {
