@@ -392,8 +392,9 @@ public class LoginRoleModel : BaseModel
 			case GameMessage.GM_ROLE_LOGIN_RETURN:
 				GameApplicationInformation.getInstance().SendEvent(1009, FallenTitan.FTPlayerLocal.areaId, FallenTitan.FTPlayerLocal.accountId, true);
 				PBMessage.GM_CheckRoleInfo roleInfo = FallenTitan.FTGameClient.DeserializeProtoBuf<PBMessage.GM_CheckRoleInfo>(packet);
-				// The create flag is cleared here, before the id check, so the branch at the later
-				// m_is_create test never runs and both upload calls below always pass false.
+				// The create flag is cleared here, before the id check; its value is kept in a local so
+				// the upload below can still report the creation.
+				bool isCreate = m_is_create;
 				if (m_is_create)
 				{
 					m_is_create = false;
@@ -411,9 +412,9 @@ public class LoginRoleModel : BaseModel
 					}
 					ModelManager.GetModelManager().OnPlayerLogin();
 					ClientEvent.singleton().sendEvent(EventId.RoleInfoReady, new EventBase());
-					if (m_is_create)
+					if (isCreate)
 					{
-						GameApplicationInformation.getInstance().uploadRoleInfo(FallenTitan.FTPlayerLocal.roleInfo.m_Level, (int)FallenTitan.FTPlayerLocal.roleInfo.diamond, roleInfo.id.ToString(), FallenTitan.FTPlayerLocal.roleInfo.m_Name, FallenTitan.FTPlayerLocal.areaId, FallenTitan.FTPlayerLocal.serverName, m_is_create);
+						GameApplicationInformation.getInstance().uploadRoleInfo(FallenTitan.FTPlayerLocal.roleInfo.m_Level, (int)FallenTitan.FTPlayerLocal.roleInfo.diamond, roleInfo.id.ToString(), FallenTitan.FTPlayerLocal.roleInfo.m_Name, FallenTitan.FTPlayerLocal.areaId, FallenTitan.FTPlayerLocal.serverName, isCreate);
 						m_is_create = false;
 					}
 					GameApplicationInformation.getInstance().uploadRoleInfo(FallenTitan.FTPlayerLocal.roleInfo.m_Level, (int)FallenTitan.FTPlayerLocal.roleInfo.diamond, roleInfo.id.ToString(), FallenTitan.FTPlayerLocal.roleInfo.m_Name, FallenTitan.FTPlayerLocal.areaId, FallenTitan.FTPlayerLocal.serverName, m_is_create);
