@@ -65,6 +65,7 @@ public class MainWaitCountDown : MonoBehaviour
         {
             // A zero countdown ends at once and still sends FbWaitStartFinish.
             FinishCountDown();
+            return;
         }
         if (tran_parent != null)
         {
