@@ -110,7 +110,7 @@ public class Main_Task : MonoBehaviour {
 			if(i > 0) {
 				string colorHead = detailContent.Substring(0, i);
 				int lastestIndex = colorHead.LastIndexOf('[');
-				colorHead = colorHead.Substring(lastestIndex, 8);
+				colorHead = lastestIndex >= 0 ? colorHead.Substring(lastestIndex, 8) : "";
 				detailContent = detailContent.Substring(i).Insert(0, "...");
 				detailContent = detailContent.Insert(0, colorHead);
 			}
