@@ -60,8 +60,8 @@ public class MeshEffect : SkillPlug
             {
                 this.animState.wrapMode = WrapMode.ClampForever;
             }
-            // The object is hidden until begin() activates it.
-            m_Object.SetActive(false);
+            // The object is hidden until begin() activates it, or shown now if begin() already ran.
+            m_Object.SetActive(this.isActive());
             GameObject ownerObj = owner.obj;
             Transform objTran = m_Object.transform;
             Transform ownerTran = ownerObj.transform;
