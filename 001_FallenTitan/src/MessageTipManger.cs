@@ -92,7 +92,7 @@ public class MessageTipManger
 		BagObject bagObj = PlayerBagManager.getInstance ().GetObjectByGmid (newgmid);
 		Equip_Info tempEquip = new Equip_Info ();
 		// When no extra info exists for the gmid, TryGetValue leaves tempEquip null and the grade
-		// check in the loop dereferences it.
+		// check in the loop skips the comparison.
 		m_equipextra.m_equip_extra.TryGetValue (newgmid, out tempEquip);
         obj.tempEquip = tempEquip;
 		obj.m_bagobj = bagObj;
@@ -111,7 +111,7 @@ public class MessageTipManger
 						// bagObj is used without a null check, so the gmid must already be in the
 						// bag.
 						if (data.m_bagobj.GetEquipPlace == bagObj.GetEquipPlace) {
-							if (data.tempEquip.grade > tempEquip.grade) {
+							if (data.tempEquip != null && tempEquip != null && data.tempEquip.grade > tempEquip.grade) {
 								bAdd = true;
 							} else {
 								equipArr.RemoveAt (i);
