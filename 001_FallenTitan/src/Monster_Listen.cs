@@ -231,7 +231,9 @@ public class Monster_Listen : MonoBehaviour {
 
         if (ch.GetType() == typeof(FallenTitan.Monster))
         {
-            if(ch.monsterType == MonsterType.MT_BOSS || ch.monsterType == MonsterType.MT_BOSSSTATE)
+            if(ch.monsterType == MonsterType.MT_BOSS || ch.monsterType == MonsterType.MT_BOSSSTATE
+                || ch.monsterType == MonsterType.MT_ELITEBOSS || ch.monsterType == MonsterType.MT_MAGICBOSS
+                || ch.monsterType == MonsterType.MT_WORLDBOSS)
             {
                 type = 3;
                 DisplayMonster(ch);
