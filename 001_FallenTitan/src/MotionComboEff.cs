@@ -29,8 +29,8 @@ class MotionComboEff : BuffEffect
        
         // Enum.Parse throws if the table holds a name that is not a RoleMotionType.
         m_Motion = (RoleMotionType)Enum.Parse(typeof(RoleMotionType), tableData.getByColumnName("propertyid", "RMT_None"));
-        // The default here is 100, a 1 percent chance, while the field's initial value is 10000.
-        m_Percent = Convert.ToInt32(tableData.getByColumnName("trigger_chance", 100));
+        // The default here is 10000, matching the field's initial value.
+        m_Percent = Convert.ToInt32(tableData.getByColumnName("trigger_chance", 10000));
         m_TargetMotion = (RoleMotionType)Enum.Parse(typeof(RoleMotionType), tableData.getByColumnName("propertyvalue", "RMT_None")); 
     }
 
