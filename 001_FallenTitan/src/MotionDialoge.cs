@@ -17,6 +17,7 @@ public class MotionDialoge : MotionBase
 
 	private GTWindow			m_wind;
 	private bool				m_is_open_window;
+	private bool				m_is_closed;
 
 	private FTStoryDialogeWindow		m_dialoge_window;
 	private DialogeAbstract				m_dialoge_type;
@@ -204,6 +205,7 @@ public class MotionDialoge : MotionBase
 				// This is set after OpenWindow returns. If the callback runs synchronously, it
 				// still sees the flag as false.
 				m_is_open_window = true;
+				m_is_closed = false;
 			}
 
 			if ( trigger.attribute.goNext != null 
@@ -536,12 +538,16 @@ public class MotionDialoge : MotionBase
 	}
 
 	/// <summary>
-	/// Resets per-run state so the motion can run again, then closes the window and hands over to
-	/// the next motion or ends the trigger. OnDisable also calls this, so it may run without a
-	/// window.
+	/// Resets per-run state so the motion can run again, then closes the window and, unless goNext
+	/// already did so, hands over to the next motion or ends the trigger. OnDisable also calls
+	/// this, so it may run without a window.
 	/// </summary>
 	private void EndAnimationEnd( UITweener tween )
 	{
+		if ( m_is_closed )
+			return;
+		m_is_closed = true;
+
 		m_is_end = false;
 
 		Is_End = true;
@@ -555,6 +561,9 @@ public class MotionDialoge : MotionBase
 		m_go_next = false;
 
 		GTWindowManager.CloseWindow( ref m_wind );
+
+		if ( m_trigger != null && m_trigger.attribute.goNext != null && m_trigger.attribute.goNext[m_step] )
+			return;
 
 		if ( m_last_motion != null )
 		{
@@ -753,7 +762,9 @@ public class MotionRoleCommand : MotionBase
 
 		if ( trigger.attribute.roleID.Length <= step )
 		{
-			ClientEvent.singleton().sendEvent( EventId.TriggerEnd, new EventTriggerCamera( m_trigger, m_step ) );
+			Is_End = true;
+			m_end_time = Time.time;
+			ClientEvent.singleton().sendEvent( EventId.TriggerEnd, new EventTriggerCamera( trigger, step ) );
 			yield break;
 		}
 
@@ -811,8 +822,11 @@ public class MotionRoleCommand : MotionBase
 		Is_End = true;
 		m_end_time = Time.time;
 
-		// Chaining to the next motion happens here after the load. With goNext also set, the next
-		// step runs twice.
+		// Chaining to the next motion happens here after the load. With goNext set, ExcuteStep has
+		// already chained, so it is skipped here.
+		if ( trigger.attribute.goNext != null && trigger.attribute.goNext[step] )
+			yield break;
+
 		if ( m_last_motion != null && m_trigger != null )
 		{
 			m_last_motion.Init( m_trigger );
