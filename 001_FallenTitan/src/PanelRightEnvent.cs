@@ -28,9 +28,9 @@ private string addcolorToString(string targetString){ InitColor();
 foreach(KeyValuePair<string,string>kvp in colordict){ bool ishave=targetString.Contains(kvp.Key); if(ishave)targetString=targetString.Replace(kvp.Key,kvp.Value); }
 targetString=targetString.Replace("[/]","[-]"); return targetString; }
 public void ChangeTaskInfo(GMTask task){ if(m_auto_find!=null){ m_auto_find.task=task; m_auto_find.main_listen=MainManage.GetInstance().Main_Listen; }
-// AddAwardIcon runs before the null check, so a null task fails inside it when it reads the reward
-// list.
-UtilityDialogFactory.CloswAllDialog(); m_select_task=task; AddAwardIcon(task); if(task==null)return;
+// AddAwardIcon runs after the null check, so a null task returns before the reward
+// list is read.
+UtilityDialogFactory.CloswAllDialog(); m_select_task=task; if(task==null)return; AddAwardIcon(task);
 m_select_id=task.m_GMID; m_select_state=task.m_State; Transform trans=null; trans=transform.Find("Group/Panel Clip/Table/reward0"); if(trans!=null)m_award=trans.gameObject; trans=transform.Find("Group/Panel Clip/Table/reward0/info");
 if(trans!=null)m_award_icon=trans.gameObject;
 UILabel buttonText=transform.FindChild("Group/Btn/Button_Auto/Label").GetComponent<UILabel>();
@@ -162,9 +162,9 @@ Transform table=transform.Find("Group/Panel Clip/Table"); if(table!=null){ UITab
 if(Egrid!=null)Egrid.Reposition(); }
 } private void ClearGrid(int nums){ if(m_award==null)return;
 string obname=string.Empty;
-// Only removes slots "00" up to nums-1 before new ones are built, so slots left from an earlier
-// task with more rewards than nums are not removed here.
-for(int i=0;i!=nums;++i){ if(i<10)obname="0"+i; else obname=i.ToString();
+// Removes slots "00" up to the count of children before new ones are built, so slots left from
+// an earlier task with more rewards than nums are removed too.
+for(int i=0,n=m_award.transform.childCount;i<n;++i){ if(i<10)obname="0"+i; else obname=i.ToString();
 Transform ob=m_award.transform.Find(obname); if(ob!=null)DestroyImmediate(ob.gameObject); }
 } private void AddAwardGrid(int nums){ ClearGrid(nums);
 if(m_award_icon==null){ Transform trans=transform.Find("Group/Panel Clip/Table/reward0/info"); if(trans!=null)m_award_icon=trans.gameObject; else return;
