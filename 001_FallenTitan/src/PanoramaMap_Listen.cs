@@ -478,7 +478,7 @@ public class PanoramaMap_Listen : MonoBehaviour {
     /// </summary>
     private void EventDestroyCharacter(EventId eve, EventBase eveData)
     {
-        if (eve != default(EventId) || eve != EventId.RoleDestroy)
+        if (eve != EventId.RoleDie && eve != EventId.RoleDestroy)
             return;
 
 
