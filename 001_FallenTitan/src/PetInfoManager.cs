@@ -433,8 +433,9 @@ public class PetInfoManager
 		if (localConfig.getLocalItem(strSql,out _item) && _item.read() )
 		{
 			psychicNum = _item.getByColumnName("chipnum",0);
-			_item.close();
 		}
+		if (_item != null)
+			_item.close();
 		return psychicNum;
 	}
 	
