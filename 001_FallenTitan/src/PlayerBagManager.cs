@@ -146,7 +146,7 @@ class PlayerBagManager
         bag.ChangeBagGrid(num);
     }
     /// <summary>
-    /// A missing bag throws in the loop. A bag with zero grids counts as full, because num and
+    /// A missing bag is not full. A bag with zero grids counts as full, because num and
     /// GridCount are both 0.
     /// </summary>
     public bool IsFull(int packid)
@@ -157,6 +157,10 @@ class PlayerBagManager
         }
         Bag temobj = null ;
         temobj = getBagByType((BagType)(packid));
+        if (null == temobj)
+        {
+            return false;
+        }
         int num = 0;
         for (int i = 0; i < temobj.GridCount; i++)
         {
@@ -184,6 +188,10 @@ class PlayerBagManager
         }
         Bag temobj = null ;
         temobj = getBagByType((BagType)(bagtype));
+        if (null == temobj)
+        {
+            return 0;
+        }
         int num = 0;
         for (int i = 0; i < temobj.GridCount; i++)
         {
