@@ -312,12 +312,12 @@ public class PrinceFB_Listen:MonoBehaviour{
         UIGrid grid = transform.Find("Camera/Anchor/Body/Panel").GetComponent<UIGrid>();
         grid.repositionNow = true;
 
-		// Jumps straight to the requested page on first load. The offset is measured from 1400
-		// here, one more than ClickLeft/ClickRight, which measure from 1401.
+		// Jumps straight to the requested page on first load. The offset is measured from 1401
+		// here, the same as ClickLeft/ClickRight.
 		if(is_go)
 		{
 			UIPanel uipanel = transform.Find("Camera/Anchor/Body/Panel").GetComponent<UIPanel>();
-			int item_id = choose_fbId - 1400;
+			int item_id = choose_fbId - FB_PRINCE_FBID_MIN;
             uipanel.transform.localPosition = Vector3.left * item_id * 942;
             uipanel.clipRange = new Vector4(item_id * 942, 0,942, 0);
             is_go = false;
