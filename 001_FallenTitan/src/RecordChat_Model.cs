@@ -118,7 +118,8 @@ public class RecordChat_Model : BaseModel
         {
             // Without a client, connects again with the stored address and the same listener, so
             // connect and disconnect callbacks stay attached.
-            FTClientManager.GetManager().Connect(FTClientManager.ClientId.RecordChat, this.host, this.port, recordServer);
+            if (FTClientManager.GetManager().Connect(FTClientManager.ClientId.RecordChat, this.host, this.port, recordServer))
+                RegisterChatMessageHandler();
         }
     }
 
