@@ -254,6 +254,11 @@ public class RoleActionSender
             m_DamagePack.attackerType = (int)hiter.type;
             m_DamagePack.attackerId = hiter.battleId;
         }
+        else
+        {
+            m_DamagePack.attackerType = 0;
+            m_DamagePack.attackerId = 0;
+        }
         m_DamagePack.damagerType = (int)m_Owner.type;
         m_DamagePack.damagerId = m_Owner.battleId;
         
