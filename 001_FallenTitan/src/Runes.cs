@@ -108,6 +108,12 @@ class Runes : MonoBehaviour
 		yield return FTSceneManager.GetManager().StartCoroutine(GTResourceManager.CreateGameObjectAsyncFromAssetBundle(objHolder, resPath.ToString(), true));
 
 		//检查预设是否读取成功
+		if (this == null)
+		{
+			if (objHolder.obj != null)
+				Destroy(objHolder.obj);
+			yield break;
+		}
 		Transform par = transform;
 		if (par == null)
 			yield break;
