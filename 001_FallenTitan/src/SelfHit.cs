@@ -18,8 +18,7 @@ public class SelfHit : SkillPlug
         }
         if (m_HitJudge == null)
         {
-            // Created here and rebuilt at the end of loadParam, which discards the hitSpace and
-            // hitCount set just before.
+            // Created here when the skill has no param for loadParam, which base.init runs first.
             m_HitJudge = new SelfHitJudge(hitCallBack, owner);
         }
 
@@ -27,10 +26,14 @@ public class SelfHit : SkillPlug
     }
 
     /// <summary>
-    /// Runs without base.loadParam and relies on the judge made in init.
+    /// Runs without base.loadParam, before init's own lines, so it makes the judge it configures.
     /// </summary>
     protected override bool loadParam(XmlElement xmlData)
     {
+        if (m_HitJudge == null)
+        {
+            m_HitJudge = new SelfHitJudge(hitCallBack, owner);
+        }
         //加载hit参数
         if (xmlData.HasAttribute("hitSpace"))
         {
@@ -44,8 +47,6 @@ public class SelfHit : SkillPlug
             hitCount = Convert.ToInt32(xmlData.GetAttribute("hitCount"));
             m_HitJudge.setHitCount(hitCount);
         }
-
-        m_HitJudge = new SelfHitJudge(hitCallBack, owner);
 
         return true;
     }
