@@ -26,6 +26,7 @@ public class ShengDragItem : MonoBehaviour
     private ShengEquipDragItem m_equip_drag_item;
 
     Vector3 m_start_pos = Vector3.zero;
+    Transform m_old_parent;
     void Awake()
     {
         m_click = transform;
@@ -58,13 +59,21 @@ public class ShengDragItem : MonoBehaviour
                 Vector3 scale = m_click.localScale;
                 // The item is reparented under the drag root so it draws above other panels. The
                 // scale is saved and restored because reparenting changes the local scale.
+                m_old_parent = m_click.parent;
                 m_click.parent = AuctionDragRoot.root;
                 m_click.localScale = scale;
             }
         }
         else
         {
-            // On release the item snaps back to its Awake position, but under the new parent.
+            // On release the item returns to its old parent and snaps back to its Awake position.
+            if (m_old_parent != null)
+            {
+                Vector3 scale = m_click.localScale;
+                m_click.parent = m_old_parent;
+                m_click.localScale = scale;
+                m_old_parent = null;
+            }
             m_click.localPosition = m_start_pos;
         }
      
