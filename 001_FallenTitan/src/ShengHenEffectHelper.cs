@@ -401,8 +401,8 @@ public class ShengHenEffectHelper
         // Example: exp 30, start 100, end 200 gives ratio 0.65. A zero end makes the ratio
         // infinite or NaN.
         float ratio = (bless_info.bless_data.exp + init_exp) * 1.0f / total_exp;
-        // The bar width is based on the background's y scale, not its x scale.
-        fg_scalse.x = trans_bg.localScale.y * ratio;
+        // The bar width is based on the background's x scale.
+        fg_scalse.x = trans_bg.localScale.x * ratio;
         
         trans_fg.localScale = fg_scalse;
 
