@@ -822,7 +822,7 @@ public class ShengHenPanelMain : MonoBehaviour
         }
 
         int wishcolor = 0;
-        string color_string = null;
+        string color_string = string.Empty;
         int propertyIndex = 0;
 
         localItem myObj = null;
