@@ -538,7 +538,7 @@ public class ShengPanelEate : MonoBehaviour
         }
         if (m_bless_eat_return.result == 0)
         {
-            // Each success removes one pending item. Only when the last one is counted are the
+            // Each reply removes one pending item. Only when the last one is counted are the
             // list rebuilt and the prompt shown, so the result of a batch appears once. A non-zero
             // result shows the prompt immediately.
             int count = m_all_select_bless != null ? m_all_select_bless.Count : 1;
@@ -561,6 +561,19 @@ public class ShengPanelEate : MonoBehaviour
         else
         {
             PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, Localization.Localize("angel bless result " + (AngelResult)m_bless_eat_return.result));
+            int count = m_all_select_bless != null ? m_all_select_bless.Count : 1;
+            if (count == 1)
+            {
+                SearchBag();
+            }
+            else
+            {
+                foreach (long gmid in m_all_select_bless.Keys)
+                {
+                    m_all_select_bless.Remove(gmid);
+                    break;
+                }
+            }
         }
     }
 }
