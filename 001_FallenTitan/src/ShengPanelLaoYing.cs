@@ -215,13 +215,14 @@ public class ShengPanelLaoYing : MonoBehaviour
         if (m_row_parent == null) { return; }
         int count = m_row_parent.childCount;
         Transform trans;
-        for (int i = 0; i < count; i++)
+        for (int i = count - 1; i >= 0; i--)
         {
             trans = m_row_parent.GetChild(i);
             // Only active children are destroyed. The inactive template "Item_" survives, so it
             // can be cloned again.
             if (trans != null && trans.gameObject.activeSelf)
             {
+                trans.parent = null;
                 GameObject.Destroy(trans.gameObject);
             }
         }
@@ -233,9 +234,8 @@ public class ShengPanelLaoYing : MonoBehaviour
     void SetEmptyEnable()
     {
         if (m_row_parent == null) { return; }
-        // Subtract one to leave out the inactive template child. Destroy is deferred to the end of
-        // the frame, so when this runs right after ClearAllItem the count may still include the
-        // rows just destroyed.
+        // Subtract one to leave out the inactive template child. ClearAllItem detaches the rows it
+        // destroys, so the count does not include them.
         int count = m_row_parent.childCount - 1;
         FTFunctionClass.SetVisible(transform, "View UI/AnchorCenter/Empty", (count <= 0));
     }
@@ -382,9 +382,8 @@ public class ShengPanelLaoYing : MonoBehaviour
         if (grid_tran == null) { yield break; }
         UIGrid grid = grid_tran.GetComponent<UIGrid>();
         if (grid == null) { yield break; }
-        // Reposition is called on two frames in a row. Objects destroyed in ClearAllItem stay
-        // attached until the end of the frame, so the second pass lays out the grid after they are
-        // gone.
+        // Reposition is called on two frames in a row. Objects destroyed in ClearAllItem are
+        // detached first, and the second pass lays out the grid again after they are gone.
         int count = 2;
         while (count > 0)
         {
