@@ -52,7 +52,7 @@ public class ShopingListen : MonoBehaviour {
         StartCoroutine(setTexture("icon/" + shop_obj.m_objecticon, goodsTexture));
 
         Type_Object motype = Local_Type_Object.getInstance().GetObj(shop_obj.m_itemtypeid);
-        string kuang = GetKuang(motype.m_color);
+        string kuang = motype != null ? GetKuang(motype.m_color) : string.Empty;
         UISprite goodsColorIcon = goodsObj.transform.Find("brack").GetComponent<UISprite>();
         goodsColorIcon.spriteName = kuang;
 
@@ -77,9 +77,13 @@ public class ShopingListen : MonoBehaviour {
         // mapping in getFashion (1 is 30 days, 2 is day 0, 3 is 7 days).
         for (int i = 1; i <= 3; i++)
         {
-            // getFashion returns null when the item has no price for that period, and the label
-            // lines below then throw.
+            // getFashion returns null when the item has no price for that period, and that slot's
+            // labels are then left as they are.
             GM_FashionPrise mfashion = getFashion(i);
+            if (mfashion == null)
+            {
+                continue;
+            }
 
             UILabel label_price = transform.Find("Camera/Panel/day/" + i + "/price").GetComponent<UILabel>();
             label_price.text = dayLocal + string.Empty + mfashion.prise.ToString();
