@@ -16,6 +16,8 @@ public class ShowClothProperty : UtilityDialog
 
     private Transform panelDetail;
 
+    private string m_infoPanel = "Panel out_details";
+
     private Vector3 firstBtnPos = new Vector3(-357, -224, -1);
 
     /// <summary>
@@ -304,7 +306,7 @@ public class ShowClothProperty : UtilityDialog
 
     public void SetInfo(string txt, string labelname)
     {
-        Transform find = transform.Find("Camera/Anchor/" + "Panel out_details" + "/" + labelname);
+        Transform find = transform.Find("Camera/Anchor/" + m_infoPanel + "/" + labelname);
         if (find == null)
         {
             return;
@@ -466,11 +468,11 @@ public class ShowClothProperty : UtilityDialog
                 string _year_temp = _temp_group.ToString().Substring(end + 1, 4);
                 int mid = _temp_group.ToString().IndexOf("/");
                 string _month_temp = _temp_group.ToString().Substring(0, mid);
-                string _day_temp = _temp_group.ToString().Substring(mid + 1, end - 2);
+                string _day_temp = _temp_group.ToString().Substring(mid + 1, end - mid - 1);
                 int middle = ToReadTime.ToString().LastIndexOf(":");
                 // The text after the year up to the last ':' is kept, which drops the seconds, and
-                // " PM" is always appended.
-                string _final_temp = _year_temp.ToString() + "/" + _month_temp.ToString() + "/" + _day_temp.ToString() + " " + _temp_group.ToString().Substring(end + 5, middle - end - 5) + " PM";
+                // " AM" or " PM" is appended by the hour.
+                string _final_temp = _year_temp.ToString() + "/" + _month_temp.ToString() + "/" + _day_temp.ToString() + " " + _temp_group.ToString().Substring(end + 5, middle - end - 5) + (ToReadTime.Hour < 12 ? " AM" : " PM");
                 SetInfo(_final_temp.ToString(), "Panel show/limitedtime/Label limited");
             }
         }
@@ -618,6 +620,7 @@ public class ShowClothProperty : UtilityDialog
             return;
         }
 
+        m_infoPanel = panelname;
         if (_type_obj != null)
         {
             SetInfo(_type_obj.s_color + _type_obj.m_name.ToString(), "first/Label name");
@@ -638,9 +641,9 @@ public class ShowClothProperty : UtilityDialog
                     string _year_temp = _temp_group.ToString().Substring(end + 1, 4);
                     int mid = _temp_group.ToString().IndexOf("/");
                     string _month_temp = _temp_group.ToString().Substring(0, mid);
-                    string _day_temp = _temp_group.ToString().Substring(mid + 1, end - 2);
+                    string _day_temp = _temp_group.ToString().Substring(mid + 1, end - mid - 1);
                     int middle = ToReadTime.ToString().LastIndexOf(":");
-                    string _final_temp = _year_temp.ToString() + "/" + _month_temp.ToString() + "/" + _day_temp.ToString() + " " + _temp_group.ToString().Substring(end + 5, middle - end - 5) + " PM";
+                    string _final_temp = _year_temp.ToString() + "/" + _month_temp.ToString() + "/" + _day_temp.ToString() + " " + _temp_group.ToString().Substring(end + 5, middle - end - 5) + (ToReadTime.Hour < 12 ? " AM" : " PM");
                     SetInfo(_final_temp.ToString(), "Panel show/limitedtime/Label limited");
                 }
             }
@@ -740,6 +743,7 @@ public class ShowClothProperty : UtilityDialog
         }
         localit.close();
         SetInfo(_basic, "Panel show/basic/left");
+        m_infoPanel = "Panel out_details";
 
         ShowSuit(mine);
     }
