@@ -283,11 +283,11 @@ public class ShowForJJCResult : MonoBehaviour
         url += "&channel=";
         url += channel;
         url += "&winnername=";
-        url += FTPlayerLocal.roleInfo.m_Name;
+        url += WWW.EscapeURL(FTPlayerLocal.roleInfo.m_Name);
         url += "&winnerid=";
         url += FTPlayerLocal.roleInfo.m_RoleID;
         url += "&losername=";
-        url += are_result.rivalName;
+        url += WWW.EscapeURL(are_result.rivalName);
         url += "&loserid=";
         url += are_result.rivalID;
         url += "&serverid=";
