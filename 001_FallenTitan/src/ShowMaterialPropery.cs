@@ -666,6 +666,7 @@ public class ShowMaterialPropery : UtilityDialog
     private void ReadDB(Type_Object to)
     {
         SetPanelContent(to, 1);
+        SetUseGuideId(to.m_id);
         
         AdjustBtn();
     }
@@ -713,7 +714,7 @@ public class ShowMaterialPropery : UtilityDialog
                 resourceUI.gameObject.SetActive(false);
                 // A gem shows its gem type in place of the source section; JewelType returns -1
                 // when the gem query returns nothing.
-                SetInfo(JewelType(to.m_id).ToString(), "second", "Panel show/list/jewel/Label color");
+                SetInfo(JewelType(to.m_id).ToString(), "Panel show/list/jewel", "Label color");
             }
             else
             {
@@ -823,7 +824,7 @@ public class ShowMaterialPropery : UtilityDialog
 
         SetInfo(to.m_name, "first", "Label name");
         SetInfo(to.m_usedlevel.ToString(), "Panel show/list/Resource", "Label level");
-        SetInfo(to.m_buygold.ToString(), "Panel show/list", "Label sale");
+        SetInfo(to.m_sellgold.ToString(), "Panel show/list", "Label sale");
         // Builds the same "item get type N" key used in SetPanelContent.
         string gettype = Localization.Localize(to.m_gettype.ToString().Insert(0, "item get type "));
         SetInfo(gettype, "Panel show/list", "Resource/Label buy");
