@@ -116,10 +116,9 @@ public class ShowPropertyDetail : MonoBehaviour
                         {
                             continue;
                         }
-                        // An attribute is listed when its unlock level is strictly below the
-                        // player's level (an attribute opening at level 10 appears from level 11),
-                        // or when openlevel equals m_RoleID.
-                        if (openlevel < FTPlayerLocal.roleInfo.m_Level || openlevel == FTPlayerLocal.roleInfo.m_RoleID)
+                        // An attribute is listed once the player's level reaches its unlock level
+                        // (an attribute opening at level 10 appears from level 10).
+                        if (openlevel <= FTPlayerLocal.roleInfo.m_Level)
                         {
                             if (showText == string.Empty)
                             {
@@ -170,7 +169,7 @@ public class ShowPropertyDetail : MonoBehaviour
                         }
                         else if (i == 8 || i == 13)
                             continue;
-                        if (openlevel < FTPlayerLocal.roleInfo.m_Level || openlevel == FTPlayerLocal.roleInfo.m_RoleID)
+                        if (openlevel <= FTPlayerLocal.roleInfo.m_Level)
                         {
                             if (FightLabel == string.Empty)
                             {
@@ -200,7 +199,7 @@ public class ShowPropertyDetail : MonoBehaviour
                         // Attribute 23 is never listed among the advanced attributes.
                         if (i == 23)
                             continue;
-                        if (openlevel < FTPlayerLocal.roleInfo.m_Level || openlevel == FTPlayerLocal.roleInfo.m_RoleID)
+                        if (openlevel <= FTPlayerLocal.roleInfo.m_Level)
                         {
                             // Advanced rows from two below PhyicalCriAttri up to, but not
                             // including, HarmFreeAttri get a percentage suffix.
@@ -215,7 +214,7 @@ public class ShowPropertyDetail : MonoBehaviour
                     }
                     else if (propertytype == 3)
                     {
-                        if (openlevel < FTPlayerLocal.roleInfo.m_Level || openlevel == FTPlayerLocal.roleInfo.m_RoleID)
+                        if (openlevel <= FTPlayerLocal.roleInfo.m_Level)
                         {
                             if (AttackLabel == string.Empty)
                             {
