@@ -99,7 +99,8 @@ public class Show_FixeEquipedList : MonoBehaviour
                 // keeps the value from the row before, or 0 for the first row.
                 maxdurable = active_localItem.getByColumnName("maxdurability", 0);
             }
-            active_localItem.close();
+            if (active_localItem != null)
+                active_localItem.close();
 
             Type_Object type_obj = localtype.GetObj(armor_bagObject.ObjetType);
             ShowSingleFix single_fix = sale_obj.GetComponent<ShowSingleFix>();
@@ -184,12 +185,12 @@ public class Show_FixeEquipedList : MonoBehaviour
         {
             for (int i = 0; i < fix_list.Count; i++)
             {
-                if (fix_list[i].typeid == single_fix.gettypeid)
+                if (fix_list[i].gmid == single_fix.getgmid)
                 {
                     onefix = fix_list[i];
                 }
             }
-            // If no entry has the matching typeid, onefix stays a default value, Contains finds
+            // If no entry has the matching gmid, onefix stays a default value, Contains finds
             // nothing and the list is left as it was.
             if (fix_list.Contains(onefix))
             {
@@ -239,9 +240,8 @@ public class Show_FixeEquipedList : MonoBehaviour
             if (type != null)
             {
                 // Cost grows with the wear. For example, max 100, now 40, buy 500 and sell 100
-                // gives (400 * 0.6) = 240. A max_durable of 0 makes this division produce a
-                // non-finite float.
-                float durable_multiple = ((float)(fix_list[i].max_durable - fix_list[i].now_durable) / (float)fix_list[i].max_durable);
+                // gives (400 * 0.6) = 240. A max_durable of 0 adds no cost.
+                float durable_multiple = fix_list[i].max_durable > 0 ? ((float)(fix_list[i].max_durable - fix_list[i].now_durable) / (float)fix_list[i].max_durable) : 0f;
                 price += System.Convert.ToInt32((type.m_buygold - type.m_sellgold) * durable_multiple);
             }
         }
