@@ -320,6 +320,7 @@ public class Skill_Listen :MonoBehaviour {
 			icon.shader = Shader.Find(str);
 			
 		}
+		onNewPlayLimitSkill();
 	}
 	void LoadingNewBattle()
 	{
@@ -463,7 +464,7 @@ public class Skill_Listen :MonoBehaviour {
 						continue;
 					GameObject suo = obj.transform.Find("suo").gameObject;
 					// A slot is filled only when its position matches and the skill id is
-					// non-zero; any other hot key relocks it.
+					// non-zero; it is locked only when no hot key in the list fills it.
 					if(cool.postion == skill_hot_key.postion && skill_hot_key.skillid !=0) //服务器端状态无关位置
 					{
 						cool.is_show = true;
@@ -494,7 +495,7 @@ public class Skill_Listen :MonoBehaviour {
 						StartCoroutine(setTexture(name , icon ));
 						
 					}
-					else //服务器端无数据
+					else if(!list.Exists(k => k.postion == cool.postion && k.skillid != 0)) //服务器端无数据
 					{
 						suo.SetActive(true);
 					}
