@@ -239,9 +239,11 @@ public class SmallMap_Listen : MonoBehaviour {
 
 		temp.transform.localPosition = pos;
 		
-		// Dictionary.Add throws if the key already exists, for example a second NPC of the same
-		// type.
-		map_list.Add(id ,temp);
+		// A second NPC of the same type shares the key, so its marker replaces the earlier one.
+		GameObject old = null;
+		if(map_list.TryGetValue(id , out old))
+			Destroy(old);
+		map_list[id] = temp;
 	}
 	
 	void EventDestroyCharacter(EventId eve,EventBase eveData)
