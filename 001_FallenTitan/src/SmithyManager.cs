@@ -463,11 +463,11 @@ public class SmithyManager
     /// </summary>
     public void ClearCache()
     {
-        // Also empties fightAttribute, which InitFightAttribute will not refill, as noted there.
+        // Also drops fightAttribute, which InitFightAttribute rebuilds on next use.
         if (m_Smithyinfors != null)
             m_Smithyinfors.Clear();
         if (fightAttribute != null)
-            fightAttribute.Clear();
+            fightAttribute = null;
         if (playerReinforceDic != null)
             playerReinforceDic.Clear();
     }

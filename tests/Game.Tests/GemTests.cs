@@ -5,7 +5,7 @@ using Xunit;
 // the wand's first hole opened through the server for 20 diamonds after the model's confirmation,
 // a Chipped Ruby of the new role's gem bag inlaid in it (type_gemappend's bonus shown), an inlay
 // without a chosen hole refused; then on the compose tab three rubies composed into a Ruby for the
-// 50 diamonds the dialog shows (type_gemcompose).
+// 50 diamonds the dialog shows (type_gemcompose); the bonus still named at the next login.
 public class GemTests
 {
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/Panel/RightBottom_AnChor/";
@@ -54,6 +54,16 @@ public class GemTests
             Assert.Equal(new[] { Gem + "gems/0/name: label \"[FFFFFF]Chipped Ruby[-] x1\"", Gem + "gems/1/name: label \"[00F0FF]Ruby[-] x1\"" },
                 StartPathTests.Screen().FindAll(line => line.StartsWith(Gem + "gems/") && line.Contains("/name: ")));
             StartPathTests.Do("click " + Gem + "bk/close");
+
+            // At the next login (switch role, the same role again) the inlaid ruby's bonus keeps
+            // its attribute's name.
+            RankTests.SwitchRole("Jewella");
+            RankTests.EnterListedRole(0, "Jewella");
+            StartPathTests.Do("click " + City + "ui_btn");
+            StartPathTests.Do("click " + City + "UI/Grid/gem");
+            StartPathTests.RunUntilShown(Gem + "beset/equip/0/name: label \"[FFFFFF]Oak Wand\"");
+            StartPathTests.Do("click " + Gem + "beset/equip/0");
+            StartPathTests.RunUntilShown(Gem + "beset/hole/0/Label: label \"[FFFFFF]Chipped Ruby[-] magattack + 10\"");
         }
         finally
         {
