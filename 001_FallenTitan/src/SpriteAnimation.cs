@@ -39,9 +39,6 @@ public class SpriteAnimation : MonoBehaviour
 				this.now_frame++;
 				this.now_time = Time.time;
 			}
-			string spriteName = this.key + this.now_frame.ToString();
-			this.sprite.spriteName = spriteName;
-			this.sprite.MakePixelPerfect();
 			// When looping, the animation wraps back to frame 1 after frame 3. Otherwise playback
 			// stops.
 			if (this.now_frame > this.frameRate && this.is_loop)
@@ -50,8 +47,12 @@ public class SpriteAnimation : MonoBehaviour
 			}
 			else if (this.now_frame > this.frameRate)
 			{
+				this.now_frame = this.frameRate;
 				this.is_play = false;
 			}
+			string spriteName = this.key + this.now_frame.ToString();
+			this.sprite.spriteName = spriteName;
+			this.sprite.MakePixelPerfect();
 		}
 	}
 }
