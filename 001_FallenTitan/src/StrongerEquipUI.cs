@@ -111,6 +111,7 @@ public class StrongerEquipUI : MonoBehaviour
 		if(mCallback!=null){
 			// Passes true so the manager equips every listed item.
 			mCallback(equipArr,true);
+			mCallback = null;
 		}
 		StartDispear();
 	}
