@@ -308,6 +308,7 @@ public class TaskData
 			foreach (GMTaskCondition condition in task.m_Condition)
 			{
 				index++;
+				tempStr = string.Empty;
 				if (string.IsNullOrEmpty(task.m_drama))
 				{
 					if (condition.m_Type == (uint)COND_TYPE.CT_MONSTER)
@@ -330,8 +331,8 @@ public class TaskData
 					tempStr = tempStr + task.m_drama;
 				}
 
-				// A line is appended only once local_item has been set by a table read.
-				if (local_item != null)
+				// A line is appended once local_item has been set by a table read, or when drama text is set.
+				if (local_item != null || !string.IsNullOrEmpty(task.m_drama))
 				{
 					if (condition.m_FinishNum < condition.m_NeedNum)
 					{
