@@ -483,7 +483,12 @@ public class TaskManageEnvent : MonoBehaviour {
 					
 					if(grid != null)
 					{
-						Transform target_task = grid.FindChild("task"+task_gmid);
+						Transform target_task = null;
+						foreach(Transform row in grid)
+						{
+							if(row.name.EndsWith("task_"+task_gmid))
+								target_task = row;
+						}
 						
 						if(target_task != null)
 						{
@@ -1297,6 +1302,7 @@ public class TaskManageEnvent : MonoBehaviour {
 			Task_Type.Task_Day};
 		
 		// A type with no accepted list keeps its red dot as it was.
+		bool main_find = false;
 		for(int i = 0;i != mode.Length;i++)
 		{
 			List<PBMessage.GMTask> my_task = null;
@@ -1322,10 +1328,15 @@ public class TaskManageEnvent : MonoBehaviour {
 
 			// The branch result is reported to Task_Main because branch tasks share the main tab's
 			// flag under Checkbox0Yellow. Branch comes after main in the array, so its result is
-			// written last.
+			// combined with the main result.
 			if(mode[i] == Task_Type.Task_Branch )
 			{
 				mode[i] = Task_Type.Task_Main;
+			}
+			if(mode[i] == Task_Type.Task_Main)
+			{
+				find = find || main_find;
+				main_find = find;
 			}
 			setSelectModeRedPoint(mode[i], find);
 					
