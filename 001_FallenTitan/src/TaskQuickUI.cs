@@ -133,6 +133,10 @@ public class TaskQuickUI : MonoBehaviour
                 cloneChild.parent = null;
                 Destroy(cloneChild.gameObject);
             }
+            else
+            {
+                break;
+            }
         }
     }
 
