@@ -104,6 +104,10 @@ public class TeamMemberItem : MonoBehaviour
                     imgRank.spriteName = Helper.getDeulLvSprite(player.topfightData);
                     imgRank.gameObject.SetActive(true);
                 }
+                else
+                {
+                    imgRank.gameObject.SetActive(false);
+                }
 			}
 			else
 			{
