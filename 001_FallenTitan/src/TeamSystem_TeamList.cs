@@ -97,7 +97,7 @@ public class TeamSystem_TeamList
 				mTeamInfoList.Remove(teamid);
 
 				//添加所有队员  到好友列表
-				if (AnInstancePublic.Manager() != null)
+				if (AnInstancePublic.Manager() != null && IsMyTeam(fanderTeam))
 				{
 					// The friend list is rebuilt from scratch, holding only the former teammates.
 					AnInstancePublic.Manager().ClearFriendInfo();
