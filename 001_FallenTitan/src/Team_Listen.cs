@@ -195,9 +195,20 @@ public class Team_Listen : MonoBehaviour
         {
             CharacterKey ck = new CharacterKey(clickRoleId, (int)CharacterType.CT_Player);
             Character ch = FTCharacterManager.GetManager().getCharacter(ck);
-            // Opens chat using the teammate's character name, so the character must still be
-            // loaded.
-            model.notifyfunction("OpenChat", ch.roleName);
+            // Opens chat using the teammate's character name, or the team list name when the
+            // character is not loaded.
+            string chatName = ch != null ? ch.roleName : null;
+            GM_TeamInfo myTeam = TeamSystem_TeamList.GetInstance().MyTeamInfo;
+            if (chatName == null && myTeam != null)
+            {
+                foreach (GM_TeamPlayerInfo player in myTeam.players)
+                {
+                    if ((int)player.roleID == clickRoleId)
+                        chatName = player.name;
+                }
+            }
+            if (chatName != null)
+                model.notifyfunction("OpenChat", chatName);
         }
     }
 }
