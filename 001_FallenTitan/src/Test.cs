@@ -44,6 +44,8 @@ public class Test : MonoBehaviour
     {
         TimeString = nowtime;
         maxcount = max;
+        count = 0;
+        m_current_time = 0;
         now_start = true;
         Transform sprite_obj1 = this.gameObject.transform.Find("Sprite 1");
         UISprite sprite1 = sprite_obj1.GetComponent<UISprite>();
