@@ -139,8 +139,7 @@ public class Skill_Attribute_Manager
         m_IsReadOver = true;
     }
     /// <summary>
-    /// Returns a cached row when there is one. Otherwise, only while the bulk load is still
-    /// running, reads one row directly and caches it.
+    /// Returns a cached row when there is one. Otherwise reads one row directly and caches it.
     /// </summary>
     public bool getSkillAttriBute(int skillId, int lv, int partId, out Type_Skill_Attribute data)
     {
@@ -154,10 +153,10 @@ public class Skill_Attribute_Manager
         string sql = "select * from type_skill_attribute where skill_id=" + skillId + " and (part_id=" + partId + " or part_id=0)";
         if (lv != -1)
             sql += " and skill_lv=" + lv;
+        sql += " order by case when part_id=0 then 1 else 0 end";
 
-        // After the bulk load finishes, a cache miss returns false with no query, since every row
-        // has already been read.
-        if (!m_IsReadOver)
+        // A cache miss always queries, so a part_id 0 row or any level (lv -1) is found
+        // whether or not the bulk load has finished.
         {
             localItem item = null;
             ret = LocalConifg.getInstance().getLocalItem(sql, out item);
