@@ -117,13 +117,14 @@ public class UIEmailDetail : MonoBehaviour
 		}else{
 			
 			string color = "[FFFFFF]";
+			string name = string.Empty;
 			
 			int id;
 			if(int.TryParse(cutStr.Substring(0,index),out id)){
 				Type_Object obj = Local_Type_Object.getInstance().GetObj ((uint)id);
 				if(obj != null){
-					// Assigns the component's own name field, so a tag with an unknown id reuses
-					// whatever name was last set.
+					// Sets the item name for this tag; a tag with an unknown id leaves it
+					// empty.
 					name = obj.m_name;
 					color = Localization.Localize(obj.m_color.ToString().Insert(0,"color "));
 				}
