@@ -142,7 +142,7 @@ public class UI_ChooseGoods : MonoBehaviour
 			}
 			// Property lines beyond this item's count are removed, so a row reused from a longer
 			// item shows no stale stats.
-			for (int index = epList.Count; index < transform8.childCount; index++)
+			for (int index = transform8.childCount - 1; index >= epList.Count; index--)
 			{
 				Transform child = transform8.GetChild(index);
 				child.parent = null;
