@@ -97,6 +97,8 @@ public class UI_EquipFixEvent : MonoBehaviour
 			}
 			m_manager.Clear();
 		}
+        AllNeedsManey = 0;
+        m_needmaney.text = AllNeedsManey.ToString();
         Transform src = m_ItemList.transform.Find("item");
 		if (src == null)
 		{
@@ -108,6 +110,7 @@ public class UI_EquipFixEvent : MonoBehaviour
             if (m_FixEquipList.TryGetValue(i, out Info))
             {
                 GameObject newItem = GameObject.Instantiate(src.gameObject) as GameObject;
+                m_manager.Add(newItem);
 
                 newItem.transform.parent = m_ItemList.transform;
                 newItem.transform.localScale = Vector3.one;
@@ -261,7 +264,8 @@ public class UI_EquipFixEvent : MonoBehaviour
 		}
 		for (int i = 0; i < m_ItemList.transform.childCount - 2; ++i)
 		{
-            GameObject item = m_ItemList.transform.Find("item" + i).gameObject;
+            Transform itemTrans = m_ItemList.transform.Find("item" + i);
+            GameObject item = itemTrans != null ? itemTrans.gameObject : null;
 			if (item == null)
 			{
 				continue;
@@ -359,7 +363,8 @@ public class UI_EquipFixEvent : MonoBehaviour
         singlelist.roleId = FallenTitan.FTPlayerLocal.roleInfo.m_RoleID;
         for (int i = 0; i < m_ItemList.transform.childCount - 2; ++i)
         {
-            GameObject item = m_ItemList.transform.Find("item" + i).gameObject;
+            Transform itemTrans = m_ItemList.transform.Find("item" + i);
+            GameObject item = itemTrans != null ? itemTrans.gameObject : null;
             if (item == null)
             {
                 continue;
