@@ -102,11 +102,7 @@ public class UI_EquipShop : MonoBehaviour
         CheckResolveGuide();
 	}
 	
-	/// <summary>
-	/// Unity only calls the exact name OnDestroy, so this method is not run by the engine as a
-	/// message.
-	/// </summary>
-	void OnDestory()
+	void OnDestroy()
 	{
 		if (model != null)
 		{
@@ -533,8 +529,8 @@ public class UI_EquipShop : MonoBehaviour
 	}
 
     /// <summary>
-    /// go may be null when called from SwitchTab or ChineseParse; that path dereferences it only
-    /// when the resolve guide is pending and equipList has items.
+    /// go may be null when called from SwitchTab or ChineseParse; the exchange tab is then used in
+    /// its place when the resolve guide is shown.
     /// </summary>
     private void ClickExchangeMenu(GameObject go)
     {
@@ -553,7 +549,8 @@ public class UI_EquipShop : MonoBehaviour
             //检测溶解引导
             if (equipList != null && equipList.Count > 0 && resolveGuide)
             {
-                Transform guideTransform = go.transform.parent.Find("SystemGuide/1");
+                Transform tabTransform = go != null ? go.transform : transform.Find("top/tag1");
+                Transform guideTransform = tabTransform.parent.Find("SystemGuide/1");
                 GuideManage.GetInterface().ShowGuide(guideIndex, guideTransform, Vector3.zero);
             }
         }
