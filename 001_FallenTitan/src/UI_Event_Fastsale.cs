@@ -202,7 +202,7 @@ public class UI_Event_Fastsale : MonoBehaviour
                     // An item is pre-checked only if it is strictly worse than the worn one on all
                     // three counts: use level, forge level and colour. A tie on any of them keeps
                     // it unchecked.
-                    if (type_obj.m_usedlevel < type_obj_1.m_usedlevel)
+                    if (type_obj != null && type_obj_1 != null && type_obj.m_usedlevel < type_obj_1.m_usedlevel)
                     {
                         Forge_Info forgecache =   Forge_Info.GetInstance();
                         int forgelevel = forgecache.GetForgeLevelByGmid(obj.GMID);
@@ -626,7 +626,7 @@ public class UI_Event_Fastsale : MonoBehaviour
         {
             // For add, the rows from m_default.Count - 1 up to index - 1 move down one slot to
             // make room.
-            for (int i = (int)m_default.Count - 1; i < index;  i++)
+            for (int i = index - 1; i >= (int)m_default.Count - 1; i--)
             {
                 Transform temp = panel.transform.Find("sale " + i);
                 if (temp != null)
