@@ -483,9 +483,9 @@ public class UI_EverydayReward : MonoBehaviour
             }
         }
 
-        // If OrderReward returns null, the loop below throws; this assumes the model still holds
-        // rewards.
+        // If OrderReward returns null, no rows are rebuilt.
         List<EverydayReward> list = OrderReward(model.AllReward);
+        if (list == null) { return; }
 
         for (int i = 0; i < list.Count; i++)
         {
