@@ -363,12 +363,12 @@ public class UI_GuideBtn : MonoBehaviour
         // close no windows.
         if (main.id == 10)
         {
-            StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1105015));
+            FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1105015));
             FindPathExcuteDelegate();
         }
         else if (main.id == 11)
         {
-            StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106014));
+            FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106014));
             FindPathExcuteDelegate();
         }
     }
@@ -378,12 +378,12 @@ public class UI_GuideBtn : MonoBehaviour
         FTSceneMain main = FTSceneManager.GetManager().getMainScene();
         if (main.id == 10)
         {
-            StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1105010));
+            FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1105010));
             FindPathExcuteDelegate();
         }
         else if (main.id == 11)
         {
-            StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106013));
+            FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106013));
             FindPathExcuteDelegate();
         }
     }
@@ -393,12 +393,12 @@ public class UI_GuideBtn : MonoBehaviour
         FTSceneMain main = FTSceneManager.GetManager().getMainScene();
         if (main.id == 10)
         {
-            StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1105010));
+            FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1105010));
             FindPathExcuteDelegate();
         }
         else if (main.id == 11)
         {
-            StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106009));
+            FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106009));
             FindPathExcuteDelegate();
         }
     }
@@ -406,7 +406,7 @@ public class UI_GuideBtn : MonoBehaviour
 
     private void FindVipErnie()
     {
-        StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106028));
+        FTSceneManager.GetManager().StartCoroutine(FTPlayerLocal.Instance().FindPathNpc(1106028));
         FindPathExcuteDelegate();
     }
 
