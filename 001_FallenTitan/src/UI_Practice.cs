@@ -302,6 +302,11 @@ public class UI_Practice : MonoBehaviour
 					}
 					// A property in CD only clears its cooldown by click. Holding does nothing, so
 					// hold-upgrading is impossible while a CD runs.
+					if (pressUp == tempButton.gameObject)
+					{
+						isPressUp = false;
+						pressUp = null;
+					}
 					listener.onPress = null;
 					listener.onClick = ClickSpeedCD;
 				}
