@@ -20,7 +20,10 @@ public class UI_PracticeEffect : MonoBehaviour
 				}
 				// The pulse direction is copied so the refreshed indicator fades the same way as
 				// the source.
-				direction = pe.direction;
+				if (pe != null)
+				{
+					direction = pe.direction;
+				}
 		}
 		
 		void Update ()
