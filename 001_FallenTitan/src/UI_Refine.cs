@@ -426,6 +426,7 @@ public class UI_Refine : MonoBehaviour
 			tipHasObj.SetActive (false);
 			tipCostObj.SetActive (true);
 			
+			RefreshMaterial ();
 			UpdatePropAndMaterial (false);
 			
 			if (hasGuide) {

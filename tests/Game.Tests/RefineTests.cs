@@ -57,6 +57,30 @@ public class RefineTests
         }
     }
 
+    // Machine Parts bought with the window open count once the wand is chosen again.
+    [Fact]
+    public void PartsBoughtInTheOpenWindowCountWhenTheWandIsChosenAgain()
+    {
+        GameServers servers = StartPathTests.StartServersAndPlayer();
+        try
+        {
+            StartPathTests.EnterCity("refiner03", "Refinc");
+            OpenRefineWithTheWand();
+            StartPathTests.Do("click " + Refine + "left/refineBtn");
+            StartPathTests.RunUntilShown(QuickBuy + "tips/label_diamond: label \"20\"");
+            StartPathTests.Do("click " + QuickBuy + "btn_buy");
+            StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/diamond/Label: label \"980\"");
+            StartPathTests.Do("click " + QuickBuy + "btn_close");
+            StartPathTests.Do("click " + Refine + "left/openEquip");
+            StartPathTests.Do("click " + Refine + "opt/Panel/grid/0");
+            StartPathTests.RunUntilShown(Refine + "left/consume/num: label \"[00FF00]1/1\"");
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
     // The one-key refine asks the server how many refines the parts pay for, confirms, and refines
     // up to the cap (the role's level); at the cap the client greys the refine buttons.
     [Fact]
