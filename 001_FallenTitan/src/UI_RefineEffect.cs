@@ -33,7 +33,7 @@ public class UI_RefineEffect : MonoBehaviour
 			
 			// One loop is counted each time the marker after startIndex is reached, so the first
 			// pass counts as well.
-			if (moveIndex == (startIndex + 1)) {
+			if (moveIndex == (startIndex + 1) % moveArray.Length) {
 				if (++hasCircle > circle) {
 					Stop ();
 					return;
