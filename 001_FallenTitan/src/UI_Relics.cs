@@ -414,11 +414,11 @@ public class UI_Relics : MonoBehaviour {
 
     /// <summary>
     /// These divide by m_floorCount, so they must not be read before UpdateData sets it. Example
-    /// with 10 floors per chapter: floor 25 gives chapter 3, floor 5; floor 20 gives chapter 3, and
+    /// with 10 floors per chapter: floor 25 gives chapter 3, floor 5; floor 20 gives chapter 2, and
     /// floor-in-chapter 10 (a remainder of 0 maps to the last floor).
     /// </summary>
-    private int historyChapter { get { return m_historyFloor / (int)m_floorCount + 1; } }
-    private int currentChapter { get { return m_currentFloor / (int)m_floorCount + 1; } }
+    private int historyChapter { get { return (m_historyFloor - 1) / (int)m_floorCount + 1; } }
+    private int currentChapter { get { return (m_currentFloor - 1) / (int)m_floorCount + 1; } }
     private int currentFloorNum {
         get {
             int num = m_currentFloor % (int)m_floorCount;
