@@ -73,6 +73,7 @@ public class UI_RelicsTower : MonoBehaviour
         {
             if (trans.name.Length > 6 && trans.name.Substring(0, 6).Equals("floor_"))
             {
+                trans.name = string.Empty;
                 Destroy(trans.gameObject);
             }
         }
