@@ -93,10 +93,12 @@ public class UI_Shop : MonoBehaviour {
     }
     void UngisterViewObject()
     {
+        if (m_model == null) return;
         m_model.UngisterViewObject("UpdateLimitTimeResult", this.gameObject);
     }
     void RequestLimitTime()
     {
+        if (m_model == null) return;
         m_model.notifyfunction("RequestLimitShopState", null);
     }
     /// <summary>
