@@ -140,18 +140,15 @@ public class UI_ShopListen : MonoBehaviour
 			{
 				return ;
 			}
-			// This assumes goodsName has at least 2 characters. A shorter name makes Substring
-			// throw.
-			string s_num = temp.goodsName.Substring (0, 2);
 			string []s_name = {"+5","+8","+9","+10","+11","+12","+13","+14","+15","+16","+17","+18"};
 			for (int j = 0 ; j < s_name.Length ; j++)
 			{
 				// The enhancement badge only shows for kind 1011 when the name starts with one of
 				// these prefixes. The prefix is also used as the sprite name.
-				if(s_num == s_name[j] && temp.m_kindid == 1011)
+				if(temp.goodsName.StartsWith(s_name[j], StringComparison.Ordinal) && temp.m_kindid == 1011)
 				{
 					intensify.SetActive (true);
-					intensify.GetComponent<UISprite> ().spriteName = s_num;
+					intensify.GetComponent<UISprite> ().spriteName = s_name[j];
 					break;
 				}
 				else
@@ -232,7 +229,7 @@ public class UI_ShopListen : MonoBehaviour
 				if (temp.m_kindid == 1011 && temp.m_type == 1)
 				{
 					m_fuhuo_kind = temp;
-					fuhuobi_label = null;
+					fuhuobi_label = price;
 					price.text = Localization.Localize("shop 26");
 					if(temp.m_mount <= 0)
 					{
@@ -515,8 +512,8 @@ public class UI_ShopListen : MonoBehaviour
 			}
 		
 			// The count is limited by what the diamonds can pay for. For example, 250 diamonds at
-			// price 60 gives 4 (rounded).
-			int numBuyCount = Convert.ToInt32(FTPlayerLocal.roleInfo.diamond / price);     //可购买数量
+			// price 60 gives 4 (rounded down).
+			int numBuyCount = price > 0 ? Mathf.FloorToInt(FTPlayerLocal.roleInfo.diamond / price) : count;     //可购买数量
 			count = Mathf.Min(numBuyCount,count);
 			GTWindowManager.DialogBoxSelectNum (gt, shop_obj, count, GTDialog.DialogStyle.OKCancel, BuyOne);
 		}			
