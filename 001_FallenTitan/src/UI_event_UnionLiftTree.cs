@@ -191,6 +191,7 @@ public class UI_event_UnionLiftTree : MonoBehaviour
             {
                 child = MathOperation.Clone(this.cloneReward, builder.ToString()).transform;
             }
+            child.gameObject.SetActive(true);
             Vector3 vec = child.localPosition;
             vec.x = this.cloneReward.localPosition.x + offsetX;
             child.localPosition = vec;
@@ -217,6 +218,14 @@ public class UI_event_UnionLiftTree : MonoBehaviour
                 else
                     offsetX += iconTrans.localScale.x + 1 * spaceX + Utility.ComputeLabelSize(label ).x ;
             }
+        }
+        for (int j = index + 1; ; j++)
+        {
+            Utility.InitStringBuilder(ref builder, "reward", j);
+            Transform extra = this.successShowTrans.Find(builder.ToString());
+            if (extra == null)
+                break;
+            extra.gameObject.SetActive(false);
         }
         // The tree stays lit until the fade-out finishes and WhenFinished swaps the sprite back.
         Helper.ChangeSprite(this.transform, "Camera/Anchor/Panel/background/Tree", "TreeLight");
