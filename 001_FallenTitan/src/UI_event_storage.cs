@@ -300,9 +300,8 @@ public class UI_event_storage: MonoBehaviour
 				{
 					DragItem currentDragItem=item_trans.GetComponent<DragItem>();
 
-					 // The item is rebuilt only when its type, GMID or bag type differs. A change
-					 // in count alone leaves the existing item as it is.
-					 if (currentDragItem.UserData1 != item.ObjetType || currentDragItem.UserData2 != item.GMID || currentDragItem.UserData3 != Convert.ToInt32 (item.CurBagType))
+					 // The item is rebuilt only when its type, GMID, bag type or count differs.
+					 if (currentDragItem.UserData1 != item.ObjetType || currentDragItem.UserData2 != item.GMID || currentDragItem.UserData3 != Convert.ToInt32 (item.CurBagType) || currentDragItem.ObjectNumber != item.Count)
             		{
             			m_View.ChangeDragItem ((uint)i, ifile, (int)item.ObjetType, item.GMID, Convert.ToInt32 (item.CurBagType), item.Count);
             		}
