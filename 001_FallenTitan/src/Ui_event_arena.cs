@@ -63,7 +63,7 @@ public class Ui_event_arena : MonoBehaviour {
         if ( m_timestart )
         {
             // Time left is the server cooldown minus the seconds elapsed since m_begintime, which
-            // is set only in Start. For example, a 60 s cooldown with the window opened 15 s ago
+            // is set when the cooldown starts. For example, a 60 s cooldown that started 15 s ago
             // shows 45.
             leavetime = ChallengeCDtime  - ( Time.time - m_begintime);
             if ( leavetime >= 0 )
@@ -91,6 +91,7 @@ public class Ui_event_arena : MonoBehaviour {
         if (time > 0)
         {
             ChallengeCDtime = time;
+            m_begintime = Time.time;
             m_timestart = true;
 
             Helper.SetVisible(this.transform, "JJCPanel/Btn_Challenge/HaveCDTime", true);
