@@ -80,30 +80,30 @@ public class UnionInfoComparerLess : IComparer<UnionObj>
         {
             case CompareType.TYPE_NAME:
                 {
-                    // A greater key gives -1 and so comes first, e.g. levels 30 and 20 put 30
-                    // ahead. Equal keys give 1.
-                    return union1.role.name.CompareTo(union2.role.name) > 0 ? -1 : 1;
+                    // A greater key gives a negative result and so comes first, e.g. levels 30 and 20 put 30
+                    // ahead. Equal keys give 0.
+                    return union2.role.name.CompareTo(union1.role.name);
                 }
             case CompareType.TYPE_LEVEL:
                 {
-                    return union1.role.lv.CompareTo(union2.role.lv) > 0 ? -1 : 1;
+                    return union2.role.lv.CompareTo(union1.role.lv);
                 }
             case CompareType.TYPE_JOB:
                 {
-                    return union1.role.job.CompareTo(union2.role.job) > 0 ? -1 : 1;
+                    return union2.role.job.CompareTo(union1.role.job);
                 }
             case CompareType.TYPE_RANK:
                 {
-                    return union1.role.rank.CompareTo(union2.role.rank) > 0 ? -1 : 1;
+                    return union2.role.rank.CompareTo(union1.role.rank);
                 }
             case CompareType.TYPE_PRO:
                 {                    
-                    return union1.role.vocation.CompareTo(union2.role.vocation) > 0 ? -1 : 1;
+                    return union2.role.vocation.CompareTo(union1.role.vocation);
                 }
 
             case CompareType.TYPE_ONLINE:
                 {
-                    return union1.role.lastLogin.CompareTo(union2.role.lastLogin) > 0 ? -1 : 1;
+                    return union2.role.lastLogin.CompareTo(union1.role.lastLogin);
                 }
             default:
                 // An unknown type returns 0, as in the ascending comparer.
