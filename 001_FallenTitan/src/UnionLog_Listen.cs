@@ -89,7 +89,6 @@ public class UnionLog_Listen : MonoBehaviour
         if (alllog.logs.Count <= 0)
         {
             null_obj.SetActive(true);
-            return;
         }
         else
         {
