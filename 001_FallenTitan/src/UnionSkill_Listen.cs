@@ -351,6 +351,15 @@ public class UnionSkill_Listen : MonoBehaviour {
                 // skill 12 looks for "3_12".
                 string target_obj = (lv - 1).ToString() + "_" + skillId.ToString();
                 GameObject delete_obj = go.transform.Find(target_obj).gameObject;
+                if (lv > 0)
+                {
+                    GTUIImageButton skill_btn = delete_obj.GetComponent<GTUIImageButton>();
+                    GTUIImageButton template_btn = template_obj.transform.Find("skill_btn").GetComponent<GTUIImageButton>();
+                    skill_btn.target.spriteName = template_btn.target.spriteName;
+                    skill_btn.hoverSprite = template_btn.hoverSprite;
+                    skill_btn.normalSprite = template_btn.normalSprite;
+                    skill_btn.pressedSprite = template_btn.pressedSprite;
+                }
                 GameObject add_flag = go.transform.Find("Add").gameObject;
                 add_flag.SetActive(false);
                 if (add_lv > lv)
