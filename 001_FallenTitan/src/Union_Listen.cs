@@ -748,9 +748,9 @@ public class Union_Listen : MonoBehaviour {
 			return tmf_str;
 		}
 		long hour = login < 7 ? login : 0;
-		long week  = login >= 7 && login < 30 ? (login == 7 ? 1 : login % 7) : 0;
-		long month = login >= 30  && login < 365 ? (login == 30 ? 1 : login % 30 ) : 0;
-		long year =  login >= 365 ? (login == 365 ? 1 : login % 365) : 0;
+		long week  = login >= 7 && login < 30 ? (login == 7 ? 1 : login / 7) : 0;
+		long month = login >= 30  && login < 365 ? (login == 30 ? 1 : login / 30 ) : 0;
+		long year =  login >= 365 ? (login == 365 ? 1 : login / 365) : 0;
 		
 		if(year > 0) {
 			return Localization.Localize("year 1");
