@@ -139,7 +139,7 @@ public abstract class UtilityDialogController
 
     protected void InitParameter(uint typeId, Dictionary<FunctionButton, EventHandler> dicBtn)
     {
-        InitParameter(typeId, dicBtn);
+        InitParameter(typeId, goodsNum, dicBtn, If_StopBack);
     }
 
     /// <summary>
