@@ -21,8 +21,7 @@ public class UI_RelicsBattle_Clearing : MonoBehaviour {
     private string m_player_layer = "Default";
 
     /// <summary>
-    /// Indexed by the Profession cast to int, so it needs one entry per profession value; a larger
-    /// value would throw.
+    /// Indexed by the profession's base class (Utility.GetProfession), 0 to 3.
     /// </summary>
     private Vector3[] posArr = new Vector3[] { new Vector3(-850, -350, -500), new Vector3(-850, -350, -500), new Vector3(-850, -350, -500), new Vector3(-850, -350, -500) };
 
@@ -215,7 +214,7 @@ public class UI_RelicsBattle_Clearing : MonoBehaviour {
         m_Player_fbx.transform.localEulerAngles = Vector3.zero;
         m_Player_fbx.transform.localScale = Vector3.one;
 
-        Vector3 tempPos = posArr[(int)profession];
+        Vector3 tempPos = posArr[Utility.GetProfession()];
         // Only y and the uniform 300 scale are multiplied by screenScale; x and z stay fixed.
         modelParent.transform.localPosition = new Vector3(tempPos.x, tempPos.y * FTSceneManager.screenScale, tempPos.z);
         modelParent.transform.localEulerAngles = new Vector3(0, 180, 0);
