@@ -17,8 +17,7 @@ public class activefb_account : MonoBehaviour
 	private string m_player_layer = "Default";
 
 	/// <summary>
-	/// Model offsets indexed by profession value; the index must stay below 4 or LoadRoleModel
-	/// throws.
+	/// Model offsets indexed by the profession's base class (Utility.GetProfession), 0 to 3.
 	/// </summary>
 	private Vector3[] posArr = new Vector3[4]{new Vector3(-80, -210, -500), new Vector3(-80, -162, -500), new Vector3(-80, -132, -500), new Vector3(-80, -201, -500)};
 
@@ -125,7 +124,7 @@ public class activefb_account : MonoBehaviour
 
 		// The parent is placed only after the model is attached, so a failed load leaves the
 		// parent untouched.
-		modelParent.transform.localPosition = posArr[(int)m_profession];
+		modelParent.transform.localPosition = posArr[Utility.GetProfession()];
 		modelParent.transform.localEulerAngles = new Vector3(0, 180, 0);
 		modelParent.transform.localScale = new Vector3(215, 215, 215);
 
