@@ -15,8 +15,7 @@ public class FactionBattle_result : MonoBehaviour
 	/// </summary>
 	float m_autobacktime = 10.0f; //last time
 	/// <summary>
-	/// Model offsets indexed by profession value. The profession cast must stay within 0 to 3, or
-	/// the index goes out of range.
+	/// Model offsets indexed by the profession's base class (Utility.GetProfession), 0 to 3.
 	/// </summary>
 	Vector3[] posArr = new Vector3[]{new Vector3(-22f, -210f, -500f),
 									new Vector3(-22f, -162f, -500f),
@@ -112,7 +111,7 @@ public class FactionBattle_result : MonoBehaviour
 		
 		// The parent is placed after the model is attached, using the offset for this profession
 		// and a fixed scale of 215.
-		modelParent.transform.localPosition = posArr[(int)profession];
+		modelParent.transform.localPosition = posArr[Utility.GetProfession()];
 		modelParent.transform.localEulerAngles = new Vector3(0.0f, 180.0f, 0.0f);
 		modelParent.transform.localScale = new Vector3(215.0f, 215.0f, 215.0f);
 
