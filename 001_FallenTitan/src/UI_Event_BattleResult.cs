@@ -12,8 +12,7 @@ public class UI_Event_BattleResult : MonoBehaviour
     string m_player_layer = "Default";
 
     /// <summary>
-    /// Vector positions are indexed by profession value, so a profession value of 4 or more would
-    /// go out of range at posArr[(int)profession].
+    /// Vector positions are indexed by the profession's base class (Utility.GetProfession), 0 to 3.
     /// </summary>
     private float m_autobacktime = 10;
     Vector3[] posArr = { new Vector3(-22, -210, -500), new Vector3(-22, -162, -500), new Vector3(-22, -132, -500), new Vector3(-22, -201, -500) };
@@ -89,7 +88,7 @@ public class UI_Event_BattleResult : MonoBehaviour
 
         // The model parent is repositioned per profession and scaled by 215 so the model fits the
         // UI camera's units.
-        modelParent.transform.localPosition = posArr[(int)profession];
+        modelParent.transform.localPosition = posArr[Utility.GetProfession()];
         modelParent.transform.localEulerAngles = new Vector3(0, 180, 0);
         modelParent.transform.localScale = new Vector3(215, 215, 215);
 
