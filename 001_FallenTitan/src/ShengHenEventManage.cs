@@ -257,8 +257,8 @@ public class ShengHenEventManage : MonoBehaviour
             // 300, so progress is 0.5. If totalExp is 0, the division yields Infinity or NaN.
             float progress = (bless_info.bless_data.exp + strengthExp) * 1.0f/ totalExp;
             
-            // The bar width is scaled from the height of the reference sprite, not from its width.
-            scale.x = current.localScale.y * progress;
+            // The bar width is scaled from the width of the reference sprite.
+            scale.x = current.localScale.x * progress;
             exp_spt.localScale = scale;
             Utility.InitStringBuilder(ref m_path, bless_info.bless_data.exp + strengthExp, "/", totalExp);
             FTFunctionClass.ChangeLabeText(m_window.transform, "second/Label exp", m_path.ToString());
