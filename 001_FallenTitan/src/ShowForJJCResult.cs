@@ -11,7 +11,7 @@ public class ShowForJJCResult : MonoBehaviour
     private Arena_info_model arenamodel;
 
     /// <summary>
-    /// Model offsets indexed by profession value, so only the values 0 to 3 have an entry.
+    /// Model offsets indexed by the profession's base class (Utility.GetProfession), 0 to 3.
     /// </summary>
     private Vector3[] posArr = { new Vector3(-22, -210, -500), new Vector3(-22, -162, -500), new Vector3(-22, -132, -500), new Vector3(-22, -201, -500) };
 
@@ -97,7 +97,7 @@ public class ShowForJJCResult : MonoBehaviour
         m_Player_fbx.transform.localScale = Vector3.one;
         // The parent, not the model, is placed per profession, then turned 180 degrees and scaled
         // by 215.
-        modelParent.transform.localPosition = posArr[(int)profession];
+        modelParent.transform.localPosition = posArr[Utility.GetProfession()];
         modelParent.transform.localEulerAngles = new Vector3(0, 180, 0);
         modelParent.transform.localScale = new Vector3(215, 215, 215);
         m_Player_fbx.layer = LayerMask.NameToLayer(m_player_layer);
