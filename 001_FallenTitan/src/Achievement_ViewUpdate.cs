@@ -276,14 +276,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		}
 		Helper.ChangeLabeText (transform, item_path + "/info/button_reward/Label", Localization.Localize ("Achievement_Btn 4"));
 		Transform cloneobj = transform.Find (item_path);
-		if (cloneobj == null) {
-			Wait.stopWait ("getachievement");
-			SetColiderEnable ("Anchor/colider", false);
-			IsLoading = false;
-			yield break;
-		}
-		
-		Transform m_table = cloneobj.parent;
+		Transform m_table = cloneobj != null ? cloneobj.parent : null;
 		if (m_table == null) {
 			Wait.stopWait ("getachievement");
 			SetColiderEnable ("Anchor/colider", false);

@@ -536,44 +536,27 @@ public class ShengPanelEate : MonoBehaviour
         {
             return;
         }
-        if (m_bless_eat_return.result == 0)
+        // Each reply removes one pending item. Only when the last one is counted is the list
+        // rebuilt and a success's prompt shown, so the result of a batch appears once. A non-zero
+        // result shows the prompt immediately.
+        int count = m_all_select_bless != null ? m_all_select_bless.Count : 1;
+        if (count == 1)
         {
-            // Each reply removes one pending item. Only when the last one is counted are the
-            // list rebuilt and the prompt shown, so the result of a batch appears once. A non-zero
-            // result shows the prompt immediately.
-            int count = m_all_select_bless != null ? m_all_select_bless.Count : 1;
-            if (count == 1)
-            {
-                SearchBag();
-                PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, Localization.Localize("angel bless result " + (AngelResult)m_bless_eat_return.result));
-            }
-            else
-            {
-                foreach (long gmid in m_all_select_bless.Keys)
-                {
-                    // The loop breaks right after Remove, so the dictionary is not enumerated
-                    // again after being modified, which would throw.
-                    m_all_select_bless.Remove(gmid);
-                    break;
-                }
-            }
+            SearchBag();
         }
         else
         {
+            foreach (long gmid in m_all_select_bless.Keys)
+            {
+                // The loop breaks right after Remove, so the dictionary is not enumerated
+                // again after being modified, which would throw.
+                m_all_select_bless.Remove(gmid);
+                break;
+            }
+        }
+        if (count == 1 || m_bless_eat_return.result != 0)
+        {
             PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, Localization.Localize("angel bless result " + (AngelResult)m_bless_eat_return.result));
-            int count = m_all_select_bless != null ? m_all_select_bless.Count : 1;
-            if (count == 1)
-            {
-                SearchBag();
-            }
-            else
-            {
-                foreach (long gmid in m_all_select_bless.Keys)
-                {
-                    m_all_select_bless.Remove(gmid);
-                    break;
-                }
-            }
         }
     }
 }

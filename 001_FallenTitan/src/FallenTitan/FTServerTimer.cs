@@ -303,25 +303,7 @@ namespace FallenTitan
             // add only time since this sync.
             m_lastServerTickCountOnce = m_lastServerTickCount;
             TimeSpan current_time = m_ServerDateTime.TimeOfDay;
-
-            for (int i = 0; i < m_registerTimeFun.Count; ++i)
-            {
-                TimerFun time_fun = m_registerTimeFun[i];
-                if (time_fun == null)
-                {
-                    continue;
-                }
-
-                // Fires when the registered time lies in [last, current), or, once the day has
-                // rolled over, at or after last or before current.
-                if (m_ServerDateTime.Date > last_date ? (last_time <= time_fun.m_time || current_time > time_fun.m_time) : (last_time <= time_fun.m_time && current_time > time_fun.m_time))
-                {
-                    if (time_fun.m_fun != null)
-                    {
-                        time_fun.m_fun();
-                    }
-                }
-            }
+            fireTimeFuns(last_time, current_time, m_ServerDateTime.Date > last_date);
         }
 
         public DateTime getServerDataTime()
@@ -339,6 +321,15 @@ namespace FallenTitan
             TimeSpan last_time = m_ServerDateTime.TimeOfDay;
             m_ServerDateTime = m_ServerDateTime.AddSeconds(interval);
             TimeSpan current_time = m_ServerDateTime.TimeOfDay;
+            fireTimeFuns(last_time, current_time, current_time < last_time);
+        }
+
+        /// <summary>
+        /// Fires the callbacks whose time lies in [last, current), or, once the day has rolled
+        /// over, at or after last or before current.
+        /// </summary>
+        private void fireTimeFuns(TimeSpan last_time, TimeSpan current_time, bool day_passed)
+        {
             for (int i = 0; i < m_registerTimeFun.Count; ++i)
             {
                 TimerFun time_fun = m_registerTimeFun[i];
@@ -347,7 +338,7 @@ namespace FallenTitan
                     continue;
                 }
 
-                if (current_time < last_time ? (last_time <= time_fun.m_time || current_time > time_fun.m_time) : (last_time <= time_fun.m_time && current_time > time_fun.m_time))
+                if (day_passed ? (last_time <= time_fun.m_time || current_time > time_fun.m_time) : (last_time <= time_fun.m_time && current_time > time_fun.m_time))
                 {
                     if (time_fun.m_fun != null)
                     {
