@@ -734,7 +734,7 @@ public class ViewProfile_event_ui : MonoBehaviour
 		if(fashionlist == null){
 			return;
 		}
-		List<int> gradelist = new List<int>{0,0,0};
+		List<int> gradelist = new List<int>{0,0,0,0};
 
 		for (int i = 0; i < fashionlist.Count; i++) {
 			int fashionid = fashionlist[i];
