@@ -159,6 +159,8 @@ public class Wait
             // The window has not arrived yet. Clearing the flag makes onWindowOpen close it on
             // arrival.
             m_IsOpening = false;
+            m_TimeOutDel = null;
+            m_OutTime = -1;
             if (m_TmpScene != null)
             {
                 UnityEngine.Object.Destroy(m_TmpScene);
