@@ -1089,6 +1089,7 @@ public class WonderfulModel : BaseModel
     //领取七日大礼奖励
     private void DealGetReward_BySevenSuprise(GM_WonderfulResult info)
     {
+        if (info.m_result == 1)
         for (int i = 0; i < SevenSurpriseInfo.sortArr.Count; i++)
         {
             WonderfulActiveSort temp = SevenSurpriseInfo.sortArr[i];
