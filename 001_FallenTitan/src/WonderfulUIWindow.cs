@@ -186,10 +186,12 @@ public class WonderfulUIWindow : GTWindow
     {
         if (activeBtnsArr != null)
         {
-            // Starts at 1, so only a level below 1 replaces the default. If none is lower, index 0
-            // is chosen, even when that button is hidden.
+            // Starts at 1, so only a level below 1 replaces the default. If none is lower, the
+            // first open button is chosen.
             int curMaxLevel = 1;
             int curMaxLevelBtnIndex = 0;
+            int curMaxLevelShowIndex = 0;
+            int openCount = 0;
 
             for (int curI = 0; curI < activeBtnsArr.Length; curI++)
             {
@@ -203,11 +205,16 @@ public class WonderfulUIWindow : GTWindow
 
                     int nLevel = model.bOPAcitve(curBtn.AcitveID);
                     curBtn.UpdataUIShow();
-                    if (nLevel < curMaxLevel)
+                    if (nLevel < curMaxLevel || !activeBtnsArr[curMaxLevelBtnIndex].gameObject.activeSelf)
                     {
-                        curMaxLevel = nLevel;
+                        if (nLevel < curMaxLevel)
+                        {
+                            curMaxLevel = nLevel;
+                        }
                         curMaxLevelBtnIndex = curI;
+                        curMaxLevelShowIndex = openCount;
                     }
+                    openCount++;
                 }
                 else
                 {
@@ -226,17 +233,17 @@ public class WonderfulUIWindow : GTWindow
             if (bGotoFirst && activeBtnsArr.Length > 0)
             {
                 WonderfulActiveBtn firstBtn = activeBtnsArr[curMaxLevelBtnIndex];
-                if (activeBtnsArr.Length - maxNumShow > 0)
+                if (wonderfulList.Count - maxNumShow > 0)
                 {
-                    // Uses strict '>', so a target at index maxNumShow or lower is treated as
+                    // A target whose position among open tabs is below maxNumShow is treated as
                     // already visible and is not scrolled.
-                    if (curMaxLevelBtnIndex > maxNumShow)
+                    if (curMaxLevelShowIndex >= maxNumShow)
                     {
                         oneBtnNeed = 1.0f / (wonderfulList.Count - maxNumShow);
 
                         // Puts the target in the last visible slot. With 7 open tabs and the
                         // target at index 5, (5+1-4)*(1/3) gives 0.667.
-                        float needValu = (curMaxLevelBtnIndex + 1 - maxNumShow) * oneBtnNeed;
+                        float needValu = (curMaxLevelShowIndex + 1 - maxNumShow) * oneBtnNeed;
                         initNum = needValu;
                         // Deferred to the next frame so the tween starts after the table has
                         // repositioned and the scroll bar is valid.
