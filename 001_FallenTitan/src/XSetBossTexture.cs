@@ -39,6 +39,15 @@ public class XSetBossTexture : MonoBehaviour
 
 	}
 
+	void OnDestroy()
+	{
+		if (m_rendertexture != null)
+		{
+			RenderTexture.ReleaseTemporary(m_rendertexture);
+			m_rendertexture = null;
+		}
+	}
+
 	void Awake()
 	{
 		if (null == m_player_parent)
