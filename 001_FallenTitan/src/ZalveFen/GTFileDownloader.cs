@@ -191,7 +191,7 @@ namespace ZalveFen
                 System.String contentRange = myRequestState.response.Headers.Get("Content-Range");
                 Helper.Log("RespCallback 1-1 contentRange = " + contentRange);
                 // Without a Content-Range starting with "bytes", nothing is read and the response
-                // is closed below with no callback.
+                // is closed below and completion reports size -1.
                 if (!string.IsNullOrEmpty(contentRange) && contentRange.StartsWith("bytes"))
                 {
                     Helper.Log("RespCallback 2");
@@ -219,6 +219,9 @@ namespace ZalveFen
                             int lenght = totalSize;
                             Request(myRequestState.url, 0, lenght, myRequestState.readCallback, myRequestState.completeCallback,
                                    myRequestState.readTimeOutCallback, myRequestState.version, myRequestState.info, myRequestState.md5, myRequestState.size);
+                            myRequestState.response.Close();
+                            RemoveRequest(myRequestState);
+                            return;
                         }
                         else
                         {
@@ -234,7 +237,7 @@ namespace ZalveFen
                             // the request and raises the read-timeout callback.
                             ThreadPool.RegisterWaitForSingleObject(resultRead.AsyncWaitHandle, ReadTimeOut, myRequestState, 30 * 1000, true);
                             // Returning here keeps the response open for the read chain; the probe
-                            // branch falls through and closes its own response.
+                            // branch closes its own response and returns.
                             return;
                         }
                     }
@@ -263,6 +266,10 @@ namespace ZalveFen
                 myRequestState.response.Close();
                 RemoveRequest(myRequestState);
             }
+            if (myRequestState.completeCallback != null)
+            {
+                myRequestState.completeCallback(myRequestState, -1, string.Empty);
+            }
    
         }
         /// <summary>
@@ -282,6 +289,11 @@ namespace ZalveFen
                     {
                         Helper.Log("ReadTimeOut 2");
                         request.request.Abort();
+                    }
+                    request.abort = true;
+                    if (request.response != null)
+                    {
+                        request.response.Close();
                     }
                     Helper.Log("ReadTimeOut 3");
                     requests.Remove(request);
@@ -400,7 +412,7 @@ namespace ZalveFen
                 }
                 if (myRequestState.completeCallback != null)
                 {
-                    myRequestState.completeCallback(myRequestState, myRequestState.requestData.Count, myRequestState.md5);
+                    myRequestState.completeCallback(myRequestState, -1, string.Empty);
                 }
 				return;
             } 
