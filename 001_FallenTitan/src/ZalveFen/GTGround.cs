@@ -9,11 +9,12 @@ namespace ZalveFen
 		public GTGround()
 		{
 			RenderSettings.ambientLight = Color.white;
-			// The lightmap array is filled in but never given to LightmapSettings.lightmaps here;
-			// only the mode and color space are set.
+			// The lightmap array is filled in and given to LightmapSettings.lightmaps here,
+			// along with the mode and color space.
 			LightmapData[] lightdatas = new LightmapData[1];
 			lightdatas[0] = new LightmapData ();
 			lightdatas[0].lightmapFar = Resources.Load ("test/LightmapFar-2", typeof(Texture)) as Texture2D; 
+			LightmapSettings.lightmaps = lightdatas;
 			LightmapSettings.lightmapsMode = LightmapsMode.Single;
 			LightmapSettings.bakedColorSpace = ColorSpace.Linear;
 		}
