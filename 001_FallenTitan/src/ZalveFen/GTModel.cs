@@ -160,7 +160,7 @@ namespace ZalveFen
 			gameObject.transform.localScale = new Vector3(zoom*camera.aspect, -zoom, 1);
 			// Shifts the origin from the screen centre to the top-left corner, so dest (0,0) is
 			// the top-left of the view.
-			gameObject.transform.Translate((-zoom*camera.aspect/2), zoom/2, 0, Space.Self);
+			gameObject.transform.Translate((-zoom*camera.aspect/2), zoom/2, 0, camera.transform);
 
 			// Each of these assignments rotates the object; the last one, right, decides the final
 			// orientation.
