@@ -133,7 +133,7 @@ namespace ZalveFen
             if (ui == null)
             {
                 Helper.LogError("load window error:" + prefabPath);
-                yield return 0;
+                yield break;
             }
             holder.win = LoadWindow(ui, scene, layer, winType, stopBackLayerEvent);
         }
@@ -151,7 +151,7 @@ namespace ZalveFen
             if (ui == null)
             {
                 Helper.LogError("load window error:" + prefabPath);
-                yield return 0;
+                yield break;
             }
             holder.win = LoadWindow(ui, scene, layer, winType, stopBackLayerEvent);
         }
@@ -412,7 +412,7 @@ namespace ZalveFen
             UILabel[] labels = holder.obj.GetComponentsInChildren<UILabel>(true);
             foreach (UILabel label in labels)
             {
-                if (label.font.dynamicFontStyle != FontStyle.Normal)
+                if ((label.font != null) && (label.font.dynamicFontStyle != FontStyle.Normal))
                 {
                     label.font.dynamicFont = mFont;
                 }
