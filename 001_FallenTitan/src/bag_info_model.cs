@@ -1064,8 +1064,8 @@ class bag_info_model : BaseModel
         // If the open bag is not the pack of the last recorded item change, that pack is refreshed
         // by itself. Otherwise the visible bag is redrawn. This depends on change having been set
         // by an earlier pack notify, so it is null until then.
-        int nowpackid = System.Convert.ToInt32(ui.m_local_pack);
-        if (change.packid != nowpackid)
+        int nowpackid = ui != null ? System.Convert.ToInt32(ui.m_local_pack) : -1;
+        if (change != null && change.packid != nowpackid)
         {
             Bag userbgae = m_BagManager.getBagByType((BagType)change.packid);
             notifyBag(userbgae);
