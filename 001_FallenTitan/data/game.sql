@@ -318,16 +318,16 @@ INSERT INTO type_wishproperty VALUES
 (1,0,1,20),(1,1,1,30),(1,2,1,40),(1,3,1,50),(2,0,7,5),(2,1,7,8),(2,2,7,11),(2,3,7,14),(3,0,10,6),(3,1,10,9),(3,2,10,12),(3,3,10,15),
 (4,0,8,7),(4,1,8,10),(4,2,8,13),(4,3,8,16),(5,0,12,3),(5,1,12,4),(5,2,12,5),(5,3,12,6);
 INSERT INTO type_systemfunction VALUES (58,'Holy Marks',-1,14,1,1);
--- Equipment work (issue 17): refine.
+-- Equipment work: refine.
 INSERT INTO type_systemfunction VALUES (82,'Refine',71,1,2,1),(55,'Gems',71,2,2,1),(61,'Attribute Training',71,3,2,1),(67,'Equipment Compose',71,4,2,1),(81,'Break Down',71,5,2,1);
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1306530012,'Machine Parts',13,0,1,1,0,0,'1306530012',1,99,0,0,0,0,20,2,'0',1,0,0,'','Used to refine equipment.');
--- Equipment work (issue 17): attribute training.
+-- Equipment work: attribute training.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1307130002,'Soul Stone',13,0,2,1,0,0,'1307130002',1,99,0,0,0,0,10,1,'0',1,0,0,'','Used to train attributes.');
 INSERT INTO type_soul VALUES
 (0,0,1,0,0),(1,0,1,1,50),(2,0,1,2,100),(3,0,1,3,150),(0,0,7,0,0),(1,0,7,1,5),(2,0,7,2,10),(3,0,7,3,15),(0,1,1,0,0),(1,1,1,1,50),(2,1,1,2,100),(3,1,1,3,150),(0,1,8,0,0),(1,1,8,1,5),(2,1,8,2,10),(3,1,8,3,15),(0,2,1,0,0),(1,2,1,1,50),(2,2,1,2,100),(3,2,1,3,150),(0,2,7,0,0),(1,2,7,1,5),(2,2,7,2,10),(3,2,7,3,15),(0,3,1,0,0),(1,3,1,1,50),(2,3,1,2,100),(3,3,1,3,150),(0,3,7,0,0),(1,3,7,1,5),(2,3,7,2,10),(3,3,7,3,15);
--- Equipment work (issue 17): compose.
+-- Equipment work: compose.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1100000010,'Moonstone Ring',10,29,3,1,0,0,'1100000010',1,1,0,0,0,0,1200,120,'0',1,1,0,'','A ring composed from a copper ring and mana.');
 INSERT INTO type_equip VALUES (1100000010,'Moonstone Ring',-1,6,3,3,80,1,3,1,1,1200,120,40,30,0,0,0,0,0,0,8,0,0,0,'');
@@ -336,7 +336,7 @@ INSERT INTO type_equipsuitobject VALUES (1100000010,1);
 INSERT INTO type_objectcompose_describe VALUES (0,'Level 1 to 6');
 INSERT INTO type_objectcompose VALUES (1100000010,-1,1,100);
 INSERT INTO type_objectcomposedetail VALUES (1100000010,1100000009,1),(1100000010,1305710001,2);
--- Equipment work (issue 17): break down and exchange.
+-- Equipment work: break down and exchange.
 INSERT INTO type_equip_refine VALUES (1,0,1,0,0,1),(1,0,2,0,0,1),(2,0,3,0,0,2),(3,0,3,0,0,3);
 INSERT INTO type_equip_store VALUES (1100000002,2,0),(1100000004,2,1),(1100000006,2,2),(1100000008,2,3),(1100000009,3,-1);
 -- Job 10: the harbor, the second city, and its NPCs.
@@ -358,7 +358,7 @@ INSERT INTO type_copy VALUES
 (1403,'Demon Throne',13,0,30,'fb_back_1403','fb_1403','fb_name_1403',0,0,'The demon lord on its throne.');
 INSERT INTO type_copylevel VALUES (1,1302,10),(1,1401,1),(1,1402,15),(1,1403,30);
 INSERT INTO type_copyloot VALUES (1302,1,0,1307130003,-1),(1401,1,0,1307130003,-1),(1401,1,1,1305610001,-1),(1402,1,0,1307130003,-1),(1403,1,0,1307130003,-1);
--- Issue 31: the elite and devil copies deal the four cards their window offers (FbCardModelNew.m_max_card_nums), as copy 1101.
+-- The elite and devil copies deal the four cards their window offers (FbCardModelNew.m_max_card_nums), as copy 1101.
 INSERT INTO type_copyloot VALUES (1301,1,3,1305610001,-1),(1301,1,4,1305710001,-1),(1302,1,1,1306970001,-1),(1302,1,2,1305610001,-1),(1302,1,3,1305710001,-1),
 (1401,1,2,1305710001,-1),(1401,1,3,1306970001,-1),(1402,1,1,1305610001,-1),(1402,1,2,1305710001,-1),(1402,1,3,1306970001,-1),(1403,1,1,1305610001,-1),(1403,1,2,1305710001,-1),(1403,1,3,1306970001,-1);
 -- Job 51: the relics tower's five floors (the fourth opens at level 10) and what each floor gives.
@@ -376,7 +376,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 (1306530030,'Gold Ingot',13,65,3,1,0,0,'1306530030',1,99,0,0,0,0,0,500,'0',0,0,0,'','Sells for 500 gold.');
 INSERT INTO type_rob_compose VALUES (1,0,1306530030,1,1309600001,1,1),(1,0,1306530030,1,1309600002,1,1),(1,0,1306530030,1,1309600003,1,1);
 INSERT INTO type_systemfunction VALUES (76,'Plunder',-1,15,1,1);
--- Equipment work (issue 17): gems.
+-- Equipment work: gems.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1306530036,'Drill Stone',13,0,1,1,0,0,'1306530036',1,99,0,0,0,0,20,2,'0',1,0,0,'','Opens a gem hole in equipment.'),
 (1301110001,'Chipped Ruby',11,0,1,1,0,0,'1301110001',1,99,0,0,0,0,0,5,'0',0,0,0,'','A small ruby to inlay in equipment.'),
@@ -385,7 +385,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 INSERT INTO type_gem VALUES (1301110001,1,1,1,1,'gem_ruby_1',0),(1301110002,2,1,1,2,'gem_ruby_2',1301110001),(1301120001,1,2,2,3,'gem_sapphire_1',0);
 INSERT INTO type_gemappend VALUES (1,1301110001,0,8,10,0),(2,1301110002,0,8,25,0),(3,1301120001,0,1,50,0);
 INSERT INTO type_gemcompose VALUES (1,1301110002,1,3,100,0,50);
--- Equipment work (issue 17): fashion.
+-- Equipment work: fashion.
 INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime,objecticon,weight,stacklimit,baglimit,picktype,gettype,cdtime,buygold,sellgold,validtime,canshop,candecompose,innoclock,useremark,describe) VALUES
 (1200000002,'Old Festival Hat',12,1,2,1,0,0,'1200000002',1,1,0,0,0,0,0,30,'0',1,1,0,'','A hat from a past festival.');
 INSERT INTO type_fashion VALUES (1200000002,-1,0,1);
@@ -434,7 +434,7 @@ INSERT INTO type_object (id,name,kind,subkind,color,usedlevel,actobject,usedtime
 INSERT INTO type_systemfunction VALUES (19,'First Charge',-1,15,1,1),(20,'Online Gift',-1,16,1,1),(21,'Day Card',-1,17,1,1),(22,'More Activities',-1,18,1,1);
 -- Job 39: the rune a copy's monster drops (its label over it is the describe).
 INSERT INTO type_runes VALUES (1,'fury','Rune of Fury');
--- Issue 29: each profession's levels up to 30 that had no row, between the rows above (the
+-- Each profession's levels up to 30 that had no row, between the rows above (the
 -- experience a level asks grows by 50 more each level; totalexp is where the level ends, as the
 -- client reads it).
 INSERT INTO type_playerupgrade (id,name,profession,level,exp,totalexp,hp,mp,strength,intellect,stamina,spirit,phyattack,magattack,indattack,phydefense,magdefense,phycritical,magcritical,magresistance,hit,dodge,blocking,attspeed,castspeed,copymovespeed,hprecover,mprecover,rigidity,icereinforce,iceresistance,firereinforce,fireresistance,lightreinforce,lightresistance,darkreinforce,darkresistance) VALUES
