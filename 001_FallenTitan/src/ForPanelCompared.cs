@@ -150,10 +150,9 @@ public class ForPanelCompared : MonoBehaviour
 		int forgeLevelByGmid = forge_Info.GetForgeLevelByGmid(this.m_gmid);
 		if (type_Object != null)
 		{
-			string obj = type_Object.s_color;
 			// The name is wrapped in NGUI color tags; "[-]" ends the color. The forge suffix is
 			// added only for levels above zero, e.g. "+3" in yellow.
-			string txt = obj + type_Object.m_name + "[-]" + ((forgeLevelByGmid <= 0) ? string.Empty : ("[fcf923]+" + forgeLevelByGmid + "[-] "));
+			string txt = type_Object.s_color + type_Object.m_name + "[-]" + ((forgeLevelByGmid <= 0) ? string.Empty : ("[fcf923]+" + forgeLevelByGmid + "[-] "));
 			this.SetInfo(txt, "detail/first/Label name");
 			Transform transform2 = base.transform.transform.Find("detail/first/GameObject contain/already");
 			if (transform2 != null)
@@ -195,7 +194,7 @@ public class ForPanelCompared : MonoBehaviour
 				List<float> equipProp = smithyInforByGMID.RefineInfo.GetEquipProp(this.m_typeid, profession);
 				List<EquipProperty> epList = smithyInforByGMID.RefineInfo.GetEpList();
 				List<float> equipReinforceProp = Smithy_LocalTable.GetEquipReinforceProp(this.m_typeid, epList, smithyInforByGMID.RefineInfo.GetReinforceLevel());
-				string text2 = string.Empty;
+				string refineText = string.Empty;
 				// Stats are laid out two per line: after an odd index a newline is added,
 				// otherwise a spacer. For example, four stats give "a  b\nc  d". The reinforce
 				// text built here is later shown as the forge description.
@@ -203,25 +202,25 @@ public class ForPanelCompared : MonoBehaviour
 				{
 					// equipReinforceProp and epList are indexed by equipProp's count, so they must
 					// hold at least as many entries as equipProp.
-					float num = equipReinforceProp[i];
+					float reinforceValue = equipReinforceProp[i];
 					EquipProperty equipProperty = epList[i];
-					text2 = text2 + equipProperty.property + "  " + equipProperty.GetRefineValueAdd();
-					text = text + equipProperty.property + "  " + num;
+					refineText = refineText + equipProperty.property + "  " + equipProperty.GetRefineValueAdd();
+					text = text + equipProperty.property + "  " + reinforceValue;
 					if (i < equipProp.Count - 1)
 					{
 						if (i % 2 != 0)
 						{
-							text2 += "\n";
+							refineText += "\n";
 							text += "\n";
 						}
 						else
 						{
-							text2 += "     ";
+							refineText += "     ";
 							text += "     ";
 						}
 					}
 				}
-				component3.text = text2;
+				component3.text = refineText;
 			}
 			Transform transform5 = base.transform.Find("detail/basic/left");
 			if (transform5 == null)
@@ -239,10 +238,9 @@ public class ForPanelCompared : MonoBehaviour
 			XShowForDestroy[] componentsInChildren = base.transform.Find("detail/basic").GetComponentsInChildren<XShowForDestroy>();
 			if (componentsInChildren != null)
 			{
-				XShowForDestroy[] array = componentsInChildren;
-				for (int j = 0; j < array.Length; j++)
+				for (int j = 0; j < componentsInChildren.Length; j++)
 				{
-					XShowForDestroy xShowForDestroy = array[j];
+					XShowForDestroy xShowForDestroy = componentsInChildren[j];
 					// DestroyImmediate is used so the old rows are gone before new ones are
 					// created in the same frame.
 					if (xShowForDestroy.gameObject.name != "left")
@@ -251,7 +249,7 @@ public class ForPanelCompared : MonoBehaviour
 					}
 				}
 			}
-			int num2 = 0;
+			int shownCount = 0;
 			Transform parent = transform5.transform.parent;
 			float x = transform5.transform.localPosition.x;
 			// Columns from index 13 up to, but not including, the last column are read as base
@@ -267,12 +265,12 @@ public class ForPanelCompared : MonoBehaviour
 					// phyattack. Every other stat is always shown.
 					if ((value == "phyattack" && FTPlayerLocal.Instance().profession != Profession.P_MAGE) || (value == "magattack" && FTPlayerLocal.Instance().profession == Profession.P_MAGE) || (value != "phyattack" && value != "magattack"))
 					{
-						num2++;
+						shownCount++;
 						GameObject gameObject = UnityEngine.Object.Instantiate(transform5.gameObject) as GameObject;
 						gameObject.name = SmithyManager.GetInstance().GetFightAttributeByName(value).ToString();
 						// Rows are stacked 33 units apart below the template; for example, the
 						// third shown stat sits at template y minus 66.
-						this.CloneLabel(gameObject, new Vector3(x, (float)(transform5.transform.localPosition.y - (float)(33 * (num2 - 1))), 0f), parent);
+						this.CloneLabel(gameObject, new Vector3(x, (float)(transform5.transform.localPosition.y - (float)(33 * (shownCount - 1))), 0f), parent);
 						UILabel component4 = gameObject.GetComponent<UILabel>();
 						component4.text = string.Join(string.Empty, new string[]
 						{
@@ -314,10 +312,9 @@ public class ForPanelCompared : MonoBehaviour
 		XShowForDestroy[] componentsInChildren2 = base.transform.Find("detail/Panel show/forge").GetComponentsInChildren<XShowForDestroy>();
 		if (componentsInChildren2 != null)
 		{
-			XShowForDestroy[] array2 = componentsInChildren2;
-			for (int l = 0; l < array2.Length; l++)
+			for (int l = 0; l < componentsInChildren2.Length; l++)
 			{
-				XShowForDestroy xShowForDestroy2 = array2[l];
+				XShowForDestroy xShowForDestroy2 = componentsInChildren2[l];
 				if (xShowForDestroy2.gameObject.name != "left")
 				{
 					UnityEngine.Object.DestroyImmediate(xShowForDestroy2.gameObject);
@@ -445,9 +442,9 @@ public class ForPanelCompared : MonoBehaviour
 		this.suitUI.transform.localPosition = this.suitUILoc;
 		this.suitUI.clipRange = this.suitUIClipR;
 		BagObject objectByGMID = PlayerBagManager.getInstance().getBagByType(BagType.BT_Dress).getObjectByGMID(this.m_gmid);
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
+		int wornCount = 0;
+		int maxTier = 0;
+		int minTier = 0;
 		Transform transform = base.gameObject.transform.Find("detail/Panel show/suit");
 		Transform transform2 = transform.transform.Find("defend");
 		Transform transform3 = transform.transform.Find("suitPartUI");
@@ -457,8 +454,8 @@ public class ForPanelCompared : MonoBehaviour
 		{
 			transform.gameObject.SetActive(false);
 			transform4.gameObject.SetActive(true);
-			num2 = 1;
-			num3 = 1;
+			maxTier = 1;
+			minTier = 1;
 			transform5 = transform4.transform;
 		}
 		else
@@ -467,8 +464,8 @@ public class ForPanelCompared : MonoBehaviour
 			transform3.gameObject.SetActive(true);
 			transform4.gameObject.SetActive(false);
 			transform5 = transform2.transform;
-			num2 = 8;
-			num3 = 2;
+			maxTier = 8;
+			minTier = 2;
 			// Resets slot markers 1 to 8 to the unlit sprite before the worn pieces relight them.
 			for (int i = 1; i < 9; i++)
 			{
@@ -486,7 +483,7 @@ public class ForPanelCompared : MonoBehaviour
 			BagObject gridByIndex = bagByType.getGridByIndex(j);
 			if (gridByIndex != null && gridByIndex.GetSuitProperty != -1 && gridByIndex.GetSuitProperty == objectByGMID.GetSuitProperty)
 			{
-				num++;
+				wornCount++;
 				// The grid index j selects the "lighten j" marker, so bag slot order must match
 				// the marker names.
 				this.LightenSuitPosi(transform3, j);
@@ -505,16 +502,16 @@ public class ForPanelCompared : MonoBehaviour
 				if (transform9 != null)
 				{
 					UILabel component2 = transform9.GetComponent<UILabel>();
-					if (num2 > 1)
+					if (maxTier > 1)
 					{
 						component2.text = string.Concat(new object[]
 						{
 							"[FFA71C]",
 							byColumnName,
 							"[1EEC1D](",
-							num,
+							wornCount,
 							"/",
-							num2,
+							maxTier,
 							")"
 						});
 					}
@@ -546,10 +543,9 @@ public class ForPanelCompared : MonoBehaviour
 		XShowForDestroy[] componentsInChildren = transform5.GetComponentsInChildren<XShowForDestroy>();
 		if (componentsInChildren != null)
 		{
-			XShowForDestroy[] array = componentsInChildren;
-			for (int k = 0; k < array.Length; k++)
+			for (int k = 0; k < componentsInChildren.Length; k++)
 			{
-				XShowForDestroy xShowForDestroy = array[k];
+				XShowForDestroy xShowForDestroy = componentsInChildren[k];
 				if (xShowForDestroy.gameObject.name != "Label suitproperty")
 				{
 					UnityEngine.Object.DestroyImmediate(xShowForDestroy.gameObject);
@@ -558,15 +554,15 @@ public class ForPanelCompared : MonoBehaviour
 		}
 		Vector3 localPosition = transform10.transform.localPosition;
 		string value = "select * from type_equipsuitappend where equipsuitid = " + objectByGMID.GetSuitProperty + " and suitnumber = 2";
-		bool flag = LocalConifg.getInstance().getLocalItem(value, out localItem);
-		bool flag2 = false;
+		bool found = LocalConifg.getInstance().getLocalItem(value, out localItem);
+		bool tierMatched = false;
 		Transform transform12 = transform10;
-		// One row per tier from num3 to num2 inclusive. Each tier queries type_equipsuitappend for
+		// One row per tier from minTier to maxTier inclusive. Each tier queries type_equipsuitappend for
 		// that set and piece count.
-		for (int l = num3; l < num2 + 1; l++)
+		for (int l = minTier; l < maxTier + 1; l++)
 		{
 			string text = "(" + l + Localization.Localize("outfitdetail suit 1") + ")";
-			string text2 = string.Empty;
+			string tierText = string.Empty;
 			value = string.Concat(new object[]
 			{
 				"select * from type_equipsuitappend where equipsuitid = ",
@@ -578,21 +574,21 @@ public class ForPanelCompared : MonoBehaviour
 			{
 				localItem.close();
 			}
-			flag = LocalConifg.getInstance().getLocalItem(value, out localItem);
+			found = LocalConifg.getInstance().getLocalItem(value, out localItem);
 			float x = 0f;
-			int num4 = 0;
-			if (flag && localItem != null)
+			int entryCount = 0;
+			if (found && localItem != null)
 			{
 				while (localItem.read())
 				{
-					string text3 = string.Empty;
+					string entryText = string.Empty;
 					int byColumnName2 = localItem.getByColumnName("propertyid", 0);
 					int byColumnName3 = localItem.getByColumnName("propertytype", 0);
 					int byColumnName4 = localItem.getByColumnName("profession", 0);
 					// A profession of -1 means the bonus applies to every class.
 					if (byColumnName4 == -1 || byColumnName4 == (int)FTPlayerLocal.Instance().profession)
 					{
-						flag2 = true;
+						tierMatched = true;
 						// Mages show fight attributes 8, 11 and 13; other classes show 7, 10 and
 						// 12. Buff bonuses (propertytype 1) are shown for both.
 						if (FTPlayerLocal.Instance().profession == Profession.P_MAGE)
@@ -605,30 +601,30 @@ public class ForPanelCompared : MonoBehaviour
 								{
 									while (localItem2.read())
 									{
-										num4++;
-										string text4 = localItem2.getByColumnName("name", string.Empty);
+										entryCount++;
+										string buffName = localItem2.getByColumnName("name", string.Empty);
 										// Removes the first line break from a buff name so it fits
-										// on one line. A break at index 0 is left as is, and text3
+										// on one line. A break at index 0 is left as is, and entryText
 										// stays empty.
-										if (text4.Contains("\n"))
+										if (buffName.Contains("\n"))
 										{
-											int num5 = text4.IndexOf("\n");
-											if (num5 != 0)
+											int breakIndex = buffName.IndexOf("\n");
+											if (breakIndex != 0)
 											{
-												text3 = text4.Substring(0, num5) + text4.Substring(num5 + 1);
+												entryText = buffName.Substring(0, breakIndex) + buffName.Substring(breakIndex + 1);
 											}
 										}
 										else
 										{
-											text3 = localItem2.getByColumnName("name", string.Empty);
+											entryText = localItem2.getByColumnName("name", string.Empty);
 										}
 									}
 								}
 							}
 							else if (byColumnName2 == 8 || byColumnName2 == 11 || byColumnName2 == 13)
 							{
-								num4++;
-								text3 = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
+								entryCount++;
+								entryText = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
 							}
 						}
 						else if (byColumnName3 == 1)
@@ -639,67 +635,67 @@ public class ForPanelCompared : MonoBehaviour
 							{
 								while (localItem3.read())
 								{
-									num4++;
-									string text5 = localItem3.getByColumnName("name", string.Empty);
-									if (text5.Contains("\n"))
+									entryCount++;
+									string buffName = localItem3.getByColumnName("name", string.Empty);
+									if (buffName.Contains("\n"))
 									{
-										int num6 = text5.IndexOf("\n");
-										if (num6 != 0)
+										int breakIndex = buffName.IndexOf("\n");
+										if (breakIndex != 0)
 										{
-											text3 = text5.Substring(0, num6) + text5.Substring(num6 + 1);
+											entryText = buffName.Substring(0, breakIndex) + buffName.Substring(breakIndex + 1);
 										}
 									}
 									else
 									{
-										text3 = localItem3.getByColumnName("name", string.Empty);
+										entryText = localItem3.getByColumnName("name", string.Empty);
 									}
 								}
 							}
 						}
 						else if (byColumnName2 == 7 || byColumnName2 == 10 || byColumnName2 == 12)
 						{
-							num4++;
-							text3 = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
+							entryCount++;
+							entryText = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
 						}
-						string text6 = string.Empty;
+						string colorTag = string.Empty;
 						// Tiers whose count is at most the number of set pieces worn are shown
 						// green as active; the rest are grey.
-						if (l < num || l == num)
+						if (l < wornCount || l == wornCount)
 						{
-							text6 = "[1EEC1D]";
+							colorTag = "[1EEC1D]";
 						}
 						else
 						{
-							text6 = "[959595]";
+							colorTag = "[959595]";
 						}
-						if (num4 == 1)
+						if (entryCount == 1)
 						{
 							// The first entry of a tier gets no leading newline; later entries are
 							// joined with one.
-							text2 = text6 + text2 + text3;
+							tierText = colorTag + tierText + entryText;
 						}
 						else
 						{
-							text2 = string.Concat(new string[]
+							tierText = string.Concat(new string[]
 							{
-								text6,
-								text2,
+								colorTag,
+								tierText,
 								"\n",
-								text3
+								entryText
 							});
 						}
-						text = text6 + text;
+						text = colorTag + text;
 					}
 				}
 			}
 			// A tier row is created only when at least one entry matched the player's class. Each
 			// new row is placed below the previous one by that row's label height.
-			if (flag2)
+			if (tierMatched)
 			{
 				float y = FTFunctionClass.ComputeLabelSize(transform12.gameObject).y;
 				x = localPosition.y - y;
 				localPosition = new Vector3(localPosition.x, x, localPosition.z);
-				transform12 = this.ShowSuitPropertyOneByOne(localPosition, transform10, l, text2);
+				transform12 = this.ShowSuitPropertyOneByOne(localPosition, transform10, l, tierText);
 				if (transform11 != null)
 				{
 					if (this.m_equipvarity == Convert.ToInt32(EquipVarity.Weapon))
@@ -713,7 +709,7 @@ public class ForPanelCompared : MonoBehaviour
 						this.ShowSuitNumOneByOne(positon, transform11, l, text);
 					}
 				}
-				flag2 = false;
+				tierMatched = false;
 			}
 		}
 		localItem.close();
