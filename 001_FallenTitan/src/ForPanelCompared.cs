@@ -154,19 +154,19 @@ public class ForPanelCompared : MonoBehaviour
 			// added only for levels above zero, e.g. "+3" in yellow.
 			string txt = type_Object.s_color + type_Object.m_name + "[-]" + ((forgeLevelByGmid <= 0) ? string.Empty : ("[fcf923]+" + forgeLevelByGmid + "[-] "));
 			this.SetInfo(txt, "detail/first/Label name");
-			Transform transform2 = base.transform.transform.Find("detail/first/GameObject contain/already");
-			if (transform2 != null)
+			Transform alreadyMark = base.transform.transform.Find("detail/first/GameObject contain/already");
+			if (alreadyMark != null)
 			{
-				transform2.gameObject.SetActive(true);
-				UILabel component = transform2.GetComponent<UILabel>();
+				alreadyMark.gameObject.SetActive(true);
+				UILabel component = alreadyMark.GetComponent<UILabel>();
 				component.text = Localization.Localize("outfitdetail already");
 			}
 		}
 		string text = string.Empty;
 		if (localItem != null && localItem.read())
 		{
-			int byColumnName = localItem.getByColumnName("maxdurability", 0);
-			this.SetInfo(byColumnName.ToString(), "detail/Panel show/list/Label durable");
+			int maxDurability = localItem.getByColumnName("maxdurability", 0);
+			this.SetInfo(maxDurability.ToString(), "detail/Panel show/list/Label durable");
 			string str = Localization.Localize(string.Join(" ", new string[]
 			{
 				"professional",
@@ -181,15 +181,15 @@ public class ForPanelCompared : MonoBehaviour
 			Transform transform3 = base.transform.Find("detail/Panel show/refine");
 			if (transform3 != null)
 			{
-				Transform transform4 = transform3;
+				Transform refineBlock = transform3;
 				transform3 = base.transform.Find("detail/Panel show/refine/Label RefineLevel");
-				UILabel component2 = transform3.GetComponent<UILabel>();
+				UILabel refineLevelLabel = transform3.GetComponent<UILabel>();
 				transform3 = base.transform.Find("detail/Panel show/refine/left");
-				UILabel component3 = transform3.GetComponent<UILabel>();
+				UILabel refineLabel = transform3.GetComponent<UILabel>();
 				Smithy_Infor smithyInforByGMID = SmithyManager.GetInstance().GetSmithyInforByGMID(this.m_gmid, true);
 				// The refine block is shown only when the refine level is above zero.
-				transform4.gameObject.SetActive((smithyInforByGMID.RefineInfo.Level <= 0) ? false : true);
-				component2.text = smithyInforByGMID.RefineInfo.Level + string.Empty;
+				refineBlock.gameObject.SetActive((smithyInforByGMID.RefineInfo.Level <= 0) ? false : true);
+				refineLevelLabel.text = smithyInforByGMID.RefineInfo.Level + string.Empty;
 				Profession profession = Utility.GetProfession(FTPlayerLocal.roleInfo.m_profession);
 				List<float> equipProp = smithyInforByGMID.RefineInfo.GetEquipProp(this.m_typeid, profession);
 				List<EquipProperty> epList = smithyInforByGMID.RefineInfo.GetEpList();
@@ -220,10 +220,10 @@ public class ForPanelCompared : MonoBehaviour
 						}
 					}
 				}
-				component3.text = refineText;
+				refineLabel.text = refineText;
 			}
-			Transform transform5 = base.transform.Find("detail/basic/left");
-			if (transform5 == null)
+			Transform basicTemplate = base.transform.Find("detail/basic/left");
+			if (basicTemplate == null)
 			{
 				Helper.LogError("Error ! Can't find left ");
 				if (uITable != null)
@@ -232,7 +232,7 @@ public class ForPanelCompared : MonoBehaviour
 				}
 				return;
 			}
-			transform5.gameObject.SetActive(true);
+			basicTemplate.gameObject.SetActive(true);
 			// Earlier clones are destroyed before rebuilding so that reopening the panel does not
 			// stack duplicate rows; the "left" template is kept because it is the clone source.
 			XShowForDestroy[] componentsInChildren = base.transform.Find("detail/basic").GetComponentsInChildren<XShowForDestroy>();
@@ -250,8 +250,8 @@ public class ForPanelCompared : MonoBehaviour
 				}
 			}
 			int shownCount = 0;
-			Transform parent = transform5.transform.parent;
-			float x = transform5.transform.localPosition.x;
+			Transform parent = basicTemplate.transform.parent;
+			float x = basicTemplate.transform.localPosition.x;
 			// Columns from index 13 up to, but not including, the last column are read as base
 			// stat values; the loop depends on the type_equip column order. Only values above zero
 			// get a row.
@@ -266,13 +266,13 @@ public class ForPanelCompared : MonoBehaviour
 					if ((value == "phyattack" && FTPlayerLocal.Instance().profession != Profession.P_MAGE) || (value == "magattack" && FTPlayerLocal.Instance().profession == Profession.P_MAGE) || (value != "phyattack" && value != "magattack"))
 					{
 						shownCount++;
-						GameObject gameObject = UnityEngine.Object.Instantiate(transform5.gameObject) as GameObject;
+						GameObject gameObject = UnityEngine.Object.Instantiate(basicTemplate.gameObject) as GameObject;
 						gameObject.name = SmithyManager.GetInstance().GetFightAttributeByName(value).ToString();
 						// Rows are stacked 33 units apart below the template; for example, the
 						// third shown stat sits at template y minus 66.
-						this.CloneLabel(gameObject, new Vector3(x, (float)(transform5.transform.localPosition.y - (float)(33 * (shownCount - 1))), 0f), parent);
-						UILabel component4 = gameObject.GetComponent<UILabel>();
-						component4.text = string.Join(string.Empty, new string[]
+						this.CloneLabel(gameObject, new Vector3(x, basicTemplate.transform.localPosition.y - (float)(33 * (shownCount - 1)), 0f), parent);
+						UILabel statLabel = gameObject.GetComponent<UILabel>();
+						statLabel.text = string.Join(string.Empty, new string[]
 						{
 							Localization.Localize(value),
 							" +",
@@ -282,24 +282,24 @@ public class ForPanelCompared : MonoBehaviour
 				}
 			}
 			// The "left" template is hidden again after cloning, so only the clones stay visible.
-			transform5.gameObject.SetActive(false);
+			basicTemplate.gameObject.SetActive(false);
 		}
 		// localItem is closed outside the null check, so getLocalItem must always return a reader
 		// here.
 		localItem.close();
-		Transform transform6 = base.transform.Find("detail/Panel show/suit");
+		Transform suitBlock = base.transform.Find("detail/Panel show/suit");
 		// -1 means the piece belongs to no set, so the set section is hidden.
 		if (objectByGMID.GetSuitProperty != -1)
 		{
-			transform6.gameObject.SetActive(true);
+			suitBlock.gameObject.SetActive(true);
 			this.ShowSuit();
 		}
 		else
 		{
-			transform6.gameObject.SetActive(false);
+			suitBlock.gameObject.SetActive(false);
 		}
-		Transform transform7 = base.transform.Find("detail/Panel show/forge/left");
-		if (transform7 == null)
+		Transform forgeTemplate = base.transform.Find("detail/Panel show/forge/left");
+		if (forgeTemplate == null)
 		{
 			Helper.LogError("Error ! Can't find left ");
 			if (uITable != null)
@@ -308,7 +308,7 @@ public class ForPanelCompared : MonoBehaviour
 			}
 			return;
 		}
-		transform7.gameObject.SetActive(true);
+		forgeTemplate.gameObject.SetActive(true);
 		XShowForDestroy[] componentsInChildren2 = base.transform.Find("detail/Panel show/forge").GetComponentsInChildren<XShowForDestroy>();
 		if (componentsInChildren2 != null)
 		{
@@ -321,36 +321,36 @@ public class ForPanelCompared : MonoBehaviour
 				}
 			}
 		}
-		int forgeLevelByGmid2 = forge_Info.GetForgeLevelByGmid(this.m_gmid);
-		Transform transform8 = base.transform.Find("detail/Panel show/forge");
-		transform8.gameObject.SetActive(false);
-		if (forgeLevelByGmid2 > 0)
+		int forgeLevel = forge_Info.GetForgeLevelByGmid(this.m_gmid);
+		Transform forgeBlock = base.transform.Find("detail/Panel show/forge");
+		forgeBlock.gameObject.SetActive(false);
+		if (forgeLevel > 0)
 		{
-			transform8.gameObject.SetActive(true);
+			forgeBlock.gameObject.SetActive(true);
 			Transform transform9 = base.transform.Find("detail/Panel show/forge/Label_ForgeLevel");
 			if (transform9 != null)
 			{
-				UILabel component5 = transform9.GetComponent<UILabel>();
-				component5.text = forgeLevelByGmid2 + string.Empty;
+				UILabel forgeLevelLabel = transform9.GetComponent<UILabel>();
+				forgeLevelLabel.text = forgeLevel + string.Empty;
 			}
 			transform9 = base.transform.Find("detail/Panel show/forge/Label_ForgeDes");
 			if (transform9 != null)
 			{
-				UILabel component6 = transform9.GetComponent<UILabel>();
-				component6.text = text + string.Empty;
+				UILabel forgeDesLabel = transform9.GetComponent<UILabel>();
+				forgeDesLabel.text = text + string.Empty;
 			}
 		}
 		Equip_Info equip_Info = new Equip_Info();
-		Transform transform10 = base.transform.Find("detail/first/score");
+		Transform scoreBlock = base.transform.Find("detail/first/score");
 		// Score and durability depend on extras already cached for this gmid. Without them the
 		// panel ends early, and the durability wait never starts.
 		this.m_equipextra.m_equip_extra.TryGetValue(objectByGMID.GMID, out equip_Info);
 		if (equip_Info == null)
 		{
 			Helper.LogError("PLease check out");
-			if (transform10 != null)
+			if (scoreBlock != null)
 			{
-				transform10.gameObject.SetActive(false);
+				scoreBlock.gameObject.SetActive(false);
 			}
 			if (uITable != null)
 			{
@@ -373,22 +373,22 @@ public class ForPanelCompared : MonoBehaviour
 		// A grade of zero or below hides the score block.
 		if (equip_Info.grade == 0 || equip_Info.grade < 0)
 		{
-			if (transform10 != null)
+			if (scoreBlock != null)
 			{
-				transform10.gameObject.SetActive(false);
+				scoreBlock.gameObject.SetActive(false);
 			}
 		}
 		else
 		{
-			if (transform10 != null)
+			if (scoreBlock != null)
 			{
-				transform10.gameObject.SetActive(true);
+				scoreBlock.gameObject.SetActive(true);
 			}
-			Transform transform11 = base.transform.Find("detail/first/score/Label score");
-			if (transform11 != null)
+			Transform scoreLabelNode = base.transform.Find("detail/first/score/Label score");
+			if (scoreLabelNode != null)
 			{
-				UILabel component7 = transform11.GetComponent<UILabel>();
-				component7.text = equip_Info.grade.ToString();
+				UILabel scoreLabel = scoreLabelNode.GetComponent<UILabel>();
+				scoreLabel.text = equip_Info.grade.ToString();
 			}
 		}
 		// Started only after the whole layout is built, so the durability label it writes into
@@ -445,40 +445,40 @@ public class ForPanelCompared : MonoBehaviour
 		int wornCount = 0;
 		int maxTier = 0;
 		int minTier = 0;
-		Transform transform = base.gameObject.transform.Find("detail/Panel show/suit");
-		Transform transform2 = transform.transform.Find("defend");
-		Transform transform3 = transform.transform.Find("suitPartUI");
-		Transform transform4 = base.gameObject.transform.Find("detail/Panel show/weapon");
-		Transform transform5 = null;
+		Transform suitBlock = base.gameObject.transform.Find("detail/Panel show/suit");
+		Transform defendBlock = suitBlock.transform.Find("defend");
+		Transform suitParts = suitBlock.transform.Find("suitPartUI");
+		Transform weaponBlock = base.gameObject.transform.Find("detail/Panel show/weapon");
+		Transform tierBlock = null;
 		if (this.m_equipvarity == Convert.ToInt32(EquipVarity.Weapon))
 		{
-			transform.gameObject.SetActive(false);
-			transform4.gameObject.SetActive(true);
+			suitBlock.gameObject.SetActive(false);
+			weaponBlock.gameObject.SetActive(true);
 			maxTier = 1;
 			minTier = 1;
-			transform5 = transform4.transform;
+			tierBlock = weaponBlock.transform;
 		}
 		else
 		{
-			transform2.gameObject.SetActive(true);
-			transform3.gameObject.SetActive(true);
-			transform4.gameObject.SetActive(false);
-			transform5 = transform2.transform;
+			defendBlock.gameObject.SetActive(true);
+			suitParts.gameObject.SetActive(true);
+			weaponBlock.gameObject.SetActive(false);
+			tierBlock = defendBlock.transform;
 			maxTier = 8;
 			minTier = 2;
 			// Resets slot markers 1 to 8 to the unlit sprite before the worn pieces relight them.
 			for (int i = 1; i < 9; i++)
 			{
-				Transform transform6 = transform3.transform.Find("lighten " + i);
-				if (transform6 != null)
+				Transform slotMarker = suitParts.transform.Find("lighten " + i);
+				if (slotMarker != null)
 				{
-					UISprite component = transform6.GetComponent<UISprite>();
+					UISprite component = slotMarker.GetComponent<UISprite>();
 					component.spriteName = "label_11_1";
 				}
 			}
 		}
 		Bag bagByType = PlayerBagManager.getInstance().getBagByType(BagType.BT_Dress);
-		for (int j = 0; (long)j < (long)((ulong)bagByType.GridCount); j++)
+		for (int j = 0; j < bagByType.GridCount; j++)
 		{
 			BagObject gridByIndex = bagByType.getGridByIndex(j);
 			if (gridByIndex != null && gridByIndex.GetSuitProperty != -1 && gridByIndex.GetSuitProperty == objectByGMID.GetSuitProperty)
@@ -486,28 +486,28 @@ public class ForPanelCompared : MonoBehaviour
 				wornCount++;
 				// The grid index j selects the "lighten j" marker, so bag slot order must match
 				// the marker names.
-				this.LightenSuitPosi(transform3, j);
+				this.LightenSuitPosi(suitParts, j);
 			}
 		}
-		Transform transform7 = transform4.transform.Find("Label suitname");
-		Transform transform8 = transform4.transform.Find("Sprite (icon_16)");
+		Transform weaponSuitName = weaponBlock.transform.Find("Label suitname");
+		Transform weaponSuitIcon = weaponBlock.transform.Find("Sprite (icon_16)");
 		localItem localItem;
 		LocalConifg.getInstance().getLocalItem("type_equipsuit", (uint)objectByGMID.GetSuitProperty, out localItem);
 		if (localItem != null && localItem.read())
 		{
-			string byColumnName = localItem.getByColumnName("name", string.Empty);
-			if (transform5 != null)
+			string suitName = localItem.getByColumnName("name", string.Empty);
+			if (tierBlock != null)
 			{
-				Transform transform9 = transform5.transform.Find("Label suitname");
-				if (transform9 != null)
+				Transform suitNameNode = tierBlock.transform.Find("Label suitname");
+				if (suitNameNode != null)
 				{
-					UILabel component2 = transform9.GetComponent<UILabel>();
+					UILabel suitNameLabel = suitNameNode.GetComponent<UILabel>();
 					if (maxTier > 1)
 					{
-						component2.text = string.Concat(new object[]
+						suitNameLabel.text = string.Concat(new object[]
 						{
 							"[FFA71C]",
-							byColumnName,
+							suitName,
 							"[1EEC1D](",
 							wornCount,
 							"/",
@@ -517,30 +517,30 @@ public class ForPanelCompared : MonoBehaviour
 					}
 					else
 					{
-						if (transform8 != null)
+						if (weaponSuitIcon != null)
 						{
-							transform8.gameObject.SetActive(true);
+							weaponSuitIcon.gameObject.SetActive(true);
 						}
-						if (transform7 != null)
+						if (weaponSuitName != null)
 						{
-							transform7.gameObject.SetActive(true);
-							UILabel component3 = transform7.GetComponent<UILabel>();
-							component3.text = "[FFA71C]" + Localization.Localize("outfitdetail stable 7");
+							weaponSuitName.gameObject.SetActive(true);
+							UILabel weaponSuitNameLabel = weaponSuitName.GetComponent<UILabel>();
+							weaponSuitNameLabel.text = "[FFA71C]" + Localization.Localize("outfitdetail stable 7");
 						}
 					}
 				}
 			}
 		}
 		localItem.close();
-		Transform transform10 = transform5.transform.Find("Label suitproperty");
-		Transform transform11 = transform5.transform.Find("Label NumDes");
-		UILabel uILabel = null;
-		if (transform11 != null)
+		Transform propertyTemplate = tierBlock.transform.Find("Label suitproperty");
+		Transform numDesTemplate = tierBlock.transform.Find("Label NumDes");
+		UILabel numDesLabel = null;
+		if (numDesTemplate != null)
 		{
-			uILabel = transform11.GetComponent<UILabel>();
+			numDesLabel = numDesTemplate.GetComponent<UILabel>();
 		}
-		transform10.gameObject.SetActive(true);
-		XShowForDestroy[] componentsInChildren = transform5.GetComponentsInChildren<XShowForDestroy>();
+		propertyTemplate.gameObject.SetActive(true);
+		XShowForDestroy[] componentsInChildren = tierBlock.GetComponentsInChildren<XShowForDestroy>();
 		if (componentsInChildren != null)
 		{
 			for (int k = 0; k < componentsInChildren.Length; k++)
@@ -552,11 +552,11 @@ public class ForPanelCompared : MonoBehaviour
 				}
 			}
 		}
-		Vector3 localPosition = transform10.transform.localPosition;
+		Vector3 localPosition = propertyTemplate.transform.localPosition;
 		string value = "select * from type_equipsuitappend where equipsuitid = " + objectByGMID.GetSuitProperty + " and suitnumber = 2";
 		bool found = LocalConifg.getInstance().getLocalItem(value, out localItem);
 		bool tierMatched = false;
-		Transform transform12 = transform10;
+		Transform lastRow = propertyTemplate;
 		// One row per tier from minTier to maxTier inclusive. Each tier queries type_equipsuitappend for
 		// that set and piece count.
 		for (int l = minTier; l < maxTier + 1; l++)
@@ -582,27 +582,27 @@ public class ForPanelCompared : MonoBehaviour
 				while (localItem.read())
 				{
 					string entryText = string.Empty;
-					int byColumnName2 = localItem.getByColumnName("propertyid", 0);
-					int byColumnName3 = localItem.getByColumnName("propertytype", 0);
-					int byColumnName4 = localItem.getByColumnName("profession", 0);
+					int propertyId = localItem.getByColumnName("propertyid", 0);
+					int propertyType = localItem.getByColumnName("propertytype", 0);
+					int propertyProfession = localItem.getByColumnName("profession", 0);
 					// A profession of -1 means the bonus applies to every class.
-					if (byColumnName4 == -1 || byColumnName4 == (int)FTPlayerLocal.Instance().profession)
+					if (propertyProfession == -1 || propertyProfession == (int)FTPlayerLocal.Instance().profession)
 					{
 						tierMatched = true;
 						// Mages show fight attributes 8, 11 and 13; other classes show 7, 10 and
 						// 12. Buff bonuses (propertytype 1) are shown for both.
 						if (FTPlayerLocal.Instance().profession == Profession.P_MAGE)
 						{
-							if (byColumnName3 == 1)
+							if (propertyType == 1)
 							{
-								localItem localItem2;
-								LocalConifg.getInstance().getLocalItem("type_buff_client", (uint)byColumnName2, out localItem2);
-								if (localItem2 != null)
+								localItem buffItem;
+								LocalConifg.getInstance().getLocalItem("type_buff_client", (uint)propertyId, out buffItem);
+								if (buffItem != null)
 								{
-									while (localItem2.read())
+									while (buffItem.read())
 									{
 										entryCount++;
-										string buffName = localItem2.getByColumnName("name", string.Empty);
+										string buffName = buffItem.getByColumnName("name", string.Empty);
 										// Removes the first line break from a buff name so it fits
 										// on one line. A break at index 0 is left as is, and entryText
 										// stays empty.
@@ -616,27 +616,27 @@ public class ForPanelCompared : MonoBehaviour
 										}
 										else
 										{
-											entryText = localItem2.getByColumnName("name", string.Empty);
+											entryText = buffItem.getByColumnName("name", string.Empty);
 										}
 									}
 								}
 							}
-							else if (byColumnName2 == 8 || byColumnName2 == 11 || byColumnName2 == 13)
+							else if (propertyId == 8 || propertyId == 11 || propertyId == 13)
 							{
 								entryCount++;
-								entryText = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
+								entryText = Localization.Localize("enFightAttribute " + propertyId) + "+ " + localItem.getByColumnName("propertyvalue", 0);
 							}
 						}
-						else if (byColumnName3 == 1)
+						else if (propertyType == 1)
 						{
-							localItem localItem3;
-							LocalConifg.getInstance().getLocalItem("type_buff_client", (uint)byColumnName2, "buffid", out localItem3);
-							if (localItem3 != null)
+							localItem buffItem;
+							LocalConifg.getInstance().getLocalItem("type_buff_client", (uint)propertyId, "buffid", out buffItem);
+							if (buffItem != null)
 							{
-								while (localItem3.read())
+								while (buffItem.read())
 								{
 									entryCount++;
-									string buffName = localItem3.getByColumnName("name", string.Empty);
+									string buffName = buffItem.getByColumnName("name", string.Empty);
 									if (buffName.Contains("\n"))
 									{
 										int breakIndex = buffName.IndexOf("\n");
@@ -647,15 +647,15 @@ public class ForPanelCompared : MonoBehaviour
 									}
 									else
 									{
-										entryText = localItem3.getByColumnName("name", string.Empty);
+										entryText = buffItem.getByColumnName("name", string.Empty);
 									}
 								}
 							}
 						}
-						else if (byColumnName2 == 7 || byColumnName2 == 10 || byColumnName2 == 12)
+						else if (propertyId == 7 || propertyId == 10 || propertyId == 12)
 						{
 							entryCount++;
-							entryText = Localization.Localize("enFightAttribute " + byColumnName2) + "+ " + localItem.getByColumnName("propertyvalue", 0);
+							entryText = Localization.Localize("enFightAttribute " + propertyId) + "+ " + localItem.getByColumnName("propertyvalue", 0);
 						}
 						string colorTag = string.Empty;
 						// Tiers whose count is at most the number of set pieces worn are shown
@@ -692,21 +692,21 @@ public class ForPanelCompared : MonoBehaviour
 			// new row is placed below the previous one by that row's label height.
 			if (tierMatched)
 			{
-				float y = FTFunctionClass.ComputeLabelSize(transform12.gameObject).y;
+				float y = FTFunctionClass.ComputeLabelSize(lastRow.gameObject).y;
 				x = localPosition.y - y;
 				localPosition = new Vector3(localPosition.x, x, localPosition.z);
-				transform12 = this.ShowSuitPropertyOneByOne(localPosition, transform10, l, tierText);
-				if (transform11 != null)
+				lastRow = this.ShowSuitPropertyOneByOne(localPosition, propertyTemplate, l, tierText);
+				if (numDesTemplate != null)
 				{
 					if (this.m_equipvarity == Convert.ToInt32(EquipVarity.Weapon))
 					{
-						uILabel.gameObject.SetActive(true);
-						uILabel.text = text;
+						numDesLabel.gameObject.SetActive(true);
+						numDesLabel.text = text;
 					}
 					else
 					{
-						Vector3 positon = new Vector3(transform11.transform.localPosition.x, x, transform11.transform.localPosition.z);
-						this.ShowSuitNumOneByOne(positon, transform11, l, text);
+						Vector3 positon = new Vector3(numDesTemplate.transform.localPosition.x, x, numDesTemplate.transform.localPosition.z);
+						this.ShowSuitNumOneByOne(positon, numDesTemplate, l, text);
 					}
 				}
 				tierMatched = false;
@@ -714,7 +714,7 @@ public class ForPanelCompared : MonoBehaviour
 		}
 		localItem.close();
 		// The "Label suitproperty" template is hidden after the tier clones are made from it.
-		transform10.gameObject.SetActive(false);
+		propertyTemplate.gameObject.SetActive(false);
 	}
 
 	private Transform ShowSuitNumOneByOne(Vector3 positon, Transform sample, int i, string show)
