@@ -58,8 +58,8 @@ public class FigthMain_Listen : MonoBehaviour
 
 	private void ClickAutoFight()
 	{
-		bool flag = !FTPlayerLocal.Instance().autoBattle;
-		FTPlayerLocal.Instance().autoBattle = flag;
+		bool autoBattleOn = !FTPlayerLocal.Instance().autoBattle;
+		FTPlayerLocal.Instance().autoBattle = autoBattleOn;
 	}
 
 	private void ClickExit()
@@ -131,21 +131,21 @@ public class FigthMain_Listen : MonoBehaviour
 	/// </summary>
 	public string GetBlood(int hpNow, int hp)
 	{
-		float num = 187f / (float)hp * (float)hpNow;
-		float num2 = 15f + num;
+		float fillLength = 187f / (float)hp * (float)hpNow;
+		float fillScale = 15f + fillLength;
 		// A width near zero is replaced by 0.001 so the sprite's x scale never becomes exactly
 		// zero.
-		if (num2 < 0.001f && num2 > -0.001f)
+		if (fillScale < 0.001f && fillScale > -0.001f)
 		{
-			num2 = 0.001f;
+			fillScale = 0.001f;
 		}
-		this.hp_fill.transform.localScale = new Vector3(num2, 18f, 1f);
+		this.hp_fill.transform.localScale = new Vector3(fillScale, 18f, 1f);
 		float x;
 		// The highlight sits 5 units past the end of the filled part. At 50/100 that is x = 65 +
 		// 93.5 + 5 = 163.5. With nothing filled it stays at 65.
-		if (num > 0f)
+		if (fillLength > 0f)
 		{
-			x = 65f + num + 5f;
+			x = 65f + fillLength + 5f;
 		}
 		else
 		{

@@ -85,15 +85,15 @@ internal class FlyerManager
         }
         if (this.m_DeleteFlyers.Count != 0)
         {
-            foreach (Flyer current2 in this.m_DeleteFlyers)
+            foreach (Flyer deadFlyer in this.m_DeleteFlyers)
             {
-                if (this.m_Flyers.Contains(current2))
+                if (this.m_Flyers.Contains(deadFlyer))
                 {
-                    this.m_Flyers.Remove(current2);
+                    this.m_Flyers.Remove(deadFlyer);
                 }
-                if (current2 != null)
+                if (deadFlyer != null)
                 {
-                    UnityEngine.Object.Destroy(current2.gameObject);
+                    UnityEngine.Object.Destroy(deadFlyer.gameObject);
                 }
             }
             this.m_DeleteFlyers.Clear();

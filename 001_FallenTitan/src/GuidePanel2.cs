@@ -60,8 +60,8 @@ public class GuidePanel2 : MonoBehaviour
 		Utility.SetTexture(obj, component);
 		// The "xxx" placeholder stands in for the name when typeId has no Type_Object, so the
 		// format never receives null.
-		string text2 = string.Format(Localization.Localize("Dialog_tips 1"), obj != null ? obj.m_name : "xxx");
-		Helper.ChangeLabeText(transform, "getWay", text2);
+		string getWayText = string.Format(Localization.Localize("Dialog_tips 1"), obj != null ? obj.m_name : "xxx");
+		Helper.ChangeLabeText(transform, "getWay", getWayText);
 		// GetGoodGetWay fills list by ref; when it leaves it null the panel shows only the header
 		// and icon.
 		Smithy_LocalTable.GetGoodGetWay((int)typeId, ref list);
@@ -69,12 +69,12 @@ public class GuidePanel2 : MonoBehaviour
 		{
 			return;
 		}
-		Transform transform2 = transform.Find("PanelTable/item");
+		Transform itemTemplate = transform.Find("PanelTable/item");
 		for (int i = 0; i < list.Count; i++)
 		{
 			// Each clone is pushed down 60 units per index, so row 2 sits 120 units below the
 			// template.
-			GameObject gameObject = transform2.Clone(transform2.parent);
+			GameObject gameObject = itemTemplate.Clone(itemTemplate.parent);
 			gameObject.transform.localPosition += i * 60 * Vector3.down;
 			GuidePath guidePath = list[i];
 			if (guidePath != null)

@@ -396,38 +396,38 @@ public class Information_Source_Manager
 	/// </summary>
 	public void IsExistInfomation()
 	{
-		bool flag = false;
+		bool hasNotice = false;
 
 		//trade
 		if(tradeplayer.Count != 0) 
 		{
-			flag = true;
+			hasNotice = true;
 		}
 		//friend
 		else if(m_friend_info.Count != 0)
 		{
-			flag = true;
+			hasNotice = true;
 		}
 		else if(m_System_info.Count != 0 && system_info_isshow)
 		{
-			flag = true;
+			hasNotice = true;
 		}
 		//team
 		else if(m_team_info.Count != 0)
 		{
-			flag = true;
+			hasNotice = true;
 		}
 		//union
 		else if(m_Union_info.Count != 0) 
 		{
-			flag = true;
+			hasNotice = true;
 		}
         else if (m_equip_info.Count != 0)
         {
-            flag = true;
+            hasNotice = true;
         }
 
-        if (flag)
+        if (hasNotice)
         {
             NotifyMainUIChangeIcon(true);
         }

@@ -124,8 +124,8 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
         // reads that id.
         UnLockSystem info = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACTIVITY);
         bool isopen = info.is_open;
-        bool flag = Guide_Model.guide_num[(int)NewGuidelines.NG_ACTIVITYFB_GOBLIN];
-        if (isopen && flag)
+        bool guideFlag = Guide_Model.guide_num[(int)NewGuidelines.NG_ACTIVITYFB_GOBLIN];
+        if (isopen && guideFlag)
         {
             int id = (int)ActivityEnum.AE_GLOBIN_ATTACK;
             LimitedActivityManager.GetManager().ActivityID = id;
@@ -144,8 +144,8 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
     {
         UnLockSystem info = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACTIVITY);
         bool isopen = info.is_open;
-        bool flag = Guide_Model.guide_num[(int)NewGuidelines.NG_ACTIVITYFB_TRAP];
-        if (isopen && flag)
+        bool guideFlag = Guide_Model.guide_num[(int)NewGuidelines.NG_ACTIVITYFB_TRAP];
+        if (isopen && guideFlag)
         {
             int id = (int)ActivityEnum.AE_TRAP_HOLD;
             LimitedActivityManager.GetManager().ActivityID = id;
@@ -165,8 +165,8 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
     {
         UnLockSystem info = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACTIVITY);
         bool isopen = info.is_open;
-        bool flag = Guide_Model.guide_num[(int)NewGuidelines.NG_LimitActivity];
-        if (isopen && flag)
+        bool guideFlag = Guide_Model.guide_num[(int)NewGuidelines.NG_LimitActivity];
+        if (isopen && guideFlag)
         {
             int id = (int)ActivityEnum.AE_LAFUER;
             LimitedActivityManager.GetManager().ActivityID = id;

@@ -106,24 +106,24 @@ public class MiningUiListener : MonoBehaviour
 			this.m_Lead.localRotation = Quaternion.identity;
 			this.m_Lead.localScale = Vector3.one;
 			UIAtlas uIAtlas = Resources.Load("ui/scene_main/guide Atlas", typeof(UIAtlas)) as UIAtlas;
-			Transform transform = new GameObject("hand").transform;
-			transform.parent = this.m_Lead;
-			transform.localPosition = new Vector3(44f, -57f, 0f);
-			transform.localRotation = Quaternion.identity;
-			transform.localScale = Vector3.one;
-			transform.gameObject.AddComponent<UISprite>().atlas = uIAtlas;
-			SpriteAnimation spriteAnimation = transform.gameObject.AddComponent<SpriteAnimation>();
-			spriteAnimation.is_loop = true;
-			spriteAnimation.key = "shou_";
-			Transform transform2 = new GameObject("round").transform;
-			transform2.parent = this.m_Lead;
-			transform2.localPosition = Vector3.zero;
-			transform2.localRotation = Quaternion.identity;
-			transform2.localScale = Vector3.one;
-			transform2.gameObject.AddComponent<UISprite>().atlas = uIAtlas;
-			SpriteAnimation spriteAnimation2 = transform2.gameObject.AddComponent<SpriteAnimation>();
-			spriteAnimation2.is_loop = true;
-			spriteAnimation2.key = "quan_";
+			Transform hand = new GameObject("hand").transform;
+			hand.parent = this.m_Lead;
+			hand.localPosition = new Vector3(44f, -57f, 0f);
+			hand.localRotation = Quaternion.identity;
+			hand.localScale = Vector3.one;
+			hand.gameObject.AddComponent<UISprite>().atlas = uIAtlas;
+			SpriteAnimation handAnimation = hand.gameObject.AddComponent<SpriteAnimation>();
+			handAnimation.is_loop = true;
+			handAnimation.key = "shou_";
+			Transform circle = new GameObject("round").transform;
+			circle.parent = this.m_Lead;
+			circle.localPosition = Vector3.zero;
+			circle.localRotation = Quaternion.identity;
+			circle.localScale = Vector3.one;
+			circle.gameObject.AddComponent<UISprite>().atlas = uIAtlas;
+			SpriteAnimation circleAnimation = circle.gameObject.AddComponent<SpriteAnimation>();
+			circleAnimation.is_loop = true;
+			circleAnimation.key = "quan_";
 		}
 		else
 		{
@@ -144,12 +144,12 @@ public class MiningUiListener : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 pos2 = sceneCamera.WorldToScreenPoint(pos);
-		pos2.z = 0f;
-		pos2.x -= Screen.width / 2f;
-		pos2.y -= Screen.height / 2f;
-		pos2 *= uICamera.orthographicSize;
-		this.m_Lead.localPosition = pos2;
+		Vector3 screenPos = sceneCamera.WorldToScreenPoint(pos);
+		screenPos.z = 0f;
+		screenPos.x -= Screen.width / 2f;
+		screenPos.y -= Screen.height / 2f;
+		screenPos *= uICamera.orthographicSize;
+		this.m_Lead.localPosition = screenPos;
 	}
 
 	public void endLead(bool isDes)
@@ -190,11 +190,11 @@ public class MiningUiListener : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 pos2 = sceneCamera.WorldToScreenPoint(pos);
-		pos2.z = 0f;
-		pos2.x -= Screen.width / 2f;
-		pos2.y -= Screen.height / 2f;
-		pos2 *= uICamera.orthographicSize;
-		this.m_Lead.localPosition = pos2;
+		Vector3 screenPos = sceneCamera.WorldToScreenPoint(pos);
+		screenPos.z = 0f;
+		screenPos.x -= Screen.width / 2f;
+		screenPos.y -= Screen.height / 2f;
+		screenPos *= uICamera.orthographicSize;
+		this.m_Lead.localPosition = screenPos;
 	}
 }

@@ -167,9 +167,9 @@ namespace FallenTitan {
 
         public int GetChapterId(string name) {
             foreach (KeyValuePair<int, FTWorldInformation.City> cityPair in this.citys) {
-                foreach (KeyValuePair<int, FTWorldInformation.Chapter> i0 in cityPair.Value.chapters) {
-                    if (i0.Value.name == name) {
-                        return i0.Value.id;
+                foreach (KeyValuePair<int, FTWorldInformation.Chapter> chapterPair in cityPair.Value.chapters) {
+                    if (chapterPair.Value.name == name) {
+                        return chapterPair.Value.id;
                     }
                 }
             }
@@ -182,21 +182,21 @@ namespace FallenTitan {
         /// the world entry. Returns null when nothing matches.
         /// </summary>
         public string getSceneIdById(int id) {
-            foreach (FTWorldInformation.City i0 in this.citys.Values) {
-                if (i0.id == id) {
-                    return i0.sceneId;
+            foreach (FTWorldInformation.City city in this.citys.Values) {
+                if (city.id == id) {
+                    return city.sceneId;
                 }
-                foreach (FTWorldInformation.Chapter i1 in i0.chapters.Values) {
-                    foreach (FTWorldInformation.Dungeon i2 in i1.dungeons.Values) {
-                        if (i2.id == id) {
-                            return i2.sceneId;
+                foreach (FTWorldInformation.Chapter chapter in city.chapters.Values) {
+                    foreach (FTWorldInformation.Dungeon dungeon in chapter.dungeons.Values) {
+                        if (dungeon.id == id) {
+                            return dungeon.sceneId;
                         }
                     }
                 }
             }
-            foreach (FTWorldInformation.SceneInfo i0 in this.m_OtherSceneData.Values) {
-                if (i0.id == id) {
-                    return i0.sceneId;
+            foreach (FTWorldInformation.SceneInfo sceneInfo in this.m_OtherSceneData.Values) {
+                if (sceneInfo.id == id) {
+                    return sceneInfo.sceneId;
                 }
             }
             return null;
@@ -206,11 +206,11 @@ namespace FallenTitan {
         /// Only world dungeons are searched; scenes from the other-scene file never match.
         /// </summary>
         public FTWorldInformation.Dungeon getDungeonInfo(int id) {
-            foreach (FTWorldInformation.City i0 in this.citys.Values) {
-                foreach (FTWorldInformation.Chapter i1 in i0.chapters.Values) {
-                    foreach (FTWorldInformation.Dungeon i2 in i1.dungeons.Values) {
-                        if (i2.id == id) {
-                            return i2;
+            foreach (FTWorldInformation.City city in this.citys.Values) {
+                foreach (FTWorldInformation.Chapter chapter in city.chapters.Values) {
+                    foreach (FTWorldInformation.Dungeon dungeon in chapter.dungeons.Values) {
+                        if (dungeon.id == id) {
+                            return dungeon;
                         }
                     }
                 }
@@ -243,11 +243,11 @@ namespace FallenTitan {
         /// </summary>
         public FTWorldInformation.Dungeon[] GetDungeons(int chapterId) {
             foreach (KeyValuePair<int, FTWorldInformation.City> cityPair in this.citys) {
-                foreach (KeyValuePair<int, FTWorldInformation.Chapter> i0 in cityPair.Value.chapters) {
-                    if (i0.Value.id == chapterId) {
+                foreach (KeyValuePair<int, FTWorldInformation.Chapter> chapterPair in cityPair.Value.chapters) {
+                    if (chapterPair.Value.id == chapterId) {
                         System.Collections.Generic.List<FTWorldInformation.Dungeon> dungeons =
                             new System.Collections.Generic.List<FTWorldInformation.Dungeon>();
-                        foreach (KeyValuePair<int, FTWorldInformation.Dungeon> pair in i0.Value.dungeons) {
+                        foreach (KeyValuePair<int, FTWorldInformation.Dungeon> pair in chapterPair.Value.dungeons) {
                             dungeons.Add(pair.Value);
                         }
                         return dungeons.ToArray();
@@ -262,28 +262,28 @@ namespace FallenTitan {
         /// scenes.
         /// </summary>
         public SceneType getSceneTypeById(int id) {
-            foreach (City i0 in this.citys.Values) {
-                if (i0.id == id) {
+            foreach (City city in this.citys.Values) {
+                if (city.id == id) {
                     return SceneType.ST_City;
                 }
 
-                foreach (Chapter i1 in i0.chapters.Values) {
-                    foreach (Dungeon i2 in i1.dungeons.Values) {
-                        if (i2.id == id) {
+                foreach (Chapter chapter in city.chapters.Values) {
+                    foreach (Dungeon dungeon in chapter.dungeons.Values) {
+                        if (dungeon.id == id) {
                             return SceneType.ST_PveDungeon;
                         }
                     }
                 }
             }
 
-            foreach (SceneInfo i0 in this.m_OtherSceneData.Values) {
-                if (i0.id == id) {
+            foreach (SceneInfo sceneInfo in this.m_OtherSceneData.Values) {
+                if (sceneInfo.id == id) {
                     // Both ranges are exclusive and rely on the enum's numeric order. The boundary
                     // values themselves, and types outside both ranges, fall through to ST_None.
-                    if (i0.type > BATTLETYPE.BATTLE_PVE_START && i0.type < BATTLETYPE.BATTLE_PVE_END) {
+                    if (sceneInfo.type > BATTLETYPE.BATTLE_PVE_START && sceneInfo.type < BATTLETYPE.BATTLE_PVE_END) {
                         return SceneType.ST_PveDungeon;
                     }
-                    else if (i0.type > BATTLETYPE.BATTLE_PVP_START && i0.type < BATTLETYPE.BATTLE_PVP_END) {
+                    else if (sceneInfo.type > BATTLETYPE.BATTLE_PVP_START && sceneInfo.type < BATTLETYPE.BATTLE_PVP_END) {
                         return SceneType.ST_PvpDungeon;
                     }
                 }
