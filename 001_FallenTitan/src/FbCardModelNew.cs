@@ -74,16 +74,16 @@ public class FbCardModelNew : BaseModel
         // zero unflipped cards.
         if (null == m_all_card_info)
             return -1;
-        int num = 0;
+        int unflippedCount = 0;
         foreach (var val in m_all_card_info)
         {
             if (null == val.Value)
                 continue;
 
             if (false == val.Value.m_is_flop)
-                num++;
+                unflippedCount++;
         }
-        return num;
+        return unflippedCount;
     }
 
     public int GetFlopCardNum()

@@ -880,8 +880,7 @@ public class Kessen_UIEvent : MonoBehaviour
     }
     private string InitLocalize(int num)
     {
-        string str = Localization.Localize("topfight result " + num);
-        return str;
+        return Localization.Localize("topfight result " + num);
     }
     /// <summary>
     /// Puts m_str into the localized text at character index m_insert. The text must be at least

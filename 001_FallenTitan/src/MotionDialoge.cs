@@ -244,7 +244,7 @@ public class MotionDialoge : MotionBase
 		if ( win == null )
 			return;
 
-		m_dialoge_window = (object)m_wind as FTStoryDialogeWindow;
+		m_dialoge_window = m_wind as FTStoryDialogeWindow;
 		if ( m_dialoge_window != null )
 			m_dialoge_window.onClickBtn = OnBtnClick;
 
