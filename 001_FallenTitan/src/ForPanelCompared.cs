@@ -846,34 +846,34 @@ public class ForPanelCompared : MonoBehaviour
 	/// </summary>
 	private float copythird(Transform find_parent, string name, float y_position, string the_value)
 	{
-		string text = string.Empty;
+		string colorTag = string.Empty;
 		if (name == "fujia")
 		{
-			text = "[00F0FF]";
+			colorTag = "[00F0FF]";
 		}
 		else if (name == "qinaghua")
 		{
-			text = "[FFF000]";
+			colorTag = "[FFF000]";
 		}
 		else if (name == "zhuijia")
 		{
-			text = "[00FF30]";
+			colorTag = "[00FF30]";
 		}
 		else if (name == "baoshi")
 		{
-			text = "[0098E8]";
+			colorTag = "[0098E8]";
 		}
 		else if (name == "fumo")
 		{
-			text = "[C832FF]";
+			colorTag = "[C832FF]";
 		}
 		else if (name == "miaoshu")
 		{
-			text = "[FFFFFF]";
+			colorTag = "[FFFFFF]";
 		}
 		else
 		{
-			text = "[EF7139]";
+			colorTag = "[EF7139]";
 		}
 		GameObject gameObject = UnityEngine.Object.Instantiate(find_parent.gameObject) as GameObject;
 		gameObject.name = name;
@@ -881,16 +881,16 @@ public class ForPanelCompared : MonoBehaviour
 		gameObject.transform.localPosition = Vector3.zero;
 		gameObject.transform.localScale = Vector3.one;
 		gameObject.gameObject.SetActive(true);
-		Transform transform = gameObject.transform.Find("title");
-		transform.transform.localPosition = new Vector3(0f, y_position, 0f);
-		Transform transform2 = transform.transform.Find("Sprite property");
-		UISprite component = transform2.GetComponent<UISprite>();
-		component.spriteName = name;
-		Transform transform3 = gameObject.transform.Find("Label");
-		transform3.transform.localPosition = new Vector3(ForPanelCompared.X_POSITION, y_position, -5f);
-		UILabel component2 = transform3.GetComponent<UILabel>();
-		component2.text = text + the_value;
-		return FTFunctionClass.ComputeLabelSize(transform3).y;
+		Transform titleNode = gameObject.transform.Find("title");
+		titleNode.transform.localPosition = new Vector3(0f, y_position, 0f);
+		Transform iconNode = titleNode.transform.Find("Sprite property");
+		UISprite iconSprite = iconNode.GetComponent<UISprite>();
+		iconSprite.spriteName = name;
+		Transform valueNode = gameObject.transform.Find("Label");
+		valueNode.transform.localPosition = new Vector3(ForPanelCompared.X_POSITION, y_position, -5f);
+		UILabel valueLabel = valueNode.GetComponent<UILabel>();
+		valueLabel.text = colorTag + the_value;
+		return FTFunctionClass.ComputeLabelSize(valueNode).y;
 	}
 
 	private void CloneLabel(GameObject obj, Vector3 pos, Transform parent)
