@@ -65,13 +65,13 @@ public class FriendManager
     /// </summary>
     public FriendData GetPlayerDataByID(int player_id)
     {
-        foreach(KeyValuePair<Friend_layer, Dictionary<int, FriendData>> kvp1 in m_allfriendinfo)
+        foreach(KeyValuePair<Friend_layer, Dictionary<int, FriendData>> layerPair in m_allfriendinfo)
         {
-            foreach(KeyValuePair<int, FriendData> kvp2 in kvp1.Value)
+            foreach(KeyValuePair<int, FriendData> friendPair in layerPair.Value)
             {
-                if(kvp2.Value.playerid == player_id)
+                if(friendPair.Value.playerid == player_id)
                 {
-                    return kvp2.Value;
+                    return friendPair.Value;
                 }
             }
         }
@@ -363,13 +363,13 @@ public class FriendManager
         // Only the first matching entry is updated. Because one player can appear in several
         // layers (see UpdateInfoAfterAddFriend), copies in later layers keep their old
         // online_flag.
-        foreach(KeyValuePair<Friend_layer, Dictionary<int, FriendData>> kvp1 in m_allfriendinfo)
+        foreach(KeyValuePair<Friend_layer, Dictionary<int, FriendData>> layerPair in m_allfriendinfo)
         {
-            foreach(KeyValuePair<int, FriendData> kvp2 in kvp1.Value)
+            foreach(KeyValuePair<int, FriendData> friendPair in layerPair.Value)
             {
-                if(kvp2.Value.playerid == pdata.friendid)
+                if(friendPair.Value.playerid == pdata.friendid)
                 {
-                    kvp2.Value.online_flag = pdata.online;
+                    friendPair.Value.online_flag = pdata.online;
                     return; //好友id是算法生成的不会重复，因此查询到就可以返回
                 }
             }
@@ -381,13 +381,13 @@ public class FriendManager
     {
         // The same first-match limit applies here: only one copy of the player gets the new
         // dungeon_flag.
-        foreach(KeyValuePair<Friend_layer, Dictionary<int, FriendData>> kvp1 in m_allfriendinfo)
+        foreach(KeyValuePair<Friend_layer, Dictionary<int, FriendData>> layerPair in m_allfriendinfo)
         {
-            foreach(KeyValuePair<int, FriendData> kvp2 in kvp1.Value)
+            foreach(KeyValuePair<int, FriendData> friendPair in layerPair.Value)
             {
-                if(kvp2.Value.playerid == pdata.friendid)
+                if(friendPair.Value.playerid == pdata.friendid)
                 {
-                    kvp2.Value.dungeon_flag = pdata.infb;
+                    friendPair.Value.dungeon_flag = pdata.infb;
                     return; //好友id是算法生成的不会重复，因此查询到就可以返回
                 }
             }

@@ -219,10 +219,10 @@ public class GoodsUse_infomodel : BaseModel {
 			Type_Object type_obj = Local_Type_Object.getInstance().GetObj((uint)objInfo.typeid);
 			if(type_obj != null)
 			{
-				string str1 = objInfo.count.ToString() + Localization.Localize("npc_shop_currentnum 0");
-				string str2 = str1 + type_obj.s_color + type_obj.m_name + "[-]";
+				string str_count = objInfo.count.ToString() + Localization.Localize("npc_shop_currentnum 0");
+				string str_goods = str_count + type_obj.s_color + type_obj.m_name + "[-]";
 				string str_success = Localization.Localize("SlieverUse_success 0");
-				str_success = string.Format(str_success,str2);
+				str_success = string.Format(str_success,str_goods);
 				string str_now = Localization.Localize("SlieverUse_success 1");
 				str_now = string.Format(str_now,objInfo.amount.ToString());
 				string str_pro = str_success + "," + str_now;

@@ -946,7 +946,7 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
         // are read directly by that path.
         Transform reward = mytransform.Find(id.ToString() + "/rewardImage");
         UILabel l = mytransform.Find(id.ToString() + "/rewaeds/text").GetComponent<UILabel>();
-        UILabel l2 = mytransform.Find(id.ToString() + "/rewaeds/rewardText").GetComponent<UILabel>();
+        UILabel rewardLabel = mytransform.Find(id.ToString() + "/rewaeds/rewardText").GetComponent<UILabel>();
      
          if(l.text == string.Empty)
              l.text = Localization.Localize("limited_activity 11");
@@ -1003,12 +1003,12 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
                 UITexture t = tran_item.GetComponent<UITexture>();
                 if (t != null)
                 {
-                    Type_Object to1 = Local_Type_Object.getInstance().GetObj((uint)typeid);
-                    if (to1 != null)
+                    Type_Object rewardObj = Local_Type_Object.getInstance().GetObj((uint)typeid);
+                    if (rewardObj != null)
                     {
                         // The same position_id appearing twice would make Add throw, because the
                         // dictionary is keyed by slot.
-                        rewarddic.Add(reward_id, to1.m_name);
+                        rewarddic.Add(reward_id, rewardObj.m_name);
                         string path = "icon/" + Local_Type_Object.getInstance().GetObj((uint)typeid).m_objecticon; 
                         t.mainTexture = PakFileManager.getInstance().getTextureFromPak(path);
                     }
@@ -1026,8 +1026,8 @@ public class LimitedAcitvity_UpdateView : MonoBehaviour
             }
         }
 
-        if(l2 != null)
-            l2.text = getRewardText(rewarddic);
+        if(rewardLabel != null)
+            rewardLabel.text = getRewardText(rewarddic);
 
         if (itemInfo != null)
         {

@@ -320,11 +320,11 @@ public class LimitedActivityManager
 			for (int i = 0; i < count; ++i) {
 				GM_TimeLimit item = timedata [i];
 				if (nowtime < item.endtime) {
-					long tmp1 = item.endtime - nowtime;
+					long remaining = item.endtime - nowtime;
 					if (durtimes == 0) {
-						durtimes = tmp1;
-					} else if (tmp1 < durtimes) {
-						durtimes = tmp1;
+						durtimes = remaining;
+					} else if (remaining < durtimes) {
+						durtimes = remaining;
 					}
 				}
 		

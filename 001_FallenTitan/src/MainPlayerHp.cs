@@ -161,19 +161,19 @@ public class MainPlayerHp : MonoBehaviour
                 float val = curHp / maxHp;
                 // Ratio is clamped to 1 so overheal never stretches the bar past full length.
                 val = val > 1 ? 1 : val;
-                float val2 = (float)(m_MaxLength * val);
-                if (val2 == 0)
+                float barLength = (float)(m_MaxLength * val);
+                if (barLength == 0)
                 {
                     // A zero scale is replaced by a tiny positive one and the bar is hidden,
                     // keeping the transform's scale above zero.
-                    val2 = (float)0.00001;
+                    barLength = (float)0.00001;
                     m_HpTran.gameObject.SetActive(false);
                 }
                 else
                 {
                     m_HpTran.gameObject.SetActive(true);
                 }
-                Vector3 vec = new Vector3(val2, m_HpTran.localScale.y, m_HpTran.localScale.z);
+                Vector3 vec = new Vector3(barLength, m_HpTran.localScale.y, m_HpTran.localScale.z);
                 if (vec.x <= 0)
                     vec.x = 0.00001f;
                 m_HpTran.localScale = vec;

@@ -90,18 +90,18 @@ public class MainSelfHp : MonoBehaviour
             {
                 float val = curHp / maxHp;
                 val = val > 1 ? 1 : val;
-                float val2 = (float)(m_MaxLength * val);
+                float barLength = (float)(m_MaxLength * val);
                 // Empty health hides the bar and keeps the scale slightly above zero.
-                if (val2 == 0)
+                if (barLength == 0)
                 {
-                    val2 = (float)0.00001;
+                    barLength = (float)0.00001;
                     m_HpTran.gameObject.SetActive(false);
                 }
                 else
                 {
                     m_HpTran.gameObject.SetActive(true);
                 }
-                Vector3 vec = new Vector3(val2, m_HpTran.localScale.y, m_HpTran.localScale.z);
+                Vector3 vec = new Vector3(barLength, m_HpTran.localScale.y, m_HpTran.localScale.z);
                 if (vec.x <= 0)
                     vec.x = 0.00001f;
                 m_HpTran.localScale = vec;

@@ -1316,14 +1316,14 @@ public class Main_Listen : MonoBehaviour
 				GameObject activeBtn = transform.Find("Camera/Panel/majorCity/leftAnchor/table/active_btn").gameObject;
 				activeBtn.SetActive(true);
 			}
-			UnLockSystem sys2 = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_YuXBao);
-			if(sys2 != null && sys2.is_open == true)
+			UnLockSystem yueBaoSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_YuXBao);
+			if(yueBaoSys != null && yueBaoSys.is_open == true)
 			{
 				GameObject yueBaoBtn = transform.Find("Camera/Panel/majorCity/leftAnchor/table/yuebao_btn").gameObject;
 				yueBaoBtn.SetActive(true);
 			}
-			UnLockSystem sys3 = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_FRISTBAG);
-			if(sys3 != null && sys3.is_open == true)
+			UnLockSystem firstChargeSys = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_FRISTBAG);
+			if(firstChargeSys != null && firstChargeSys.is_open == true)
 			{
 				GameObject firstBtn = transform.Find("Camera/Panel/majorCity/leftAnchor/table/zfirst_charge_btn").gameObject;
 				firstBtn.SetActive(true);

@@ -746,11 +746,11 @@ namespace FallenTitan
 			
 			if (h.obj != null)
 			{
-				var a1 = tempObj.animation;
-				var a2 = h.obj.animation;
+				var targetAnim = tempObj.animation;
+				var clipAnim = h.obj.animation;
 				
-				a1.AddClip(a2.clip, "test_10");
-				a1.Play("test_10");
+				targetAnim.AddClip(clipAnim.clip, "test_10");
+				targetAnim.Play("test_10");
 			}
 		}
 		
