@@ -59,13 +59,13 @@ public class FlyWord : MonoBehaviour{
 			panel = gameObject.AddComponent<UIPanel>();
 		}
 		
-		TweenAlpha ta0 = gameObject.AddComponent<TweenAlpha>();
-		ta0.animationCurve = FlyWord.mTweenCurve;
-		ta0.method = UITweener.Method.EaseIn;
-		ta0.from = 0;
-		ta0.to = 1;
-		ta0.duration = duraTime / 2;
-		ta0.onFinished = FlyMiddleFinish;
+		TweenAlpha fade = gameObject.AddComponent<TweenAlpha>();
+		fade.animationCurve = FlyWord.mTweenCurve;
+		fade.method = UITweener.Method.EaseIn;
+		fade.from = 0;
+		fade.to = 1;
+		fade.duration = duraTime / 2;
+		fade.onFinished = FlyMiddleFinish;
 		
 		TweenPosition tp = gameObject.AddComponent<TweenPosition>();
 		tp.animationCurve = FlyWord.mTweenCurve;
@@ -103,7 +103,7 @@ public class FlyWord : MonoBehaviour{
             }
         }
 		
-		ta0.Play(true);
+		fade.Play(true);
 		tp.Play(true);
 	}
 	/// <summary>
@@ -117,14 +117,14 @@ public class FlyWord : MonoBehaviour{
         RemoveOne();
         NextFly();
 
-		TweenAlpha ta0 = gameObject.GetComponent<TweenAlpha>();
-		ta0.method = UITweener.Method.EaseOut;
-		ta0.from = 0;
-		ta0.to = 1;
+		TweenAlpha fade = gameObject.GetComponent<TweenAlpha>();
+		fade.method = UITweener.Method.EaseOut;
+		fade.from = 0;
+		fade.to = 1;
 		// Plays the alpha tween backwards over a quarter of the duration to fade out.
-		ta0.duration = duraTime / 4;
-		ta0.onFinished = FlyFinish;
-		ta0.Play(false);
+		fade.duration = duraTime / 4;
+		fade.onFinished = FlyFinish;
+		fade.Play(false);
 	}
 	
 	private void FlyFinish(UITweener tweener)

@@ -40,14 +40,14 @@ public class MainPetChoose : MonoBehaviour
         Pet info = FTPlayerLocal.Instance().pet;
         if (info == null)
             return;
-        int hp1 = FTPlayerLocal.Instance().pet.hp;
+        int petHp = FTPlayerLocal.Instance().pet.hp;
         PetInfo pi = PetInfoManager.GetInstance().GetPetInfoBypetID(info.typeId);
         if (pi == null)
             return;
         // isfight doubles as the slot number; any value other than 1 or 2 leaves the path empty in
         // SetCurrentPetHp.
         int postion = pi.isfight;
-        SetCurrentPetHp(postion, hp1);
+        SetCurrentPetHp(postion, petHp);
     }
 
     //更新宠物是否死亡
@@ -67,10 +67,10 @@ public class MainPetChoose : MonoBehaviour
                 return;
             }
 
-            PetInfo p1 = PetInfoManager.GetInstance().GetPetInfoBypetID(data.ch.typeId);
-            if (p1 != null)
+            PetInfo petInfo = PetInfoManager.GetInstance().GetPetInfoBypetID(data.ch.typeId);
+            if (petInfo != null)
             {
-                SetPetDieState(p1.isfight);
+                SetPetDieState(petInfo.isfight);
             }
         }
     }
