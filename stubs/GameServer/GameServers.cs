@@ -180,7 +180,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WISHPOND_SPEEDUP_REQUEST, WishPondSpeedUp);
             Logic.Handle(GameMessage.GM_WISHPOND_EXTEND_REQUEST, WishPondExtend);
             Logic.Handle(GameMessage.GM_GET_LIMIT_ACTIVITY_LIST_REQUEST, LimitActivityList);
-            // Job 70: running a guild; job 67: requests and invitations between roles.
+            // Running a guild; requests and invitations between roles.
             Logic.Handle(GameMessage.GM_GANG_ROLE_JOB_CHANGE, ChangeGangJob);
             Logic.Handle(GameMessage.GM_REQUEST_KICK_OUT_GANG, KickOutGang);
             Logic.Handle(GameMessage.GM_CHANGE_LEADER_REQUEST, ChangeGangLeader);
@@ -192,59 +192,59 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_GET_ADD_FRIEND_INFO_REQUEST, FriendRequests);
             Logic.Handle(GameMessage.GM_ASK_ADD_FRIEND_REQUEST_ANSWER, AnswerFriendRequest);
             Logic.Handle(GameMessage.GM_REMOVE_MESSAGE, RemoveNotice);
-            // Job 71: guild donations.
+            // Guild donations.
             Logic.Handle(GameMessage.GM_GANG_PRESENT_REQUEST, DonateToGang);
             Logic.Handle(GameMessage.GM_GANG_PRESENT_RANK_REQUEST, GangDonors);
-            // Job 72: guild skills and the guild shop.
+            // Guild skills and the guild shop.
             Logic.Handle(GameMessage.GM_GANG_SKILL_REQUEST, GangSkills);
             Logic.Handle(GameMessage.GM_GANG_SKILL_LVUP_REQUEST, GangSkillUp);
             Logic.Handle(GameMessage.GM_NEWGANGSTORE_OPEN_REQUEST, GangShop);
             Logic.Handle(GameMessage.GM_NEWGANGSTORE_REFRESH_REQUEST, RefreshGangShop);
             Logic.Handle(GameMessage.GM_NEWGANGSTORE_BUY_REQUEST, BuyFromGangShop);
-            // Job 73: the guild's activities, its blessings and its life tree.
+            // The guild's activities, its blessings and its life tree.
             Logic.Handle(GameMessage.GM_GANGMODULELOCKINFO_REQUEST, GangModules);
             Logic.Handle(GameMessage.GM_GANGBLESS_LIST_REQUEST, Blessings);
             Logic.Handle(GameMessage.GM_GANGBLESS_OPER_REQUEST, Bless);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_REQUEST, LifeTree);
             Logic.Handle(GameMessage.GM_NEWGANG_LIFETREE_WATERING_REQUEST, WaterLifeTree);
-            // Job 9: walk around, see other players (GameServers.Walk.cs).
+            // Walk around, see other players (GameServers.Walk.cs).
             Logic.Handle(GameMessage.GM_ROLE_ACTION, RoleAction);
-            // Job 48: elite and devil copies (GameServers.Elite.cs).
+            // Elite and devil copies (GameServers.Elite.cs).
             Logic.Handle(GameMessage.GM_ELITE_FB_DATA_REQUEST, EliteCopies);
             Logic.Handle(GameMessage.GM_DELIVEFB_DATA_REQUEST, DevilCopies);
             Logic.Handle(GameMessage.GM_ENTERFB, EnterSpecialCopy);
-            // Job 49: goblin and trap activity copies (GameServers.ActivityCopy.cs).
+            // Goblin and trap activity copies (GameServers.ActivityCopy.cs).
             Logic.Handle(GameMessage.GM_ACTIVITYFB_REQUEST, EnterActivityCopy);
-            // Job 51: the relics tower (GameServers.Relics.cs).
+            // The relics tower (GameServers.Relics.cs).
             Logic.Handle(GameMessage.GM_RELICS_DATA_REQUEST, RelicsOpen);
             Logic.Handle(GameMessage.GM_JOIN_RELICS_REQUEST, RelicsJoin);
             Logic.Handle(GameMessage.GM_RESET_RELICS_REQUEST, RelicsReset);
             Logic.Handle(GameMessage.GM_SWEEP_RELICS_REQUEST, RelicsSweep);
             Logic.Handle(GameMessage.GM_CANCEL_SWEEP_REQUEST, RelicsCancelSweep);
-            // Job 53: the world boss (GameServers.Boss.cs).
+            // The world boss (GameServers.Boss.cs).
             Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_DATA, BossInfo);
             Logic.Handle(GameMessage.GM_REQUEST_HARDLEVELINFO, BossDifficulties);
             Logic.Handle(GameMessage.GM_REQUEST_TAKEBOSSFIGHT, BossStart);
             Logic.Handle(GameMessage.GM_REQUEST_BOSSFIGHT_COMPUTEINFO, BossAccount);
-            // Job 74: the guild's copies (GameServers.GuildCopy.cs).
+            // The guild's copies (GameServers.GuildCopy.cs).
             Logic.Handle(GameMessage.GM_GANGFB_FBINFO_REQUEST, GuildCopyInfo);
             Logic.Handle(GameMessage.GM_GANGFB_FBRANK_REQUEST, GuildCopyRank);
-            // Job 52: the lover guard (GameServers.Lover.cs).
+            // The lover guard (GameServers.Lover.cs).
             Logic.Handle(GameMessage.GM_REQUEST_LOVER_BUY, LoverBuy);
-            // Job 50: the gold-pig trial (GameServers.GoldCopy.cs).
+            // The gold-pig trial (GameServers.GoldCopy.cs).
             Logic.Handle(GameMessage.GM_INTO_GOLDFB_REQUEST, EnterGoldCopy);
-            // Job 22: gift bags, wish and fashion boxes, the rename card.
+            // Gift bags, wish and fashion boxes, the rename card.
             Logic.Handle(GameMessage.GM_OPEN_GIFTBAG_REQUEST, OpenGiftBag);
             Logic.Handle(GameMessage.GM_OPEN_FASHION_BAG_REQUEST, OpenFashionBag);
             Logic.Handle(GameMessage.GM_USE_NAMECHANGECARD_REQUEST, UseRenameCard);
-            // Job 26: the mystery shop.
+            // The mystery shop.
             Logic.Handle(GameMessage.GM_MYSTERYSHOP_OPEN_REQUEST, OpenMysteryShop);
             Logic.Handle(GameMessage.GM_MYSTERYSHOP_REFRESH_REQUEST, RefreshMysteryShop);
             Logic.Handle(GameMessage.GM_MYSTERYSHOP_BUY_REQUEST, BuyMysteryShop);
-            // Job 29: the goblin shop's boxes.
+            // The goblin shop's boxes.
             Logic.Handle(GameMessage.GM_TREASUREBOX_NEW_OPEN_REQUEST, GoblinShopInfo);
             Logic.Handle(GameMessage.GM_TREASUREBOX_OPENTREASUREBOX_REQUEST, OpenGoblinBox);
-            // Job 38: holy marks.
+            // Holy marks.
             Logic.Handle(GameMessage.GM_BLESS_REQUEST, Blesses);
             Logic.Handle(GameMessage.GM_REQUEST_ANGEL, AngelTableInfo);
             Logic.Handle(GameMessage.GM_ANGLEBLESS_COST_REQUEST, AngelCosts);
@@ -284,20 +284,20 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_WONDERFUL_ACHIEVE_REQUEST, WonderfulAchieve);
             Logic.Handle(GameMessage.GM_WONDERFUL_BUY_REQUEST, WonderfulBuy);
             Logic.Handle(GameMessage.GM_GET_ONLINE_DATA, OnlineGift);
-            // Job 86: the system menu's reset of a stuck position.
+            // The system menu's reset of a stuck position.
             Logic.Handle(GameMessage.GM_SCENE_RESET_REQUEST, SceneReset);
-            // Job 19: an item discarded from the bag.
+            // An item discarded from the bag.
             Logic.Handle(GameMessage.GM_PACK_DELOBJECT, BagDelete);
-            // Job 65: a mail deleted, a mail sent to another role.
+            // A mail deleted, a mail sent to another role.
             Logic.Handle(GameMessage.GM_DELETE_MAIL_REQUEST, DeleteMail);
             Logic.Handle(GameMessage.GM_SEND_MAIL_REQUEST, SendMail);
-            // Job 10: travel to another city.
+            // Travel to another city.
             Logic.Handle(GameMessage.GM_GOTO_SCENE, GotoScene);
-            // Job 63: voice clips, through the chat server.
+            // Voice clips, through the chat server.
             Chat.Handle(GameMessage.GM_SEND_AUDIO_REQUEST, SendVoice);
             Chat.Handle(GameMessage.GM_SEND_AUDIO_CONTENT_REQUEST, SendVoiceContent);
             Chat.Handle(GameMessage.GM_READ_AUDIO_REQUEST, ReadVoice);
-            // Jobs 31, 40, 81, 69: skill reset; pet advance, compose and switch; joining an activity;
+            // Skill reset; pet advance, compose and switch; joining an activity;
             // taking a guild application back.
             Logic.Handle(GameMessage.GM_SKILL_RESET, SkillReset);
             Logic.Handle(GameMessage.GM_NEWPET_ADVANCE_REQUEST, PetAdvance);
@@ -305,7 +305,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_SWITCHPET_REQUEST, SwitchPet);
             Logic.Handle(GameMessage.GM_LIMIT_ACTIVITY_REQUEST, JoinLimitActivity);
             Logic.Handle(GameMessage.GM_CANCLE_GANG_REQUEST, CancelGangApply);
-            // Equipment work (issue 17): take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems, fashion.
+            // Equipment work: take off and unseal, refine, attribute training, compose, break down and exchange, repair, gems, fashion.
             Logic.Handle(GameMessage.GM_PACK_STRIP, Strip);
             Logic.Handle(GameMessage.GM_EQUIP_DESEAL, Deseal);
             Logic.Handle(GameMessage.GM_KREFINDATA_REQUEST, RefineLevels);
@@ -330,16 +330,16 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_LVUP_EQUIP_REQUEST, WearFashion);
             Logic.Handle(GameMessage.GM_FASHION_SELL, SellFashion);
 
-            // Job 4: play as guest, bind the account later.
+            // Play as guest, bind the account later.
             Login.Handle(GameMessage.GM_TEASTACCOUNT_REQUEST, GuestAccount);
             Login.Handle(GameMessage.GM_BANDTESTACCOUNT_REQUEST, BindGuest);
 
-            // Job 88: stay connected (the role of a dropped connection leaves the others' sight and
+            // Stay connected (the role of a dropped connection leaves the others' sight and
             // waits to be taken up again).
             Logic.Handle(GameMessage.GM_RESTORE_CONNECT_FROM_OFFLINEHANG, RestoreConnect);
             Logic.Closed = Hang;
 
-            // Job 13: follow the guide, unlock systems.
+            // Follow the guide, unlock systems.
             Logic.Handle(GameMessage.GM_GET_NEWPLAYERGUIDE_REQUEST, Guides);
             Logic.Handle(GameMessage.GM_FINISH_NEWPLAYERGUIDE_REQUEST, FinishGuide);
             // The client's notes with no reply to read: a main-menu function entered
@@ -349,7 +349,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_ENTERSYSTEM_REQUEST, (session, packet) => { });
             Logic.Handle(GameMessage.GM_TASK_GUIDE_LOG, (session, packet) => { });
 
-            // Jobs 56, 57, 58: the ladder arena, its honor shop, the champion's statue.
+            // The ladder arena, its honor shop, the champion's statue.
             Logic.Handle(GameMessage.GM_REQUEST_LADDER, LadderList);
             Logic.Handle(GameMessage.GM_REQUEST_CHALLENGE, Challenge);
             Logic.Handle(GameMessage.GM_REQURST_TOPLIST, LadderTop);
@@ -363,7 +363,7 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_HONORSHOP_OPEN_REQUEST, HonorShop);
             Logic.Handle(GameMessage.GM_HONORSHOP_REFRESH_REQUEST, RefreshHonorShop);
             Logic.Handle(GameMessage.GM_HONORSHOP_BUY_REQUEST, BuyFromHonorShop);
-            // Job 60: the top duel.
+            // The top duel.
             Logic.Handle(GameMessage.GM_REQUEST_PVPINFO, DuelInfo);
             Logic.Handle(GameMessage.GM_REQUEST_PVPMATCH, SearchDuel);
             Logic.Handle(GameMessage.GM_REQUEST_CANEL_PVPMATCH, CancelDuelSearch);
@@ -377,28 +377,28 @@ namespace GameServer
             Across.Handle(GameMessage.GM_BACKTOCITY, LeaveDuel);
             Across.Start(settings.host, settings.acrossPort);
             settings.acrossPort = Across.Port;
-            // Job 42: fight in a copy.
+            // Fight in a copy.
             Logic.Handle(GameMessage.GM_ATTACK, Attack);
             Logic.Handle(GameMessage.GM_BATTLE_USE_SKILL, UseSkill);
             Logic.Handle(GameMessage.GM_INFORM_PLAYER_ACTION, BattleAction);
             Logic.Handle(GameMessage.GM_GOLDPICKUP, PickUp);
             Logic.Handle(GameMessage.GM_OBJ_PICKUP, PickUp);
             Logic.Handle(GameMessage.GM_FBADDBLOOD_REQUEST, DrinkPotion);
-            // Job 43: pause a copy, leave it.
+            // Pause a copy, leave it.
             Logic.Handle(GameMessage.GM_PAUSEGAME_REQUEST, PauseCopy);
             Logic.Handle(GameMessage.GM_CANCELPAUSEGAME_REQUEST, ResumeCopy);
             Logic.Handle(GameMessage.GM_BACKTOCITY, LeaveCopy);
             Logic.Handle(GameMessage.GM_ABORT_FB, LeaveCopy);
-            // Job 44: revive in a copy.
+            // Revive in a copy.
             Logic.Handle(GameMessage.GM_REQUEST_RELIVE, Relive);
-            // Job 45: the result of a copy won, its cards.
+            // The result of a copy won, its cards.
             Logic.Handle(GameMessage.GM_FINISHFB_INFO, FinishCopy);
             Logic.Handle(GameMessage.GM_INTOFLOP_REQUEST, DealCards);
             Logic.Handle(GameMessage.GM_FLOP_REQUEST, TurnCard);
-            // Job 46: sweep a copy won.
+            // Sweep a copy won.
             Logic.Handle(GameMessage.GM_SWEEPFBREQUEST, Sweep);
 
-            // Job 54: copy teams (GameServers.Team.cs).
+            // Copy teams (GameServers.Team.cs).
             Logic.Handle(GameMessage.GM_REQUEST_JOINROOM, JoinTeamRoom);
             Logic.Handle(GameMessage.GM_REQUEST_LEAVEROOM, LeaveTeamRoom);
             Logic.Handle(GameMessage.GM_TEAMLIST_REQUEST, TeamList);
@@ -409,18 +409,18 @@ namespace GameServer
             Logic.Handle(GameMessage.GM_TEAMSTARTCUTDOWN_REQUEST, StartTeamCountdown);
             Logic.Handle(GameMessage.GM_TEAMCANCELCUTDOWN_REQUEST, CancelTeamCountdown);
             Logic.Handle(GameMessage.GM_COSTINVITENPC_REQUEST, InviteNpcCost);
-            // Job 59: the colosseum (GameServers.Colosseum.cs).
+            // The colosseum (GameServers.Colosseum.cs).
             Logic.Handle(GameMessage.GM_REQUEST_JOIN_QUNPI, JoinColosseum);
             Logic.Handle(GameMessage.GM_REQUEST_QUNPI_REPORT, ColosseumReport);
-            // Job 62: the faction battle (GameServers.FactionBattle.cs).
+            // The faction battle (GameServers.FactionBattle.cs).
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_ENTRY_REQUEST, EnterFactionBattle);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_EXIT_REQUEST, ExitFactionBattle);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_GUWU_REQUEST, CheerFaction);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_INTOFIGHT_REQUEST, MatchFaction);
             Logic.Handle(GameMessage.GM_FACTIONBATTLE_CANCELFIGHT_REQUEST, CancelFactionMatch);
-            // Job 55: mine ore in the city (GameServers.Mining.cs; the ores are told with the roles' moves).
+            // Mine ore in the city (GameServers.Mining.cs; the ores are told with the roles' moves).
             Logic.Handle(GameMessage.GM_MINING_REQUEAST, Mining);
-            // Job 39: runes dropped in a copy, picked up (GameServers.Runes.cs).
+            // Runes dropped in a copy, picked up (GameServers.Runes.cs).
             Logic.Handle(GameMessage.GM_PLAYER_GET_RUNES, GetRune);
 
             Login.Start(settings.host, settings.loginPort);
