@@ -864,7 +864,7 @@ namespace PBMessage {
         /// <summary>
         /// A peerid of 0 cannot be told apart from an absent one, because both read back as 0.
         /// </summary>
-        [global::System.ComponentModel.DefaultValue(((int)(0))), ProtoMember(2, IsRequired=false, Name="peerid", DataFormat=DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(0), ProtoMember(2, IsRequired=false, Name="peerid", DataFormat=DataFormat.TwosComplement)]
         public int peerid {
             get {
                 return this._peerid;
@@ -898,11 +898,11 @@ namespace PBMessage {
         /// attributes. Otherwise omitted values would decode to something other than what was
         /// skipped.
         /// </summary>
-        private long _gmid = ((long)(0L));
+        private long _gmid = 0L;
         
-        private int _type = ((int)(0));
+        private int _type = 0;
         
-        private int _seal = ((int)(0));
+        private int _seal = 0;
         
         [ProtoMember(1, IsRequired=true, Name="packid", DataFormat=DataFormat.TwosComplement)]
         public int packid {
@@ -937,7 +937,7 @@ namespace PBMessage {
         /// <summary>
         /// A gmid of 0 is omitted on the wire, so 0 cannot be sent as a real identifier.
         /// </summary>
-        [global::System.ComponentModel.DefaultValue(((long)(0L))), ProtoMember(4, IsRequired=false, Name="gmid", DataFormat=DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(0L), ProtoMember(4, IsRequired=false, Name="gmid", DataFormat=DataFormat.TwosComplement)]
         public long gmid {
             get {
                 return this._gmid;
@@ -947,7 +947,7 @@ namespace PBMessage {
             }
         }
         
-        [global::System.ComponentModel.DefaultValue(((int)(0))), ProtoMember(5, IsRequired=false, Name="type", DataFormat=DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(0), ProtoMember(5, IsRequired=false, Name="type", DataFormat=DataFormat.TwosComplement)]
         public int type {
             get {
                 return this._type;
@@ -957,7 +957,7 @@ namespace PBMessage {
             }
         }
         
-        [global::System.ComponentModel.DefaultValue(((int)(0))), ProtoMember(6, IsRequired=false, Name="seal", DataFormat=DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(0), ProtoMember(6, IsRequired=false, Name="seal", DataFormat=DataFormat.TwosComplement)]
         public int seal {
             get {
                 return this._seal;
