@@ -18,7 +18,7 @@ namespace UnityEngine
         string errorText;
         Texture2D textureValue;
 
-        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url) : this(url, null, null) { }
 
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
 
