@@ -126,7 +126,7 @@ namespace GameServer
                 else
                 {
                     foreach (GM_MailItem item in mail.items)
-                        changed.Add(BagObject(AddItem(role, item.typeId, 13, item.num)));
+                        changed.Add(BagObject(AddItem(role, item.typeId, (int)BagType.BT_Consumable, item.num)));
                     mail.items.Clear();
                     reply.userData = mail.gmid + ";";
                 }

@@ -648,7 +648,7 @@ namespace GameServer
                     // archer, saint weapons are 1100000001, 3, 5, 7) and the settings' level, gold,
                     // diamonds and goods, with the experience where that level starts (the last
                     // level's totalexp in type_playerupgrade).
-                    AddItem(role, 1100000001 + 2 * request.m_RoleProfession, 10, 1);
+                    AddItem(role, 1100000001 + 2 * request.m_RoleProfession, (int)BagType.BT_Equip, 1);
                     role.level = settings.newRoleLevel;
                     ReadGameData("SELECT totalexp - exp FROM type_playerupgrade WHERE profession = $profession AND level = $level",
                         reader => role.exp = reader.GetInt64(0), new Microsoft.Data.Sqlite.SqliteParameter("$profession", role.profession),
