@@ -167,7 +167,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 			uipanel.clipRange = new Vector4 (111.0f, -23f, 690, 474);
 	}
 
-	private void SetColiderEnable (string path,bool flag)
+	private void SetColiderEnable (string path,bool enable)
 	{
 		Transform tran = transform.Find (path);
 		if(tran != null)
@@ -175,7 +175,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 			BoxCollider box = tran.GetComponent<BoxCollider>();
 			if(box != null)
 			{
-				box.enabled = flag;
+				box.enabled = enable;
 			}
 		}
 	}
@@ -414,8 +414,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		if (m_achievement_all_data == null)
 			return;
 		Achievement_Detail detail_data = null;
-		bool flag = m_achievement_all_data.TryGetValue (success_id, out detail_data);
-		if (flag) {
+		if (m_achievement_all_data.TryGetValue (success_id, out detail_data)) {
 			string item_path = string.Empty;
 			if (m_clone_path != null) {
 				m_clone_path.TryGetValue (m_currentlayer, out item_path);
@@ -445,10 +444,10 @@ public class Achievement_ViewUpdate : MonoBehaviour
 			obj.AddComponent<UIPanel> ();
 			obj.transform.position = target.transform.position;
 			obj.transform.localPosition = obj.transform.localPosition + new Vector3 (0f, 0f, -40.0f);
-			GameObject obj1 = (GameObject)GameObject.Instantiate (target.gameObject);
-			obj1.transform.parent = obj.transform;
-			obj1.transform.localScale = target.localScale;
-			obj1.transform.localPosition = Vector3.zero;
+			GameObject iconCopy = (GameObject)GameObject.Instantiate (target.gameObject);
+			iconCopy.transform.parent = obj.transform;
+			iconCopy.transform.localScale = target.localScale;
+			iconCopy.transform.localPosition = Vector3.zero;
 			//第一步
 			TweenPosition tp = obj.AddComponent<TweenPosition> ();
 			// The first move waits 0.8 s. During that time the second tween lifts the icon 20

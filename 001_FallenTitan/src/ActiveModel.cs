@@ -893,7 +893,7 @@ public class ActiveModel : BaseModel
 			return null;
 		}
 		GiftBag giftBag = new GiftBag();
-		List<GiftBagInfo> list1 = new List<GiftBagInfo>();
+		List<GiftBagInfo> bagInfos = new List<GiftBagInfo>();
 		for (int i = 0; i < list.Count; i++)
 		{
 			GiftBagInfo vo = new GiftBagInfo();
@@ -924,9 +924,9 @@ public class ActiveModel : BaseModel
 			vo.level = item.level;
 			vo.num = item.num;
 			vo.getRewardTime = item.time;
-			list1.Add(vo);
+			bagInfos.Add(vo);
 		}
-		giftBag.activityReward = list1;
+		giftBag.activityReward = bagInfos;
 		giftBag.activityID = pdata.activityid;
 		giftBag.count = pdata.count;
 		giftBag.activityTime = pdata.activitytime;

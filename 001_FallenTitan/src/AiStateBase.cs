@@ -86,7 +86,7 @@ internal class AiStateMachine : StateMachine
 
 	public void init(XmlElement data, Character owner)
 	{
-		IEnumerator enumerator = ((XmlNode)data).GetEnumerator();
+		IEnumerator enumerator = data.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			XmlElement xmlElement = enumerator.Current as XmlElement;
@@ -94,7 +94,7 @@ internal class AiStateMachine : StateMachine
 			{
 				continue;
 			}
-			AiStateType type = (AiStateType)(int)Enum.Parse(typeof(AiStateType), xmlElement.GetAttribute("type"));
+			AiStateType type = (AiStateType)Enum.Parse(typeof(AiStateType), xmlElement.GetAttribute("type"));
 			// If the same type appears twice, the first declaration wins.
 			if (base.getState((int)type) == null)
 			{
@@ -113,9 +113,9 @@ internal class AiStateMachine : StateMachine
 		}
 		// NoAction is always registered, with no data, so its cd stays 0 and gotoState can always
 		// reach it.
-		AiStateBase aiStateBase2 = AiStateFactory.createAiState(AiStateType.AST_NoAction);
-		aiStateBase2.init(owner, null);
-		base.registerState(aiStateBase2);
+		AiStateBase noAction = AiStateFactory.createAiState(AiStateType.AST_NoAction);
+		noAction.init(owner, null);
+		base.registerState(noAction);
 	}
 
 	public override bool gotoState(int type)
@@ -130,8 +130,8 @@ internal class AiStateMachine : StateMachine
 		// means it is refused until 13s.
 		if (cd != 0f)
 		{
-			float num = UnityEngine.Time.time - aiStateBase.lastBeginTime;
-			if (num < cd)
+			float elapsed = UnityEngine.Time.time - aiStateBase.lastBeginTime;
+			if (elapsed < cd)
 			{
 				return false;
 			}
