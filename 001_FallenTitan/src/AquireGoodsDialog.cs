@@ -46,10 +46,10 @@ public class AquireGoodsDialog : MonoBehaviour
 		{
 			return;
 		}
-		float num = Time.time - this.birth_time;
+		float elapsed = Time.time - this.birth_time;
 		// The slider runs from 1 to 0. At 1.5 s of a 3 s duration it reads 0.5.
-		this.ReaderTheProgressBar(num / this.duration);
-		if (num >= this.duration)
+		this.ReaderTheProgressBar(elapsed / this.duration);
+		if (elapsed >= this.duration)
 		{
 			// Cleared first so the fade starts only once.
 			this.is_show = false;
@@ -59,8 +59,8 @@ public class AquireGoodsDialog : MonoBehaviour
 
 	private void ClickWearEquip(GameObject obj)
 	{
-		BagObject objectByGmid = PlayerBagManager.getInstance().GetObjectByGmid(this.gmId);
-		PlayerBagManager.getInstance().DressEquip(objectByGmid);
+		BagObject equip = PlayerBagManager.getInstance().GetObjectByGmid(this.gmId);
+		PlayerBagManager.getInstance().DressEquip(equip);
 		this.CloseFinished(null);
 	}
 
@@ -72,13 +72,13 @@ public class AquireGoodsDialog : MonoBehaviour
 
 	private void ReaderTheProgressBar(float value)
 	{
-		Transform transform = base.transform.Find("Progress Bar");
-		if (transform != null)
+		Transform bar = base.transform.Find("Progress Bar");
+		if (bar != null)
 		{
-			UISlider component = transform.GetComponent<UISlider>();
-			if (component != null)
+			UISlider slider = bar.GetComponent<UISlider>();
+			if (slider != null)
 			{
-				component.sliderValue = 1f - value;
+				slider.sliderValue = 1f - value;
 			}
 		}
 	}

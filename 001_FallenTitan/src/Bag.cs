@@ -91,18 +91,18 @@ class Bag
     /// </summary>
     public string JudgeStringLength(string number)
     {
-        string num = string.Empty;
+        string padded = string.Empty;
         if (number.Length == 3)
             return number;
         else if (number.Length == 2)
         {
-            num = "0" + number;
-            return num;
+            padded = "0" + number;
+            return padded;
         }
         else if (number.Length == 1)
         {
-            num = "00" + number;
-            return num;
+            padded = "00" + number;
+            return padded;
         }
         Helper.LogError("your string is to long.please check it legth");
         return string.Empty;

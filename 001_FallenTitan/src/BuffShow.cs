@@ -49,8 +49,8 @@ class BuffShow
                 info.triggerSprite = table.getByColumnName("trigger_eff", string.Empty);
                 info.keepEff = table.getByColumnName("keep_eff", string.Empty);
                 info.showType = (ShowType)(table.getByColumnName("keep_show_type", 0));
-                int num = table.getByColumnName("scale", 0);
-                if (num == 0)
+                int scaleValue = table.getByColumnName("scale", 0);
+                if (scaleValue == 0)
                 {
                     info.scale = false;
                 }

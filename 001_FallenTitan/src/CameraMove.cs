@@ -228,18 +228,18 @@ class CameraMove : MonoBehaviour
             // clamps this to [0,1] but the position blend does not.
             float scale = (m_CurrentTime - prev.time) / (next.time - prev.time);
 
-            Vector3 vector3 = next.offset - prev.offset;
-            vector3 *= scale;
-            vector3 += prev.offset;
+            Vector3 pos = next.offset - prev.offset;
+            pos *= scale;
+            pos += prev.offset;
 			
 			if (!m_LocalTran)
 			{
-            	m_Tran.position = vector3;
+            	m_Tran.position = pos;
             	m_Tran.rotation = Quaternion.Lerp(prev.rorate, next.rorate, scale);
 			}
 			else
 			{
-				m_Tran.localPosition = vector3;
+				m_Tran.localPosition = pos;
 				m_Tran.localRotation = Quaternion.Lerp(prev.rorate, next.rorate, scale);
 			}
 			//焦点距离

@@ -97,14 +97,14 @@ public class CanEquipList : MonoBehaviour {
             BagObject tem_bagObject = bagobj.getGridByIndex(i);
             if (tem_bagObject != null)
             {
-                bool flag = false;
+                bool canEquip = false;
                 if (curBag == BagType.BT_Equip)//原来的装备
                 {
                     // Equipment uses the equip place stored in the BagObject, while fashion reads
                     // "equipplace" from type_fashion for each item.
                     if (tem_bagObject.GetEquipPlace == m_place && FallenTitan.FTFunctionClass.JustShowWhetherCanEquip(tem_bagObject.ObjetType))
                     {
-                        flag = true;
+                        canEquip = true;
                     }
                 }
                 else//时装
@@ -115,11 +115,11 @@ public class CanEquipList : MonoBehaviour {
                         int place = localobj.getByColumnName("equipplace", 0);
                         if (place == m_place && FallenTitan.FTFunctionClass.JustShowWhetherCanEquip(tem_bagObject.ObjetType))//只显示在可穿职业。
                         {
-                            flag = true;
+                            canEquip = true;
                         }
                     }
                 }
-                if (flag)
+                if (canEquip)
                 {
                     tem_bagObject.BattleScore = Equip_Extra_Info.getinstance().GetScoreByGmid(tem_bagObject.GMID);//客户端统一从Equip_Extra_Info获取战力
 

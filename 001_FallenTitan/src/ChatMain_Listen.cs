@@ -799,9 +799,9 @@ public class ChatMain_Listen : MonoBehaviour
     public string FindEquip(string str)
     {
         int i = 0;
-        bool flag = true;
+        bool searching = true;
         List<GoodsDetail> goodsDetail = channelManage.sendGoods_list;
-        while (flag)
+        while (searching)
         {
             int index = -1;
             string name = string.Empty;
@@ -809,7 +809,7 @@ public class ChatMain_Listen : MonoBehaviour
             // not found, the loop stops and an empty string is returned instead.
             if (goodsDetail.Count == i)
             {
-                flag = false;
+                searching = false;
                 return str;
             }
             if (goodsDetail.Count > i)
@@ -841,7 +841,7 @@ public class ChatMain_Listen : MonoBehaviour
             }
             else
             {
-                flag = false;
+                searching = false;
             }
         }
         return string.Empty;
