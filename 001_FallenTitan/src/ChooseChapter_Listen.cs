@@ -627,7 +627,7 @@ public class ChooseChapter_Listen : MonoBehaviour {
 		if(!success) 
 			Helper.LogError("open local db failed");
 		
-		int num = 0;
+		int propertyValue = 0;
 		localItem item = null;
 		// Looks up the value for this VIP level and property type. If no row matches, 0 is
 		// returned.
@@ -635,17 +635,17 @@ public class ChooseChapter_Listen : MonoBehaviour {
 		success = config.getLocalItem(sql, out item);
 		if(success&&item!=null&&item.read())
 		{
-			num = item.getByColumnName("propertyvalue", (int)0);
+			propertyValue = item.getByColumnName("propertyvalue", 0);
 		}
 		else
 		{
-			return num;
+			return propertyValue;
 		}
 		
 		// The item is closed only when a row was read.
 		item.close();
 		
-		return num;
+		return propertyValue;
 	}
 
 	//----播放音效

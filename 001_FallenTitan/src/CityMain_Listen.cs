@@ -770,23 +770,23 @@ public class CityMain_Listen : MonoBehaviour {
         CheckFunBtnState();
 	}
 	
-	void setFunctionNumber(SYSTEM_UNLOCK_LIST type, int num)
+	void setFunctionNumber(SYSTEM_UNLOCK_LIST type, int count)
 	{
         if(this == null)
         {
             OnDestroy();
             return;
         }
-		setFunctionNumberInList (img_btn_list, type, num); 
+		setFunctionNumberInList (img_btn_list, type, count); 
 
 		//二级界面开关
-		bool bHaveRed = setFunctionNumberInList (hall_btn_list, type, num);
+		bool bHaveRed = setFunctionNumberInList (hall_btn_list, type, count);
 		CheckShowMainHallBtnRed(bHaveRed);
-        setFunctionNumberInList(funBtnsList, type, num);
+        setFunctionNumberInList(funBtnsList, type, count);
         UpdataGuideShowInMainUI();
     }
 
-	bool setFunctionNumberInList(UIMainButtonClick[] btnList,SYSTEM_UNLOCK_LIST type, int num)
+	bool setFunctionNumberInList(UIMainButtonClick[] btnList,SYSTEM_UNLOCK_LIST type, int count)
 	{
 		bool bHaveShow = false;
 		for (int i = 0; i < btnList.Length; i++) 
@@ -797,8 +797,8 @@ public class CityMain_Listen : MonoBehaviour {
 				if (icon == null) {
 					continue;
 				}
-				btn.opNum = num;
-				bool bShow = num > 0 ? true : false;
+				btn.opNum = count;
+				bool bShow = count > 0 ? true : false;
 				icon.gameObject.SetActive (bShow);
 				if(bShow)
 				{
@@ -925,27 +925,27 @@ public class CityMain_Listen : MonoBehaviour {
         {
             Helper.LogError("open local db failed");
         }
-        int num = 0;
+        int propertyValue = 0;
         localItem item = null;
         string strSql = "select * from type_vipaccess where viplevel=" + level + " and propertytype=" + type + ";";
         openStatus = config.getLocalItem(strSql, out item);
         if (openStatus && item != null && item.read())
         {
-            num = item.getByColumnName<int>("propertyvalue", 0);
+            propertyValue = item.getByColumnName<int>("propertyvalue", 0);
         }
         else
         {
-            return num;
+            return propertyValue;
         }
 
         item.close();
-        return num;
+        return propertyValue;
 	}
 
-	string TenThousand(long num)
+	string TenThousand(long amount)
 	{
-        string str = num.ToString();
-        str = Helper.MoneyFormatInput(num);
+        string str = amount.ToString();
+        str = Helper.MoneyFormatInput(amount);
 		return str;
     }
 

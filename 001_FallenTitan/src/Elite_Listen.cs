@@ -473,16 +473,16 @@ public class Elite_Listen : MonoBehaviour {
 		if (!ret) {
 			Helper.LogError("open local db failed");
 		}
-		int num = 0;
+		int propertyValue = 0;
 		localItem item = null;
 		string sql = "select * from type_vipaccess where viplevel=" + level + " and propertytype=" + type + ";";
 		ret = db.getLocalItem(sql, out item);
 		if (ret && item != null && item.read()) {
-			num = item.getByColumnName("propertyvalue",0);		
+			propertyValue = item.getByColumnName("propertyvalue",0);		
 		} else {
-			return num;
+			return propertyValue;
 		}
 		item.close();
-		return num;
+		return propertyValue;
 	}
 }
