@@ -388,8 +388,8 @@ public class ChooseFBModel:BaseModel
 
     private void CallbackForNotifyUnlock(GTWindow wind)
     {
-        UnlockElite component = wind.GetComponent<UnlockElite>();
-        if (component != null)
+        UnlockElite unlockView = wind.GetComponent<UnlockElite>();
+        if (unlockView != null)
         {
             localItem item;
             // Reads the chapter and name of the unlocked stage from the local type_copy table,
@@ -399,7 +399,7 @@ public class ChooseFBModel:BaseModel
             {
                 int chapter = item.getByColumnName("chapter", 0);
                 string name = item.getByColumnName("name", "0");
-                component.ShowUnlock(chapter, name);
+                unlockView.ShowUnlock(chapter, name);
             }
         }
     }
@@ -558,8 +558,8 @@ public class ChooseFBModel:BaseModel
     /// </summary>
     public static int GetTiredValue(int type, int level)
     {
-        LocalConifg instance = LocalConifg.getInstance();
-        bool open = instance.open("game.db");
+        LocalConifg config = LocalConifg.getInstance();
+        bool open = config.open("game.db");
         if (!open)
         {
             Helper.LogError("open local db failed");
@@ -567,8 +567,8 @@ public class ChooseFBModel:BaseModel
         int result = 0;
         localItem item = null;
         // The query is built from two ints, so only numbers enter the SQL text.
-        string str = "select * from type_vipaccess where viplevel=" + level + " and propertytype=" + type + ";";
-        open = instance.getLocalItem(str, out item);
+        string sql = "select * from type_vipaccess where viplevel=" + level + " and propertytype=" + type + ";";
+        open = config.getLocalItem(sql, out item);
         if (open && item != null && item.read())
         {
             result = item.getByColumnName("propertyvalue", 0);

@@ -974,11 +974,11 @@ public class ChooseFB_Listen : MonoBehaviour
         //选择难度不够
         if (index > now_FBDetail.unlockstate)
         {
-            string str2 = string.Format("hard {0}", choose_diff - 1);//普通，困难，地狱
+            string diff_name = string.Format("hard {0}", choose_diff - 1);//普通，困难，地狱
 
-            str2 = Localization.Localize(str2);
+            diff_name = Localization.Localize(diff_name);
 
-            string new_str = string.Format(Localization.Localize("dungeon diff 1"), str2);
+            string new_str = string.Format(Localization.Localize("dungeon diff 1"), diff_name);
 
             PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, new_str);
         }
