@@ -55,13 +55,13 @@ public class AddFriend_ViewUpdate : MonoBehaviour
 		}
 	}
 
-	void Checkbox_AddAll (bool flag)
+	void Checkbox_AddAll (bool checkAll)
 	{
 		for (int i=0; i<m_list.transform.childCount; i++) {
 			GameObject m_list_child = m_list.transform.GetChild (i).gameObject;
 			GameObject m_checkbox = m_list_child.transform.Find ("Checkbox").gameObject;
 			if (m_checkbox != null) {
-				m_checkbox.GetComponent<UICheckbox> ().isChecked = flag;
+				m_checkbox.GetComponent<UICheckbox> ().isChecked = checkAll;
 			}
 		}
 	}

@@ -203,18 +203,18 @@ public class BossHpHolder : MonoBehaviour
         barToHp(roleHpChangeAfter, targetHpPer);
     }
 
-    private void updateLable(int num)
+    private void updateLable(int barCount)
     {
         if (m_BarNumLabel == null)
         {
             return;
         }
         // The ×N count is hidden when only one bar remains.
-        if (num > 1)
+        if (barCount > 1)
         {
             m_BarNumLabel.gameObject.SetActive(true);
             StringBuilder builder = new StringBuilder();
-            builder.AppendFormat("{0}{1}", m_CrossProduct, num);
+            builder.AppendFormat("{0}{1}", m_CrossProduct, barCount);
             m_BarNumLabel.text = builder.ToString();
         }
         else

@@ -95,12 +95,12 @@ public class DragItemPlugs : MonoBehaviour
 		}
 	}
 	
-	void SetDragState(bool flag)
+	void SetDragState(bool enable)
 	{
 		UIDragPanelContents componentd=transform.GetComponent<UIDragPanelContents>();
 		if(componentd!=null)
 		{
-			componentd.enabled=flag;
+			componentd.enabled=enable;
 		}
 	}
 	

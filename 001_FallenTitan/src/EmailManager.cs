@@ -370,17 +370,17 @@ public class EmailManager {
 			return 0;
 		}
 		
-		int num = 0;
+		int count = 0;
 		for(int i = 0; i < receiveList.Count; i++)
 		{
 			GM_Mail mail = receiveList[i];
 			// Any state other than 0 counts as new mail.
 			if(null != mail && mail.state != 0)
 			{
-				num++;
+				count++;
 			}
 		}
-		return num;
+		return count;
 	}
 	
 	public int GetEmailNumHasItem()
@@ -395,7 +395,7 @@ public class EmailManager {
 			return 0;
 		}
 		
-		int num = 0;
+		int count = 0;
 		for(int i = 0; i < receiveList.Count; i++)
 		{
 			GM_Mail mail = receiveList[i];
@@ -406,12 +406,12 @@ public class EmailManager {
 					List<EmailItemProp> itemList = itemDic[mail.gmid];
 					if(null != itemList && itemList.Count > 0)
 					{
-						num++;
+						count++;
 					}
 				}
 			}
 		}
-		return num;
+		return count;
 	}
 }
 

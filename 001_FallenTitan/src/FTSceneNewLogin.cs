@@ -590,7 +590,7 @@ public class FTSceneNewLogin : GTScene
         int quotient = 0;
         float x = 152;
         float y = 79;
-        int num = ServerList.m_Area.Count;
+        int areaCount = ServerList.m_Area.Count;
 		// The areas are walked from last to first. The area at the last index is placed in the
 		// top-left slot, while each object keeps its area index in its name, "Checkbox_<index>".
 		for (int index = nIndex; index >= 0; index--)
@@ -891,9 +891,9 @@ public class FTSceneNewLogin : GTScene
         // Count the rows, not the Checkbox_ entries: one child is the template, so it is taken off
         // before rounding up to an even count. With 7 children there are 6 entries, which make 3
         // rows.
-        int num = tran.childCount - 1;        
-	  	if (num % 2 != 0)
-          	num++;
+        int entryCount = tran.childCount - 1;        
+	  	if (entryCount % 2 != 0)
+          	entryCount++;
 		float yHeight = 126f;
 		float panelHeight = 530;
 		UIPanel panel = tran.parent.GetComponent<UIPanel>();
@@ -905,7 +905,7 @@ public class FTSceneNewLogin : GTScene
 		// entries that is 3*126 - (clip height + 30). When the list fits inside the panel, the
 		// range is clamped to 1 so that the division below never divides by zero or by a negative
 		// number.
-		float maxHeight = ( num / 2)*yHeight - panelHeight;
+		float maxHeight = ( entryCount / 2)*yHeight - panelHeight;
 		if (maxHeight < 0)
 			maxHeight = 1;
 		int index = FindIndexByServerID(m_choose_server.m_last_login_serverID);

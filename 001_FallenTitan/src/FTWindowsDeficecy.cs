@@ -215,13 +215,13 @@ public class FTWindowsDeficecy : GTWindow
 		string btn_name = btn_obj.name;
 		// Expects a button name with a digit at index 4; shorter names throw, and non-digits fail
 		// to parse.
-		int num = int.Parse(btn_name.Substring(4,1));
+		int btn_index = int.Parse(btn_name.Substring(4,1));
 		
 		GTWindow wind = this;
 		// The window closes before the purchase request is sent, whatever the switch finds.
 		GTWindowManager.CloseWindow(ref wind);
 		
-		switch(num)
+		switch(btn_index)
 		{
 		case 1:
 			BaseModel fb_model =  ModelManager.GetModelManager().GetModelByName(Model_Type.Model_ChooseFB);
