@@ -840,10 +840,10 @@ namespace FallenTitan
 
 		public int getPlayerNum()
 		{
-			int num = 0;
+			int count = 0;
 			if (m_Charaters == null || m_Charaters.Values.Count == 0)
 			{
-				return num;
+				return count;
 			}
 			foreach(Character ch in m_Charaters.Values)
 			{
@@ -853,10 +853,10 @@ namespace FallenTitan
 				}
 				if (ch != null && ch.type == CharacterType.CT_Player && !ch.hasBodyState(BodyState.BS_Die))
 				{
-					++num;
+					++count;
 				}
 			}
-			return num;
+			return count;
 		}
 
         /// <summary>
@@ -865,7 +865,7 @@ namespace FallenTitan
         /// </summary>
         public Character getOnRandomplayer(int id)
         {
-            int num = 0;
+            int seen = 0;
             foreach (Character ch in m_Charaters.Values)
             {
                 if (ch == FTPlayerLocal.Instance())
@@ -876,8 +876,8 @@ namespace FallenTitan
                 {
                     continue;
                 }
-                ++num;
-                if (id == num)
+                ++seen;
+                if (id == seen)
                 {
                     if (ch != null)
                     {
@@ -2046,10 +2046,10 @@ namespace FallenTitan
                 if (pack.result == 0)
                 {
                     BattleBase.fbServerId = (int)pack.FBServerID;
-                    GM_LoginFBServer packet3 = new GM_LoginFBServer();
-                    packet3.roleID = (uint)FTPlayerLocal.Instance().id;
-                    packet3.FBID = pack.FBID;
-                    FTClientManager.GetManager().SendProtoBuf(GameMessage.GM_LOGINFB_REQUEST, packet3);
+                    GM_LoginFBServer login_request = new GM_LoginFBServer();
+                    login_request.roleID = (uint)FTPlayerLocal.Instance().id;
+                    login_request.FBID = pack.FBID;
+                    FTClientManager.GetManager().SendProtoBuf(GameMessage.GM_LOGINFB_REQUEST, login_request);
                     m_getPackTime = Time.time;
                 }
                 Wait.stopWait("click dungeon start");
@@ -2106,41 +2106,41 @@ namespace FallenTitan
                 break;
 				
             case GameMessage.GM_MONSTER_SELTARGET:
-                GM_SetAttack pack5 = FTGameClient.DeserializeProtoBuf<GM_SetAttack>(packet);
+                GM_SetAttack target_pack = FTGameClient.DeserializeProtoBuf<GM_SetAttack>(packet);
                 // The character type is fixed to 1 here. If the monster is not loaded yet, only
                 // the latest target packet for it is kept.
-                CharacterKey key5 = new CharacterKey((int)pack5.mosterID, 1);
-                Character ch = getCharacter(key5);
+                CharacterKey target_key = new CharacterKey((int)target_pack.mosterID, 1);
+                Character ch = getCharacter(target_key);
                 if (ch != null)//if we had load him, handle it, or cache it
                 {
-                    handleMonsterTargetPack(pack5);
+                    handleMonsterTargetPack(target_pack);
                 }
                 else
                 {
-                    if (m_TargetPackBuff.ContainsKey(key5))
+                    if (m_TargetPackBuff.ContainsKey(target_key))
                     {
-                        m_TargetPackBuff[key5] = pack5;
+                        m_TargetPackBuff[target_key] = target_pack;
                     }
                     else
                     {
-                        m_TargetPackBuff.Add(key5, pack5);
+                        m_TargetPackBuff.Add(target_key, target_pack);
                     }
                 }
                 break;
             case GameMessage.GM_ATTACK_RETURN:
-                GM_Damage pack1 = FTGameClient.DeserializeProtoBuf<GM_Damage>(packet);
-                m_DamagePackBuff.Add(pack1);
+                GM_Damage damage_pack = FTGameClient.DeserializeProtoBuf<GM_Damage>(packet);
+                m_DamagePackBuff.Add(damage_pack);
                 break;
             case GameMessage.GM_NOTIFY_DIE:
-                GM_NotifyDie pack2 = FTGameClient.DeserializeProtoBuf<GM_NotifyDie>(packet);
-                CharacterKey key2 = new CharacterKey((int)pack2.roleID, pack2.playerType);
-                if (m_DiePackBuff.ContainsKey(key2))
+                GM_NotifyDie die_pack = FTGameClient.DeserializeProtoBuf<GM_NotifyDie>(packet);
+                CharacterKey die_key = new CharacterKey((int)die_pack.roleID, die_pack.playerType);
+                if (m_DiePackBuff.ContainsKey(die_key))
                 {
-                    m_DiePackBuff[key2] = pack2;
+                    m_DiePackBuff[die_key] = die_pack;
                 }
                 else
                 {
-                    m_DiePackBuff.Add(key2, pack2);
+                    m_DiePackBuff.Add(die_key, die_pack);
                 }
                 break;
             case GameMessage.GM_REQUEST_PVEBATTLE_RETURN:
@@ -2198,51 +2198,51 @@ namespace FallenTitan
                 break;
             case GameMessage.GM_OBJ_DROP_MSG:
                 GM_ObjDrop obj_drop = FTGameClient.DeserializeProtoBuf<GM_ObjDrop>(packet);
-                FTGameScene cur_scene2 = mScene.GetComponentInChildren<FTGameScene>();
-                GameObject obj2 = new GameObject("drop item");
-                obj2.transform.position = ComputeCharacterPosY(PosServerToWorld(new Vector2(obj_drop.objposx, obj_drop.objposy), 0.0f));
-                if (obj2.transform.position.y == 0)
-                    obj2.transform.position = FTPlayerLocal.Instance().pos;
-                obj2.transform.parent = cur_scene2.currentRoom.transform;
-                FTDropItem item2 = obj2.AddComponent<FTDropItem>();
-                item2.dropId = obj_drop.DropID; item2.type = FTDropItem.Type.Item; item2.id = (int)obj_drop.objID;
-                item2.count = (int)obj_drop.objCount;
-                item2.forgeLv = obj_drop.forgeLV;
+                FTGameScene drop_scene = mScene.GetComponentInChildren<FTGameScene>();
+                GameObject drop_obj = new GameObject("drop item");
+                drop_obj.transform.position = ComputeCharacterPosY(PosServerToWorld(new Vector2(obj_drop.objposx, obj_drop.objposy), 0.0f));
+                if (drop_obj.transform.position.y == 0)
+                    drop_obj.transform.position = FTPlayerLocal.Instance().pos;
+                drop_obj.transform.parent = drop_scene.currentRoom.transform;
+                FTDropItem drop_item = drop_obj.AddComponent<FTDropItem>();
+                drop_item.dropId = obj_drop.DropID; drop_item.type = FTDropItem.Type.Item; drop_item.id = (int)obj_drop.objID;
+                drop_item.count = (int)obj_drop.objCount;
+                drop_item.forgeLv = obj_drop.forgeLV;
 
-                Vector3 pos = obj2.transform.position;
-                Vector3 tweenToPos1 = Vector3.zero;
+                Vector3 pos = drop_obj.transform.position;
+                Vector3 itemTweenToPos = Vector3.zero;
                 string sceneKeystr =  GetManager().GetScene().scene_name;
 				if(sceneKeystr == "RY1-7" || sceneKeystr == "GD1-7")
                 {
                 	pos.y = FTPlayerLocal.Instance().pos.y;
-					tweenToPos1 =  GetDropPosition(FTPlayerLocal.Instance().pos);
-					tweenToPos1.x += 1;
+					itemTweenToPos =  GetDropPosition(FTPlayerLocal.Instance().pos);
+					itemTweenToPos.x += 1;
                 }
                 else
                 {
-                	tweenToPos1 = GetDropPosition(obj2.transform.position);
+                	itemTweenToPos = GetDropPosition(drop_obj.transform.position);
                 }
-                float deltaX1 = tweenToPos1.x - pos.x; float deltaZ1 = tweenToPos1.z - pos.z;
-                TweenPosition tp3 = obj2.AddComponent<TweenPosition>();
+                float itemDeltaX = itemTweenToPos.x - pos.x; float itemDeltaZ = itemTweenToPos.z - pos.z;
+                TweenPosition tp3 = drop_obj.AddComponent<TweenPosition>();
                 tp3.style = UITweener.Style.Once; tp3.duration = 0.35f;
                 tp3.from = new Vector3(pos.x, pos.y, pos.z);
-                tp3.to = new Vector3(pos.x + deltaX1 / 2, pos.y + 3f, pos.z + deltaZ1 / 2);
+                tp3.to = new Vector3(pos.x + itemDeltaX / 2, pos.y + 3f, pos.z + itemDeltaZ / 2);
                 tp3.method = UITweener.Method.Linear;
-                TweenPosition tp4 = obj2.AddComponent<TweenPosition>();
+                TweenPosition tp4 = drop_obj.AddComponent<TweenPosition>();
                 tp4.style = UITweener.Style.Once; tp4.duration = 0.35f; tp4.delay = 0.35f;
-                tp4.from = new Vector3(pos.x + deltaX1 / 2f, pos.y + 3, pos.z + deltaZ1 / 2);
-                tp4.to = new Vector3(pos.x + deltaX1, pos.y + 0.3f, pos.z + deltaZ1);
+                tp4.from = new Vector3(pos.x + itemDeltaX / 2f, pos.y + 3, pos.z + itemDeltaZ / 2);
+                tp4.to = new Vector3(pos.x + itemDeltaX, pos.y + 0.3f, pos.z + itemDeltaZ);
                 tp4.method = UITweener.Method.Linear;
                 tp4.onFinished = tweenPositionEnd;
                 break;
             case GameMessage.GM_OBJ_PICKUP:
-                GM_PickUp net_struct12 = FTGameClient.DeserializeProtoBuf<GM_PickUp>(packet);
+                GM_PickUp pickup_result = FTGameClient.DeserializeProtoBuf<GM_PickUp>(packet);
                 // Pickup confirmations are matched by dropId against requests sent by
                 // SendPickupItem. An id of -1 marks gold. The loop breaks right after Remove,
                 // since the list cannot keep being enumerated after it changes.
                 foreach (PickUpItem resitem in pickedUpList)
                 {
-                    if (resitem.dropId == net_struct12.DropID)
+                    if (resitem.dropId == pickup_result.DropID)
                     {
                         if (BattleBase.singleton() != null)
                         {
