@@ -197,10 +197,10 @@ class Bag
         localItem tempitem_weapon, tempitem_clothes;
 
         Local_Type_Object tempobj = Local_Type_Object.getInstance();
-        Type_Object tempobj2 = tempobj.GetObj(equiped_id);
-        if (null != tempobj2)
+        Type_Object type_obj = tempobj.GetObj(equiped_id);
+        if (null != type_obj)
         {
-            if (tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Equip) || tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Dress))
+            if (type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Equip) || type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Dress))
             {
                 LocalConifg.getInstance().getLocalItem("type_equip", equiped_id, out tempitem_weapon) ;
 			    if(tempitem_weapon != null && tempitem_weapon.read())
@@ -211,7 +211,7 @@ class Bag
 				if(tempitem_weapon != null)
 					tempitem_weapon.close() ;
 		    }
-		    else if(tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Clothes) || tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Clothed))
+		    else if(type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Clothes) || type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Clothed))
 		    {
 			    LocalConifg.getInstance().getLocalItem("type_fashion", equiped_id,out tempitem_clothes) ;
 			    if(null != tempitem_clothes && tempitem_clothes.read())
@@ -239,11 +239,11 @@ class Bag
         // The id is put straight into the SQL text; it is a uint, so only digits go in.
         string tempsql = "select * from type_equipsuitobject where objectid = " + equiped_id;
         Local_Type_Object tempobj = Local_Type_Object.getInstance();
-        Type_Object tempobj2 = tempobj.GetObj(equiped_id);
+        Type_Object type_obj = tempobj.GetObj(equiped_id);
 
-        if (null != tempobj2)
+        if (null != type_obj)
         {
-            if (tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Equip) || tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Dress))
+            if (type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Equip) || type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Dress))
             {
                 LocalConifg.getInstance().getLocalItem(tempsql,out tempItem_weapon);
                 if(tempItem_weapon == null)
@@ -254,7 +254,7 @@ class Bag
                 }
                 tempItem_weapon.close();
             }
-            else if (tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Clothes) || tempobj2.m_kind == System.Convert.ToInt32(BagType.BT_Clothed))
+            else if (type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Clothes) || type_obj.m_kind == System.Convert.ToInt32(BagType.BT_Clothed))
             {
                 tempsql = "select * from type_fashionsuitobject where fashionid = " + equiped_id;
                 LocalConifg.getInstance().getLocalItem(tempsql,out tempItem_clothes);

@@ -61,10 +61,10 @@ class BlindBuffShow : BuffShow
             m_blackSpriteArr[i].transform.localPosition = Vector3.zero;
             m_blackSpriteArr[i].transform.localRotation = Quaternion.identity;
             m_blackSpriteArr[i].transform.localScale = Vector3.one;
-            UISprite var2 = m_blackSpriteArr[i].AddComponent<UISprite>();
-            var2.atlas = DamageViewer.getAtlas();
-            var2.spriteName = "black";
-            var2.MakePixelPerfect();
+            UISprite sprite = m_blackSpriteArr[i].AddComponent<UISprite>();
+            sprite.atlas = DamageViewer.getAtlas();
+            sprite.spriteName = "black";
+            sprite.MakePixelPerfect();
         }
         
     }

@@ -451,20 +451,20 @@ public class Boss_FBCompute : MonoBehaviour
             cloneObj2 = Panel.Find("fly_sprite_label_clone");
         }
 
-        GameObject cloneObj3;
+        GameObject flyObj;
         if (parent == null)
         {
-            cloneObj3 = MathOperation.Clone(cloneObj2, cloneObj2.name);
+            flyObj = MathOperation.Clone(cloneObj2, cloneObj2.name);
         }
         else
         {
-            cloneObj3 = MathOperation.Clone(cloneObj2, parent);
+            flyObj = MathOperation.Clone(cloneObj2, parent);
         }
 
-        UILabel label = cloneObj3.transform.Find("Label").GetComponent<UILabel>();
+        UILabel label = flyObj.transform.Find("Label").GetComponent<UILabel>();
         label.text = content;
 
-        instance.AddFlyWord(cloneObj3);
+        instance.AddFlyWord(flyObj);
 
         return instance;
     }

@@ -46,8 +46,7 @@ public class CircularTrace : MonoBehaviour
 		}
 		set
 		{
-			float va1 = Mathf.Max(0, value);
-			setValue = Mathf.Min(1, va1);
+			setValue = Mathf.Min(1, Mathf.Max(0, value));
 			play = true;
 		}
 	}

@@ -623,12 +623,12 @@ public class CityMain_Listen : MonoBehaviour {
         {
             this.now_tiredValue = roleInfo.m_tiredValue;
 
-            float v1 = (float)this.now_tiredValue / (float)vipMaxValue;
-            if(v1 > 1)
+            float tiredRatio = (float)this.now_tiredValue / (float)vipMaxValue;
+            if(tiredRatio > 1)
             {
-                v1 = 1;
+                tiredRatio = 1;
             }
-            int step = 15 + (int)((float)MaxScaleWidth * v1);
+            int step = 15 + (int)((float)MaxScaleWidth * tiredRatio);
             if(step == 0)
             {
                 step = 1;
@@ -647,11 +647,11 @@ public class CityMain_Listen : MonoBehaviour {
 
         if(ImgVip_L != null && ImgVip_R != null)
         {
-            int v1 = vipLevel / 10;
-            int v2 = vipLevel % 10;
-            if(v1 > 0)
+            int vipTens = vipLevel / 10;
+            int vipUnits = vipLevel % 10;
+            if(vipTens > 0)
             {
-                ImgVip_L.spriteName = "ZJM_5_" + (10 + v1);
+                ImgVip_L.spriteName = "ZJM_5_" + (10 + vipTens);
                 ImgVip_L.gameObject.SetActive(true);
                 ImgVip_R.transform.localPosition = new Vector3(35, 0, 0);
             }
@@ -659,7 +659,7 @@ public class CityMain_Listen : MonoBehaviour {
             {
                 ImgVip_R.transform.localPosition = new Vector3(22, 0, 0);
             }
-            ImgVip_R.spriteName = "ZJM_5_" + (10 + v2);
+            ImgVip_R.spriteName = "ZJM_5_" + (10 + vipUnits);
         }
         
 
@@ -695,8 +695,7 @@ public class CityMain_Listen : MonoBehaviour {
         
         long v_fightvalue = roleInfo.m_fightvalue;
 
-		long v3 = v_fightvalue - now_value;
-        if (v3 == 0) 
+        if (v_fightvalue - now_value == 0) 
 		{
 			return; 
 		} 

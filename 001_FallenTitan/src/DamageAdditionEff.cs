@@ -77,8 +77,8 @@ class DamageAdditionEff : BuffEffect
         // is at most the chance, so 5000 passes 5001 of 10000 rolls.
         if (m_TriggerChance < 10000)
         {
-            int rnd2 = UnityEngine.Random.Range(0, 10000);
-            if (rnd2 > m_TriggerChance)
+            int roll = UnityEngine.Random.Range(0, 10000);
+            if (roll > m_TriggerChance)
             {
                 return;
             }

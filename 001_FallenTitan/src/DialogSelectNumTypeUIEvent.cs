@@ -103,11 +103,11 @@ public class DialogSelectNumTypeUIEvent : MonoBehaviour
         
         SetLabelText(currentnum.ToString(),"Camera/Panel/text/lb-para2-value");
 
-        UILabel label1 = transform.Find("Camera/Panel/text/lb-para1-value").GetComponent<UILabel>();
+        UILabel priceLabel = transform.Find("Camera/Panel/text/lb-para1-value").GetComponent<UILabel>();
 
         // The unit price is read back from the lb-para1 label, so that label must already hold a
         // plain integer or int.Parse throws.
-        int currentprice = int.Parse(label1.text) * currentnum;
+        int currentprice = int.Parse(priceLabel.text) * currentnum;
 
         SetLabelText(currentprice.ToString(), "Camera/Panel/text/lb-para3-value");
 
@@ -186,11 +186,11 @@ public class DialogSelectNumTypeUIEvent : MonoBehaviour
     {
         if (slider == null || maxrang == 1 || maxrang == 0)
         {
-            BoxCollider bc1 = transform.Find("Camera/Panel/Slider/Thumb").GetComponent<BoxCollider>();
-            bc1.enabled = false;
+            BoxCollider thumbCollider = transform.Find("Camera/Panel/Slider/Thumb").GetComponent<BoxCollider>();
+            thumbCollider.enabled = false;
 
-            BoxCollider bc2 = transform.Find("Camera/Panel/Slider").GetComponent<BoxCollider>();
-            bc2.enabled = false;
+            BoxCollider sliderCollider = transform.Find("Camera/Panel/Slider").GetComponent<BoxCollider>();
+            sliderCollider.enabled = false;
             if (slider != null)
             {
                 slider.sliderValue = 1f;

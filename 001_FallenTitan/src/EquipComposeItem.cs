@@ -139,18 +139,18 @@ public class EquipComposeItem : MonoBehaviour
     private void ShowProperty(bool enable)
     {
         // Label3 holds the stats and Label4 the unlock level. Exactly one is shown at a time.
-        Transform l1 = transform.Find("prop/Label3");
-        Transform l2 = transform.Find("prop/Label4");
+        Transform statsLabel = transform.Find("prop/Label3");
+        Transform unlockLabel = transform.Find("prop/Label4");
 
         if (enable)
         {
-            l2.gameObject.SetActive(false);
-            l1.gameObject.SetActive(true);
+            unlockLabel.gameObject.SetActive(false);
+            statsLabel.gameObject.SetActive(true);
         }
         else
         {
-            l1.gameObject.SetActive(false);
-            l2.gameObject.SetActive(true);
+            statsLabel.gameObject.SetActive(false);
+            unlockLabel.gameObject.SetActive(true);
         }
     }
 }
