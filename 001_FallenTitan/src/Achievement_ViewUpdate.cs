@@ -290,12 +290,12 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		bool isexsit = false;
 		GameObject obj = null;
 		float x = 0, y = 0;
-		var e1 = success_data.GetEnumerator ();
+		var iter = success_data.GetEnumerator ();
 		// Items are laid out four per row, 168 apart across and 230 apart down. For example, i = 5
 		// is the second cell of the second row, at (168, -230).
 		for (int i = 0; i != success_data.Count; ++i) {
-			e1.MoveNext ();
-			var rd = e1.Current;
+			iter.MoveNext ();
+			var rd = iter.Current;
 			Transform tran_item = m_table.Find ("item" + rd.Value.id.ToString ());
 			if (tran_item != null) {
 				obj = tran_item.gameObject;
@@ -477,20 +477,20 @@ public class Achievement_ViewUpdate : MonoBehaviour
 
 	private void EfeectStep2 (UITweener tween)
 	{
-		TweenScale ts1 = tween.gameObject.AddComponent<TweenScale> ();
-		ts1.from = tween.transform.localScale;
-		ts1.to = tween.transform.localScale + new Vector3 (0.5f, 0.5f, 0f);
-		ts1.duration = 0.2f;
-		ts1.onFinished = this.EfeectStep3;
+		TweenScale grow = tween.gameObject.AddComponent<TweenScale> ();
+		grow.from = tween.transform.localScale;
+		grow.to = tween.transform.localScale + new Vector3 (0.5f, 0.5f, 0f);
+		grow.duration = 0.2f;
+		grow.onFinished = this.EfeectStep3;
 	}
 
 	private void EfeectStep3 (UITweener tween)
 	{
-		TweenScale ts1 = tween.gameObject.AddComponent<TweenScale> ();
-		ts1.from = tween.transform.localScale;
-		ts1.to = tween.transform.localScale - new Vector3 (0.5f, 0.5f, 0f);
-		ts1.duration = 0.1f;
-		ts1.onFinished = this.EfeectStep4;
+		TweenScale shrink = tween.gameObject.AddComponent<TweenScale> ();
+		shrink.from = tween.transform.localScale;
+		shrink.to = tween.transform.localScale - new Vector3 (0.5f, 0.5f, 0f);
+		shrink.duration = 0.1f;
+		shrink.onFinished = this.EfeectStep4;
 	}
 
 	private void EfeectStep4 (UITweener tween)

@@ -101,8 +101,8 @@ class BlindBuffShow : BuffShow
         }
         Vector3 playerPos = FTPlayerLocal.Instance().pos;
         // The hole is centred one unit above the player's position.
-        var playerPos2 = new Vector3(playerPos.x, playerPos.y + 1, playerPos.z);
-        var tempPos = camera.WorldToScreenPoint(playerPos2);
+        var holeCentre = new Vector3(playerPos.x, playerPos.y + 1, playerPos.z);
+        var tempPos = camera.WorldToScreenPoint(holeCentre);
 
         // Setting z to 0 puts the converted point on the UI camera's near plane. Only x and y are
         // used below.

@@ -878,20 +878,20 @@ public class ChatTextImage : MonoBehaviour {
 			string key = compName + itemId;
 			Transform[] trans = transform.Find(key).GetComponentsInChildren<Transform>(true);
 			
-			string key1 = compName + x + "label";
-			string key2 = compName + x + "sprite";
-			string key3 = compName + x + "Icon";
+			string label_key = compName + x + "label";
+			string sprite_key = compName + x + "sprite";
+			string icon_key = compName + x + "Icon";
 			foreach(Transform temp in trans)
 			{
-				if(temp.name.Equals(key2))
+				if(temp.name.Equals(sprite_key))
 				{
 					is_sprite = true;
 				}
-				if(temp.name.Equals(key2 + "H"))
+				if(temp.name.Equals(sprite_key + "H"))
 				{
 					is_item = true;
 				}
-				if(temp.name.Equals(key1 + "H"))
+				if(temp.name.Equals(label_key + "H"))
 				{
 					is_label = true;
 				}
@@ -912,11 +912,11 @@ public class ChatTextImage : MonoBehaviour {
 				}
 				foreach(Transform temp2 in trans)
 				{
-					if(temp2.name.Equals(key1 + "H") || temp2.name.Equals(key1) || temp2.name.Equals(key2))
+					if(temp2.name.Equals(label_key + "H") || temp2.name.Equals(label_key) || temp2.name.Equals(sprite_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x,temp.y,temp2.localPosition.z);
 					}
-					if(temp2.name.Equals(key3))
+					if(temp2.name.Equals(icon_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x-2,temp.y-icon_offset_y,temp2.localPosition.z);
 					}
@@ -927,11 +927,11 @@ public class ChatTextImage : MonoBehaviour {
 				Vector3 temp = FindUpImgVec(x-1,true);
 				foreach(Transform temp2 in trans)
 				{
-					if(temp2.name.Equals(key1 + "H") || temp2.name.Equals(key1) || temp2.name.Equals(key2))
+					if(temp2.name.Equals(label_key + "H") || temp2.name.Equals(label_key) || temp2.name.Equals(sprite_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x,temp.y,temp2.localPosition.z);
 					}
-					if(temp2.name.Equals(key3))
+					if(temp2.name.Equals(icon_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x-2,temp.y-icon_offset_y,temp2.localPosition.z);
 					}
@@ -954,12 +954,12 @@ public class ChatTextImage : MonoBehaviour {
 				}
 				foreach(Transform temp2 in trans)
 				{
-					if(temp2.name.Equals(key1 + "H") || temp2.name.Equals(key1))
+					if(temp2.name.Equals(label_key + "H") || temp2.name.Equals(label_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x,temp.y,temp2.localPosition.z);
 					}
 					
-					if(temp2.name.Equals(key3))
+					if(temp2.name.Equals(icon_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x-2,temp.y-icon_offset_y,temp2.localPosition.z);
 					}
@@ -975,12 +975,12 @@ public class ChatTextImage : MonoBehaviour {
 				
 				foreach(Transform temp2 in trans)
 				{
-					if(temp2.name.Equals(key2 + "H") || temp2.name.Equals(key2) || temp2.name.Equals(key1 + "H") || temp2.name.Equals(key1))
+					if(temp2.name.Equals(sprite_key + "H") || temp2.name.Equals(sprite_key) || temp2.name.Equals(label_key + "H") || temp2.name.Equals(label_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x,temp.y,temp2.localPosition.z);
 					}
 					
-					if(temp2.name.Equals(key3))
+					if(temp2.name.Equals(icon_key))
 					{
 						temp2.localPosition= new Vector3(temp2.localPosition.x-2,temp.y-icon_offset_y,temp2.localPosition.z);
 					}
@@ -1046,19 +1046,19 @@ public class ChatTextImage : MonoBehaviour {
 		string key = compName + itemId;
 		Transform[] trans = transform.Find(key).GetComponentsInChildren<Transform>(true);	
 		
-		string key1 = compName + line + "sprite";
-		string key2 = compName + line + "label";
+		string sprite_key = compName + line + "sprite";
+		string label_key = compName + line + "label";
 		bool is_label = false;
 		Vector3 temp = Vector3.zero;
 		foreach(Transform temp2 in trans)
 		{
-			if(temp2.name.Equals(key1) || temp2.name.Equals(key1+"H"))
+			if(temp2.name.Equals(sprite_key) || temp2.name.Equals(sprite_key+"H"))
 			{
 				is_label = true;
 				temp = temp2.localPosition;
 				break;
 			}
-			else if(temp2.name.Equals(key2) || temp2.name.Equals(key2+"H"))
+			else if(temp2.name.Equals(label_key) || temp2.name.Equals(label_key+"H"))
 			{
 				is_label = false;
 				temp = temp2.localPosition;
@@ -1098,25 +1098,25 @@ public class ChatTextImage : MonoBehaviour {
 		bool is_icon = false;
 		OneMessage temp1 = oneMessge_List[oneMessge_List.Count -1];
 		Transform[] trans = temp1.obj.GetComponentsInChildren<Transform>(true);
-		string key1 = compName + temp1.line + "sprite";
-		string key2 = compName + temp1.line + "label";
-		string key3 = compName + temp1.line + "Icon";
+		string sprite_key = compName + temp1.line + "sprite";
+		string label_key = compName + temp1.line + "label";
+		string icon_key = compName + temp1.line + "Icon";
 		
 		Vector3 temp = Vector3.zero;
 		foreach(Transform temp2 in trans)
 		{
-			if(temp2.name.Equals(key1) || temp2.name.Equals(key1+"H"))
+			if(temp2.name.Equals(sprite_key) || temp2.name.Equals(sprite_key+"H"))
 			{
 				is_label = true;
 				temp = temp2.localPosition;
 				break;
 			}
-			else if(temp2.name.Equals(key2) || temp2.name.Equals(key2+"H"))
+			else if(temp2.name.Equals(label_key) || temp2.name.Equals(label_key+"H"))
 			{
 				is_label = false;
 				temp = temp2.localPosition;
 			}
-			if(temp2.name.Equals(key3))
+			if(temp2.name.Equals(icon_key))
 			{
 				is_icon = true;
 			}

@@ -292,11 +292,11 @@ public class FTServicerQuestState : MonoBehaviour
 
         flag.layer = parent.layer;
         flag.AddComponent<BoxCollider>();
-        var t2 = flag.AddComponent<TweenPosition>();
-        t2.style = UITweener.Style.PingPong;
-        t2.duration = 1.0f;
-        t2.from = new Vector3(0, 2.6f, 0);
-        t2.to = new Vector3(0, 3f, 0);
+        var tween = flag.AddComponent<TweenPosition>();
+        tween.style = UITweener.Style.PingPong;
+        tween.duration = 1.0f;
+        tween.from = new Vector3(0, 2.6f, 0);
+        tween.to = new Vector3(0, 3f, 0);
         var mesh = flag.GetComponent<MeshRenderer>();
         if (mesh != null)
         {

@@ -33,24 +33,24 @@ public class FTWeaponCollider : MonoBehaviour
 
     /// <summary>
     /// Runs on every physics step while contact lasts, so both hit callbacks fire repeatedly and
-    /// any de-duplication is up to them. ch1 may be null for objects that are not characters.
+    /// any de-duplication is up to them. target may be null for objects that are not characters.
     /// </summary>
     private void OnTriggerStay_(Collider other)
     {
-        var ch1 = FTCharacterManager.GetManager().getCharacterByObj(other.gameObject);
+        var target = FTCharacterManager.GetManager().getCharacterByObj(other.gameObject);
 
         // Skips the weapon touching its own owner.
-        if (this.owner == ch1) return;
+        if (this.owner == target) return;
 
         if (this.owner != null)
         {
-            this.owner.OnWeaponCollisionTo(ch1);
+            this.owner.OnWeaponCollisionTo(target);
         }
 
-        if (ch1 != null)
+        if (target != null)
         {
              
-            ch1.OnWeaponCollisionBy(this.owner);
+            target.OnWeaponCollisionBy(this.owner);
         }
     }
 }

@@ -121,10 +121,10 @@ public class FTWindowsDeficecy : GTWindow
 		if(list != null && list.Count > 0)
 		{
 			Transform path_trans = transform.Find("Camera/Panel/jump/content/item");
-			Transform content_trans1 = transform.Find("Camera/Panel/jump/content");
+			Transform jump_content = transform.Find("Camera/Panel/jump/content");
 			UITable content_tab = null;
-			if(content_trans1 != null)
-				content_tab = content_trans1.GetComponent<UITable>();
+			if(jump_content != null)
+				content_tab = jump_content.GetComponent<UITable>();
 			if(path_trans != null)
 			{
 				// The template row stays hidden; only its clones are shown.
