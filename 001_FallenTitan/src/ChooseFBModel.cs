@@ -279,7 +279,7 @@ public class ChooseFBModel:BaseModel
                     // RequestOpenBoxCopy or SendEnterFbMsg, using the chapterId and FBId stored
                     // when that request was sent.
                     FBDetail fb_detail = FBManage.getInitialize().getNowChooseFBDetail(10, chapterId, FBId);
-                    string str = Localization.Localize("dungeon ret " + ((int)fb_result).ToString());
+                    string str = Localization.Localize("dungeon ret " + fb_result.ToString());
                     // Result 2 has the stage's minimum level inserted at character index 5 of the
                     // localized text. The localized text must therefore be at least 5 characters
                     // long.

@@ -375,7 +375,7 @@ public class CityMain_Listen : MonoBehaviour {
         if (holder.obj == null)
             yield break;
         holder.obj.SetActive(true);
-        holder.obj.transform.localPosition = new Vector3(0,(float)180,0);
+        holder.obj.transform.localPosition = new Vector3(0,180,0);
         holder.obj.name = name;
         destroyEffect des = holder.obj.GetComponent<destroyEffect>();
         if (des == null)
