@@ -162,12 +162,12 @@ public class BagGridView : MonoBehaviour
 		{
 			obj.transform.parent = m_ParentScrollPanel.transform;
             obj.transform.localScale = new Vector3(1, 1, 1);
-			Vector3 offset1 = Vector3.zero;
+			Vector3 viewPos = Vector3.zero;
 			if(m_Dir == DragDir.DD_V)
-    			offset1 = new Vector3(m_InstanceView.Size.x * m_Views.Count, 0, 0);
+    			viewPos = new Vector3(m_InstanceView.Size.x * m_Views.Count, 0, 0);
             else
-				offset1 = new Vector3(0, -m_InstanceView.Size.y * m_Views.Count, 0);
-			obj.transform.localPosition = offset1; 
+				viewPos = new Vector3(0, -m_InstanceView.Size.y * m_Views.Count, 0);
+			obj.transform.localPosition = viewPos; 
             obj.Index = m_Views.Count;
 			m_Views.Add(obj);
 		}

@@ -10,7 +10,7 @@ using UnityEngine;
 public class BagType_Listen : MonoBehaviour
 {
 	private Bag bag = null;
-	private Bag bag2 = null;
+	private Bag secondBag = null;
 	private BagType bagType;
 	private int page = 0;
 
@@ -71,7 +71,7 @@ public class BagType_Listen : MonoBehaviour
 	{
 		GetBagData();
 		
-		// Page count uses bag slot count, not items, and ignores bag2; e.g. 40 slots gives 3
+		// Page count uses bag slot count, not items, and ignores secondBag; e.g. 40 slots gives 3
 		// pages, and 16 or fewer always gives 1.
 		int count = (int)bag.GridCount;
 		if(count > 16) {
@@ -112,7 +112,7 @@ public class BagType_Listen : MonoBehaviour
 		curJ = j = 0;
 
 		CloneShowGoods (bag);
-		CloneShowGoods (bag2);
+		CloneShowGoods (secondBag);
 	}
 
 	void CloneShowGoods(Bag temBag) {
@@ -186,7 +186,7 @@ public class BagType_Listen : MonoBehaviour
 			UITable table_cpmponent = originTable.transform.Find("table").GetComponent<UITable>();
 			table_cpmponent.Reposition();
 				
-			// Saves the position reached so CloneShowGoods for bag2 resumes there.
+			// Saves the position reached so CloneShowGoods for secondBag resumes there.
 			if (j < 16) {
 				curI = i;
 				curJ = j;
@@ -247,16 +247,16 @@ public class BagType_Listen : MonoBehaviour
 	{
 		if(nowIndex == 0){
 			bag = PlayerBagManager.getInstance().getBagByType(BagType.BT_Dress);
-			bag2 = PlayerBagManager.getInstance().getBagByType(BagType.BT_Equip);
+			secondBag = PlayerBagManager.getInstance().getBagByType(BagType.BT_Equip);
 		} else if(nowIndex == 1) {
 			bag = PlayerBagManager.getInstance().getBagByType(BagType.BT_Consumable);
-			bag2 = null;
+			secondBag = null;
 		} else if(nowIndex == 2) {
 			bag = PlayerBagManager.getInstance().getBagByType(BagType.BT_Clothes);
-			bag2 = null;
+			secondBag = null;
 		} else {
 			bag = PlayerBagManager.getInstance().getBagByType(bagType);
-			bag2 = null;
+			secondBag = null;
 		}
 	}
 
@@ -301,9 +301,9 @@ public class BagType_Listen : MonoBehaviour
 			count++;
 		}
 
-		if(bag2 != null) {
-			for(int i = 0; i < (int)bag2.GridCount; i++) {
-				if(bag2.BagObjects[i] == null) {
+		if(secondBag != null) {
+			for(int i = 0; i < (int)secondBag.GridCount; i++) {
+				if(secondBag.BagObjects[i] == null) {
 					continue;
 				}
 				count++;

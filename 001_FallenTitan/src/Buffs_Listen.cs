@@ -93,18 +93,18 @@ public class Buffs_Listen : MonoBehaviour
             if (brack_trans == null)
                 return;
 
-            Vector3 pos_v3 = m_camera.WorldToScreenPoint(brack_trans.position);
+            Vector3 screen_pos = m_camera.WorldToScreenPoint(brack_trans.position);
 
 
             float _w = brack_trans.localScale.x * FTSceneManager.screenScale;
             float _h = brack_trans.localScale.y * FTSceneManager.screenScale;
 
-            float _x = pos_v3.x;
-            float _y = pos_v3.y - _h;
+            float _x = screen_pos.x;
+            float _y = screen_pos.y - _h;
 			Rect image_rect = new Rect(_x,_y, _w, _h);
 
-            Vector2 v_2 = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
-			if (!image_rect.Contains(v_2))
+            Vector2 mouse_pos = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+			if (!image_rect.Contains(mouse_pos))
 			{
                 PlayAudio(false);
 				prompt_obj.SetActive(false);

@@ -141,14 +141,14 @@ public class FTGameScene : FTComponent
         // element, because a text or comment node becomes null and the GetAttribute call throws.
         foreach (XmlNode node in xmldom.DocumentElement.ChildNodes)
         {
-            foreach (XmlNode node1 in node.ChildNodes)
+            foreach (XmlNode childNode in node.ChildNodes)
             {
-                XmlElement elem = node1 as XmlElement;
+                XmlElement elem = childNode as XmlElement;
                 if (elem.GetAttribute("typeName") == "FTNPCStronghold")
                 {
-                    foreach (XmlNode node2 in elem.ChildNodes)
+                    foreach (XmlNode npcNode in elem.ChildNodes)
                     {
-                        XmlElement elem_child = node2 as XmlElement;
+                        XmlElement elem_child = npcNode as XmlElement;
                         if (elem_child.GetAttribute("type") == "NPC" && elem_child.GetAttribute("npcId") == npcId.ToString())
 			{
                             return Helper.stringToVector3(elem_child.GetAttribute("position"));
