@@ -26,7 +26,7 @@ public class Boss_FBCompute : MonoBehaviour
     private List<GM_SinglePlayerInfo> RankingList;
 
     private BaseModel deathModel = null;
-    private Transform cloneObj2 = null;
+    private Transform flyTemplate = null;
     /// <summary>
     /// This is only a fallback. SetReliveLabel overwrites it with the cost from DeathModel when
     /// that data exists, and PressResur compares diamonds against it.
@@ -444,21 +444,21 @@ public class Boss_FBCompute : MonoBehaviour
     {
         FlyWordCache instance = FlyWordCache.GetInstance();
 
-        if (cloneObj2 == null)
+        if (flyTemplate == null)
         {
             // The template lookup is cached after the first call. If the template is missing, the
             // clone call below receives null.
-            cloneObj2 = Panel.Find("fly_sprite_label_clone");
+            flyTemplate = Panel.Find("fly_sprite_label_clone");
         }
 
         GameObject flyObj;
         if (parent == null)
         {
-            flyObj = MathOperation.Clone(cloneObj2, cloneObj2.name);
+            flyObj = MathOperation.Clone(flyTemplate, flyTemplate.name);
         }
         else
         {
-            flyObj = MathOperation.Clone(cloneObj2, parent);
+            flyObj = MathOperation.Clone(flyTemplate, parent);
         }
 
         UILabel label = flyObj.transform.Find("Label").GetComponent<UILabel>();

@@ -71,7 +71,7 @@ public class Boss_FBStrat : MonoBehaviour
 
     private int MaxCount = 0;
 
-    private Transform cloneObj2 = null;
+    private Transform flyTemplate = null;
     /// <summary>
     /// Seconds left until the countdown ends. The first info reply seeds it, and later replies
     /// leave it alone while it is still above zero.
@@ -625,19 +625,19 @@ public class Boss_FBStrat : MonoBehaviour
     {
         FlyWordCache instance = FlyWordCache.GetInstance();
 
-        if (cloneObj2 == null)
+        if (flyTemplate == null)
         {
-            cloneObj2 = Panel.Find("fly_sprite_label_clone");
+            flyTemplate = Panel.Find("fly_sprite_label_clone");
         }
 
         GameObject flyObj;
         if (parent == null)
         {
-            flyObj = MathOperation.Clone(cloneObj2, cloneObj2.name);
+            flyObj = MathOperation.Clone(flyTemplate, flyTemplate.name);
         }
         else
         {
-            flyObj = MathOperation.Clone(cloneObj2, parent);
+            flyObj = MathOperation.Clone(flyTemplate, parent);
         }
 
         UILabel label = flyObj.transform.Find("Label").GetComponent<UILabel>();
