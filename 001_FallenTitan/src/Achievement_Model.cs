@@ -220,8 +220,7 @@ public class Achievement_Model : BaseModel
 				// find detail
 				LocalConifg.getInstance().open("game.db");
 				localItem item = null;
-				bool result = LocalConifg.getInstance().getLocalItem("type_success", (uint)success_id, out item);
-				if(result && item.read())
+				if(LocalConifg.getInstance().getLocalItem("type_success", (uint)success_id, out item) && item.read())
 				{
 					item.close();
 				}

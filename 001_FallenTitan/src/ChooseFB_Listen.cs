@@ -2043,11 +2043,11 @@ public class ChooseFB_Listen : MonoBehaviour
 
     void BtnClick_Skill()
     {
-        bool result = UIMain.getInstance().notifyButtonClick(SYSTEM_UNLOCK_LIST.NPG_SKILL);
+        UIMain.getInstance().notifyButtonClick(SYSTEM_UNLOCK_LIST.NPG_SKILL);
     }
 
     void BtnClick_Pet()
     {
-        bool result = UIMain.getInstance().notifyButtonClick(SYSTEM_UNLOCK_LIST.NPG_PET);
+        UIMain.getInstance().notifyButtonClick(SYSTEM_UNLOCK_LIST.NPG_PET);
     }
 }
