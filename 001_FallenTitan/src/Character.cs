@@ -2267,8 +2267,7 @@ public class Character : MonoBehaviour
     {
         get
         {
-			Vector3 ans = new Vector3( pos.x, pos.y + (height / 2), pos.z );
-			return ans;
+			return new Vector3( pos.x, pos.y + (height / 2), pos.z );
         }
     }
 

@@ -171,8 +171,7 @@ class CharacterFashion
         if (fationId <= 0)
         {
             FashionPart part = (FashionPart)(-fationId);
-            string ret = part.ToString() + "_defualt.png";
-            return ret;
+            return part.ToString() + "_defualt.png";
         }
         else
         {

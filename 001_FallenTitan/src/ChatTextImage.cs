@@ -809,8 +809,7 @@ public class ChatTextImage : MonoBehaviour {
 	{
 		text = text.Remove(0,3);
 		int endIndex = text.IndexOf(";");
-		string result = text.Substring(0,endIndex);
-		return result;
+		return text.Substring(0,endIndex);
 	}
 	
 	/// <summary>

@@ -1906,8 +1906,7 @@ namespace FallenTitan
         public Vector2 PosWorldToServer(Vector3 pos)
         {
             Vector3 offset = pos - mGroundBounds.center + mGroundBounds.extents;
-            Vector2 result = new Vector2(offset.x, offset.z);
-            return result;
+            return new Vector2(offset.x, offset.z);
         }
         /// <summary>
         /// Inverse of PosWorldToServer. Height is not carried by server coordinates, so the caller
