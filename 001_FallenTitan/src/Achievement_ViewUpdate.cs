@@ -167,7 +167,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 			uipanel.clipRange = new Vector4 (111.0f, -23f, 690, 474);
 	}
 
-	private void SetColiderEnable (string path,bool flag)
+	private void SetColiderEnable (string path,bool enable)
 	{
 		Transform tran = transform.Find (path);
 		if(tran != null)
@@ -175,7 +175,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 			BoxCollider box = tran.GetComponent<BoxCollider>();
 			if(box != null)
 			{
-				box.enabled = flag;
+				box.enabled = enable;
 			}
 		}
 	}
@@ -290,12 +290,12 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		bool isexsit = false;
 		GameObject obj = null;
 		float x = 0, y = 0;
-		var e1 = success_data.GetEnumerator ();
+		var iter = success_data.GetEnumerator ();
 		// Items are laid out four per row, 168 apart across and 230 apart down. For example, i = 5
 		// is the second cell of the second row, at (168, -230).
 		for (int i = 0; i != success_data.Count; ++i) {
-			e1.MoveNext ();
-			var rd = e1.Current;
+			iter.MoveNext ();
+			var rd = iter.Current;
 			Transform tran_item = m_table.Find ("item" + rd.Value.id.ToString ());
 			if (tran_item != null) {
 				obj = tran_item.gameObject;
@@ -414,8 +414,7 @@ public class Achievement_ViewUpdate : MonoBehaviour
 		if (m_achievement_all_data == null)
 			return;
 		Achievement_Detail detail_data = null;
-		bool flag = m_achievement_all_data.TryGetValue (success_id, out detail_data);
-		if (flag) {
+		if (m_achievement_all_data.TryGetValue (success_id, out detail_data)) {
 			string item_path = string.Empty;
 			if (m_clone_path != null) {
 				m_clone_path.TryGetValue (m_currentlayer, out item_path);
@@ -445,10 +444,10 @@ public class Achievement_ViewUpdate : MonoBehaviour
 			obj.AddComponent<UIPanel> ();
 			obj.transform.position = target.transform.position;
 			obj.transform.localPosition = obj.transform.localPosition + new Vector3 (0f, 0f, -40.0f);
-			GameObject obj1 = (GameObject)GameObject.Instantiate (target.gameObject);
-			obj1.transform.parent = obj.transform;
-			obj1.transform.localScale = target.localScale;
-			obj1.transform.localPosition = Vector3.zero;
+			GameObject iconCopy = (GameObject)GameObject.Instantiate (target.gameObject);
+			iconCopy.transform.parent = obj.transform;
+			iconCopy.transform.localScale = target.localScale;
+			iconCopy.transform.localPosition = Vector3.zero;
 			//第一步
 			TweenPosition tp = obj.AddComponent<TweenPosition> ();
 			// The first move waits 0.8 s. During that time the second tween lifts the icon 20
@@ -478,20 +477,20 @@ public class Achievement_ViewUpdate : MonoBehaviour
 
 	private void EfeectStep2 (UITweener tween)
 	{
-		TweenScale ts1 = tween.gameObject.AddComponent<TweenScale> ();
-		ts1.from = tween.transform.localScale;
-		ts1.to = tween.transform.localScale + new Vector3 (0.5f, 0.5f, 0f);
-		ts1.duration = 0.2f;
-		ts1.onFinished = this.EfeectStep3;
+		TweenScale grow = tween.gameObject.AddComponent<TweenScale> ();
+		grow.from = tween.transform.localScale;
+		grow.to = tween.transform.localScale + new Vector3 (0.5f, 0.5f, 0f);
+		grow.duration = 0.2f;
+		grow.onFinished = this.EfeectStep3;
 	}
 
 	private void EfeectStep3 (UITweener tween)
 	{
-		TweenScale ts1 = tween.gameObject.AddComponent<TweenScale> ();
-		ts1.from = tween.transform.localScale;
-		ts1.to = tween.transform.localScale - new Vector3 (0.5f, 0.5f, 0f);
-		ts1.duration = 0.1f;
-		ts1.onFinished = this.EfeectStep4;
+		TweenScale shrink = tween.gameObject.AddComponent<TweenScale> ();
+		shrink.from = tween.transform.localScale;
+		shrink.to = tween.transform.localScale - new Vector3 (0.5f, 0.5f, 0f);
+		shrink.duration = 0.1f;
+		shrink.onFinished = this.EfeectStep4;
 	}
 
 	private void EfeectStep4 (UITweener tween)

@@ -61,10 +61,10 @@ class BlindBuffShow : BuffShow
             m_blackSpriteArr[i].transform.localPosition = Vector3.zero;
             m_blackSpriteArr[i].transform.localRotation = Quaternion.identity;
             m_blackSpriteArr[i].transform.localScale = Vector3.one;
-            UISprite var2 = m_blackSpriteArr[i].AddComponent<UISprite>();
-            var2.atlas = DamageViewer.getAtlas();
-            var2.spriteName = "black";
-            var2.MakePixelPerfect();
+            UISprite sprite = m_blackSpriteArr[i].AddComponent<UISprite>();
+            sprite.atlas = DamageViewer.getAtlas();
+            sprite.spriteName = "black";
+            sprite.MakePixelPerfect();
         }
         
     }
@@ -101,8 +101,8 @@ class BlindBuffShow : BuffShow
         }
         Vector3 playerPos = FTPlayerLocal.Instance().pos;
         // The hole is centred one unit above the player's position.
-        var playerPos2 = new Vector3(playerPos.x, playerPos.y + 1, playerPos.z);
-        var tempPos = camera.WorldToScreenPoint(playerPos2);
+        var holeCentre = new Vector3(playerPos.x, playerPos.y + 1, playerPos.z);
+        var tempPos = camera.WorldToScreenPoint(holeCentre);
 
         // Setting z to 0 puts the converted point on the UI camera's near plane. Only x and y are
         // used below.

@@ -375,7 +375,7 @@ public class CityMain_Listen : MonoBehaviour {
         if (holder.obj == null)
             yield break;
         holder.obj.SetActive(true);
-        holder.obj.transform.localPosition = new Vector3(0,(float)180,0);
+        holder.obj.transform.localPosition = new Vector3(0,180,0);
         holder.obj.name = name;
         destroyEffect des = holder.obj.GetComponent<destroyEffect>();
         if (des == null)
@@ -623,12 +623,12 @@ public class CityMain_Listen : MonoBehaviour {
         {
             this.now_tiredValue = roleInfo.m_tiredValue;
 
-            float v1 = (float)this.now_tiredValue / (float)vipMaxValue;
-            if(v1 > 1)
+            float tiredRatio = (float)this.now_tiredValue / (float)vipMaxValue;
+            if(tiredRatio > 1)
             {
-                v1 = 1;
+                tiredRatio = 1;
             }
-            int step = 15 + (int)((float)MaxScaleWidth * v1);
+            int step = 15 + (int)((float)MaxScaleWidth * tiredRatio);
             if(step == 0)
             {
                 step = 1;
@@ -647,11 +647,11 @@ public class CityMain_Listen : MonoBehaviour {
 
         if(ImgVip_L != null && ImgVip_R != null)
         {
-            int v1 = vipLevel / 10;
-            int v2 = vipLevel % 10;
-            if(v1 > 0)
+            int vipTens = vipLevel / 10;
+            int vipUnits = vipLevel % 10;
+            if(vipTens > 0)
             {
-                ImgVip_L.spriteName = "ZJM_5_" + (10 + v1);
+                ImgVip_L.spriteName = "ZJM_5_" + (10 + vipTens);
                 ImgVip_L.gameObject.SetActive(true);
                 ImgVip_R.transform.localPosition = new Vector3(35, 0, 0);
             }
@@ -659,7 +659,7 @@ public class CityMain_Listen : MonoBehaviour {
             {
                 ImgVip_R.transform.localPosition = new Vector3(22, 0, 0);
             }
-            ImgVip_R.spriteName = "ZJM_5_" + (10 + v2);
+            ImgVip_R.spriteName = "ZJM_5_" + (10 + vipUnits);
         }
         
 
@@ -695,8 +695,7 @@ public class CityMain_Listen : MonoBehaviour {
         
         long v_fightvalue = roleInfo.m_fightvalue;
 
-		long v3 = v_fightvalue - now_value;
-        if (v3 == 0) 
+        if (v_fightvalue - now_value == 0) 
 		{
 			return; 
 		} 
@@ -770,23 +769,23 @@ public class CityMain_Listen : MonoBehaviour {
         CheckFunBtnState();
 	}
 	
-	void setFunctionNumber(SYSTEM_UNLOCK_LIST type, int num)
+	void setFunctionNumber(SYSTEM_UNLOCK_LIST type, int count)
 	{
         if(this == null)
         {
             OnDestroy();
             return;
         }
-		setFunctionNumberInList (img_btn_list, type, num); 
+		setFunctionNumberInList (img_btn_list, type, count); 
 
 		//二级界面开关
-		bool bHaveRed = setFunctionNumberInList (hall_btn_list, type, num);
+		bool bHaveRed = setFunctionNumberInList (hall_btn_list, type, count);
 		CheckShowMainHallBtnRed(bHaveRed);
-        setFunctionNumberInList(funBtnsList, type, num);
+        setFunctionNumberInList(funBtnsList, type, count);
         UpdataGuideShowInMainUI();
     }
 
-	bool setFunctionNumberInList(UIMainButtonClick[] btnList,SYSTEM_UNLOCK_LIST type, int num)
+	bool setFunctionNumberInList(UIMainButtonClick[] btnList,SYSTEM_UNLOCK_LIST type, int count)
 	{
 		bool bHaveShow = false;
 		for (int i = 0; i < btnList.Length; i++) 
@@ -797,8 +796,8 @@ public class CityMain_Listen : MonoBehaviour {
 				if (icon == null) {
 					continue;
 				}
-				btn.opNum = num;
-				bool bShow = num > 0 ? true : false;
+				btn.opNum = count;
+				bool bShow = count > 0 ? true : false;
 				icon.gameObject.SetActive (bShow);
 				if(bShow)
 				{
@@ -925,27 +924,27 @@ public class CityMain_Listen : MonoBehaviour {
         {
             Helper.LogError("open local db failed");
         }
-        int num = 0;
+        int propertyValue = 0;
         localItem item = null;
         string strSql = "select * from type_vipaccess where viplevel=" + level + " and propertytype=" + type + ";";
         openStatus = config.getLocalItem(strSql, out item);
         if (openStatus && item != null && item.read())
         {
-            num = item.getByColumnName<int>("propertyvalue", 0);
+            propertyValue = item.getByColumnName<int>("propertyvalue", 0);
         }
         else
         {
-            return num;
+            return propertyValue;
         }
 
         item.close();
-        return num;
+        return propertyValue;
 	}
 
-	string TenThousand(long num)
+	string TenThousand(long amount)
 	{
-        string str = num.ToString();
-        str = Helper.MoneyFormatInput(num);
+        string str = amount.ToString();
+        str = Helper.MoneyFormatInput(amount);
 		return str;
     }
 

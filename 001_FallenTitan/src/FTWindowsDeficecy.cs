@@ -121,10 +121,10 @@ public class FTWindowsDeficecy : GTWindow
 		if(list != null && list.Count > 0)
 		{
 			Transform path_trans = transform.Find("Camera/Panel/jump/content/item");
-			Transform content_trans1 = transform.Find("Camera/Panel/jump/content");
+			Transform jump_content = transform.Find("Camera/Panel/jump/content");
 			UITable content_tab = null;
-			if(content_trans1 != null)
-				content_tab = content_trans1.GetComponent<UITable>();
+			if(jump_content != null)
+				content_tab = jump_content.GetComponent<UITable>();
 			if(path_trans != null)
 			{
 				// The template row stays hidden; only its clones are shown.
@@ -215,13 +215,13 @@ public class FTWindowsDeficecy : GTWindow
 		string btn_name = btn_obj.name;
 		// Expects a button name with a digit at index 4; shorter names throw, and non-digits fail
 		// to parse.
-		int num = int.Parse(btn_name.Substring(4,1));
+		int btn_index = int.Parse(btn_name.Substring(4,1));
 		
 		GTWindow wind = this;
 		// The window closes before the purchase request is sent, whatever the switch finds.
 		GTWindowManager.CloseWindow(ref wind);
 		
-		switch(num)
+		switch(btn_index)
 		{
 		case 1:
 			BaseModel fb_model =  ModelManager.GetModelManager().GetModelByName(Model_Type.Model_ChooseFB);
