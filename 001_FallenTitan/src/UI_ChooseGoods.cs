@@ -37,8 +37,8 @@ public class UI_ChooseGoods : MonoBehaviour
 		{
 			return;
 		}
-		Transform transform = base.transform.Find("Panel/grid/item");
-		Transform transform2 = base.transform.Find("property");
+		Transform rowTemplate = base.transform.Find("Panel/grid/item");
+		Transform propertyTemplate = base.transform.Find("property");
 		StringBuilder stringBuilder = null;
 		if (refineLevelStr == null)
 		{
@@ -47,104 +47,104 @@ public class UI_ChooseGoods : MonoBehaviour
 		for (int i = 0; i < list.Count; i++)
 		{
 			BagObject bagObject = list[i];
-			Transform transform3;
+			Transform row;
 			// Child 0 of the grid is the template; row i reuses child i + 1 when it exists, so
 			// repeated calls do not stack clones.
-			if (transform.parent.childCount > i + 1)
+			if (rowTemplate.parent.childCount > i + 1)
 			{
-				transform3 = transform.parent.GetChild(i + 1);
+				row = rowTemplate.parent.GetChild(i + 1);
 			}
 			else
 			{
 				// New rows are named by index, which CheckGoods parses back to find the BagObject,
 				// and step 127 units down each.
-				transform3 = transform.Clone(i.ToString()).transform;
-				transform3.localPosition += i * 127 * Vector3.down;
+				row = rowTemplate.Clone(i.ToString()).transform;
+				row.localPosition += i * 127 * Vector3.down;
 			}
-			Transform transform4 = transform3.Find("icon/texture");
-			if (transform4 != null)
+			Transform iconTexture = row.Find("icon/texture");
+			if (iconTexture != null)
 			{
-				Utility.SetTexture(bagObject.ObjetType, transform4.GetComponent<UITexture>());
+				Utility.SetTexture(bagObject.ObjetType, iconTexture.GetComponent<UITexture>());
 			}
 			if (bagObject.CurBagType == BagType.BT_Dress)
 			{
-				Transform transform5 = transform3.Find("icon/Sprite (icon_19)");
-				if (transform5 != null)
+				Transform dressIcon = row.Find("icon/Sprite (icon_19)");
+				if (dressIcon != null)
 				{
-					transform5.gameObject.SetActive(true);
+					dressIcon.gameObject.SetActive(true);
 				}
 			}
-			Type_Object obj = Local_Type_Object.getInstance().GetObj(bagObject.ObjetType);
+			Type_Object typeObject = Local_Type_Object.getInstance().GetObj(bagObject.ObjetType);
 			int forgeLevelByGmid = Forge_Info.GetInstance().GetForgeLevelByGmid(bagObject.GMID);
 			if (forgeLevelByGmid > 0)
 			{
 				// The trigon tint follows the item color only when a forge level above zero is
 				// shown; otherwise the sprite is hidden.
 				Utility.InitStringBuilder(ref stringBuilder, new object[2] { "+", forgeLevelByGmid });
-				Helper.ChangeLabeText(transform3, "icon/forgeLevel", stringBuilder.ToString());
-				if (obj != null)
+				Helper.ChangeLabeText(row, "icon/forgeLevel", stringBuilder.ToString());
+				if (typeObject != null)
 				{
-					Transform transform6 = transform3.Find("icon/trigon");
-					UISprite component = transform6.GetComponent<UISprite>();
-					component.color = UI_OpenBox.ToColor(obj.m_color);
-					component.enabled = true;
+					Transform trigon = row.Find("icon/trigon");
+					UISprite trigonSprite = trigon.GetComponent<UISprite>();
+					trigonSprite.color = UI_OpenBox.ToColor(typeObject.m_color);
+					trigonSprite.enabled = true;
 				}
 			}
 			else
 			{
-				Transform transform7 = transform3.Find("icon/trigon");
-				UISprite component2 = transform7.GetComponent<UISprite>();
-				component2.enabled = false;
+				Transform trigon = row.Find("icon/trigon");
+				UISprite trigonSprite = trigon.GetComponent<UISprite>();
+				trigonSprite.enabled = false;
 			}
 			// The guide pointer is attached only to the first row, offset 220 units left.
 			if (i == 0 && hasGuide)
 			{
-				GuideManage.GetInterface().ShowGuide(guideIndex, transform3, -220f * Vector3.right);
+				GuideManage.GetInterface().ShowGuide(guideIndex, row, -220f * Vector3.right);
 			}
-			if (obj != null)
+			if (typeObject != null)
 			{
-				Utility.InitStringBuilder(ref stringBuilder, new object[2] { obj.s_color, obj.m_name });
-				Helper.ChangeLabeText(transform3, "name", stringBuilder.ToString());
+				Utility.InitStringBuilder(ref stringBuilder, new object[2] { typeObject.s_color, typeObject.m_name });
+				Helper.ChangeLabeText(row, "name", stringBuilder.ToString());
 			}
 			Profession profession = Utility.GetProfession(FTPlayerLocal.roleInfo.m_profession);
 			Smithy_Infor smithyInforByGMID = SmithyManager.GetInstance().GetSmithyInforByGMID(bagObject.GMID, true);
 			List<float> equipProp = smithyInforByGMID.RefineInfo.GetEquipProp(bagObject.ObjetType, profession);
 			List<EquipProperty> epList = smithyInforByGMID.RefineInfo.GetEpList();
 			Utility.InitStringBuilder(ref stringBuilder, new object[3] { refineLevelStr, " ", smithyInforByGMID.RefineInfo.Level });
-			Helper.ChangeLabeText(transform3, "icon/refineLevel", stringBuilder.ToString());
-			Transform transform8 = transform3.Find("prop");
+			Helper.ChangeLabeText(row, "icon/refineLevel", stringBuilder.ToString());
+			Transform propLines = row.Find("prop");
 			// epList and equipProp are read in step, so equipProp must have at least epList.Count
 			// entries.
 			for (int j = 0; j < epList.Count; j++)
 			{
-				Transform transform9;
-				if (transform8.childCount > j)
+				Transform propLine;
+				if (propLines.childCount > j)
 				{
-					transform9 = transform8.GetChild(j);
+					propLine = propLines.GetChild(j);
 				}
 				else
 				{
 					// Extra property lines are cloned from the "property" template 23 units apart,
 					// starting 4 below: line 2 sits at y = -50.
-					transform9 = transform2.Clone(transform8).transform;
-					transform9.localPosition = new Vector3(0f, -23 * j - 4, 0f);
+					propLine = propertyTemplate.Clone(propLines).transform;
+					propLine.localPosition = new Vector3(0f, -23 * j - 4, 0f);
 				}
 				EquipProperty equipProperty = epList[j];
 				if (equipProperty != null)
 				{
 					Utility.InitStringBuilder(ref stringBuilder, new object[3] { equipProperty.property, "[00FF00]+", equipProp[j] });
-					UILabel component3 = transform9.GetComponent<UILabel>();
-					if (component3 != null)
+					UILabel propLabel = propLine.GetComponent<UILabel>();
+					if (propLabel != null)
 					{
-						component3.text = stringBuilder.ToString();
+						propLabel.text = stringBuilder.ToString();
 					}
 				}
 			}
 			// Property lines beyond this item's count are removed, so a row reused from a longer
 			// item shows no stale stats.
-			for (int index = transform8.childCount - 1; index >= epList.Count; index--)
+			for (int index = propLines.childCount - 1; index >= epList.Count; index--)
 			{
-				Transform child = transform8.GetChild(index);
+				Transform child = propLines.GetChild(index);
 				child.parent = null;
 				Object.Destroy(child.gameObject);
 			}
@@ -153,41 +153,40 @@ public class UI_ChooseGoods : MonoBehaviour
 
 	private void ClickGoods(GameObject go)
 	{
-		BagObject arg = CheckGoods(go);
+		BagObject chosen = CheckGoods(go);
 		if (selectGood != null)
 		{
-			selectGood(arg);
+			selectGood(chosen);
 		}
 		CloseChooseGood(null);
 	}
 
 	public BagObject CheckGoods(GameObject chooseObj)
 	{
-		int result;
+		int rowIndex;
 		// A name that is not a number, a negative-free index past the list, or no list yields null
 		// for the callback.
-		if ((bool)chooseObj && int.TryParse(chooseObj.name, out result) && list != null && result < list.Count)
+		if ((bool)chooseObj && int.TryParse(chooseObj.name, out rowIndex) && list != null && rowIndex < list.Count)
 		{
-			return list[result];
+			return list[rowIndex];
 		}
 		return null;
 	}
 
 	public void DestoryItem()
 	{
-		Transform transform = base.transform.Find("Panel/grid");
-		if (transform != null)
+		Transform itemGrid = base.transform.Find("Panel/grid");
+		if (itemGrid != null)
 		{
 			// Removes every child but index 0, the template row that InitEquip clones from.
-			while (transform.childCount > 1)
+			while (itemGrid.childCount > 1)
 			{
-				Transform child = transform.GetChild(1);
+				Transform child = itemGrid.GetChild(1);
 				child.parent = null;
 				Object.Destroy(child.gameObject);
 			}
 		}
-		UIDraggablePanel component = base.transform.Find("Panel").GetComponent<UIDraggablePanel>();
-		component.ResetPosition();
+		base.transform.Find("Panel").GetComponent<UIDraggablePanel>().ResetPosition();
 	}
 
 	private void CloseChooseGood(GameObject go)

@@ -21,25 +21,25 @@ public class UI_EquipPromote : MonoBehaviour
 
 	private void Awake()
 	{
-		Transform transform = base.transform.Find("Camera/Anchor");
-		Transform transform2 = transform.Find("Panel");
-		if (transform2 != null)
+		Transform anchor = base.transform.Find("Camera/Anchor");
+		Transform part = anchor.Find("Panel");
+		if (part != null)
 		{
-			reinforceObj = transform2.gameObject;
+			reinforceObj = part.gameObject;
 		}
-		transform2 = transform.Find("Panel (refine)");
-		if (transform2 != null)
+		part = anchor.Find("Panel (refine)");
+		if (part != null)
 		{
-			refineObj = transform2.gameObject;
+			refineObj = part.gameObject;
 		}
-		transform2 = transform.Find("common/bk/help");
-		if (transform2 != null)
+		part = anchor.Find("common/bk/help");
+		if (part != null)
 		{
-			helpObj = transform2.gameObject;
+			helpObj = part.gameObject;
 		}
-		Helper.ChangeLabeText(transform, "common/bk/title", Localization.Localize("Forge title"));
-		Helper.ChangeLabeText(transform, "common/top/refine/Label", Localization.Localize("refine title"));
-		Helper.ChangeLabeText(transform, "common/top/reinforce/Label", Localization.Localize("Forge words 7"));
+		Helper.ChangeLabeText(anchor, "common/bk/title", Localization.Localize("Forge title"));
+		Helper.ChangeLabeText(anchor, "common/top/refine/Label", Localization.Localize("refine title"));
+		Helper.ChangeLabeText(anchor, "common/top/reinforce/Label", Localization.Localize("Forge words 7"));
 	}
 
 	private void Start()
@@ -55,29 +55,27 @@ public class UI_EquipPromote : MonoBehaviour
 		}
 		// Locked tabs get a changed background color; the false argument queries unlock state
 		// without the prompt that the click handlers request with true.
-		bool enable = Guide_Model.SystemIsUnlock(82, false);
+		bool enable = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_EQUIPREFIN, false);
 		if (!enable)
 		{
-			Transform transform = base.transform.Find("Camera/Anchor/common/top/refine/Background");
-			Helper.ChangeSpriteColor(transform, true);
+			Helper.ChangeSpriteColor(base.transform.Find("Camera/Anchor/common/top/refine/Background"), true);
 		}
-		enable = Guide_Model.SystemIsUnlock(71, false);
+		enable = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_FORGE, false);
 		if (!enable)
 		{
-			Transform transform2 = base.transform.Find("Camera/Anchor/common/top/reinforce/Background");
-			Helper.ChangeSpriteColor(transform2, true);
+			Helper.ChangeSpriteColor(base.transform.Find("Camera/Anchor/common/top/reinforce/Background"), true);
 		}
-		Transform transform3;
+		Transform tab;
 		// Only NPG_FORGE opens the reinforce tab; every other system opens refine.
 		if (currentSys != SYSTEM_UNLOCK_LIST.NPG_FORGE)
 		{
-			transform3 = base.transform.Find("Camera/Anchor/common/top/refine");
-			ClickRefine(transform3.gameObject);
+			tab = base.transform.Find("Camera/Anchor/common/top/refine");
+			ClickRefine(tab.gameObject);
 		}
 		else
 		{
-			transform3 = base.transform.Find("Camera/Anchor/common/top/reinforce");
-			ClickReinforce(transform3.gameObject);
+			tab = base.transform.Find("Camera/Anchor/common/top/reinforce");
+			ClickReinforce(tab.gameObject);
 		}
 	}
 
@@ -92,7 +90,7 @@ public class UI_EquipPromote : MonoBehaviour
 
 	private void ClickReinforce(GameObject go)
 	{
-		bool isUnlock = Guide_Model.SystemIsUnlock(71, true);
+		bool isUnlock = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_FORGE, true);
 		// The activeSelf check makes a second click on the open tab a no-op; reinforceObj must not
 		// be null here.
 		if (isUnlock && !reinforceObj.activeSelf)
@@ -102,11 +100,11 @@ public class UI_EquipPromote : MonoBehaviour
 			GameObjectEnable(helpObj, true);
 			if (go != null)
 			{
-				UICheckbox component = go.GetComponent<UICheckbox>();
-				if (component != null)
+				UICheckbox checkbox = go.GetComponent<UICheckbox>();
+				if (checkbox != null)
 				{
-					component.enabled = true;
-					component.isChecked = true;
+					checkbox.enabled = true;
+					checkbox.isChecked = true;
 				}
 			}
 			GameObjectEnable(reinforceObj, true);
@@ -115,18 +113,18 @@ public class UI_EquipPromote : MonoBehaviour
 
 	private void ClickRefine(GameObject go)
 	{
-		bool isUnlock = Guide_Model.SystemIsUnlock(82, true);
+		bool isUnlock = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_EQUIPREFIN, true);
 		if (isUnlock && !refineObj.activeSelf)
 		{
 			GameObjectEnable(reinforceObj, false);
 			GameObjectEnable(helpObj, false);
 			if (go != null)
 			{
-				UICheckbox component = go.GetComponent<UICheckbox>();
-				if (component != null)
+				UICheckbox checkbox = go.GetComponent<UICheckbox>();
+				if (checkbox != null)
 				{
-					component.enabled = true;
-					component.isChecked = true;
+					checkbox.enabled = true;
+					checkbox.isChecked = true;
 				}
 			}
 			GameObjectEnable(refineObj, true);
@@ -145,18 +143,18 @@ public class UI_EquipPromote : MonoBehaviour
 	{
 		try
 		{
-			Transform transform = base.transform.Find("Camera");
-			Camera component = transform.GetComponent<Camera>();
-			float depth = component.depth;
+			Transform cameraRoot = base.transform.Find("Camera");
+			Camera rootCamera = cameraRoot.GetComponent<Camera>();
+			float depth = rootCamera.depth;
 			// Root camera draws on top at depth + 2, the left panel camera at + 1, and the common
 			// camera at the original depth; all share one orthographic size.
-			component.depth = depth + 2f;
-			Camera component2 = transform.Find("Anchor/common").GetComponent<Camera>();
-			component2.depth = depth;
-			Camera component3 = transform.Find("Anchor/Panel/left/Camera").GetComponent<Camera>();
-			component3.depth = depth + 1f;
-			component2.orthographicSize = component.orthographicSize;
-			component3.orthographicSize = component.orthographicSize;
+			rootCamera.depth = depth + 2f;
+			Camera commonCamera = cameraRoot.Find("Anchor/common").GetComponent<Camera>();
+			commonCamera.depth = depth;
+			Camera leftCamera = cameraRoot.Find("Anchor/Panel/left/Camera").GetComponent<Camera>();
+			leftCamera.depth = depth + 1f;
+			commonCamera.orthographicSize = rootCamera.orthographicSize;
+			leftCamera.orthographicSize = rootCamera.orthographicSize;
 		}
 		catch (global::System.NullReferenceException ex)
 		{
