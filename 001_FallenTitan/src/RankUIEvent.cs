@@ -108,7 +108,7 @@ public class RankUIEvent : MonoBehaviour
             float x = _trans.localPosition.x - size.x / 2 - i;
 
             _vipLabel.localPosition = new Vector3(x, 90,-5);
-            UISprite _spr = ((UISprite)_vipLabel.GetComponent<UISprite>());
+            UISprite _spr = _vipLabel.GetComponent<UISprite>();
 
             if (_spr != null)
             {
@@ -134,7 +134,7 @@ public class RankUIEvent : MonoBehaviour
              Transform  _trans = parent.Find(path);
              if (_trans != null)
             {
-                 BoxCollider _collider = ((BoxCollider)_trans.GetComponent<BoxCollider>());
+                 BoxCollider _collider = _trans.GetComponent<BoxCollider>();
                  if (_collider != null)
                 {
                    _collider.enabled = isabel;
@@ -170,7 +170,7 @@ public class RankUIEvent : MonoBehaviour
         {
             return;
         }
-        UIDraggablePanel panel = ((UIDraggablePanel)_trans.gameObject.GetComponent<UIDraggablePanel>());
+        UIDraggablePanel panel = _trans.gameObject.GetComponent<UIDraggablePanel>();
         if (panel != null)
         {
             panel.ResetPosition();
@@ -495,7 +495,7 @@ public class RankUIEvent : MonoBehaviour
         Transform _labeltrans = this.transform.Find("Camera/Panel/Anchor/myrank");
         if (_labeltrans != null)
         {
-            UILabel _label = ((UILabel)_labeltrans.GetComponent<UILabel>());
+            UILabel _label = _labeltrans.GetComponent<UILabel>();
             if (_label != null)
             {
                 _label.text = _placevalue;

@@ -37,7 +37,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		
 		//角色ID的显示 
 		GameObject objectRoleId;
-		objectRoleId = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_RoleId"))).gameObject;
+		objectRoleId = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_RoleId").gameObject;
 		if (objectRoleId == null)
 		{
              Helper.LogError("Find go_RoleId error");
@@ -47,7 +47,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		//向内置需求让用户ID不显示
 		objectRoleId.SetActive (false);
 		
-		UILabel labelRoleId = (UILabel)objectRoleId.GetComponent<UILabel>();
+		UILabel labelRoleId = objectRoleId.GetComponent<UILabel>();
 		if (labelRoleId == null)
 		{
              Helper.LogError("find label_RoleId component error");
@@ -59,8 +59,8 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		GameObject objectBG;
 		GameObject objectStatusBG;
 		
-		objectBG = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Background"))).gameObject;
-		objectStatusBG = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/statusBG"))).gameObject;
+		objectBG = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Background").gameObject;
+		objectStatusBG = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/statusBG").gameObject;
 
 		if (objectBG != null )
 		{
@@ -81,7 +81,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 			{
 				objectStatusBG.SetActive(true);
 				
-				UISprite spriter = (UISprite)objectStatusBG.GetComponent<UISprite>();
+				UISprite spriter = objectStatusBG.GetComponent<UISprite>();
 				if (spriter != null)
 				{
 					spriter.spriteName = "Border_" + rank;
@@ -95,7 +95,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 
 		//角色图标的显示 
 		GameObject objectRoleIcon;
-		objectRoleIcon = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/RoleIcon"))).gameObject;
+		objectRoleIcon = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/RoleIcon").gameObject;
 		if (objectRoleIcon == null)
 		{
              Helper.LogError("Find RoleIcon error");
@@ -103,7 +103,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		}
 		objectRoleIcon.SetActive(true);
 		
-		UISprite spriteRoleIcon = (UISprite)objectRoleIcon.GetComponent<UISprite>();
+		UISprite spriteRoleIcon = objectRoleIcon.GetComponent<UISprite>();
 		if (spriteRoleIcon == null)
 		{
              Helper.LogError("find roleicon component error");
@@ -117,7 +117,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		//角色名字的显示 
 		GameObject objectRoleName;
 		
-		objectRoleName = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_name"))).gameObject;
+		objectRoleName = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_name").gameObject;
 		if (objectRoleName == null)
 		{
              Helper.LogError("Find go_RoleName error");
@@ -125,7 +125,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		}
 		objectRoleName.SetActive(true);
 		
-		UILabel labelRoleName = (UILabel)objectRoleName.GetComponent<UILabel>();
+		UILabel labelRoleName = objectRoleName.GetComponent<UILabel>();
 		if (labelRoleName == null)
 		{
              Helper.LogError("find roleName component error");
@@ -135,7 +135,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		
 		//角色等级的显示 
 		GameObject objectRoleLevel;
-		objectRoleLevel = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_lv"))).gameObject;
+		objectRoleLevel = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_lv").gameObject;
 		if (objectRoleLevel == null)
 		{
              Helper.LogError("Find go_RoleLevel error");
@@ -143,7 +143,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		}
 		objectRoleLevel.SetActive(true);
 		
-		UILabel labelRoleLevel = (UILabel)objectRoleLevel.GetComponent<UILabel>();
+		UILabel labelRoleLevel = objectRoleLevel.GetComponent<UILabel>();
 		if (labelRoleLevel == null)
 		{
              Helper.LogError("find roleLevel component error");
@@ -159,7 +159,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 	private void DisplayRoleInfo(int index)
 	{
 		GameObject objectRoleIcon;
-		objectRoleIcon = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/RoleIcon"))).gameObject;
+		objectRoleIcon = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/RoleIcon").gameObject;
 		if (objectRoleIcon == null)
 		{
              Helper.LogError("Find RoleIcon error");
@@ -171,7 +171,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 		//角色名字的显示 
 		GameObject objectRoleName;
 		
-		objectRoleName = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_name"))).gameObject;
+		objectRoleName = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_name").gameObject;
 		if (objectRoleName == null)
 		{
              Helper.LogError("Find go_RoleName error");
@@ -181,7 +181,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 
 		//角色等级的显示 
 		GameObject objectRoleLevel;
-		objectRoleLevel = ((Transform)(base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_lv"))).gameObject;
+		objectRoleLevel = base.gameObject.transform.Find("Players/player_" + index.ToString() + "/Label_lv").gameObject;
 		if (objectRoleLevel == null)
 		{
              Helper.LogError("Find go_RoleLevel error");
@@ -197,7 +197,7 @@ public class TeamSystem_TeamListItem : MonoBehaviour
 	{
 		string mp3_name = "uieffect/" + "" + "OpenWindow.mp3";
 		StartCoroutine(AudioManager.singleton().playEff(mp3_name));
-		UISprite imgCaption =(UISprite)(imgBtn.transform.Find("Background")).gameObject.GetComponent<UISprite>();
+		UISprite imgCaption =imgBtn.transform.Find("Background").gameObject.GetComponent<UISprite>();
         
 		if (imgCaption == null)
 		{
