@@ -68,13 +68,13 @@ public class NewMain_Listen : MonoBehaviour
 
 	private IEnumerator LoadUI(string path)
 	{
-		ZalveFen.GTResourceManager.ObjectHolder obj = new ZalveFen.GTResourceManager.ObjectHolder();
-		yield return base.StartCoroutine(ZalveFen.GTResourceManager.ResourceLoadAsync(obj, path, typeof(GameObject), true, null, null));
-		if (obj == null)
+		ZalveFen.GTResourceManager.ObjectHolder holder = new ZalveFen.GTResourceManager.ObjectHolder();
+		yield return base.StartCoroutine(ZalveFen.GTResourceManager.ResourceLoadAsync(holder, path, typeof(GameObject), true, null, null));
+		if (holder == null)
 		{
 			yield break;
 		}
-		GameObject city_main_obj = UnityEngine.Object.Instantiate(obj.obj) as GameObject;
+		GameObject city_main_obj = UnityEngine.Object.Instantiate(holder.obj) as GameObject;
 		if (city_main_obj != null)
 		{
 			city_main_obj.name = "Panel";
@@ -114,19 +114,19 @@ public class NewMain_Listen : MonoBehaviour
 
 	private IEnumerator LoadTaskUI(string path)
 	{
-		ZalveFen.GTResourceManager.ObjectHolder obj = new ZalveFen.GTResourceManager.ObjectHolder();
-		yield return base.StartCoroutine(ZalveFen.GTResourceManager.ResourceLoadAsync(obj, path, typeof(GameObject), true, null, null));
-		if (obj == null)
+		ZalveFen.GTResourceManager.ObjectHolder holder = new ZalveFen.GTResourceManager.ObjectHolder();
+		yield return base.StartCoroutine(ZalveFen.GTResourceManager.ResourceLoadAsync(holder, path, typeof(GameObject), true, null, null));
+		if (holder == null)
 		{
 			yield break;
 		}
-		GameObject city_main_obj = UnityEngine.Object.Instantiate(obj.obj) as GameObject;
-		if (city_main_obj != null)
+		GameObject task_quick_obj = UnityEngine.Object.Instantiate(holder.obj) as GameObject;
+		if (task_quick_obj != null)
 		{
-			city_main_obj.name = "taskQuick";
-			city_main_obj.transform.parent = this.parent;
-			city_main_obj.transform.localScale = Vector3.one;
-			city_main_obj.transform.localPosition = Vector3.zero;
+			task_quick_obj.name = "taskQuick";
+			task_quick_obj.transform.parent = this.parent;
+			task_quick_obj.transform.localScale = Vector3.one;
+			task_quick_obj.transform.localPosition = Vector3.zero;
 		}
 		yield break;
 	}

@@ -215,10 +215,10 @@ public class NormalHitDamage : HitDamage
                 {
                     continue;
                 }
-                bool flag = false;
+                bool hasPassive = false;
                 if (m_Owner.hasSkill(skillId))
                 {
-                    flag = true;
+                    hasPassive = true;
                 }
                 else if (m_Owner.type == CharacterType.CT_Summoning)
                 {
@@ -227,9 +227,9 @@ public class NormalHitDamage : HitDamage
                     {
                         continue;
                     }
-                    flag = mater.hasSkill(skillId);
+                    hasPassive = mater.hasSkill(skillId);
                 }
-                if (!flag)
+                if (!hasPassive)
                 {
                     continue;
                 }

@@ -108,13 +108,13 @@ public class Normal_Fb_dead : MonoBehaviour
             // remaining the extra hint is appended after two spaces.
             if (reliveData.MaxLive > 0 && Label_ReliveTip!=null) {
                 Label_ReliveTip.gameObject.SetActive(true);
-                string str = Localization.Localize("DeathRelive RemainTtp");
-                string str2 = Localization.Localize("Death Tip Add ReliveTime");
-                string str3 = string.Format(str, reliveData.remainLive);
+                string remainFormat = Localization.Localize("DeathRelive RemainTtp");
+                string addTimeTip = Localization.Localize("Death Tip Add ReliveTime");
+                string reliveTip = string.Format(remainFormat, reliveData.remainLive);
                 if (reliveData.remainLive == 0) {
-                    str3 += "  "+str2;
+                    reliveTip += "  "+addTimeTip;
                 }
-                Label_ReliveTip.text = str3;
+                Label_ReliveTip.text = reliveTip;
             }
         }
 	}

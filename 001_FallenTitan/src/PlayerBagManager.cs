@@ -161,7 +161,7 @@ class PlayerBagManager
         {
             return false;
         }
-        int num = 0;
+        int filledCount = 0;
         for (int i = 0; i < temobj.GridCount; i++)
         {
             BagObject bagobj = temobj.getGridByIndex(i);
@@ -169,9 +169,9 @@ class PlayerBagManager
             {
                 return false;
             }
-            num ++ ;
+            filledCount ++ ;
         }
-        if (num == temobj.GridCount)
+        if (filledCount == temobj.GridCount)
         {
             return true;
         }
@@ -187,21 +187,21 @@ class PlayerBagManager
             return -1;
         }
         Bag temobj = null ;
-        temobj = getBagByType((BagType)(bagtype));
+        temobj = getBagByType(bagtype);
         if (null == temobj)
         {
             return 0;
         }
-        int num = 0;
+        int emptyCount = 0;
         for (int i = 0; i < temobj.GridCount; i++)
         {
             BagObject bagobj = temobj.getGridByIndex(i);
             if (null == bagobj)
             {
-                num++;
+                emptyCount++;
             }
         }
-        return num;
+        return emptyCount;
     }
 
     /// <summary>

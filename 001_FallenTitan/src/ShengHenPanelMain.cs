@@ -43,9 +43,9 @@ public class ShengHenPanelMain : MonoBehaviour
         // index, so slot 3 sits 384 units right of the template.
         for (int i = 0; i < ShengHenModel.MaxCount; i++)
         {
-            Transform you = MathOperation.Clone(item, i.ToString()).transform;
+            Transform slot = MathOperation.Clone(item, i.ToString()).transform;
 
-            you.localPosition += (i * 128) * Vector3.right;
+            slot.localPosition += (i * 128) * Vector3.right;
         }
 
         m_sheng_model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_ShengHen) as ShengHenModel;
