@@ -435,7 +435,7 @@ public class PanoramaMap_Listen : MonoBehaviour {
     if (texture == string.Empty)
         return;
 
-    GameObject tempobj = (GameObject)GameObject.Instantiate(template) as GameObject;
+    GameObject tempobj = (GameObject)GameObject.Instantiate(template);
 
     tempobj.SetActive(true);
 
@@ -526,7 +526,7 @@ public class PanoramaMap_Listen : MonoBehaviour {
         if (texture == string.Empty)
             return;
 
-        GameObject tempobj = (GameObject)GameObject.Instantiate(template) as GameObject;
+        GameObject tempobj = (GameObject)GameObject.Instantiate(template);
 
         tempobj.SetActive(true);
 

@@ -122,7 +122,7 @@ public class Plate_info_model:BaseModel
         }
         
 		// Only the result code reaches the views, boxed as object.
-		updateView("SwitchCard",(object) result.result);
+		updateView("SwitchCard",result.result);
         
 		
 	}

@@ -155,7 +155,7 @@ public class PrinceFB_Listen:MonoBehaviour{
 		x = Mathf.Abs(x);
 		if(x==1){return (int)x+1400;}
         x += 1;
-        float index_float = x / (float)942;
+        float index_float = x / 942;
         return (int)index_float+1401;
     }
 
@@ -554,8 +554,8 @@ public class PrinceFB_Listen:MonoBehaviour{
         if (second <= 0)
             return string.Empty;
 
-        int hour = (int)((second - (second % 3600)) / 3600);
-        int min = (int)((second % 3600) / 60);
+        int hour = (second - (second % 3600)) / 3600;
+        int min = (second % 3600) / 60;
         second = second % 60;
         string result = string.Empty;
 

@@ -288,7 +288,7 @@ public class RightMenu_Listen : MonoBehaviour {
 		}
 
 		UnlockSystemType eb = (UnlockSystemType)eve;
-		SYSTEM_UNLOCK_LIST type = (SYSTEM_UNLOCK_LIST)(int)eb.m_typeId;
+		SYSTEM_UNLOCK_LIST type = (SYSTEM_UNLOCK_LIST)eb.m_typeId;
 		UnLockSystem unlock = Guide_Model.m_unLock.GetNowTypeSystem((int)type);
 		if(unlock == null || !unlock.is_guide)
 		{
@@ -362,7 +362,7 @@ public class RightMenu_Listen : MonoBehaviour {
 			return;
 		}
 		UnlockSystemType eb = (UnlockSystemType)eve;
-		SYSTEM_UNLOCK_LIST type = (SYSTEM_UNLOCK_LIST)(int)eb.m_typeId;
+		SYSTEM_UNLOCK_LIST type = (SYSTEM_UNLOCK_LIST)eb.m_typeId;
 		UnLockSystem unlock = Guide_Model.m_unLock.GetNowTypeSystem((int)type);
 		if(unlock == null || !unlock.is_guide)
 		{

@@ -150,7 +150,7 @@ public class RoleBaseInfoModel: BaseModel {
 
 		// Pausing and cancelling build the same request and differ only in command, 110250 or
 		// 110252.
-		req.m_FBid = (int)fbid;
+		req.m_FBid = fbid;
         client.SendProtoBuf<GM_PauseGameRequest>(110250, req);
 	}
 	
@@ -159,7 +159,7 @@ public class RoleBaseInfoModel: BaseModel {
 		GM_PauseGameRequest req = new GM_PauseGameRequest();
         FTGameClient client = FTClientManager.GetManager().GetClient(FTClientManager.ClientId.Logic);
 
-		req.m_FBid = (int)fbid;
+		req.m_FBid = fbid;
         client.SendProtoBuf<GM_PauseGameRequest>(110252, req);
 	}
 

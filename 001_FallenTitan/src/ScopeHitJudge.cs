@@ -40,7 +40,7 @@ public class ScopeHitJudge : SkillPlug
         }
         if (xmlData.HasAttribute("hitCount"))
         {
-            int hitCount = (int)1;
+            int hitCount = 1;
             hitCount = Convert.ToInt32(xmlData.GetAttribute("hitCount"));
             m_HitJudge.setHitCount(hitCount);
         }

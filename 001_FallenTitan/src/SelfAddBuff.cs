@@ -11,7 +11,7 @@ public class SelfAddBuff : SkillPlug
     //开启buff的时长
     private float m_BuffKeepTime = 0;
     //开启buff的几率
-    private int m_Percent = (int)100;
+    private int m_Percent = 100;
 
     public SelfAddBuff()
     {

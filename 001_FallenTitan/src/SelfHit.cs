@@ -43,7 +43,7 @@ public class SelfHit : SkillPlug
         }
         if (xmlData.HasAttribute("hitCount"))
         {
-            int hitCount = (int)1;
+            int hitCount = 1;
             hitCount = Convert.ToInt32(xmlData.GetAttribute("hitCount"));
             m_HitJudge.setHitCount(hitCount);
         }

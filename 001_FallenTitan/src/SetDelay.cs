@@ -40,7 +40,7 @@ public class SetDelay : MonoBehaviour
             // gives 3 * 0.1 + 1 = 1.3 s. A name that fails to parse gives -1, so 0.9 s.
             int checkId = GetCheckBoxId(tweener.gameObject.name, 2);
 
-            tweener.delay = (float)checkId * m_interal_delay + m_waid_seconds;
+            tweener.delay = checkId * m_interal_delay + m_waid_seconds;
 
             // Each tweener's first finish hands over to ChangeBg, which plays the second half of
             // the flip.

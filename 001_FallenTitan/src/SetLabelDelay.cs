@@ -38,7 +38,7 @@ public class SetLabelDelay : MonoBehaviour
             // Child names end in one digit. With the defaults, digit 2 gives 2 * 0.1 + 1 = 1.2 s.
             int checkId = GetCheckBoxId(tweener.gameObject.name, 1);
 
-			tweener.delay=(float)checkId*m_interal_delay+m_waid_seconds;
+			tweener.delay=checkId*m_interal_delay+m_waid_seconds;
             
             tweener.onFinished = ChangeBg; 
         }

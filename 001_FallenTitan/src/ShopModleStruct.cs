@@ -80,7 +80,7 @@ public class ShopObject
         time = Time.time;
 
         m_id = gmobj.id;
-        m_itemtypeid = (uint)gmobj.itemtypeid;
+        m_itemtypeid = gmobj.itemtypeid;
         m_prof = gmobj.proffessionid;
         m_price = gmobj.prise;
         m_ishot = gmobj.ishot;

@@ -96,7 +96,7 @@ class ShowAttriChange
     void adjustParentPos()
     {
         Character localCharacter = FallenTitan.FTPlayerLocal.Instance();
-        FTSceneMain scene = FTSceneManager.GetManager().getMainScene() as FTSceneMain;
+        FTSceneMain scene = FTSceneManager.GetManager().getMainScene();
         if (scene == null)
             return;
 
@@ -188,7 +188,7 @@ class ShowAttriChange
             // drawn.
             string val_str = Mathf.Abs(buff.val).ToString();
 
-            ZalveFen.GTSceneManager.SetLayerRecursively(panel, (int)(m_Object.layer));
+            ZalveFen.GTSceneManager.SetLayerRecursively(panel, m_Object.layer);
             // The arguments are passed in a different order from the parameter names: the digit
             // prefix goes in as color, the sign sprite as sp2.
             ShowAttributeInfo(panel, sprite_style_end, color, sprite_style_begin, val_str);
@@ -215,7 +215,7 @@ class ShowAttriChange
         sprite1.transform.localScale = Vector3.one;
         sprite1.transform.localRotation = Quaternion.identity;
 
-          ZalveFen.GTSceneManager.SetLayerRecursively(sprite1, (int)(sprite1.transform.parent.gameObject.layer));
+          ZalveFen.GTSceneManager.SetLayerRecursively(sprite1, sprite1.transform.parent.gameObject.layer);
 
         UISprite sp1Script = sprite1.AddComponent<UISprite>();
         sp1Script.atlas = atlas;
@@ -230,7 +230,7 @@ class ShowAttriChange
         sprite2.transform.localScale = Vector3.one;
         sprite2.transform.localRotation = Quaternion.identity;
 
-          ZalveFen.GTSceneManager.SetLayerRecursively(sprite2, (int)(sprite2.transform.parent.gameObject.layer));
+          ZalveFen.GTSceneManager.SetLayerRecursively(sprite2, sprite2.transform.parent.gameObject.layer);
 
         UISprite sp2Script = sprite2.AddComponent<UISprite>();
         sp2Script.atlas = atlas;
@@ -248,7 +248,7 @@ class ShowAttriChange
             sprite3.transform.localScale = Vector3.one;
             sprite3.transform.localRotation = Quaternion.identity;
 
-            ZalveFen.GTSceneManager.SetLayerRecursively(sprite3, (int)(sprite3.transform.parent.gameObject.layer));
+            ZalveFen.GTSceneManager.SetLayerRecursively(sprite3, sprite3.transform.parent.gameObject.layer);
 
             UISprite sp3Script = sprite3.AddComponent<UISprite>();
             sp3Script.atlas = atlas;

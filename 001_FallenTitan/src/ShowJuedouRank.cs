@@ -67,7 +67,7 @@ public class ShowJuedouRank : MonoBehaviour
             foreach (KeyValuePair<int, FriendData> par in tmp)
             {
                 // Every friend entry is compared; a match hides the check box.
-                if (par.Value.playerid == (long)single.roleID)
+                if (par.Value.playerid == single.roleID)
                 {
                     if (trans != null)
                     {

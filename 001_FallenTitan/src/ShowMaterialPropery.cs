@@ -382,7 +382,7 @@ public class ShowMaterialPropery : UtilityDialog
 
             for (int i = 0; i < bag.GridCount; ++i)
             {
-                BagObject templeObj = (BagObject)bag.getGridByIndex(i);
+                BagObject templeObj = bag.getGridByIndex(i);
                 if (templeObj == null)
                 {
                     ++emptyBagGrids;
@@ -655,7 +655,7 @@ public class ShowMaterialPropery : UtilityDialog
             {
                 // Types missing from the local table are requested as dynamic objects; the answer
                 // comes back through ShowDynamicObject.
-                localmodel.notifyfunction("SendDynamic", (System.Object)typeId);
+                localmodel.notifyfunction("SendDynamic", typeId);
 
             }
             SetUseGuideId(typeId);

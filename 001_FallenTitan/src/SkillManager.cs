@@ -65,7 +65,7 @@ public class SkillManager
                 skill.transform.localPosition = Vector3.zero;
 
                 //创建脚本并初始化
-                Skill script = (Skill)skill.AddComponent<Skill>();
+                Skill script = skill.AddComponent<Skill>();
                 script.init(character, _skillElement);
                 // Each skill starts disabled and inactive; start is what brings it into use.
                 script.enabled = false;
@@ -125,7 +125,7 @@ public class SkillManager
                 skill.transform.localPosition = Vector3.zero;
 
                 //创建脚本并初始化
-                Skill script = (Skill)skill.AddComponent<Skill>();
+                Skill script = skill.AddComponent<Skill>();
                 script.init(m_Owner, _skillElement);
                 script.enabled = false;
                 skill.SetActive(false);

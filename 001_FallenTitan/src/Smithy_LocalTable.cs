@@ -413,7 +413,7 @@ public class Smithy_LocalTable
         {
             if (item.read())
             {
-                cost = (int)item.getByColumnName("cost", 0);
+                cost = item.getByColumnName("cost", 0);
             }
             item.close();
         }

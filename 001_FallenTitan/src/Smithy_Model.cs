@@ -685,8 +685,8 @@ public class Smithy_Model : BaseModel
             RecieveGoodsInfo info = new RecieveGoodsInfo();
             // Both the item id and the count come from the reply. The casts to int assume the
             // values fit.
-            info.typeid = (int) compondResult.m_equipid;
-            info.count = (int) compondResult.m_count;
+            info.typeid = compondResult.m_equipid;
+            info.count = compondResult.m_count;
             GoodsRecieveManager.GetManager().OpenGoodsRecieveUI(info);
             updateView("EquipChipComposeSuccess");
 

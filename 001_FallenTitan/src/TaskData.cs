@@ -277,7 +277,7 @@ public class TaskData
 		// Only the commit state changes the sprite; every other state maps to "txt_0_<category>".
 		if (state == (uint)cfg_task_state.TS_COMMIT)
 			return "txt_0_11";//交付，使用提交图片
-		return "txt_0_" + (uint)category;
+		return "txt_0_" + category;
 	}
 
 	public static string GetTaskClassNameByType(uint category)

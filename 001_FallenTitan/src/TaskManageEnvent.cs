@@ -1141,7 +1141,7 @@ public class TaskManageEnvent : MonoBehaviour {
 			
 			// Rows cloned from this template are expected to have a "Checkbox/name" label and a
 			// "Checkbox/flag" child.
-			UILabel task_name = my_clone.transform.Find("Checkbox/name").GetComponent<UILabel>() as UILabel;
+			UILabel task_name = my_clone.transform.Find("Checkbox/name").GetComponent<UILabel>();
 
 			if(task_name != null)
 			{
@@ -1199,7 +1199,7 @@ public class TaskManageEnvent : MonoBehaviour {
 		case SecondSystem.Task_Mainline:
 			
 			m_select_mode = Task_Type.Task_Main;
-			UICheckbox check = transform.Find("Anchor/Options/Checkbox0Yellow").GetComponent<UICheckbox>() as UICheckbox;
+			UICheckbox check = transform.Find("Anchor/Options/Checkbox0Yellow").GetComponent<UICheckbox>();
 			
 			if( check != null )
 			{
@@ -1211,7 +1211,7 @@ public class TaskManageEnvent : MonoBehaviour {
 
 			// Branch opens the main tab, because branch tasks are listed there.
 			m_select_mode = Task_Type.Task_Main;
-			UICheckbox check1 = transform.Find("Anchor/Options/Checkbox0Yellow").GetComponent<UICheckbox>() as UICheckbox;
+			UICheckbox check1 = transform.Find("Anchor/Options/Checkbox0Yellow").GetComponent<UICheckbox>();
 			
 			if( check1 != null )
 			{
@@ -1222,7 +1222,7 @@ public class TaskManageEnvent : MonoBehaviour {
 		case SecondSystem.Task_Daily:
 			
 			m_select_mode = Task_Type.Task_Day;
-			UICheckbox check2 = transform.Find("Anchor/Options/Checkbox2Blue").GetComponent<UICheckbox>() as UICheckbox;
+			UICheckbox check2 = transform.Find("Anchor/Options/Checkbox2Blue").GetComponent<UICheckbox>();
 			
 			if( check2 != null )
 			{
@@ -1234,7 +1234,7 @@ public class TaskManageEnvent : MonoBehaviour {
 			
 			// Special opens the daily tab and shares its checkbox and red dot.
 			m_select_mode = Task_Type.Task_Day;
-			UICheckbox check3 = transform.Find("Anchor/Options/Checkbox2Blue").GetComponent<UICheckbox>() as UICheckbox;
+			UICheckbox check3 = transform.Find("Anchor/Options/Checkbox2Blue").GetComponent<UICheckbox>();
 			
 			if( check3 != null )
 			{

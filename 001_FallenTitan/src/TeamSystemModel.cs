@@ -791,22 +791,22 @@ public class TeamSystem_Model : BaseModel
         if (FTPlayerLocal.roleInfo.m_Level > 11 && FTPlayerLocal.roleInfo.m_Level < 40)
         {
             this.scene_level = 1;
-            return (int)fb_array[0].id;
+            return fb_array[0].id;
         }
         if (FTPlayerLocal.roleInfo.m_Level > 39 && FTPlayerLocal.roleInfo.m_Level < 60)
         {
             this.scene_level = 2;
-            return (int)fb_array[1].id;
+            return fb_array[1].id;
         }
         if (FTPlayerLocal.roleInfo.m_Level > 59 && FTPlayerLocal.roleInfo.m_Level < 80)
         {
             this.scene_level = 3;
-            return (int)fb_array[2].id;
+            return fb_array[2].id;
         }
         if (FTPlayerLocal.roleInfo.m_Level > 79 && FTPlayerLocal.roleInfo.m_Level < 91)
         {
             this.scene_level = 4;
-            return (int)fb_array[3].id;
+            return fb_array[3].id;
         }
         return 0;
 

@@ -62,16 +62,16 @@ public class TriggerModel : BaseModel
         XmlNamespaceManager nsmanager = new XmlNamespaceManager(m_doc.NameTable);
         nsmanager.AddNamespace("tr", "urn:samples");
         string xpath = string.Format("descendant::Player[@tr:playerName='{0}']", FallenTitan.FTPlayerLocal.roleInfo.m_Name);
-        XmlNode role_node = rootNode.SelectSingleNode(xpath, nsmanager) as XmlNode;
+        XmlNode role_node = rootNode.SelectSingleNode(xpath, nsmanager);
         if (role_node != null)
         {
             xpath = string.Format("descendant::TriggerGroup[@tr:sceneID='{0}']", sceneid);
-            XmlNode triggerGroupNode = role_node.SelectSingleNode(xpath, nsmanager) as XmlNode;
+            XmlNode triggerGroupNode = role_node.SelectSingleNode(xpath, nsmanager);
             if(triggerGroupNode!=null)
             {
                 triggerGroupNode.Attributes["tr:sceneID"].Value = sceneid;
                 xpath = string.Format("descendant::Trigger[@tr:triggerID='{0}']", triggerID.ToString());
-                XmlNode triggerNode = triggerGroupNode.SelectSingleNode(xpath, nsmanager) as XmlNode;
+                XmlNode triggerNode = triggerGroupNode.SelectSingleNode(xpath, nsmanager);
                 if(triggerNode!=null)
                 {
                     bool is_end = bool.Parse(triggerNode.Attributes["tr:isEnd"].Value);
@@ -99,7 +99,7 @@ public class TriggerModel : BaseModel
         XmlNamespaceManager nsmanager = new XmlNamespaceManager(m_doc.NameTable);
         nsmanager.AddNamespace("tr", "urn:samples");
         string xpath = string.Format("descendant::Player[@tr:playerName='{0}']", FallenTitan.FTPlayerLocal.roleInfo.m_Name);
-        XmlNode role_node = rootNode.SelectSingleNode(xpath, nsmanager) as XmlNode;
+        XmlNode role_node = rootNode.SelectSingleNode(xpath, nsmanager);
         if (role_node == null)
         {
             if (!rootNode.HasChildNodes)
@@ -117,7 +117,7 @@ public class TriggerModel : BaseModel
         rootNode.AppendChild(role_node);
 
         xpath = string.Format("descendant::TriggerGroup[@tr:sceneID='{0}']", sceneid);
-        XmlNode triggerGroupNode = role_node.SelectSingleNode(xpath, nsmanager) as XmlNode;
+        XmlNode triggerGroupNode = role_node.SelectSingleNode(xpath, nsmanager);
         if (triggerGroupNode == null)
         {
 
@@ -138,7 +138,7 @@ public class TriggerModel : BaseModel
  
 
         xpath = string.Format("descendant::Trigger[@tr:triggerID='{0}']", state.triggerID.ToString());
-        XmlNode triggerNode = triggerGroupNode.SelectSingleNode(xpath, nsmanager) as XmlNode;
+        XmlNode triggerNode = triggerGroupNode.SelectSingleNode(xpath, nsmanager);
 
         if (triggerNode == null)
         {

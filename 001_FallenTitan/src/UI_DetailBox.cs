@@ -88,7 +88,7 @@ public class UI_DetailBox : MonoBehaviour
             {
                 while (localObj.read())
                 {
-                    uint objId = (uint)localObj.getByColumnName("object_id", (int)0);
+                    uint objId = (uint)localObj.getByColumnName("object_id", 0);
                     list.Add(objId);
                 }
 

@@ -13,7 +13,7 @@ public class UI_DynamicIcon : MonoBehaviour
 
 	void Start () 
 	{
-		Local_Type_Object.getInstance().GetObj((uint)typeId,new Local_Type_Object.ObjectDele(IconCallback));
+		Local_Type_Object.getInstance().GetObj(typeId,new Local_Type_Object.ObjectDele(IconCallback));
 	}
 	
 	void IconCallback(Type_Object to)

@@ -626,7 +626,7 @@ public class UI_Event_Fastsale : MonoBehaviour
         {
             // For add, the rows from m_default.Count - 1 up to index - 1 move down one slot to
             // make room.
-            for (int i = index - 1; i >= (int)m_default.Count - 1; i--)
+            for (int i = index - 1; i >= m_default.Count - 1; i--)
             {
                 Transform temp = panel.transform.Find("sale " + i);
                 if (temp != null)
@@ -661,9 +661,9 @@ public class UI_Event_Fastsale : MonoBehaviour
         {
             // The moved row lands at slot m_default.Count - std. For example, with 3 defaults
             // after an add, std is 1 and the row goes to slot 2, the last checked position.
-            tempobj.transform.localPosition = new Vector3(tempobj.transform.localPosition.x, source.localPosition.y - HEIGHT * ((int)m_default.Count - std), -1);
+            tempobj.transform.localPosition = new Vector3(tempobj.transform.localPosition.x, source.localPosition.y - HEIGHT * (m_default.Count - std), -1);
             ShowFastsale tempshow = tempobj.GetComponent<ShowFastsale>();
-            tempshow.getindex = (int)m_default.Count - std;
+            tempshow.getindex = m_default.Count - std;
             tempobj.gameObject.name = "sale " + (m_default.Count - std);
 
         }
@@ -685,7 +685,7 @@ public class UI_Event_Fastsale : MonoBehaviour
             {
                 // The base price scales with stack size. For example, m_sellgold 50 with a count
                 // of 3 gives 150.
-                gold = gold + (int)item.m_sellgold * (int)m_default[i].Count;
+                gold = gold + item.m_sellgold * (int)m_default[i].Count;
 
                 int forgelevel = forgecache.GetForgeLevelByGmid(m_default[i].GMID);
                 // Forged items also get sell_price from type_forging for their equip id and forge

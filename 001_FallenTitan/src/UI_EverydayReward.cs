@@ -165,7 +165,7 @@ public class UI_EverydayReward : MonoBehaviour
 
             UITexture tt = cTrans.Find("icon/Texture").GetComponent<UITexture>();
             // IconPath is relative, and "icon/" is prepended, e.g. "a.png" becomes "icon/a.png".
-            tt.mainTexture = (Texture)PakFileManager.getInstance().getTextureFromPak(er.IconPath.Insert(0, "icon/"));
+            tt.mainTexture = PakFileManager.getInstance().getTextureFromPak(er.IconPath.Insert(0, "icon/"));
 
             FTFunctionClass.ChangeLabeText(cTrans, "Label (name)", er.ActiveName);
             FTFunctionClass.ChangeLabeText(cTrans, "Label (describe)",
@@ -498,7 +498,7 @@ public class UI_EverydayReward : MonoBehaviour
             cTrans.localPosition -= i * 140 * Vector3.up;
 
             UITexture tt = cTrans.Find("icon/Texture").GetComponent<UITexture>();
-            tt.mainTexture = (Texture)PakFileManager.getInstance().getTextureFromPak(er.IconPath.Insert(0, "icon/"));
+            tt.mainTexture = PakFileManager.getInstance().getTextureFromPak(er.IconPath.Insert(0, "icon/"));
 
             FTFunctionClass.ChangeLabeText(cTrans, "Label (name)", er.ActiveName);
             FTFunctionClass.ChangeLabeText(cTrans, "Label (describe)",

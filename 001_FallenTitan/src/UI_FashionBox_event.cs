@@ -39,7 +39,7 @@ public class UI_FashionBox_event : MonoBehaviour
         slider = transform.Find("Camera/Anchor/Panel wishbox/wishgiftbox_extract/Progress Bar").gameObject;
         if (slider != null)
         {
-			UISlider useslider = slider.GetComponent<UISlider>() as UISlider;
+			UISlider useslider = slider.GetComponent<UISlider>();
             useslider.sliderValue = 0.0f;
         }
         // Registers this object under two names so the goods-use model can call
