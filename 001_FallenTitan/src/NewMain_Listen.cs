@@ -280,8 +280,7 @@ public class NewMain_Listen : MonoBehaviour
 			Marquee.lastMoveFinish = false;
 			Transform panel = base.transform.Find("Camera/Fixed/Anchor Top/Panel");
 			Transform child = panel.Find("Label");
-			GameObject gameObject = MathOperation.Clone(child, "scroll label");
-			gameObject.AddComponent<Marquee>();
+			MathOperation.Clone(child, "scroll label").AddComponent<Marquee>();
 		}
 	}
 }

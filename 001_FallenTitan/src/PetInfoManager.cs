@@ -394,7 +394,7 @@ public class PetInfoManager
 		int level = 0;
 		// The bag count is read before the null check on m_allpetinfo, so a null stone throws here
 		// rather than returning false.
-		uint num = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)stone.typeid, BagType.enPackageChip);
+		uint havestone = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)stone.typeid, BagType.enPackageChip);
 		uint needstone = 0;
 		if (m_allpetinfo != null) {
 			PetInfo petinfo = GetPetInfoBypetID(stone.composepetid);
@@ -409,7 +409,7 @@ public class PetInfoManager
 				needstone = (uint)ReadPetComposeStoneNum (stone.composepetid, level);
 			}
 			//碎片数量足够进阶
-			if (needstone != 0 && num >= needstone && level < 3) {
+			if (needstone != 0 && havestone >= needstone && level < 3) {
 				retflag = true;  
 			}
 		}

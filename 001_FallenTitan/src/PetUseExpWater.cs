@@ -40,7 +40,7 @@ public class PetUseExpWater : MonoBehaviour
 		
 		void UpdateShowInfo ()
 		{
-				uint num = PlayerBagManager.getInstance ().GetCountByIdAndBagType ((uint)typeid, BagType.BT_Consumable);
-				Helper.ChangeLabeText (transform, "Label", num.ToString ());
+				uint waterCount = PlayerBagManager.getInstance ().GetCountByIdAndBagType ((uint)typeid, BagType.BT_Consumable);
+				Helper.ChangeLabeText (transform, "Label", waterCount.ToString ());
 		}
 }

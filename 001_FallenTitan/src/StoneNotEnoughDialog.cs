@@ -53,13 +53,13 @@ public class StoneNotEnoughDialog : MonoBehaviour
                 spr_icon.localScale = new Vector3(75, 75, 1);
         }
         //获取物品数量
-        uint num = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)Guidetypeid,BagType.enPackageChip);
+        uint have_count = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)Guidetypeid,BagType.enPackageChip);
 
         // The count is looked up in the chip bag only, so the same id stored in other bag types
         // does not count here.
         string label_num = "({0}/{1})";
 
-        label_num = string.Format(label_num, num.ToString(), NeedCount.ToString());
+        label_num = string.Format(label_num, have_count.ToString(), NeedCount.ToString());
         Helper.ChangeLabeText(this.transform, "Camera/Anchor/PetStoneNotEnough/label/num", label_num);
 
 

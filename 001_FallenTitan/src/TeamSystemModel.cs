@@ -504,10 +504,10 @@ public class TeamSystem_Model : BaseModel
         {
             return;
         }
-        bool flag = false;
+        bool succeeded = false;
         if (result.result == 0)
         {
-            flag = true;
+            succeeded = true;
             Helper.Log("create team success");
         }
         else
@@ -533,7 +533,7 @@ public class TeamSystem_Model : BaseModel
         // All three views are updated whatever the result, so the create flow always ends and the
         // list redraws even on failure.
         updateView("ShowTeamSystemResult", result.result);
-        updateView("EndResultCreateTeam", flag);
+        updateView("EndResultCreateTeam", succeeded);
         updateView("ShowTeamList", null);
     }
 
@@ -547,10 +547,10 @@ public class TeamSystem_Model : BaseModel
         // invite.
         IsInvite = false;
         GM_TeamResult result = FTGameClient.DeserializeProtoBuf<GM_TeamResult>(pack);
-        bool flag = false;
+        bool succeeded = false;
         if (result.result == 0)
         {
-            flag = true;
+            succeeded = true;
             Helper.Log("join team success");
             // On the invite path OpenTeamInit sends the join request instead of opening the
             // window, so the window opens here once the join succeeds.
@@ -562,7 +562,7 @@ public class TeamSystem_Model : BaseModel
             PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, prompt);
         }
         updateView("ShowTeamSystemResult", result.result);
-        updateView("EndResultJoinTeam", flag);
+        updateView("EndResultJoinTeam", succeeded);
     }
 
     /// <summary>

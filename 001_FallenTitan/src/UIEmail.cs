@@ -433,8 +433,7 @@ public class UIEmail : MonoBehaviour
 			int index = temp.IndexOf(';');
 			string idStr =temp.Substring(0,index);
 			
-			ulong num = ulong.Parse(idStr);
-			return num;
+			return ulong.Parse(idStr);
 		}
 		
 		return 0;

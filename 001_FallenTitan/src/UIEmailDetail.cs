@@ -216,8 +216,7 @@ public class UIEmailDetail : MonoBehaviour
 			int index = temp.IndexOf(';');
 			string idStr =temp.Substring(0,index);
 
-			ulong num = ulong.Parse(idStr);
-			return num;
+			return ulong.Parse(idStr);
 		}
 
 		return 0;
