@@ -68,7 +68,7 @@ public class TeamUIWindow : GTWindow
 
 	private void Start()
 	{
-		bUnlockCheckPlayer = Guide_Model.SystemIsUnlock(74, false);
+		bUnlockCheckPlayer = Guide_Model.SystemIsUnlock(SYSTEM_UNLOCK_LIST.NPG_LOOKPROPERTY, false);
 		
 		remainDes = Localization.Localize("TeamUI RemainTime");
 		
