@@ -57,9 +57,9 @@ if(LocalConifg.getInstance()!=null){ localItem item=null;
 string sql="SELECT * FROM type_npc WHERE npcid ="+task.m_AcceptNPC+";";
 // Both NPC lookups call close on the item filled by ReadLocalTableStr, so each query must set it.
 string taskavlablenpcname=FallenTitan.FTFunctionClass.ReadLocalTableStr(sql,ref item,"npcname"); item.close();
-localItem item1=null; sql="SELECT * FROM type_npc WHERE npcid ="+task.m_CommitNPC+";";
-string taskccommitname=FallenTitan.FTFunctionClass.ReadLocalTableStr(sql,ref item1,"npcname");
-item1.close();
+localItem commitNpcItem=null; sql="SELECT * FROM type_npc WHERE npcid ="+task.m_CommitNPC+";";
+string taskccommitname=FallenTitan.FTFunctionClass.ReadLocalTableStr(sql,ref commitNpcItem,"npcname");
+commitNpcItem.close();
 ChangeLabelText("Group/Panel Clip/tasknpc",Localization.Localize("task npc"));
 // An empty accept-NPC name falls back to the hand-in NPC.
 if(taskavlablenpcname!=string.Empty){ ChangeLabelText("Group/Panel Clip/npc",taskavlablenpcname); }else{ ChangeLabelText("Group/Panel Clip/npc",taskccommitname); } }

@@ -59,16 +59,16 @@ class SkillAddHp : SkillPlug
 
             StringBuilder sql1 = new StringBuilder();
             sql1.AppendFormat("select * from type_skillpassive_damage where skill_id={0} and part_id={1}",skillId,partId);
-            localItem item1 = null;
-            if (LocalConifg.getInstance().getLocalItem(sql1.ToString(), out item1) && item1 != null && item1.read())
+            localItem passiveItem = null;
+            if (LocalConifg.getInstance().getLocalItem(sql1.ToString(), out passiveItem) && passiveItem != null && passiveItem.read())
             {
-                int skillid = item1.getByColumnName("passiveskill_id", 0);
+                int skillid = passiveItem.getByColumnName("passiveskill_id", 0);
                 // The passive bonus applies only if the owner knows the passive skill when
                 // parameters load; learning it later has no effect.
                 if (skillid != 0 && owner.hasSkill(skillid))
                 {
-                    m_ExpectPercent = item1.getByColumnName("percent", 0);
-                    m_ExpectFixed = item1.getByColumnName("fixed", 0);
+                    m_ExpectPercent = passiveItem.getByColumnName("percent", 0);
+                    m_ExpectFixed = passiveItem.getByColumnName("fixed", 0);
                 }
             }
         }

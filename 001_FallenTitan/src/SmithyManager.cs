@@ -379,14 +379,14 @@ public class SmithyManager
                 // For a buff inlay, propertyindex holds the type_buff id, and the text comes from
                 // that row's describe column.
                 sqlLine = "select * from type_buff where id=" + attrIndex;
-                localItem item2 = null;
-                LocalConifg.getInstance().getLocalItem(sqlLine, out item2);
-                if (null != item2 && item2.read())
+                localItem buffItem = null;
+                LocalConifg.getInstance().getLocalItem(sqlLine, out buffItem);
+                if (null != buffItem && buffItem.read())
                 {
-                    outStr = item2.getByColumnName("describe", string.Empty);
+                    outStr = buffItem.getByColumnName("describe", string.Empty);
                 }
-                if (null != item2)
-                    item2.close();
+                if (null != buffItem)
+                    buffItem.close();
             }
         }
         if (null != item)

@@ -191,17 +191,17 @@ public class Smithy_LocalTable
                 int equipType = item.getByColumnName("equipvariety", 0);
                 float refindRatio = 0f;
                 string sql = "select * from type_equip_refine where equiptype = {0} and equiprank = {1} and equipposition = {2}";
-                localItem item2 = null;
+                localItem refineItem = null;
                 // The equiptype column takes the item colour and equipposition takes equipvariety,
                 // so the column names do not match the values passed.
-                LC.getLocalItem(string.Format(sql, to.m_color, refineLevel, equipType), out item2);
-                if(item2 != null)
+                LC.getLocalItem(string.Format(sql, to.m_color, refineLevel, equipType), out refineItem);
+                if(refineItem != null)
                 {
-                    if (item2.read())
+                    if (refineItem.read())
                     {
-                        refindRatio = item2.getByColumnName("property_ratio", 0f);
+                        refindRatio = refineItem.getByColumnName("property_ratio", 0f);
                     }
-                    item2.close();
+                    refineItem.close();
                 }
 
                 if (list == null)
