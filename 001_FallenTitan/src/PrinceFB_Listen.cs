@@ -386,10 +386,10 @@ public class PrinceFB_Listen:MonoBehaviour{
             }
 
             StartCoroutine(AudioManager.singleton().playEff("uieffect/OpenWindow.mp3"));
-            string str1 = Localization.Localize("shuaxin words");
-            str1 = string.Format(str1, DevilFB_list.restDiamond, DevilFB_list.restTime);
+            string resetTip = Localization.Localize("shuaxin words");
+            resetTip = string.Format(resetTip, DevilFB_list.restDiamond, DevilFB_list.restTime);
             GTScene curScene = ZalveFen.GTSceneManager.GetManager().GetCurrentScene();
-            ZalveFen.GTWindowManager.OpenRelicsDialogBox(curScene, SureReset, Localization.Localize("elite btn refsh"), str1);
+            ZalveFen.GTWindowManager.OpenRelicsDialogBox(curScene, SureReset, Localization.Localize("elite btn refsh"), resetTip);
             return;
         }
 

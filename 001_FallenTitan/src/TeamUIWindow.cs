@@ -359,7 +359,7 @@ public class TeamUIWindow : GTWindow
 		list = mTeamManager.TeamList;
 		
 		List<GM_TeamInfo> showList = new List<GM_TeamInfo>();
-		List<GM_TeamInfo> showList1 = new List<GM_TeamInfo>();
+		List<GM_TeamInfo> otherList = new List<GM_TeamInfo>();
 		
 		bool bShowMyTeam = false;
 		
@@ -378,7 +378,7 @@ public class TeamUIWindow : GTWindow
 			{
 				// The check runs before the add, so with maxShowTeamCount at 20 an item is still
 				// added when 20 are held, which allows up to 21 entries.
-				if((showList.Count + showList1.Count) <= maxShowTeamCount)
+				if((showList.Count + otherList.Count) <= maxShowTeamCount)
 				{		
 					// Teams with the same difficulty and dungeon as the current selection go to
 					// showList. Since it is drawn first, matching teams sit at the top of the
@@ -389,7 +389,7 @@ public class TeamUIWindow : GTWindow
 					}
 					else
 					{
-						showList1.Add(teaminfo.Value);
+						otherList.Add(teaminfo.Value);
 					}
 				}
 			}
@@ -427,7 +427,7 @@ public class TeamUIWindow : GTWindow
 		ClearAllOtherTeamUI();
 		
 		ShowOtherTeamList(showList);
-		ShowOtherTeamList(showList1);
+		ShowOtherTeamList(otherList);
 		
 		// This runs last because the button role depends on whether FindMyTeam now finds a team.
 		CheckShowBtnState();
