@@ -161,7 +161,7 @@ public class NPCShop_ViewUpdate : MonoBehaviour
         {
             // Shows how many of this consumable the player holds. The icon is then placed just
             // after the label text, offset by 40.
-            UInt32 m_sum = PlayerBagManager.getInstance().GetCountByIdAndBagType(1307130002, BagType.BT_Consumable);
+            UInt32 m_sum = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)StableGoodsId.SoulStone, BagType.BT_Consumable);
             label.text = Localization.Localize("npc_shop_linghunshi") + "[FBE901]" + m_sum + "[-]";
             float width = Helper.ComputeLabelSize(label.transform).x;
             UISprite m_sprite = this.transform.Find("Anchor/linghunshi/Sprite").GetComponent<UISprite>();

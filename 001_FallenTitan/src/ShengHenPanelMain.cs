@@ -364,7 +364,7 @@ public class ShengHenPanelMain : MonoBehaviour
         else
         {
             GTWindow parent_window = NGUITools.FindInParents<GTWindow>(base.gameObject);
-            GTDialogManager.OpenDialogSpecial(1308030001, parent_window);
+            GTDialogManager.OpenDialogSpecial((uint)StableGoodsId.Silver, parent_window);
         }
     }
     #endregion
@@ -782,7 +782,7 @@ public class ShengHenPanelMain : MonoBehaviour
         }
 
         // One type id flies to the fragment sprite. All the others fly to the go-to-bag button.
-        Vector3 target_pos = (bless_data.typeid == 1707930001) ? sprite.localPosition : gem_parent.localPosition;
+        Vector3 target_pos = (bless_data.typeid == (int)StableGoodsId.BlessingChip) ? sprite.localPosition : gem_parent.localPosition;
         TweenPosition tween = TweenPosition.Begin(particle_clone, 1.0f, target_pos);
         tween.onFinished = TweenFinished;
         // This tween follows Time.timeScale, unlike the coin label tween, which uses the default.

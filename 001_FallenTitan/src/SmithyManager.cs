@@ -485,7 +485,7 @@ public class SmithyManager
         if (bagObjList == null || bagObjList.Count == 0)
             return 0;
         // Refine cost is compared against the count of this consumable in the bag.
-        uint refineMaterial = PlayerBagManager.getInstance().GetCountByIdAndBagType(1306530012, BagType.BT_Consumable);
+        uint refineMaterial = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)StableGoodsId.EquipEssence, BagType.BT_Consumable);
         int count = 0;
         if (bagObjList != null && bagObjList.Count > 0)
         {
@@ -525,7 +525,7 @@ public class SmithyManager
     {
         if (playerReinforceDic == null || playerReinforceDic.Count == 0)
             return 0;
-        uint comsumeMaterial = PlayerBagManager.getInstance().GetCountByIdAndBagType(1307130002, BagType.BT_Consumable);
+        uint comsumeMaterial = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)StableGoodsId.SoulStone, BagType.BT_Consumable);
         int count = 0;
         Dictionary<int, PropertyReinforce>.Enumerator itor = playerReinforceDic.GetEnumerator();
         // The loop is bounded by Count, so MoveNext stays valid on every pass.
