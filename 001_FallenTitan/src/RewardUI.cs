@@ -12,9 +12,9 @@ public class rewardUI :MonoBehaviour {
 
     PBMessage.GM_TopfightReward reward = null;
 
-    int goldID = 1308030001;
-    int bindDianmodID = 1308530001;
-    int sourceID = 1307130002;
+    int goldID = (int)StableGoodsId.Silver;
+    int bindDianmodID = (int)StableGoodsId.Diamond;
+    int sourceID = (int)StableGoodsId.SoulStone;
 
     string goldStr = "icon_5";
     string bindDiamondStr = "icon_4";

@@ -32,15 +32,15 @@ public class ShowLarfulRank : MonoBehaviour {
             PBMessage.GM_LoverObject object_info = single.objects[i];
             // Each listed item id fills its own column. Ids that match none of them are skipped,
             // and columns with no entry keep the prefab text.
-            if (object_info.objectid == 1307130002)
+            if (object_info.objectid == (int)StableGoodsId.SoulStone)
             {
                 FTFunctionClass.ChangeLabeText(transform, "Label5", object_info.objectcount.ToString());
             }
-            else if (object_info.objectid == 1308530001)
+            else if (object_info.objectid == (int)StableGoodsId.Diamond)
             {
                 FTFunctionClass.ChangeLabeText(transform, "Label6", object_info.objectcount.ToString());
             }
-            else if (object_info.objectid == 1308030001)
+            else if (object_info.objectid == (int)StableGoodsId.Silver)
             {
                 FTFunctionClass.ChangeLabeText(transform, "Label7", object_info.objectcount.ToString());
             }
