@@ -155,7 +155,7 @@ public class PrinceFB_Listen:MonoBehaviour{
 		x = Mathf.Abs(x);
 		if(x==1){return (int)x+1400;}
         x += 1;
-        float index_float = x / (float)942;
+        float index_float = x / 942;
         return (int)index_float+1401;
     }
 
@@ -386,10 +386,10 @@ public class PrinceFB_Listen:MonoBehaviour{
             }
 
             StartCoroutine(AudioManager.singleton().playEff("uieffect/OpenWindow.mp3"));
-            string str1 = Localization.Localize("shuaxin words");
-            str1 = string.Format(str1, DevilFB_list.restDiamond, DevilFB_list.restTime);
+            string resetTip = Localization.Localize("shuaxin words");
+            resetTip = string.Format(resetTip, DevilFB_list.restDiamond, DevilFB_list.restTime);
             GTScene curScene = ZalveFen.GTSceneManager.GetManager().GetCurrentScene();
-            ZalveFen.GTWindowManager.OpenRelicsDialogBox(curScene, SureReset, Localization.Localize("elite btn refsh"), str1);
+            ZalveFen.GTWindowManager.OpenRelicsDialogBox(curScene, SureReset, Localization.Localize("elite btn refsh"), resetTip);
             return;
         }
 
@@ -554,8 +554,8 @@ public class PrinceFB_Listen:MonoBehaviour{
         if (second <= 0)
             return string.Empty;
 
-        int hour = (int)((second - (second % 3600)) / 3600);
-        int min = (int)((second % 3600) / 60);
+        int hour = (second - (second % 3600)) / 3600;
+        int min = (second % 3600) / 60;
         second = second % 60;
         string result = string.Empty;
 

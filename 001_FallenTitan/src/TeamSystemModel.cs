@@ -504,10 +504,10 @@ public class TeamSystem_Model : BaseModel
         {
             return;
         }
-        bool flag = false;
+        bool succeeded = false;
         if (result.result == 0)
         {
-            flag = true;
+            succeeded = true;
             Helper.Log("create team success");
         }
         else
@@ -533,7 +533,7 @@ public class TeamSystem_Model : BaseModel
         // All three views are updated whatever the result, so the create flow always ends and the
         // list redraws even on failure.
         updateView("ShowTeamSystemResult", result.result);
-        updateView("EndResultCreateTeam", flag);
+        updateView("EndResultCreateTeam", succeeded);
         updateView("ShowTeamList", null);
     }
 
@@ -547,10 +547,10 @@ public class TeamSystem_Model : BaseModel
         // invite.
         IsInvite = false;
         GM_TeamResult result = FTGameClient.DeserializeProtoBuf<GM_TeamResult>(pack);
-        bool flag = false;
+        bool succeeded = false;
         if (result.result == 0)
         {
-            flag = true;
+            succeeded = true;
             Helper.Log("join team success");
             // On the invite path OpenTeamInit sends the join request instead of opening the
             // window, so the window opens here once the join succeeds.
@@ -562,7 +562,7 @@ public class TeamSystem_Model : BaseModel
             PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, prompt);
         }
         updateView("ShowTeamSystemResult", result.result);
-        updateView("EndResultJoinTeam", flag);
+        updateView("EndResultJoinTeam", succeeded);
     }
 
     /// <summary>
@@ -791,22 +791,22 @@ public class TeamSystem_Model : BaseModel
         if (FTPlayerLocal.roleInfo.m_Level > 11 && FTPlayerLocal.roleInfo.m_Level < 40)
         {
             this.scene_level = 1;
-            return (int)fb_array[0].id;
+            return fb_array[0].id;
         }
         if (FTPlayerLocal.roleInfo.m_Level > 39 && FTPlayerLocal.roleInfo.m_Level < 60)
         {
             this.scene_level = 2;
-            return (int)fb_array[1].id;
+            return fb_array[1].id;
         }
         if (FTPlayerLocal.roleInfo.m_Level > 59 && FTPlayerLocal.roleInfo.m_Level < 80)
         {
             this.scene_level = 3;
-            return (int)fb_array[2].id;
+            return fb_array[2].id;
         }
         if (FTPlayerLocal.roleInfo.m_Level > 79 && FTPlayerLocal.roleInfo.m_Level < 91)
         {
             this.scene_level = 4;
-            return (int)fb_array[3].id;
+            return fb_array[3].id;
         }
         return 0;
 
