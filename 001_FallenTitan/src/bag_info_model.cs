@@ -85,8 +85,8 @@ class bag_info_model : BaseModel
     {
         // BagType values start at 10 for the first bag, so subtracting 10 gives the index into
         // m_addcount. For example, pack 12 clears index 2.
-        int num = System.Convert.ToInt32(nowtype) - 10;
-        m_addcount[num] = false;
+        int index = System.Convert.ToInt32(nowtype) - 10;
+        m_addcount[index] = false;
     }
     private void Start()
     {
@@ -663,8 +663,8 @@ class bag_info_model : BaseModel
                 }
                 uint typeid = obj.ObjetType;
                 Local_Type_Object localdynamic = Local_Type_Object.getInstance();
-                Type_Object obj1 = localdynamic.GetObj(typeid);
-                if (obj1 == null)
+                Type_Object typeObject = localdynamic.GetObj(typeid);
+                if (typeObject == null)
                 {
                     SendDynamic(typeid);
                 }
@@ -790,18 +790,18 @@ class bag_info_model : BaseModel
             if (obj == null)
             {
                 new_check_num += 1;
-                // The flag index is the pack id minus 10. Because num must be above 0, outfit
+                // The flag index is the pack id minus 10. Because index must be above 0, outfit
                 // (pack 10, index 0) never gets a flag, while packs 11 to 14 use indexes 1 to 4 of
                 // the five-entry list.
-                int num = message.m_PackID - 10;
-                if (num > 0 && num < 5)
+                int index = message.m_PackID - 10;
+                if (index > 0 && index < 5)
                 {
                     if (message.m_Count != 0)
                     {
                         //只有增加操作才修改信号量
-                        if (!m_addcount[num])
+                        if (!m_addcount[index])
                         {
-                            m_addcount[num] = true;
+                            m_addcount[index] = true;
                         }
                     }
                 }
@@ -1706,8 +1706,7 @@ class bag_info_model : BaseModel
     public void OpenPet()
     {
         UnLockSystem lock_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
-        bool flag = lock_system.is_open;
-        if (flag)
+        if (lock_system.is_open)
         {
             BaseModel model = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_pet_info);
             if (model != null)
@@ -1727,8 +1726,7 @@ class bag_info_model : BaseModel
     public void OpenShengHun()
     {
         UnLockSystem lock_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_WISH);
-        bool flag = lock_system.is_open;
-        if (flag)
+        if (lock_system.is_open)
         {
             GTScene scene = GTSceneManager.GetManager().GetCurrentScene();
             if (scene != null)
