@@ -1022,9 +1022,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void ArenaBtnOnclicked(bool flag)
+    void ArenaBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             m_showeffect = true;
             ShowJJCPanel();
@@ -1033,9 +1033,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void HeroBtnOnclicked(bool flag)
+    void HeroBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             m_showeffect = true;
             ShowHeroPanel();
@@ -1047,9 +1047,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void VauleBtnOnclicked(bool flag)
+    void VauleBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             ShowValuePanel();
             if (m_model != null)
@@ -1059,9 +1059,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void ShopBtnOnclicked(bool flag)
+    void ShopBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             m_showeffect = true;
             ShowShopPanel();
