@@ -47,13 +47,13 @@ namespace ZalveFen
                     // NGUI's UIRoot sizes the interface to activeHeight pixels. A uniform scale of
                     // 2/activeHeight maps that height onto two world units. For example,
                     // activeHeight 640 gives 0.003125 on every axis.
-                    float num2 = 2f / activeHeight;
+                    float scale = 2f / activeHeight;
                     Vector3 localScale = ui.transform.localScale;
                     // The scale is written only when some axis differs from the target by more
                     // than float.Epsilon, so a prefab already at the right scale is left alone.
-                    if ((!(Mathf.Abs((float) (localScale.x - num2)) <= float.Epsilon) || !(Mathf.Abs((float) (localScale.y - num2)) <= float.Epsilon)) || !(Mathf.Abs((float) (localScale.z - num2)) <= float.Epsilon))
+                    if ((!(Mathf.Abs(localScale.x - scale) <= float.Epsilon) || !(Mathf.Abs(localScale.y - scale) <= float.Epsilon)) || !(Mathf.Abs(localScale.z - scale) <= float.Epsilon))
                     {
-                        ui.transform.localScale = new Vector3(num2, num2, num2);
+                        ui.transform.localScale = new Vector3(scale, scale, scale);
                     }
                 }
             }
@@ -65,11 +65,11 @@ namespace ZalveFen
                 // presses.
                 foreach (UIImageButton button in buttonArray)
                 {
-                    GTUIImageButton button2 = button.gameObject.AddComponent<GTUIImageButton>();
-                    button2.target = button.target;
-                    button2.normalSprite = button.normalSprite;
-                    button2.hoverSprite = button.hoverSprite;
-                    button2.pressedSprite = button.pressedSprite;
+                    GTUIImageButton imageButton = button.gameObject.AddComponent<GTUIImageButton>();
+                    imageButton.target = button.target;
+                    imageButton.normalSprite = button.normalSprite;
+                    imageButton.hoverSprite = button.hoverSprite;
+                    imageButton.pressedSprite = button.pressedSprite;
                     UnityEngine.Object.Destroy(button);
                 }
             }
@@ -531,11 +531,10 @@ namespace ZalveFen
             win.Enable(true);
             win.style = GTDialog.DialogStyle.Info;
             SetLabelText(win, content, "Camera/Panel/dialog/lb-content");
-            GTWindow win2 = win;
             // The coroutine runs on the FTSceneManager object, so the auto-close depends on that
             // object staying alive for two seconds.
-            FTSceneManager.GetManager().StartCoroutine(wait(2, win2));
-            type_list.Add(win2);
+            FTSceneManager.GetManager().StartCoroutine(wait(2, win));
+            type_list.Add(win);
         }
 
         public static void DialogBoxConfirm(GTScene scene, string content, GTDialog.DialogStyle style, GTDialog.Callback callback)
@@ -547,8 +546,7 @@ namespace ZalveFen
             win.Enable(true);
             win.style = style;
             win.SetCallback(callback);
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
             SetLabelText(win, content, "Camera/Panel/dialog/lb-content");
         }
 
@@ -578,8 +576,7 @@ namespace ZalveFen
                 component.icon_path = iconpath;
                 component.loadicontype = loadicontype;
             }
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
             SetLabelText(win, productname, "Camera/Panel/text/lb-para1");
         }
 
@@ -598,8 +595,7 @@ namespace ZalveFen
                 component.maxrang = maxrang;
                 component.icon_path = iconpath;
             }
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
             SetLabelText(win, price.ToString(), "Camera/Panel/text/lb-para1-value");
         }
 
@@ -635,8 +631,7 @@ namespace ZalveFen
                 // The selector starts at the shop item's limit value.
                 win.selectNumber = (int)shopobj.m_limit;
             }
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
         }
 
         public static void DialogBoxSelectNum(GTScene scene, string price, string icon_path, uint limit, int maxrang, GTDialog.DialogStyle style, GTDialog.CallbackSelect callback)
@@ -657,8 +652,7 @@ namespace ZalveFen
                 component.icon_id = "icon/" + icon_path;
                 win.selectNumber = (int)limit;
             }
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
         }
 
         public static void DialogBoxShoping(GTScene scene, bool buyMucth, GTDialog.DialogStyle style, GTDialog.CallbackSelect callback)
@@ -677,8 +671,7 @@ namespace ZalveFen
             if (component != null)
             {
                 component.buyMucth = buyMucth;
-                GTWindow item = win;
-                type_list.Add(item);
+                type_list.Add(win);
             }
         }
 
@@ -697,8 +690,7 @@ namespace ZalveFen
             {
                 component.maxrang = count;
                 component.icon_id = id;
-                GTWindow item = win;
-                type_list.Add(item);
+                type_list.Add(win);
                 // When Split is false, the same slider serves a use action. The two labels are
                 // switched to the localized use-count and material texts.
                 if (!Split)
@@ -722,8 +714,7 @@ namespace ZalveFen
             win.Enable(true);
             win.style = style;
             win.SetCallback(callback);
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
         }
 
         private static void SetLabelText(GTDialog win, string para, string compentpath)
@@ -755,8 +746,7 @@ namespace ZalveFen
             else
             {
                 int index = str.IndexOf(':');
-                string str2 = str.Substring(0, index);
-                name = str2;
+                name = str.Substring(0, index);
                 value = int.Parse(str.Substring(index + 1, str.Length - index - 1));
             }
         }
@@ -775,8 +765,7 @@ namespace ZalveFen
             {
                 component.DataInit(needMoney, winSource, bNeedClose);
             }
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
         }
 
         public static void DialogBoxNoGoldTip(GTScene scene, int needMoney, GTWindow winSource, bool bNeedClose)
@@ -786,8 +775,7 @@ namespace ZalveFen
             CloseUiConflict(win.name);
             win.SetCameraClearFlags(CameraClearFlags.Nothing);
             win.Enable(true);
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
         }
 
         public static void OpenActivenessDialogBox(GTScene scene, GTDialog.Callback callback, string text, float tip_x, float arrows_x)
@@ -798,8 +786,7 @@ namespace ZalveFen
             win.SetCameraClearFlags(CameraClearFlags.Nothing);
             win.Enable(true);
             win.SetCallback(callback);
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
             Transform tip = win.transform.Find("Camera/Panel/Anchor/tip");
             UILabel label = tip.Find("label").GetComponent<UILabel>();
             label.text = text;
@@ -818,8 +805,7 @@ namespace ZalveFen
             win.SetCameraClearFlags(CameraClearFlags.Nothing);
             win.Enable(true);
             win.SetCallback(callback);
-            GTWindow item = win;
-            type_list.Add(item);
+            type_list.Add(win);
             UILabel label = win.transform.Find("Camera/Panel/Anchor/bk/title").GetComponent<UILabel>();
             UILabel label2 = win.transform.Find("Camera/Panel/Anchor/Label text").GetComponent<UILabel>();
             label.text = title;
@@ -837,8 +823,7 @@ namespace ZalveFen
                 CloseUiConflict(win.name);
                 win.SetCameraClearFlags(CameraClearFlags.Nothing);
                 win.Enable(true);
-                GTWindow item = win;
-                type_list.Add(item);
+                type_list.Add(win);
                 return win;
             }
             return null;
@@ -893,15 +878,15 @@ namespace ZalveFen
             {
                 return 0;
             }
-            int num = 0;
+            int openCount = 0;
             for (int i = 0; i < type_list.Count; i++)
             {
                 if (type_list[i] != null)
                 {
-                    num++;
+                    openCount++;
                 }
             }
-            return num;
+            return openCount;
         }
 
         public static List<string> getwind
