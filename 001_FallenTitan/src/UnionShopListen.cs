@@ -145,12 +145,12 @@ public class UnionShopListen : MonoBehaviour
 			return;
 
 		int pos = 0;
-		int num = m_shopdata.m_ObjInfo.Count;
+		int goodsCount = m_shopdata.m_ObjInfo.Count;
 		// Each slot is named after its m_objpos, so the parent name parses back to the slot
 		// position. A name that is not a number does nothing.
 		if (Int32.TryParse(item.transform.parent.name, out pos))
 		{
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < goodsCount; i++)
 			{
 				var info = m_shopdata.m_ObjInfo[i];
 				if (info == null)
@@ -201,7 +201,7 @@ public class UnionShopListen : MonoBehaviour
 			return;
 
 		int pos = 0;
-		int num = m_shopdata.m_ObjInfo.Count;
+		int goodsCount = m_shopdata.m_ObjInfo.Count;
         string Name = GetLabelContents(item.transform.parent, "name");
         string Price = GetLabelContents(item.transform.parent, "price");
 		string strShow = Localization.Localize("union shop 4");
@@ -209,7 +209,7 @@ public class UnionShopListen : MonoBehaviour
         strShow = string.Format(strShow, Price, Name);
         if (Int32.TryParse(item.transform.parent.name, out pos))
 		{
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < goodsCount; i++)
 			{
 				var info = m_shopdata.m_ObjInfo[i];
 				if (info == null)
@@ -298,10 +298,10 @@ public class UnionShopListen : MonoBehaviour
 		}
 
 		//遍历显示
-		int num = data.m_ObjInfo.Count;
+		int goodsCount = data.m_ObjInfo.Count;
 		float flipposY =0.0f;
 		float flipposX =0.0f;
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < goodsCount; i++)
 		{
 			var info = data.m_ObjInfo[i];
 			if (info == null)
@@ -343,11 +343,11 @@ public class UnionShopListen : MonoBehaviour
 			//填充内容
 			Helper.ChangeLabeText(Item, "price", info.m_price.ToString());
 			Helper.ChangeLabeText(Item, "num", info.m_objectnum.ToString());
-			Type_Object obj1 = Local_Type_Object.getInstance().GetObj((uint)info.m_objectid);
-			if (obj1 != null)
+			Type_Object typeObject = Local_Type_Object.getInstance().GetObj((uint)info.m_objectid);
+			if (typeObject != null)
 			{
-				Helper.ChangeLabeText(Item, "name", obj1.s_color+obj1.m_name);
-				Transform img_texture = Helper.ChangeTexture(Item, "Texture", obj1.m_objecticon);
+				Helper.ChangeLabeText(Item, "name", typeObject.s_color+typeObject.m_name);
+				Transform img_texture = Helper.ChangeTexture(Item, "Texture", typeObject.m_objecticon);
 				if (img_texture != null)
 				{
 					// The same icon scale is applied whether or not the item config was found.
