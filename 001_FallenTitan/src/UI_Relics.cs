@@ -378,8 +378,8 @@ public class UI_Relics : MonoBehaviour {
             ButtonGray(R_btn, false);
         }
 
-        UILabel num = transform.Find("btn/count/num").GetComponent<UILabel>();
-        num.text = m_fightCount.ToString();
+        UILabel countLabel = transform.Find("btn/count/num").GetComponent<UILabel>();
+        countLabel.text = m_fightCount.ToString();
     }
 
     /// <summary>
@@ -421,16 +421,16 @@ public class UI_Relics : MonoBehaviour {
     private int currentChapter { get { return (m_currentFloor - 1) / (int)m_floorCount + 1; } }
     private int currentFloorNum {
         get {
-            int num = m_currentFloor % (int)m_floorCount;
-            num = (num == 0) ? (int)m_floorCount : num;
-            return num; 
+            int floorInChapter = m_currentFloor % (int)m_floorCount;
+            floorInChapter = (floorInChapter == 0) ? (int)m_floorCount : floorInChapter;
+            return floorInChapter; 
         }
     }
     private int historyFloorNum {
         get {
-            int num = m_historyFloor % (int)m_floorCount;
-            num = (num == 0) ? (int)m_floorCount : num;
-            return num; 
+            int floorInChapter = m_historyFloor % (int)m_floorCount;
+            floorInChapter = (floorInChapter == 0) ? (int)m_floorCount : floorInChapter;
+            return floorInChapter; 
         }
     }
 
