@@ -138,33 +138,33 @@ public class choosefb_ui : MonoBehaviour
     }
 
     /// <summary>
-    /// flag is a 0-based tier index, and hardlevel is sent as flag+1. A locked tier leaves the
+    /// tier is a 0-based index, and hardlevel is sent as tier+1. A locked tier leaves the
     /// current selection and hardlevel unchanged.
     /// </summary>
-    void rotate_show(int flag)
+    void rotate_show(int tier)
     {
-        if (FTPlayerLocal.roleInfo.m_Level >= unlockLevel[flag])
+        if (FTPlayerLocal.roleInfo.m_Level >= unlockLevel[tier])
         {
             intoBtn.collider.enabled = true;
             FTFunctionClass.ChangeSpriteColor(intoBtn.Find("sprite"), false);
 
             // rotate_flag starts at 0, so on the first call the tier-0 highlight is hidden if
             // another tier is chosen.
-            if (rotate_flag != flag)
+            if (rotate_flag != tier)
             {
                 rotate_sprit[rotate_flag].SetActive(false);
             }
-            if (!rotate_sprit[flag].activeSelf)
+            if (!rotate_sprit[tier].activeSelf)
             {
-                rotate_sprit[flag].SetActive(true);
+                rotate_sprit[tier].SetActive(true);
             }
 
-            rotate_flag = flag;
-            msg.hardlevel = flag + 1;
+            rotate_flag = tier;
+            msg.hardlevel = tier + 1;
         }
         else
         {
-            PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, string.Format(openStr, unlockLevel[flag]));
+            PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, string.Format(openStr, unlockLevel[tier]));
             return;
         }
     }
