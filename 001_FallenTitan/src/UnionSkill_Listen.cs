@@ -414,16 +414,16 @@ public class UnionSkill_Listen : MonoBehaviour {
         // [0] is the name and [1] the icon; both stay empty when no row is read.
         string[] stringgroup = new string[] { string.Empty, string.Empty };
         LocalConifg lc = LocalConifg.getInstance();
-        bool flag = lc.open("game.db");
+        bool success = lc.open("game.db");
 
-        if (!flag)
+        if (!success)
         {
             Helper.LogError("open local db failed");
         }
         localItem item = null;
         string query = "select skill_name,skill_icon from type_gangskill where skill_id=" + skillid + ";";
-        flag = lc.getLocalItem(query, out item);
-        if (flag)
+        success = lc.getLocalItem(query, out item);
+        if (success)
         {
             if (item != null && item.read())
             {
@@ -445,17 +445,17 @@ public class UnionSkill_Listen : MonoBehaviour {
     {
         string[] stringgroup = new string[] { string.Empty, string.Empty };
         LocalConifg lc = LocalConifg.getInstance();
-        bool flag = lc.open("game.db");
+        bool success = lc.open("game.db");
 
-        if (!flag)
+        if (!success)
         {
             Helper.LogError("open local db failed");
         }
         localItem item = null;
         // The query is built by joining the two int values into the text.
         string query = "select skill_describe,skill_upgradecost from type_gangskill_describe where skill_id=" + skillid + " and skill_level=" + lv + ";";
-        flag = lc.getLocalItem(query, out item);
-        if (flag && item != null && item.read())
+        success = lc.getLocalItem(query, out item);
+        if (success && item != null && item.read())
         {
             stringgroup[0] = item.getByColumnName("skill_describe", string.Empty);
             // [0] is the description and [1] the upgrade cost as text; both stay empty when no row
