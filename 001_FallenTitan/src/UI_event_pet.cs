@@ -49,7 +49,7 @@ public class UI_event_pet : MonoBehaviour
         GuideStep1();
     }
 
-    void SetPetPanelDragState(bool flag)
+    void SetPetPanelDragState(bool canDrag)
     {
         Transform PetPanel = transform.Find("Camera/Anchor/PetPanel");
         if (PetPanel != null)
@@ -57,7 +57,7 @@ public class UI_event_pet : MonoBehaviour
             UIDraggablePanel temp = PetPanel.GetComponent<UIDraggablePanel>();
             if (temp != null)
             {
-                if (flag)
+                if (canDrag)
                 {
                     // Vector3.up lets the list scroll vertically only. Vector3.zero stops dragging
                     // entirely.
@@ -346,14 +346,14 @@ public class UI_event_pet : MonoBehaviour
         StartCoroutine(AudioManager.singleton().playEff("uieffect/OpenWindow.mp3"));
     }
 
-    void IsShowPanel(string path, bool flag)
+    void IsShowPanel(string path, bool show)
     {
         Transform tran = transform.Find(path);
         if (tran != null)
         {
-            if (flag && !tran.gameObject.activeSelf)
+            if (show && !tran.gameObject.activeSelf)
                 tran.gameObject.SetActive(true);
-            else if (!flag && tran.gameObject.activeSelf)
+            else if (!show && tran.gameObject.activeSelf)
                 tran.gameObject.SetActive(false);
         }
     }
@@ -1302,9 +1302,9 @@ public class UI_event_pet : MonoBehaviour
         }
         return name;
     }
-    void SetPetInfoDialogState(bool flag)
+    void SetPetInfoDialogState(bool show)
     {
-        IsShowPanel(m_PetInfopanel_path, flag);
+        IsShowPanel(m_PetInfopanel_path, show);
     }
     void Btn_ComposeOnclicked()
     {
