@@ -42,10 +42,10 @@ public class UI_event_goodsrecieve : MonoBehaviour {
 		m_recieve = transform.Find ("Camera/Anchor/Panel/goodsinfo/RecieveGoods");
 	}
 
-	private void SetObjectActive(string path,bool flag) {
+	private void SetObjectActive(string path,bool isActive) {
 		Transform target = this.transform.Find (path);
 		if (target != null) {
-			target.gameObject.SetActive (flag);
+			target.gameObject.SetActive (isActive);
 		}
 	}
 	private void SetDialogTitle() {
@@ -105,26 +105,26 @@ public class UI_event_goodsrecieve : MonoBehaviour {
 				obj.name = "item"+i;
 				obj.SetActive(true);
 				// If no type data is found, the row keeps the template's own contents.
-				Type_Object obj2 = Local_Type_Object.getInstance().GetObj((uint)m_goodslist[i].typeid);
-				if(obj2 != null) {
+				Type_Object typeObject = Local_Type_Object.getInstance().GetObj((uint)m_goodslist[i].typeid);
+				if(typeObject != null) {
 					Transform name_tf = obj.transform.Find("GoodsName");
 					if(name_tf != null) {
 						UILabel name_label = name_tf.GetComponent<UILabel>();
 						if(name_label != null) {
-							name_label.text = obj2.s_color + obj2.m_name + " * " + m_goodslist[i].count ;
+							name_label.text = typeObject.s_color + typeObject.m_name + " * " + m_goodslist[i].count ;
 						}
 					}
 					Transform kuang_tf = obj.transform.Find("background/color");
 					if(kuang_tf != null) {
 						UISprite kuang_sprite = kuang_tf.GetComponent<UISprite>();
 						if(kuang_sprite != null) {
-							kuang_sprite.spriteName = "kuang_"+obj2.m_color;
+							kuang_sprite.spriteName = "kuang_"+typeObject.m_color;
 						}
 					}
 					Transform icon_tf = obj.transform.Find("Icon");
 					if(icon_tf != null) {
 						UITexture icon = icon_tf.GetComponent<UITexture>();
-						string icon_name = "icon/"+obj2.m_objecticon;
+						string icon_name = "icon/"+typeObject.m_objecticon;
 						if(icon != null) {
 							icon.mainTexture = PakFileManager.getInstance().getTextureFromPak(icon_name);
 						}
