@@ -794,10 +794,10 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 				// cells give (56 - 48) / 4 + 1 = 3. A missing row shows a cost of 0.
 				int bag_opencount = (m_View.m_BagCount - FREE_BAGCOUNT)/LINE_COUNT +1;
 				localItem copy_table;
-				bool flag=LocalConifg.getInstance().getLocalItem("type_openpackage", (uint)bag_opencount, "rows", out copy_table);
+				bool found=LocalConifg.getInstance().getLocalItem("type_openpackage", (uint)bag_opencount, "rows", out copy_table);
 				int money_count = 0;
 				int money_type = 0;
-				if (flag && (copy_table != null) && (copy_table.read ()))
+				if (found && (copy_table != null) && (copy_table.read ()))
 				{
 					money_count 	= copy_table.getByColumnName("cost",0);
 					money_type 		= copy_table.getByColumnName("costtype",0);
@@ -1282,10 +1282,10 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 		// Uses the same cost-row formula as show_bag, so the prompt and the lock label show the
 		// same price.
 		int bag_count = (m_View.m_BagCount - FREE_BAGCOUNT)/LINE_COUNT+1;
-		bool flag = LocalConifg.getInstance().getLocalItem("type_openpackage", (uint)bag_count, "rows", out copy_table);
+		bool found = LocalConifg.getInstance().getLocalItem("type_openpackage", (uint)bag_count, "rows", out copy_table);
 		int money_count = 0;
 		int money_type = 0;
-		if (flag && (copy_table != null) && (copy_table.read ()))
+		if (found && (copy_table != null) && (copy_table.read ()))
 		{
 			money_count 	= copy_table.getByColumnName("cost",0);
 			money_type 		= copy_table.getByColumnName("costtype",0);
@@ -1302,8 +1302,8 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 	{
 		String sql = "select * from type_openpackage" ;
 		localItem copy_table = null;
-		bool flag = LocalConifg.getInstance().getLocalItem(sql,out copy_table);
-		if(flag && copy_table!=null)
+		bool found = LocalConifg.getInstance().getLocalItem(sql,out copy_table);
+		if(found && copy_table!=null)
 		{
 			while(copy_table.read())
 			{
