@@ -1147,11 +1147,10 @@ public class Union_Listen : MonoBehaviour {
 
         // Every character must be numeric; otherwise a prompt is shown and the input is cleared.
         // Empty input gets its own prompt above.
-        char[] array = input_input.text.ToCharArray();
-        for (int i = 0; i < array.Length; i++)
+        char[] chars = input_input.text.ToCharArray();
+        for (int i = 0; i < chars.Length; i++)
         {
-            bool dd = char.IsNumber(array[i]);
-            if (!dd)
+            if (!char.IsNumber(chars[i]))
             {
                 PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, Localization.Localize("union persent 3"));
                 input_input.text = String.Empty;
@@ -1222,8 +1221,8 @@ public class Union_Listen : MonoBehaviour {
             // The reply has no member count, so the value kept from the last getMyganginfo is
             // used.
             string numbe = now_gangNum.ToString() + "/" + result.maxMember;
-            UILabel num = transform.Find("Detail/name_table/number").GetComponent<UILabel>();
-            num.text = numbe;
+            UILabel numberLabel = transform.Find("Detail/name_table/number").GetComponent<UILabel>();
+            numberLabel.text = numbe;
         }
         PromptMessage.GetInterface().notifyOneEvent(Vector3.zero, tmp);
     }
