@@ -196,15 +196,15 @@ public class Limited_dutyForNormalFb
         {
             find_num.gameObject.SetActive(true);
             CharacterIntEvent ecd = (CharacterIntEvent)eveData;
-            int num = ecd.i;
-            m_imagenum.setNum(num);
-            if (num > M_Max_combo)
+            int combo = ecd.i;
+            m_imagenum.setNum(combo);
+            if (combo > M_Max_combo)
             {
-                M_Max_combo = num;
+                M_Max_combo = combo;
             }
             // The goal fails once the count is over the limit; reaching it exactly still passes.
             // The best combo is reported even after failing.
-            if (num > m_neednum)
+            if (combo > m_neednum)
             {
                 label.text = Localization.Localize("limited duty 3");
             }
