@@ -205,7 +205,7 @@ public class UI_Tree : MonoBehaviour
             MakeLand( land, info );
 
             GM_WishPondHarvestInfo harvestInfo = msg.m_WishPondHarvestInfo;
-            int num = harvestInfo.m_WishPondHarvestNum;
+            int harvestCount = harvestInfo.m_WishPondHarvestNum;
             
             Transform fly = land.transform.Find("fly_gold");
             // The template coin is hidden and a clone is animated, so the template stays in place
@@ -218,7 +218,7 @@ public class UI_Tree : MonoBehaviour
 
             Transform num_t = clone.transform.Find( "num" );
             UILabel num_l = num_t.GetComponent<UILabel>();
-            num_l.text = num.ToString();
+            num_l.text = harvestCount.ToString();
 
             showGoldHarvestUIEffect( clone );
         }
@@ -461,8 +461,8 @@ public class UI_Tree : MonoBehaviour
             }
         }
 
-        int num = FrontLandAlikeNum( landId );
-        if( num == 1 )
+        int alikeCount = FrontLandAlikeNum( landId );
+        if( alikeCount == 1 )
         {
             string expendDiamond = Localization.Localize("WishPond_tip 1");
 
