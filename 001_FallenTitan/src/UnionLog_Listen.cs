@@ -439,12 +439,12 @@ public class UnionLog_Listen : MonoBehaviour
     }
 
     /// <summary>
-    /// Cuts to num - 2 visible characters and then appends "...". With num 28, a longer text keeps
+    /// Cuts to maxLength - 2 visible characters and then appends "...". With maxLength 28, a longer text keeps
     /// 26 visible characters.
     /// </summary>
-    private string ShowLogChar(string content,int num)
+    private string ShowLogChar(string content,int maxLength)
     {
-        if (string.IsNullOrEmpty(content) || content.Length <= num)
+        if (string.IsNullOrEmpty(content) || content.Length <= maxLength)
         {
             return content;
         }
@@ -463,7 +463,7 @@ public class UnionLog_Listen : MonoBehaviour
             {
                 index++;
                 len++;
-                if (len >= num - 2)
+                if (len >= maxLength - 2)
                 {
                     if (index < content.Length)
                     {
