@@ -164,14 +164,14 @@ public class choosefb_model: BaseModel
 		}
 	}
 
-    private void resultshow(int num)
+    private void resultshow(int code)
     {
         string resulttext = string.Empty;
         // Codes 0 to 6 map to their own text key, e.g. 3 becomes "choosefb result 3"; all others
         // use key 100.
-        if (num >= 0 && num <= 6)
+        if (code >= 0 && code <= 6)
         {
-            resulttext = Localization.Localize((num.ToString().Insert(0, "choosefb result ")));
+            resulttext = Localization.Localize((code.ToString().Insert(0, "choosefb result ")));
         }
         else
         {
