@@ -96,11 +96,11 @@ public class UI_factionbattle_event : MonoBehaviour
         SetTimeLabelActive(true);
     }
 
-    void SetTimeLabelActive(bool flag)
+    void SetTimeLabelActive(bool isActive)
     {
         if (m_timelabel != null)
         {
-            m_timelabel.gameObject.SetActive(flag);
+            m_timelabel.gameObject.SetActive(isActive);
         }
     }
 
@@ -228,9 +228,9 @@ public class UI_factionbattle_event : MonoBehaviour
     }
 
 
-    void OpenCloseInspireDialog(bool flag)
+    void OpenCloseInspireDialog(bool isVisible)
     {
-        Helper.SetVisible(this.transform, "inspire", flag);
+        Helper.SetVisible(this.transform, "inspire", isVisible);
     }
     #endregion
 
