@@ -74,8 +74,7 @@ public class UI_SecertStore : MonoBehaviour
 	private void CloseGuide()
 	{
 		NewGuidelines guide = NewGuidelines.NG_MYSTERYSHOP;
-		bool flag = Guide_Model.GetHasGuide(guide);
-		if (flag)
+		if (Guide_Model.GetHasGuide(guide))
 		{
 			GuideManage.GetInterface().CloseGuide(guide);
 			NewGuidanceManage.GetInterface().nofityFinishGuide(guide);
