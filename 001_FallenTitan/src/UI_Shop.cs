@@ -132,8 +132,8 @@ public class UI_Shop : MonoBehaviour {
         // expand it with kind_2 checked; larger types hide the hero and collapse an open menu.
         if ((int)type <= 1006)      //是ForAll商城界面，播放一个打开界面的动画
         {
-            float num = mUIscale_obj.transform.localScale.y;
-            if (type == SecondSystem.Shop_FashionHead && num <= 0.1f)
+            float scaleY = mUIscale_obj.transform.localScale.y;
+            if (type == SecondSystem.Shop_FashionHead && scaleY <= 0.1f)
             {
                 TweenScale ts = mUIscale_obj.GetComponent<TweenScale>();
                 if (ts != null)
@@ -165,9 +165,9 @@ public class UI_Shop : MonoBehaviour {
         else
         {
             mUIhero_obj.SetActive(false);       //隐藏商城主界面
-            float num = mUIscale_obj.transform.localScale.y;
+            float scaleY = mUIscale_obj.transform.localScale.y;
             // Collapses only when fully open, so a menu in mid-tween is left as it is.
-            if (num == 1f)
+            if (scaleY == 1f)
             {
                 TweenScale ts = mUIscale_obj.GetComponent<TweenScale>();
                 if (ts != null)
