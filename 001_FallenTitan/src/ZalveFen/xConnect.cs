@@ -368,11 +368,11 @@ namespace ZalveFen
             if (isCode)
             {
                 uint temp = CodeMessageSet.CheckAndGetCodeNum(data);
-                byte[] array = BitConverter.GetBytes(temp);
-                datasize += array.Length;
+                byte[] codeBytes = BitConverter.GetBytes(temp);
+                datasize += codeBytes.Length;
                 codeArray = new byte[datasize];
                 System.Array.Copy(data, 0, codeArray, 0, data.Length);
-                System.Array.Copy(array, 0, codeArray, data.Length, array.Length);
+                System.Array.Copy(codeBytes, 0, codeArray, data.Length, codeBytes.Length);
 
             }
             
