@@ -153,16 +153,16 @@ public class UnLockSystem
     {
         // Only direct children count, matched by their stored parent id. Open children with m_num
         // 2 and 3 plus a closed one with 5 give 5.
-        int num = 0; 
+        int total = 0; 
         for (int i = 0; i < lock_list.Count; i++)
         {
             UnLockSystem cl = lock_list[i];
             if (cl!=null&&cl.m_parentId==Id&&cl.is_open==true)
             {
-                num += cl.m_num;
+                total += cl.m_num;
             }
         }
-        return num;
+        return total;
     }
     /// <summary>
     /// 探测某ID与该类标记的m_Id 相等则返回m_position，否则去遍历
