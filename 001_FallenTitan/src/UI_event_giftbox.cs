@@ -195,7 +195,7 @@ public class UI_event_giftbox : MonoBehaviour
         GTWindowManager.closeWindow(this.gameObject);
     }
 
-    void PlayGiftboxAnimation(bool flag)
+    void PlayGiftboxAnimation(bool play)
     {
         Transform giftboxpicturetrasform = this.transform.Find("Camera/Anchor/Panel wishbox/wishgiftbox_extract/giftboxpicture");
 
@@ -204,9 +204,9 @@ public class UI_event_giftbox : MonoBehaviour
             TweenRotation tweenrotation = giftboxpicturetrasform.GetComponent<TweenRotation>();
             if (tweenrotation != null)
             {
-                tweenrotation.enabled = flag;
+                tweenrotation.enabled = play;
             }
-            if (!flag)
+            if (!play)
             {
                 giftboxpicturetrasform.localEulerAngles = Vector3.zero;
             }
