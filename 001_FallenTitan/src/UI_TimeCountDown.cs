@@ -27,10 +27,10 @@ public class UI_TimeCountDown : MonoBehaviour
 			DestroyTimeCountDown();
 			return;
 		}
-		int num = endTime - startTime;
-		if (num > 0)
+		int remainingSeconds = endTime - startTime;
+		if (remainingSeconds > 0)
 		{
-			TimeSpan timeSpan = MathOperation.SecondToTime(num);
+			TimeSpan timeSpan = MathOperation.SecondToTime(remainingSeconds);
 			string text = string.Empty;
 			if (timeSpan.Days > 0)
 			{
