@@ -253,16 +253,16 @@ public class UI_SystemSec : MonoBehaviour {
 		rightDp.ResetPosition();
 	}
 	
-	void InitStar(Transform target, int num)
+	void InitStar(Transform target, int starCount)
 	{
-		if(target == null || num <= 0) return;
+		if(target == null || starCount <= 0) return;
 		Transform starPanel = target.Find("star");
 		if(starPanel == null) return;
 		Transform starSp = starPanel.Find("Sprite");
 		if(starSp == null) return;
 		
 		// One clone per star, 41 units apart: a rating of 3 places clones at 0, 41 and 82.
-		for(int i = 1; i <= num; i++){
+		for(int i = 1; i <= starCount; i++){
 			Transform tmpTrans = MathOperation.Clone(starSp, starSp.parent).transform;
 			tmpTrans.localPosition += (41 * (i - 1)) * Vector3.right;
 		}
