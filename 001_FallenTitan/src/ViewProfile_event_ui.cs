@@ -1058,14 +1058,14 @@ public class ViewProfile_event_ui : MonoBehaviour
 		}
     }
 
-	void OpenClosePanelproperty(bool flag)
+	void OpenClosePanelproperty(bool isOpen)
 	{
 		Transform current_property = gameObject.transform.Find("Camera/Anchor/Panel outfit/Panel cloth/Panel property");
 		if(current_property == null)
 		{
 			return;
 		}
-		current_property.gameObject.SetActive(flag);
+		current_property.gameObject.SetActive(isOpen);
 	}
 	
     public void CloseWindow()
