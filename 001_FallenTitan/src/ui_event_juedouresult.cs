@@ -77,14 +77,14 @@ public class ui_event_juedouresult : MonoBehaviour {
         }
     }
 
-    string GetTopThreePicname(int num)
+    string GetTopThreePicname(int place)
     {
         string result = "label_GH_9";
         if (topthree != null)
         {
             // TryGetValue sets result to null when the key is missing, so the default only holds
             // while topthree is null.
-            topthree.TryGetValue(num, out result);
+            topthree.TryGetValue(place, out result);
         }
         return result;      
     }
