@@ -99,8 +99,8 @@ public class UI_RewardTemplate2 : MonoBehaviour
 	void ShowDetail()
 	{
 		// The count is wrapped in an NGUI colour tag, so 5 becomes "[fcf923]5[-]".
-		string num = string.Join(string.Empty,new string[]{"[fcf923]",receiveCount.ToString(),"[-]"});
-		FallenTitan.FTFunctionClass.ChangeLabeText(panelTrans,"Label",string.Format(Localization.Localize("everyday reward receive count"),num));
+		string countText = string.Join(string.Empty,new string[]{"[fcf923]",receiveCount.ToString(),"[-]"});
+		FallenTitan.FTFunctionClass.ChangeLabeText(panelTrans,"Label",string.Format(Localization.Localize("everyday reward receive count"),countText));
 		
 		if(recordList == null || recordList.Count == 0)
 			return;
