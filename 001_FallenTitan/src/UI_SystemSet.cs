@@ -224,9 +224,9 @@ public class UI_SystemSet : MonoBehaviour {
 		}
 	}
 	
-	void SetScreenPlayer(int num)
+	void SetScreenPlayer(int playerCount)
 	{
-		showPlayerNum = num;
+		showPlayerNum = playerCount;
 		playerLabel.text = showPlayerNum.ToString();
 		// Only the exact bounds disable a button and dim it to alpha 0.3. ChangeShowPlayer clamps
 		// so that the bounds are hit exactly.
