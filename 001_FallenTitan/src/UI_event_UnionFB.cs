@@ -198,9 +198,9 @@ public partial class UI_event_UnionFB : MonoBehaviour
 
     }
 
-    private void OpenCloseAttackRankUI(bool flag)
+    private void OpenCloseAttackRankUI(bool isVisible)
     {
-        Helper.SetVisible(this.transform,"Camera/Anchor/HonorPanel",flag);
+        Helper.SetVisible(this.transform,"Camera/Anchor/HonorPanel",isVisible);
     }
 
     private void ShowAttackRanking(PBMessage.GM_GangFB_RankInfo_Return rdata)
