@@ -34,8 +34,7 @@ public class xShow:MonoBehaviour
     /// </summary>
     public void ShowSpot(int count)
     {
-        int num = count % 3;
-        switch (num)
+        switch (count % 3)
         {
 		    case 1:
 			    sprite1.gameObject.SetActive(true);
