@@ -353,11 +353,11 @@ public class UI_factionbattle_event : MonoBehaviour
             Helper.ChangeLabeText(this.transform, "CenterPanel/Bottom/1/Label", Helper.MoneyFormatInput(info.Money));
             Helper.ChangeLabeText(this.transform, "CenterPanel/Bottom/2/Label", info.Prestige.ToString());
 
-            string str = string.Format(Localization.Localize("faction_words 3"), info.NowKill.ToString());
-            string str2 = string.Format(Localization.Localize("faction_words 4"), info.MaxKill.ToString());
+            string nowKillText = string.Format(Localization.Localize("faction_words 3"), info.NowKill.ToString());
+            string maxKillText = string.Format(Localization.Localize("faction_words 4"), info.MaxKill.ToString());
 
-            Helper.ChangeLabeText(this.transform, "CenterPanel/Bottom/currentkill", str);
-            Helper.ChangeLabeText(this.transform, "CenterPanel/Bottom/winnum", str2);
+            Helper.ChangeLabeText(this.transform, "CenterPanel/Bottom/currentkill", nowKillText);
+            Helper.ChangeLabeText(this.transform, "CenterPanel/Bottom/winnum", maxKillText);
 
             UpdateGuInfo(info.Inspirite);
         }
@@ -383,10 +383,10 @@ public class UI_factionbattle_event : MonoBehaviour
         {
             return;
         }
-        string str1 = string.Empty;
-        string str2 = Localization.Localize("faction_report");
-        string str3 = Localization.Localize("faction_shutdown");
-        string str4 = Localization.Localize("faction_reward");
+        string allReports = string.Empty;
+        string reportFormat = Localization.Localize("faction_report");
+        string shutdownFormat = Localization.Localize("faction_shutdown");
+        string rewardFormat = Localization.Localize("faction_reward");
         // Only the last 30 reports are shown, newest first. For example, with 45 reports, indices
         // 44 down to 15 are shown.
         int first = fightList.Count - 30;
@@ -402,20 +402,20 @@ public class UI_factionbattle_event : MonoBehaviour
             {
                 continue;
             }
-            string str5 = FactionBattleManager.GetInstance().GetRoleNameByRoleID(report.WinerID);
-            string str6 = FactionBattleManager.GetInstance().GetRoleNameByRoleID(report.LoserID);
-            string str = string.Format(str2, str5, str6, report.WinerCurrentKill.ToString());
+            string winnerName = FactionBattleManager.GetInstance().GetRoleNameByRoleID(report.WinerID);
+            string loserName = FactionBattleManager.GetInstance().GetRoleNameByRoleID(report.LoserID);
+            string reportText = string.Format(reportFormat, winnerName, loserName, report.WinerCurrentKill.ToString());
             // A shutdown line is added only when the loser had a kill streak of 3 or more.
             if (report.LoserCurrentKill >= 3)
             {
-                string str0 = string.Format(str3, str5, str6, report.LoserCurrentKill.ToString());
-                str = str + "\n" + str0;
+                string shutdownLine = string.Format(shutdownFormat, winnerName, loserName, report.LoserCurrentKill.ToString());
+                reportText = reportText + "\n" + shutdownLine;
             }
-            string strr = string.Format(str4, report.PresitNum.ToString(), report.GoldNum.ToString());
-            str = str + "\n" + strr;
-            str1 = str1 + str + "\n\n";
+            string rewardLine = string.Format(rewardFormat, report.PresitNum.ToString(), report.GoldNum.ToString());
+            reportText = reportText + "\n" + rewardLine;
+            allReports = allReports + reportText + "\n\n";
         }
-        Helper.ChangeLabeText(this.transform, "CenterPanel/DragPanel/ItemList/itemclone/Label", str1);
+        Helper.ChangeLabeText(this.transform, "CenterPanel/DragPanel/ItemList/itemclone/Label", allReports);
     }
 
 
