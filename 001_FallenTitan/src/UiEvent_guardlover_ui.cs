@@ -384,22 +384,22 @@ public class UiEvent_guardlover_ui : MonoBehaviour
                     now_second = maxSecond;
                     CancelInvoke("ShowInvincibleTime");
                     ShowInvincibleTime();
-                    string str1 = Localization.Localize("larful in the invinvible");
-                    PromptMessage.GetInterface().notifyOneEvent(Vector2.zero, string.Format(str1, maxSecond));
+                    string invincibleText = Localization.Localize("larful in the invinvible");
+                    PromptMessage.GetInterface().notifyOneEvent(Vector2.zero, string.Format(invincibleText, maxSecond));
                     break;
                 case 2:
-                    string str2;
+                    string promptText;
                     // Level-up text needs two values from data; fewer shows a generic error.
                     if (result.data == null || result.data.Count < 2)
                     {
-                        str2 = Localization.Localize("server exception");
+                        promptText = Localization.Localize("server exception");
                     }
                     else
                     {
-                        str2 = Localization.Localize("up level larful success");
-                        str2 = string.Format(str2, result.data[0], result.data[1]);
+                        promptText = Localization.Localize("up level larful success");
+                        promptText = string.Format(promptText, result.data[0], result.data[1]);
                     }
-                    PromptMessage.GetInterface().notifyOneEvent(Vector2.zero, str2);
+                    PromptMessage.GetInterface().notifyOneEvent(Vector2.zero, promptText);
                     break;
             }
         }
