@@ -192,9 +192,9 @@ public class choosefb_model: BaseModel
         if(Guide_Model.GetHasGuide(NewGuidelines.NG_ACTIVITYFB_TRAP_INSIDE))
         {
             path = "effect/SceneEff/ArrowGuide/arrow.prefab";
-            GTResourceManager.ObjectHolder holder2 = new GTResourceManager.ObjectHolder();
-            yield return FTSceneManager.GetManager().StartCoroutine(GTResourceManager.AssetBundleLoadAsync(holder2, path, typeof(GameObject)));
-            guideObj = (GameObject)holder2.obj;
+            GTResourceManager.ObjectHolder arrowHolder = new GTResourceManager.ObjectHolder();
+            yield return FTSceneManager.GetManager().StartCoroutine(GTResourceManager.AssetBundleLoadAsync(arrowHolder, path, typeof(GameObject)));
+            guideObj = (GameObject)arrowHolder.obj;
         }
 
         SceneType type = FTSceneManager.GetManager().getMainScene().type;
@@ -346,8 +346,7 @@ public class choosefb_model: BaseModel
             // When the path runs out nextPt stays zero, so the last arrow gets no direction.
             if (i < vecList.Count)
             {
-                Vector3 p2 = vecList[i];
-                nextPt = p2 - curPt;
+                nextPt = vecList[i] - curPt;
             }
             arrow = InstanceArrow(curPt, -nextPt, sceneTran);
         }
