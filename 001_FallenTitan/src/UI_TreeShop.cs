@@ -28,8 +28,7 @@ public class UI_TreeShop : MonoBehaviour
 
         // The guide flag is stored on the shared manager so OnClick_goldBuy can end the guide
         // after the first purchase.
-        bool b = Guide_Model.GetHasGuide(NewGuidelines.NG_Tree);
-        m_manager.m_now_guide = b;
+        m_manager.m_now_guide = Guide_Model.GetHasGuide(NewGuidelines.NG_Tree);
         if(m_manager.m_now_guide)
         {
             m_manager.SetGuideShow(true, transform, "SystemGuide_2");
