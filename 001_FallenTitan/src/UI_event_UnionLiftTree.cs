@@ -243,44 +243,44 @@ public class UI_event_UnionLiftTree : MonoBehaviour
                 tweenAlpha.to = 1f;
                 tweenAlpha.duration = 0.3f;
                 tweenAlpha.delay = 0f;
-                TweenAlpha tweenAlpha2 = successShowTrans.gameObject.AddComponent<TweenAlpha>();
-                tweenAlpha2.from = 1f;
-                tweenAlpha2.to = 0f;
-                tweenAlpha2.delay = 2f;
-                tweenAlpha2.duration = 0.3f;
-                tweenAlpha2.onFinished = this.WhenFinished;
+                TweenAlpha fadeOut = successShowTrans.gameObject.AddComponent<TweenAlpha>();
+                fadeOut.from = 1f;
+                fadeOut.to = 0f;
+                fadeOut.delay = 2f;
+                fadeOut.duration = 0.3f;
+                fadeOut.onFinished = this.WhenFinished;
             }
             else
             {
                 // The first two TweenAlpha components, in GetComponents order, are reused as
                 // fade-in and fade-out. Any further ones are destroyed.
                 int tweenIndex = 1;
-                foreach (TweenAlpha tp1 in tweenAlphas)
+                foreach (TweenAlpha fadeTween in tweenAlphas)
                 {
                     if (tweenIndex == 1)
                     {
-                        tp1.from = 0f;
-                        tp1.to = 1f;
-                        tp1.duration = 0.3f;
-                        tp1.delay = 0f;
+                        fadeTween.from = 0f;
+                        fadeTween.to = 1f;
+                        fadeTween.duration = 0.3f;
+                        fadeTween.delay = 0f;
                         // Only the fade-out tween restores the tree sprite, so the fade-in tween's
                         // callback is cleared.
-                        tp1.onFinished = null;
-                        tp1.Reset();
-                        tp1.Play(true);
+                        fadeTween.onFinished = null;
+                        fadeTween.Reset();
+                        fadeTween.Play(true);
                     }
                     else if (tweenIndex == 2)
                     {
-                        tp1.from = 1f;
-                        tp1.to = 0f;
-                        tp1.delay = 2f;
-                        tp1.duration = 0.3f;
-                        tp1.onFinished = this.WhenFinished;
-                        tp1.Reset();
-                        tp1.Play(true);
+                        fadeTween.from = 1f;
+                        fadeTween.to = 0f;
+                        fadeTween.delay = 2f;
+                        fadeTween.duration = 0.3f;
+                        fadeTween.onFinished = this.WhenFinished;
+                        fadeTween.Reset();
+                        fadeTween.Play(true);
                     }
                     else
-                        Destroy(tp1);
+                        Destroy(fadeTween);
                     tweenIndex++;
                 }
             }
