@@ -497,13 +497,13 @@ public class ResultManager
 			Helper.LogError("open local db failed");
 		}
 		
-		localItem item2 = null;
-		if(local.getLocalItem("type_item",(uint)typeid, out item2))
+		localItem row = null;
+		if(local.getLocalItem("type_item",(uint)typeid, out row))
 		{
-			if(item2.read())
+			if(row.read())
 			{
-				time = item2.getByColumnName("cd_time",0);
-				item2.close();
+				time = row.getByColumnName("cd_time",0);
+				row.close();
 			}
 		}
 		Type_Object obj = Local_Type_Object.getInstance().GetObj((uint)typeid);
