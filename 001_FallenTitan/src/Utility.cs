@@ -210,34 +210,34 @@ public class Utility
             return;
         }
 
-        Vector3 vector = Vector3.zero;
+        Vector3 pos = Vector3.zero;
         if (textureTrans != null)
         {
-            vector = textureTrans.position;
+            pos = textureTrans.position;
         }
         else if (labelTrans != null)
         {
-            vector = labelTrans.position;
+            pos = labelTrans.position;
         }
         else if (spriteTrans != null)
         {
             // The sprite's parent position is used, not the sprite's own. With no source transform
             // at all, the flight starts at the world origin.
-            vector = spriteTrans.parent.position;
+            pos = spriteTrans.parent.position;
         }
 
         //创造UIpanel
         GameObject vainPanel = NGUITools.AddChild(anchorTrans.gameObject);
         vainPanel.layer = anchorTrans.gameObject.layer;
         Transform panelTrans = vainPanel.transform;
-        panelTrans.position = vector;
+        panelTrans.position = pos;
         // The world position is set first so it can be read back in the anchor's local space.
         // Local z is then held at -10 or below.
-        vector = panelTrans.localPosition;
-        if (vector.z > -10f)
+        pos = panelTrans.localPosition;
+        if (pos.z > -10f)
         {
-            vector.z = -10f;
-            panelTrans.localPosition = vector;
+            pos.z = -10f;
+            panelTrans.localPosition = pos;
         }
         vainPanel.AddComponent<UIPanel>();
 
