@@ -74,8 +74,8 @@ namespace ZalveFen
             /// </summary>
             public bool Equal(object obj)
             {
-                MainProgram p2 = obj as MainProgram;
-                return system == p2.system && platform == p2.platform && channel == p2.channel && version == p2.version;
+                MainProgram other = obj as MainProgram;
+                return system == other.system && platform == other.platform && channel == other.channel && version == other.version;
             }
         }
 
