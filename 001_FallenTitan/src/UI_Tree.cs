@@ -71,7 +71,7 @@ public class UI_Tree : MonoBehaviour
             LocalConifg.getInstance().getLocalItem( string.Format( str, i ), out item );
             if( item != null && item.read() )
             {
-                int vipLevel = item.getByColumnName("viplevel", (int)0);
+                int vipLevel = item.getByColumnName("viplevel", 0);
                 vipAccessDic.Add( i, vipLevel );
             }
         }
