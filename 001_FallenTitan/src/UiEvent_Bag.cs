@@ -1245,7 +1245,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 		int i = grid.getGridByGMID (mClickItem.UserData2);
 		if(FallenTitan.FTFunctionClass.WhetherCanEquip((uint)(mClickItem.UserData1)))
 		{
-			localmodel.notifyfunction("sendEquipMsg", (object)i);
+			localmodel.notifyfunction("sendEquipMsg", i);
 			PanelOutIn("Panel option", false);
 		}
 	}
