@@ -210,18 +210,18 @@ public class UI_Practice : MonoBehaviour
 				//升级加成
 				FTFunctionClass.ChangeLabeText (target, "prop/Label (up)", (pr.nextValue - pr.value).ToString ().Insert(0, upLevelStr));
 				//升级进度
-				Transform tem = target.Find ("exp/1");//进度条
+				Transform progressBar = target.Find ("exp/1");//进度条
 				if (remind == 0)
 				{
-					tem.gameObject.SetActive (false);
+					progressBar.gameObject.SetActive (false);
 				}
 				else if (remind > 0)
 				{
-					Vector3 tempScale = tem.localScale;
+					Vector3 tempScale = progressBar.localScale;
 					// The bar width is 66 per filled step, so a full tier of five steps is 330.
 					tempScale.x = remind * 66;//5个
-					tem.localScale = tempScale;
-					tem.gameObject.SetActive (true);
+					progressBar.localScale = tempScale;
+					progressBar.gameObject.SetActive (true);
 				}
 
 				//升到满级就提高加速进度条
@@ -229,11 +229,11 @@ public class UI_Practice : MonoBehaviour
 				{
 					// The speed-up marker sits at the end of the filled part of the progress bar.
 					// For remind 2 it goes at x = 132.
-					Transform temp2 = target.Find ("exp/11");
-					Vector3 tempPos = temp2.localPosition;
+					Transform speedBar = target.Find ("exp/11");
+					Vector3 tempPos = speedBar.localPosition;
 					tempPos.x = remind * 66;
-					temp2.localPosition = tempPos;
-					temp2.gameObject.SetActive (true);
+					speedBar.localPosition = tempPos;
+					speedBar.gameObject.SetActive (true);
 				}
 		}
 
@@ -263,19 +263,19 @@ public class UI_Practice : MonoBehaviour
 				//升级加成
 				FTFunctionClass.ChangeLabeText (target, "prop/Label (up)", (pr.nextValue - pr.value).ToString ().Insert(0, upLevelStr));
 				//进度
-				Transform tem = target.Find ("exp/11");//加速条
-				tem.gameObject.SetActive (false);
-				Transform tem2 = target.Find ("exp/1");
+				Transform speedBar = target.Find ("exp/11");//加速条
+				speedBar.gameObject.SetActive (false);
+				Transform progressBar = target.Find ("exp/1");
 				if (remind == 0)
 				{
-					tem2.gameObject.SetActive (false);
+					progressBar.gameObject.SetActive (false);
 				}
 				else if (remind > 0)
 				{
-					Vector3 tempScale = tem2.localScale;
+					Vector3 tempScale = progressBar.localScale;
 					tempScale.x = remind * 66;//5个
-					tem2.localScale = tempScale;
-					tem2.gameObject.SetActive (true);
+					progressBar.localScale = tempScale;
+					progressBar.gameObject.SetActive (true);
 				}
 		}
 
