@@ -118,9 +118,9 @@ public class UI_ShopListen : MonoBehaviour
 			mUInull_obj.SetActive (true);
 			return;
 		}
-		UIDraggablePanel temp1 = transform.GetComponent<UIDraggablePanel> ();
-		temp1.currentMomentum = Vector3.zero;
-		temp1.ResetPosition ();
+		UIDraggablePanel dragPanel = transform.GetComponent<UIDraggablePanel> ();
+		dragPanel.currentMomentum = Vector3.zero;
+		dragPanel.ResetPosition ();
 		mUInull_obj.SetActive (false);
 		RemoveAllObject ();
 
