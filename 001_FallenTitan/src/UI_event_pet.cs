@@ -167,9 +167,9 @@ public class UI_event_pet : MonoBehaviour
     //查找合成
     void GuideStep1()
     {
-        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem(57);
+        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
         bool is_open = unLockSystem.is_open;
-        bool is_Guide = Guide_Model.guide_num[36];
+        bool is_Guide = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet];
         if (is_open && is_Guide)
         {
             // List dragging is turned off while a guide points at an item, so the item cannot
@@ -200,7 +200,7 @@ public class UI_event_pet : MonoBehaviour
         }
         else
         {
-            bool level_check = Guide_Model.guide_num[43];
+            bool level_check = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet_LevelUp];
             if (is_open && level_check)
             {
                 Vector3 Gposition = GetAdvanceGuidePosition() + new Vector3(-555, 199, 0);
@@ -218,9 +218,9 @@ public class UI_event_pet : MonoBehaviour
 
     void GuideStep2()
     {
-        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem(57);
+        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
         bool is_open = unLockSystem.is_open;
-        bool is_Guide = Guide_Model.guide_num[36];
+        bool is_Guide = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet];
         if (is_open && is_Guide)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Pet, GuideParent, new Vector3(-495, -260, -30));
@@ -234,9 +234,9 @@ public class UI_event_pet : MonoBehaviour
 
     void GuideStep3()
     {
-        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem(57);
+        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
         bool is_open = unLockSystem.is_open;
-        bool level_check = Guide_Model.guide_num[43];
+        bool level_check = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet_LevelUp];
         if (is_open && level_check)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Pet_LevelUp, GuideParent, new Vector3(-495, -260, -30));
@@ -250,8 +250,8 @@ public class UI_event_pet : MonoBehaviour
 
     void GuideToClose()
     {
-        bool is_Guide = Guide_Model.guide_num[36];
-        bool level_check = Guide_Model.guide_num[43];
+        bool is_Guide = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet];
+        bool level_check = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet_LevelUp];
         // While either guide flag is still set, viewing a pet other than the guided one places the
         // NG_Pet guide at a fixed position instead of on a list item.
         if (is_Guide || level_check)
