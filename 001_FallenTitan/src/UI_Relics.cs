@@ -42,7 +42,7 @@ public class UI_Relics : MonoBehaviour {
         rt = transform.Find("tower").GetComponent<UI_RelicsTower>();
 
         Transform guideFight = transform.Find("btn/fight/GuidePoint");
-        bool isGuide = Guide_Model.guide_num[32];
+        bool isGuide = Guide_Model.guide_num[(int)NewGuidelines.NG_Relics];
         if (isGuide)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Relics, guideFight, Vector3.zero);
@@ -179,7 +179,7 @@ public class UI_Relics : MonoBehaviour {
 
     private void OnClick_fight(GameObject go) {
 
-        bool isGuide = Guide_Model.guide_num[32];
+        bool isGuide = Guide_Model.guide_num[(int)NewGuidelines.NG_Relics];
         if (isGuide)
         {
             NewGuidanceManage.GetInterface().nofityFinishGuide(NewGuidelines.NG_Relics);                                                //　结束引导
