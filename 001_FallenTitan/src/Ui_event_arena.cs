@@ -179,7 +179,7 @@ public class Ui_event_arena : MonoBehaviour {
 
     void ArenaChallengeGuide(){
         // Guide slot 24 decides whether the arena challenge guide is pending.
-        if (Guide_Model.guide_num[24]){
+        if (Guide_Model.guide_num[(int)NewGuidelines.NG_Arena]){
             Transform target = this.transform.Find( "JJCPanel");
             if( target != null)
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Arena, target, new Vector3(-300f, -160f, -20f));
