@@ -356,11 +356,11 @@ public class Ui_Event_Elitefb : MonoBehaviour
         }
         else
         {
-            UISprite v1 = power2.gameObject.GetComponent<UISprite>();
-            UISprite v2 = power1.GetComponent<UISprite>();
+            UISprite tensSprite = power2.gameObject.GetComponent<UISprite>();
+            UISprite onesSprite = power1.GetComponent<UISprite>();
 
-            v1.spriteName = (level / 10).ToString();
-            v2.spriteName = (level % 10).ToString();
+            tensSprite.spriteName = (level / 10).ToString();
+            onesSprite.spriteName = (level % 10).ToString();
         }
 
     }
