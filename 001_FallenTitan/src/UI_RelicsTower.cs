@@ -292,23 +292,23 @@ public class UI_RelicsTower : MonoBehaviour
     {
         Transform trans_content = transform.Find("content");
         
-        Vector3 v3 = trans_content.localPosition;
+        Vector3 contentPos = trans_content.localPosition;
         // Scrolls content down one floor height per floor above the first, so floor 1 is at y 0
         // and floor 4 at y -450.
-        v3.Set(v3.x, (floor -1) * floorYOffset * -1, v3.z);
+        contentPos.Set(contentPos.x, (floor -1) * floorYOffset * -1, contentPos.z);
 
        
         if (isPlayAni)
         {
             // Animated scrolling lets the spring panel move the clip; the direct path must set the
             // clip range itself to match the new position.
-            SpringPanel.Begin(trans_content.gameObject, v3, 4);
+            SpringPanel.Begin(trans_content.gameObject, contentPos, 4);
         }
         else
         {
-            trans_content.localPosition = v3;
+            trans_content.localPosition = contentPos;
             UIPanel panel = trans_content.GetComponent<UIPanel>();
-            panel.clipRange = new Vector4(0, -v3.y , 580, 570 );            
+            panel.clipRange = new Vector4(0, -contentPos.y , 580, 570 );            
         }
     }
 
