@@ -402,7 +402,7 @@ public class UI_Forge : MonoBehaviour {
         {
             return;
         }
-        Type_Object typeobj = Local_Type_Object.getInstance().GetObj((UInt32)typeid);
+        Type_Object typeobj = Local_Type_Object.getInstance().GetObj(typeid);
         if (typeobj == null)
         {
             Helper.LogError("typeobj is null...");
@@ -481,7 +481,7 @@ public class UI_Forge : MonoBehaviour {
         }
         int curLev = m_curForgeInfo.level;
         int fighting = 0;
-        bool hasForm = Forge_Local.GetForgeEquipFighting((UInt32)typeid, curLev, ref fighting); 
+        bool hasForm = Forge_Local.GetForgeEquipFighting(typeid, curLev, ref fighting); 
         if (hasForm)
         {
             string name = Localization.Localize("Forge words 1");
@@ -729,7 +729,7 @@ public class UI_Forge : MonoBehaviour {
             GameObject go_Goods = CloneGameObject(ref m_listGo_optList, originalTrans, name, i);
             go_Goods.SetActive(true);
             Transform trans_Goods = go_Goods.transform;
-            Type_Object typeobj = Local_Type_Object.getInstance().GetObj((UInt32)bo.ObjetType);
+            Type_Object typeobj = Local_Type_Object.getInstance().GetObj(bo.ObjetType);
 
             Transform texture_Goods = trans_Goods.Find("texture");
             if (texture_Goods != null)

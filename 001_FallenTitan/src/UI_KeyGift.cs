@@ -37,7 +37,7 @@ public class UI_KeyGift : MonoBehaviour
                 UITexture tt = panelTrans.Find("reward/Texture").GetComponent<UITexture>();
                 if (tt != null)
                 {
-                    tt.mainTexture = (Texture)PakFileManager.getInstance().getTextureFromPak(er.IconPath.Insert(0, "icon/"));
+                    tt.mainTexture = PakFileManager.getInstance().getTextureFromPak(er.IconPath.Insert(0, "icon/"));
                 }
             }
             else
@@ -45,7 +45,7 @@ public class UI_KeyGift : MonoBehaviour
                 UITexture tt = panelTrans.Find("reward/Texture").GetComponent<UITexture>();
                 if (tt != null)
                 {
-                    tt.mainTexture = (Texture)PakFileManager.getInstance().getTextureFromPak("icon/1306530030.png");
+                    tt.mainTexture = PakFileManager.getInstance().getTextureFromPak("icon/1306530030.png");
                 }
             }
             model.RegisterViewObject("ReturnRewardDetail", gameObject);

@@ -417,19 +417,19 @@ public class UI_Relics : MonoBehaviour {
     /// with 10 floors per chapter: floor 25 gives chapter 3, floor 5; floor 20 gives chapter 2, and
     /// floor-in-chapter 10 (a remainder of 0 maps to the last floor).
     /// </summary>
-    private int historyChapter { get { return (m_historyFloor - 1) / (int)m_floorCount + 1; } }
-    private int currentChapter { get { return (m_currentFloor - 1) / (int)m_floorCount + 1; } }
+    private int historyChapter { get { return (m_historyFloor - 1) / m_floorCount + 1; } }
+    private int currentChapter { get { return (m_currentFloor - 1) / m_floorCount + 1; } }
     private int currentFloorNum {
         get {
-            int floorInChapter = m_currentFloor % (int)m_floorCount;
-            floorInChapter = (floorInChapter == 0) ? (int)m_floorCount : floorInChapter;
+            int floorInChapter = m_currentFloor % m_floorCount;
+            floorInChapter = (floorInChapter == 0) ? m_floorCount : floorInChapter;
             return floorInChapter; 
         }
     }
     private int historyFloorNum {
         get {
-            int floorInChapter = m_historyFloor % (int)m_floorCount;
-            floorInChapter = (floorInChapter == 0) ? (int)m_floorCount : floorInChapter;
+            int floorInChapter = m_historyFloor % m_floorCount;
+            floorInChapter = (floorInChapter == 0) ? m_floorCount : floorInChapter;
             return floorInChapter; 
         }
     }

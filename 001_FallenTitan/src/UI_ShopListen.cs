@@ -201,7 +201,7 @@ public class UI_ShopListen : MonoBehaviour
 				}
 
 				UITexture texture = good_obj.transform.Find ("icon").GetComponent<UITexture> ();
-				UIButtonMessage btnmessag = ((GameObject)texture.gameObject).AddComponent<UIButtonMessage>();
+				UIButtonMessage btnmessag = texture.gameObject.AddComponent<UIButtonMessage>();
 				if(temp.m_kindid <= (int)SecondSystem.Shop_Label)
 				{
 					GameObject flag = good_obj.transform.Find ("flag").gameObject;
@@ -210,13 +210,13 @@ public class UI_ShopListen : MonoBehaviour
 					// receives. ClickLookGoods needs a plain number instead, because it parses the
 					// name with uint.Parse.
 					int texturkind = (int)now_type - 2;
-					((UnityEngine.Object)texture).name = texturkind.ToString() + "_" + temp.m_itemtypeid.ToString();
+					texture.name = texturkind.ToString() + "_" + temp.m_itemtypeid.ToString();
 					btnmessag.target = mUIui_shop.gameObject;
 					btnmessag.functionName = "ClickFashioin";
 				}
 				else
 				{
-					((UnityEngine.Object)texture).name =  temp.m_itemtypeid.ToString ();
+					texture.name =  temp.m_itemtypeid.ToString ();
 					btnmessag.target = transform.gameObject;
 					btnmessag.functionName = "ClickLookGoods";
 				}
@@ -313,8 +313,8 @@ public class UI_ShopListen : MonoBehaviour
 		LimitshopNumber (number_sp, shop_obj.m_globalmount, shop_obj.m_mount);
 
 		UITexture texture = obj.transform.Find ("icon").GetComponent<UITexture> ();
-		UIButtonMessage btnmessag = ((GameObject)texture.gameObject).AddComponent<UIButtonMessage>();
-		((UnityEngine.Object)texture).name =  shop_obj.m_itemtypeid.ToString ();
+		UIButtonMessage btnmessag = texture.gameObject.AddComponent<UIButtonMessage>();
+		texture.name =  shop_obj.m_itemtypeid.ToString ();
 		btnmessag.target = transform.gameObject;
 		btnmessag.functionName = "ClickLookGoods";
 		StartCoroutine (setTexture ("icon/" + shop_obj.m_iconcurl, texture));

@@ -42,7 +42,7 @@ public class UI_event_giftbox : MonoBehaviour
         slider = transform.Find("Camera/Anchor/Panel wishbox/wishgiftbox_extract/Progress Bar").gameObject;
         if (slider != null)
         {
-            UISlider useslider = slider.GetComponent<UISlider>() as UISlider;
+            UISlider useslider = slider.GetComponent<UISlider>();
             useslider.sliderValue = 0.0f;
         }
         bagmodel = ModelManager.GetModelManager().GetModelByName(Model_Type.Model_GoodsUse);

@@ -448,7 +448,7 @@ public class UiEvent_Bag : MonoBehaviour, Controller<Dictionary<FunctionButton,E
 				// The type family is read from the digits above the lowest five, taken mod 100.
 				// For example, 9500001 / 100000 = 95, so that item composes equipment. Family 96
 				// goes to rob, 97 is a pet, and any other family shows no shortcut button.
-				uint ptype                      = (uint)(object_bag.ObjetType / 100000) % 100;
+				uint ptype                      = (object_bag.ObjetType / 100000) % 100;
 				FunctionButton shortcutButton   = FunctionButton.GotoRobBtn ;
 				if(ptype == 95)
 				{

@@ -966,7 +966,7 @@ public class Ui_Event_Elitefb : MonoBehaviour
 
             // Clears the material so the texture and shader set below are used.
             m_ico.material = null;
-            m_ico.mainTexture = (Texture2D)pFileManger.getTextureFromPak("icon/" + texturename);
+            m_ico.mainTexture = pFileManger.getTextureFromPak("icon/" + texturename);
             m_ico.shader = Shader.Find("Unlit/Transparent Colored");
         }
     }
@@ -985,7 +985,7 @@ public class Ui_Event_Elitefb : MonoBehaviour
             }
             TextureHolder holder = new TextureHolder();
             yield return StartCoroutine(pFileManger.getTextureFromPak("icon/" + texturename, holder));
-            m_ico.mainTexture = (Texture2D)holder.m_Texture;
+            m_ico.mainTexture = holder.m_Texture;
         }
         yield return 0;
     }

@@ -776,7 +776,7 @@ public class Ui_event_arena : MonoBehaviour {
 
             DeleteListGameobj( ranklist );
 
-            for( int i = 0; i < (int)(toplist.Count); ++i){
+            for( int i = 0; i < toplist.Count; ++i){
 
                 GameObject obj = CloneGameObject( tran_clone);
                 PBMessage.LadderTopPlayer info = toplist[i];
@@ -1440,7 +1440,7 @@ public class Ui_event_arena : MonoBehaviour {
         for ( int i = 0; i < rank.Length; ++i )
         {
             char ch = rank[i];
-            GameObject objclone = (GameObject)GameObject.Instantiate( tran_clone.gameObject ) as GameObject;
+            GameObject objclone = GameObject.Instantiate( tran_clone.gameObject ) as GameObject;
             objclone.transform.parent = tran_clone.parent;
             objclone.transform.localPosition = new Vector3( x + 20 * i, 0, 0 );
             // The fixed scale is applied before MakePixelPerfect, which then resizes the sprite to

@@ -230,7 +230,7 @@ public class Union_Listen : MonoBehaviour {
 		GameObject brack = transform.Find("Function/brack").gameObject;
 		Vector3 point0 = UICamera.currentCamera.WorldToScreenPoint(brack.transform.position);
 		
-		Vector3 scale = (Vector3)(brack.transform.localScale * FTSceneManager.screenScale);
+		Vector3 scale = brack.transform.localScale * FTSceneManager.screenScale;
 		
 		Vector3 point1 = new Vector3(point0.x + scale.x,point0.y - scale.y,0);
 		

@@ -345,7 +345,7 @@ public class ViewProfile_event_ui : MonoBehaviour
 				if(sprite_texture != null)
 				{
 					string path = "icon/" + type_obj.m_objecticon;
-					sprite_texture.mainTexture = (Texture)PakFileManager.getInstance().getTextureFromPak(path);
+					sprite_texture.mainTexture = PakFileManager.getInstance().getTextureFromPak(path);
 				}
 				
 				UISprite bg_texture = kuang_tran.GetComponent<UISprite>();

@@ -69,7 +69,7 @@ public class XShortCut : MonoBehaviour
 			string icon_name = "icon/" + type_obj.GetObj ((uint)dragitem.UserData1).m_objecticon;
 			yield return StartCoroutine( pFileManger.getTextureFromPak( icon_name, holder));
 			
-			icon_texture.mainTexture = (Texture)holder.m_Texture;
+			icon_texture.mainTexture = holder.m_Texture;
 
 
 		}

@@ -59,7 +59,7 @@ public class activefb_account : MonoBehaviour
 			{
 				Transform item_clone = MathOperation.Clone(item, i.ToString()).transform;
 				item_clone.localPosition += i * 130 * Vector3.right;
-				PBMessage.GM_ActivityObject temp_object = ack.ObjectInfo[i] as PBMessage.GM_ActivityObject;
+				PBMessage.GM_ActivityObject temp_object = ack.ObjectInfo[i];
 				// The icon is set even when obj is null, so SetTexture receives null for unknown
 				// object ids.
 				Type_Object obj = Local_Type_Object.getInstance().GetObj((uint)temp_object.objectid);

@@ -1322,7 +1322,7 @@ class bag_info_model : BaseModel
     {
         localItem item;
         Local_Type_Object localype_island = Local_Type_Object.getInstance();
-        Type_Object obj = localype_island.GetObj((uint)id);
+        Type_Object obj = localype_island.GetObj(id);
         LocalConifg.getInstance().getLocalItem("type_equip", id, out item);
 
         if (item != null)

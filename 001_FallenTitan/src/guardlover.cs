@@ -351,7 +351,7 @@ class Larfull_battle : BattleBase
     {
         if (ch == FTPlayerLocal.Instance())
             return;
-        if (ch == (Character)(m_tower))
+        if (ch == m_tower)
             return;
 
         ch.ai.target = m_tower;
@@ -361,7 +361,7 @@ class Larfull_battle : BattleBase
     {
         if (ch == FTPlayerLocal.Instance())
             return;
-        if (ch == (Character)(m_tower))
+        if (ch == m_tower)
             return;
 
         ch.controling = false;

@@ -93,7 +93,7 @@ public class revise : MonoBehaviour
     {
         // Looks for GTWindow only on this object; if it is missing the window is closed by its
         // GameObject.
-        GTWindow gtw = ((Transform)GetComponent<Transform>()).GetComponent<GTWindow>();
+        GTWindow gtw = GetComponent<Transform>().GetComponent<GTWindow>();
         if (gtw != null)
         {
             GTWindowManager.CloseWindow(ref gtw);

@@ -289,7 +289,7 @@ public class ui_getnewpet : MonoBehaviour
             petmodel.transform.localPosition = new Vector3(0, -0.7f, 2f);
             petmodel.transform.localEulerAngles = new Vector3(10.0f, 180.0f, 0.0f);
             petmodel.transform.localScale = Vector3.one * petmodelscale;
-            AnimationState state = petmodel.animation["idle"] as AnimationState;
+            AnimationState state = petmodel.animation["idle"];
             state.wrapMode = WrapMode.Loop;
             petmodel.animation.Play("idle");
             
