@@ -42,7 +42,7 @@ public class UI_Relics : MonoBehaviour {
         rt = transform.Find("tower").GetComponent<UI_RelicsTower>();
 
         Transform guideFight = transform.Find("btn/fight/GuidePoint");
-        bool isGuide = Guide_Model.guide_num[32];
+        bool isGuide = Guide_Model.guide_num[(int)NewGuidelines.NG_Relics];
         if (isGuide)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Relics, guideFight, Vector3.zero);
@@ -179,7 +179,7 @@ public class UI_Relics : MonoBehaviour {
 
     private void OnClick_fight(GameObject go) {
 
-        bool isGuide = Guide_Model.guide_num[32];
+        bool isGuide = Guide_Model.guide_num[(int)NewGuidelines.NG_Relics];
         if (isGuide)
         {
             NewGuidanceManage.GetInterface().nofityFinishGuide(NewGuidelines.NG_Relics);                                                //　结束引导
@@ -378,8 +378,8 @@ public class UI_Relics : MonoBehaviour {
             ButtonGray(R_btn, false);
         }
 
-        UILabel num = transform.Find("btn/count/num").GetComponent<UILabel>();
-        num.text = m_fightCount.ToString();
+        UILabel countLabel = transform.Find("btn/count/num").GetComponent<UILabel>();
+        countLabel.text = m_fightCount.ToString();
     }
 
     /// <summary>
@@ -417,20 +417,20 @@ public class UI_Relics : MonoBehaviour {
     /// with 10 floors per chapter: floor 25 gives chapter 3, floor 5; floor 20 gives chapter 2, and
     /// floor-in-chapter 10 (a remainder of 0 maps to the last floor).
     /// </summary>
-    private int historyChapter { get { return (m_historyFloor - 1) / (int)m_floorCount + 1; } }
-    private int currentChapter { get { return (m_currentFloor - 1) / (int)m_floorCount + 1; } }
+    private int historyChapter { get { return (m_historyFloor - 1) / m_floorCount + 1; } }
+    private int currentChapter { get { return (m_currentFloor - 1) / m_floorCount + 1; } }
     private int currentFloorNum {
         get {
-            int num = m_currentFloor % (int)m_floorCount;
-            num = (num == 0) ? (int)m_floorCount : num;
-            return num; 
+            int floorInChapter = m_currentFloor % m_floorCount;
+            floorInChapter = (floorInChapter == 0) ? m_floorCount : floorInChapter;
+            return floorInChapter; 
         }
     }
     private int historyFloorNum {
         get {
-            int num = m_historyFloor % (int)m_floorCount;
-            num = (num == 0) ? (int)m_floorCount : num;
-            return num; 
+            int floorInChapter = m_historyFloor % m_floorCount;
+            floorInChapter = (floorInChapter == 0) ? m_floorCount : floorInChapter;
+            return floorInChapter; 
         }
     }
 

@@ -49,7 +49,7 @@ public class UI_event_pet : MonoBehaviour
         GuideStep1();
     }
 
-    void SetPetPanelDragState(bool flag)
+    void SetPetPanelDragState(bool canDrag)
     {
         Transform PetPanel = transform.Find("Camera/Anchor/PetPanel");
         if (PetPanel != null)
@@ -57,7 +57,7 @@ public class UI_event_pet : MonoBehaviour
             UIDraggablePanel temp = PetPanel.GetComponent<UIDraggablePanel>();
             if (temp != null)
             {
-                if (flag)
+                if (canDrag)
                 {
                     // Vector3.up lets the list scroll vertically only. Vector3.zero stops dragging
                     // entirely.
@@ -167,9 +167,9 @@ public class UI_event_pet : MonoBehaviour
     //查找合成
     void GuideStep1()
     {
-        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem(57);
+        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
         bool is_open = unLockSystem.is_open;
-        bool is_Guide = Guide_Model.guide_num[36];
+        bool is_Guide = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet];
         if (is_open && is_Guide)
         {
             // List dragging is turned off while a guide points at an item, so the item cannot
@@ -200,7 +200,7 @@ public class UI_event_pet : MonoBehaviour
         }
         else
         {
-            bool level_check = Guide_Model.guide_num[43];
+            bool level_check = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet_LevelUp];
             if (is_open && level_check)
             {
                 Vector3 Gposition = GetAdvanceGuidePosition() + new Vector3(-555, 199, 0);
@@ -218,9 +218,9 @@ public class UI_event_pet : MonoBehaviour
 
     void GuideStep2()
     {
-        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem(57);
+        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
         bool is_open = unLockSystem.is_open;
-        bool is_Guide = Guide_Model.guide_num[36];
+        bool is_Guide = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet];
         if (is_open && is_Guide)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Pet, GuideParent, new Vector3(-495, -260, -30));
@@ -234,9 +234,9 @@ public class UI_event_pet : MonoBehaviour
 
     void GuideStep3()
     {
-        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem(57);
+        UnLockSystem unLockSystem = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
         bool is_open = unLockSystem.is_open;
-        bool level_check = Guide_Model.guide_num[43];
+        bool level_check = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet_LevelUp];
         if (is_open && level_check)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Pet_LevelUp, GuideParent, new Vector3(-495, -260, -30));
@@ -250,8 +250,8 @@ public class UI_event_pet : MonoBehaviour
 
     void GuideToClose()
     {
-        bool is_Guide = Guide_Model.guide_num[36];
-        bool level_check = Guide_Model.guide_num[43];
+        bool is_Guide = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet];
+        bool level_check = Guide_Model.guide_num[(int)NewGuidelines.NG_Pet_LevelUp];
         // While either guide flag is still set, viewing a pet other than the guided one places the
         // NG_Pet guide at a fixed position instead of on a list item.
         if (is_Guide || level_check)
@@ -346,14 +346,14 @@ public class UI_event_pet : MonoBehaviour
         StartCoroutine(AudioManager.singleton().playEff("uieffect/OpenWindow.mp3"));
     }
 
-    void IsShowPanel(string path, bool flag)
+    void IsShowPanel(string path, bool show)
     {
         Transform tran = transform.Find(path);
         if (tran != null)
         {
-            if (flag && !tran.gameObject.activeSelf)
+            if (show && !tran.gameObject.activeSelf)
                 tran.gameObject.SetActive(true);
-            else if (!flag && tran.gameObject.activeSelf)
+            else if (!show && tran.gameObject.activeSelf)
                 tran.gameObject.SetActive(false);
         }
     }
@@ -1302,9 +1302,9 @@ public class UI_event_pet : MonoBehaviour
         }
         return name;
     }
-    void SetPetInfoDialogState(bool flag)
+    void SetPetInfoDialogState(bool show)
     {
-        IsShowPanel(m_PetInfopanel_path, flag);
+        IsShowPanel(m_PetInfopanel_path, show);
     }
     void Btn_ComposeOnclicked()
     {

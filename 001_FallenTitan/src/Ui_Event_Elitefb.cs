@@ -356,11 +356,11 @@ public class Ui_Event_Elitefb : MonoBehaviour
         }
         else
         {
-            UISprite v1 = power2.gameObject.GetComponent<UISprite>();
-            UISprite v2 = power1.GetComponent<UISprite>();
+            UISprite tensSprite = power2.gameObject.GetComponent<UISprite>();
+            UISprite onesSprite = power1.GetComponent<UISprite>();
 
-            v1.spriteName = (level / 10).ToString();
-            v2.spriteName = (level % 10).ToString();
+            tensSprite.spriteName = (level / 10).ToString();
+            onesSprite.spriteName = (level % 10).ToString();
         }
 
     }
@@ -966,7 +966,7 @@ public class Ui_Event_Elitefb : MonoBehaviour
 
             // Clears the material so the texture and shader set below are used.
             m_ico.material = null;
-            m_ico.mainTexture = (Texture2D)pFileManger.getTextureFromPak("icon/" + texturename);
+            m_ico.mainTexture = pFileManger.getTextureFromPak("icon/" + texturename);
             m_ico.shader = Shader.Find("Unlit/Transparent Colored");
         }
     }
@@ -985,7 +985,7 @@ public class Ui_Event_Elitefb : MonoBehaviour
             }
             TextureHolder holder = new TextureHolder();
             yield return StartCoroutine(pFileManger.getTextureFromPak("icon/" + texturename, holder));
-            m_ico.mainTexture = (Texture2D)holder.m_Texture;
+            m_ico.mainTexture = holder.m_Texture;
         }
         yield return 0;
     }

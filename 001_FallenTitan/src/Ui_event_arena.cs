@@ -179,7 +179,7 @@ public class Ui_event_arena : MonoBehaviour {
 
     void ArenaChallengeGuide(){
         // Guide slot 24 decides whether the arena challenge guide is pending.
-        if (Guide_Model.guide_num[24]){
+        if (Guide_Model.guide_num[(int)NewGuidelines.NG_Arena]){
             Transform target = this.transform.Find( "JJCPanel");
             if( target != null)
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Arena, target, new Vector3(-300f, -160f, -20f));
@@ -776,7 +776,7 @@ public class Ui_event_arena : MonoBehaviour {
 
             DeleteListGameobj( ranklist );
 
-            for( int i = 0; i < (int)(toplist.Count); ++i){
+            for( int i = 0; i < toplist.Count; ++i){
 
                 GameObject obj = CloneGameObject( tran_clone);
                 PBMessage.LadderTopPlayer info = toplist[i];
@@ -1022,9 +1022,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void ArenaBtnOnclicked(bool flag)
+    void ArenaBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             m_showeffect = true;
             ShowJJCPanel();
@@ -1033,9 +1033,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void HeroBtnOnclicked(bool flag)
+    void HeroBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             m_showeffect = true;
             ShowHeroPanel();
@@ -1047,9 +1047,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void VauleBtnOnclicked(bool flag)
+    void VauleBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             ShowValuePanel();
             if (m_model != null)
@@ -1059,9 +1059,9 @@ public class Ui_event_arena : MonoBehaviour {
         }
     }
 
-    void ShopBtnOnclicked(bool flag)
+    void ShopBtnOnclicked(bool is_check)
     {
-        if (flag)
+        if (is_check)
         {
             m_showeffect = true;
             ShowShopPanel();
@@ -1440,7 +1440,7 @@ public class Ui_event_arena : MonoBehaviour {
         for ( int i = 0; i < rank.Length; ++i )
         {
             char ch = rank[i];
-            GameObject objclone = (GameObject)GameObject.Instantiate( tran_clone.gameObject ) as GameObject;
+            GameObject objclone = GameObject.Instantiate( tran_clone.gameObject ) as GameObject;
             objclone.transform.parent = tran_clone.parent;
             objclone.transform.localPosition = new Vector3( x + 20 * i, 0, 0 );
             // The fixed scale is applied before MakePixelPerfect, which then resizes the sprite to

@@ -345,7 +345,7 @@ public class ViewProfile_event_ui : MonoBehaviour
 				if(sprite_texture != null)
 				{
 					string path = "icon/" + type_obj.m_objecticon;
-					sprite_texture.mainTexture = (Texture)PakFileManager.getInstance().getTextureFromPak(path);
+					sprite_texture.mainTexture = PakFileManager.getInstance().getTextureFromPak(path);
 				}
 				
 				UISprite bg_texture = kuang_tran.GetComponent<UISprite>();
@@ -1058,14 +1058,14 @@ public class ViewProfile_event_ui : MonoBehaviour
 		}
     }
 
-	void OpenClosePanelproperty(bool flag)
+	void OpenClosePanelproperty(bool isOpen)
 	{
 		Transform current_property = gameObject.transform.Find("Camera/Anchor/Panel outfit/Panel cloth/Panel property");
 		if(current_property == null)
 		{
 			return;
 		}
-		current_property.gameObject.SetActive(flag);
+		current_property.gameObject.SetActive(isOpen);
 	}
 	
     public void CloseWindow()
