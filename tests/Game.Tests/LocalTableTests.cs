@@ -11,7 +11,7 @@ public class LocalTableTests
     // Builds game.db from the client's game.sql where LocalConifg opens it.
     static void BuildGameDb()
     {
-        BuildGameDb(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../../001_FallenTitan/data/game.sql")));
+        BuildGameDb(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "../../../../../FallenTitan/data/game.sql")));
     }
 
     // A fresh game.db from the given SQL, with no connection left on the file it replaces.

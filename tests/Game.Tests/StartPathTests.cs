@@ -147,9 +147,9 @@ public class StartPathTests
     static string GameSql()
     {
         string folder = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(folder, "001_FallenTitan/data/game.sql")))
+        while (!File.Exists(Path.Combine(folder, "FallenTitan/data/game.sql")))
             folder = Path.GetDirectoryName(folder);
-        return Path.Combine(folder, "001_FallenTitan/data/game.sql");
+        return Path.Combine(folder, "FallenTitan/data/game.sql");
     }
 
     // The servers in-process (with the test's own settings, if it has any) and the player's first
