@@ -329,11 +329,11 @@ public class GoodsUse_infomodel : BaseModel {
 				itemobj = Local_Type_Object.getInstance().GetObj((uint)info.objects[0].objectid);
 				if(itemobj != null)
 				{
-					if (itemobj.m_subkind >= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_HEAD && itemobj.m_subkind <= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_JACKDECO)
+					if (itemobj.m_subkind >= (int)TYPE_SUBKIND.TYPE_SUBKIND_HEAD && itemobj.m_subkind <= (int)TYPE_SUBKIND.TYPE_SUBKIND_JACKDECO)
 					{
 						updateviewbag(BagType.BT_Clothes);
 					} 
-					else if (itemobj.m_subkind >= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_WEAPON && itemobj.m_subkind <= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_RING)
+					else if (itemobj.m_subkind >= (int)TYPE_SUBKIND.TYPE_SUBKIND_WEAPON && itemobj.m_subkind <= (int)TYPE_SUBKIND.TYPE_SUBKIND_RING)
 					{
 						updateviewbag(BagType.BT_Equip);
 					}else
@@ -391,11 +391,11 @@ public class GoodsUse_infomodel : BaseModel {
 				itemobj = Local_Type_Object.getInstance().GetObj((uint)info.objects[0].objectid);
 				if(itemobj != null)
 				{
-					if (itemobj.m_subkind >= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_HEAD && itemobj.m_subkind <= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_JACKDECO)
+					if (itemobj.m_subkind >= (int)TYPE_SUBKIND.TYPE_SUBKIND_HEAD && itemobj.m_subkind <= (int)TYPE_SUBKIND.TYPE_SUBKIND_JACKDECO)
 					{
 						updateviewbag(BagType.BT_Clothes);
 					} 
-					else if (itemobj.m_subkind >= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_WEAPON && itemobj.m_subkind <= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_RING)
+					else if (itemobj.m_subkind >= (int)TYPE_SUBKIND.TYPE_SUBKIND_WEAPON && itemobj.m_subkind <= (int)TYPE_SUBKIND.TYPE_SUBKIND_RING)
 					{
 						updateviewbag(BagType.BT_Equip);
 					}else

@@ -468,7 +468,7 @@ class PlayerBagManager
                         continue;
                     }
                     // Only clothes of subkinds 49 to 55 with an IndateTime of 0 are listed.
-                    if (t_obj.m_subkind >= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_HEAD && t_obj.m_subkind <= (int)TYPE_SUBKIND_368.TYPE_SUBKIND_JACKDECO)
+                    if (t_obj.m_subkind >= (int)TYPE_SUBKIND.TYPE_SUBKIND_HEAD && t_obj.m_subkind <= (int)TYPE_SUBKIND.TYPE_SUBKIND_JACKDECO)
                     {
                         if ( bag.IndateTime == 0)
                         { 

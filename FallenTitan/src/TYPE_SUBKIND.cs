@@ -3,7 +3,7 @@
 /// equipment runs from the weapon (0) to the ring (29), clothes from the head (49) to the jacket
 /// decoration (55), as PlayerBagManager lists them.
 /// </summary>
-public enum TYPE_SUBKIND_368
+public enum TYPE_SUBKIND
 {
     TYPE_SUBKIND_WEAPON = 0,
     TYPE_SUBKIND_RING = 29,
