@@ -78,7 +78,7 @@ public class AquireGoodsDialog_Listen : MonoBehaviour {
         {
             dialogNum = 99999;
         }
-        GameObject newObj = (GameObject)Instantiate(template_obj) as GameObject;
+        GameObject newObj = (GameObject)Instantiate(template_obj);
 
 
         newObj.SetActive(true);
@@ -162,7 +162,7 @@ public class AquireGoodsDialog_Listen : MonoBehaviour {
             dialogNum = 99999;
         }
 
-        GameObject newObj = (GameObject)Instantiate(template_obj) as GameObject;
+        GameObject newObj = (GameObject)Instantiate(template_obj);
 
         newObj.SetActive(true);
         newObj.name = dialogNum.ToString("D10");
