@@ -190,7 +190,7 @@ public class Achievement_Model : BaseModel
 			
 			if(detail != null)
 			{	
-				UnLockSystem un_system = Guide_Model.m_unLock.GetNowTypeSystem(28);
+				UnLockSystem un_system = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_ACHIEVEMENT);
 				bool is_open = un_system.is_open;
 				
 				if(is_open == true)

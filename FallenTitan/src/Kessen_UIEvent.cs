@@ -901,7 +901,7 @@ public class Kessen_UIEvent : MonoBehaviour
     private void GuidePlayer()
     {
         Transform tran = transform.Find("Camera/Anchor/Center Panel/TopfightControl/Button_military/Button/GuidePoint");
-        hasguide = Guide_Model.guide_num[29];
+        hasguide = Guide_Model.guide_num[(int)NewGuidelines.NG_Duel];
         if (hasguide == true)
         {
             GuideManage.GetInterface().ShowGuide(NewGuidelines.NG_Duel, tran, Vector3.zero);

@@ -559,7 +559,7 @@ public class NPCChartUIEvent : MonoBehaviour
             GuideType npctap = GuideType.TaskNpc;
             // Index 1 of the guide flags turns on the task guide marker. CloseWindow hides it
             // again.
-            bool temp_bool = Guide_Model.guide_num[1];
+            bool temp_bool = Guide_Model.guide_num[(int)NewGuidelines.NG_Task];
             if (temp_bool)
             {
                 GameObject task_guide = transform.Find("Camera/AnchorBottom/Panel/npc-task/TaskGuide").gameObject;

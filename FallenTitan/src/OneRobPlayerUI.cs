@@ -33,7 +33,7 @@ public class OneRobPlayerUI : MonoBehaviour {
         }
 
 		// Guide flag 35 is the raid guide. It is shown only on the player at position 1.
-		bool rob_guide = Guide_Model.guide_num[35];	// 夺宝引导——抢夺
+		bool rob_guide = Guide_Model.guide_num[(int)NewGuidelines.NG_RobGoods];	// 夺宝引导——抢夺
 		// Expects SetPlayerInfo to have been called before Start, since playerInfo is read right
 		// after.
 		ShowDataToUI();

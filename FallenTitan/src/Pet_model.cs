@@ -138,7 +138,7 @@ public class Pet_model : BaseModel
 		}
 
 		//跳动序列—装备宠物
-		UnLockSystem unlock = Guide_Model.m_unLock.GetNowTypeSystem(57);
+		UnLockSystem unlock = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
 		// unlock is not null-checked. The guide step finishes only when system 57 is open and
 		// guide flag 36 is set.
 		bool isopen = unlock.is_open;
@@ -417,7 +417,7 @@ public class Pet_model : BaseModel
 			}
 		}else if(petdata.changetype == 3){
 			//跳动序列－提升装备宠物
-			UnLockSystem unlock = Guide_Model.m_unLock.GetNowTypeSystem(57);
+			UnLockSystem unlock = Guide_Model.m_unLock.GetNowTypeSystem((int)SYSTEM_UNLOCK_LIST.NPG_PET);
 			bool isopen = unlock.is_open;
 			// Advancing completes the pet level-up guide when system 57 is open and guide flag 43
 			// is set. The attribute popup opens either way.

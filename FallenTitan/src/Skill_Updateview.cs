@@ -285,7 +285,7 @@ public class Skill_Updateview : MonoBehaviour {
             // The guide flags are checked in the order 2, 6, 3, 4, 5, and only the first one that
             // is set picks the guide, so at most one guide is registered per opening. If none are
             // set, IsExistGuide stays false, but the guide positions are still assigned.
-            if (Guide_Model.guide_num[2])
+            if (Guide_Model.guide_num[(int)NewGuidelines.NG_SkillFirst])
             {
                 skillguideID = PlayerSkillManager.GetManager().GetSkillIDBypos(0);
                 if (!AllGuide.ContainsKey(skillguideID))
@@ -295,7 +295,7 @@ public class Skill_Updateview : MonoBehaviour {
                 IsExistGuide = true;
                 guidestep = 0;
             }
-            else if (Guide_Model.guide_num[6])
+            else if (Guide_Model.guide_num[(int)NewGuidelines.NG_SkillFirstUpGrade])
             {
                 skillguideID = PlayerSkillManager.GetManager().GetSkillIDBypos(0);
                 if (!AllGuide.ContainsKey(skillguideID))
@@ -305,7 +305,7 @@ public class Skill_Updateview : MonoBehaviour {
                 IsExistGuide = true;
                 guidestep = 0;
 			}
-			else if (Guide_Model.guide_num[3])
+			else if (Guide_Model.guide_num[(int)NewGuidelines.NG_SkillSecond])
             {
                 skillguideID = PlayerSkillManager.GetManager().GetSkillIDBypos(1);
                 if (!AllGuide.ContainsKey(skillguideID))
@@ -315,7 +315,7 @@ public class Skill_Updateview : MonoBehaviour {
                 IsExistGuide = true;
                 guidestep = 1;
             }
-            else if (Guide_Model.guide_num[4])
+            else if (Guide_Model.guide_num[(int)NewGuidelines.NG_SkillThird])
             {
                 skillguideID = PlayerSkillManager.GetManager().GetSkillIDBypos(2);
                 if (!AllGuide.ContainsKey(skillguideID))
@@ -325,7 +325,7 @@ public class Skill_Updateview : MonoBehaviour {
                 IsExistGuide = true;
                 guidestep = 2;
             }
-            else if (Guide_Model.guide_num[5])
+            else if (Guide_Model.guide_num[(int)NewGuidelines.NG_SkillFour])
             {
                 skillguideID = PlayerSkillManager.GetManager().GetSkillIDBypos(3);
                 if (!AllGuide.ContainsKey(skillguideID))

@@ -323,7 +323,7 @@ public class TeamUIWindow : GTWindow
 		}
 		
 		Transform tmCtrl = transform.Find("Camera/Anchor/Panel/funContent/GuidePoint");
-		bool bGuideActivity = Guide_Model.guide_num[25];
+		bool bGuideActivity = Guide_Model.guide_num[(int)NewGuidelines.NG_LimitActivity];
 		if(bGuideActivity)
 		{
 			m_NewGuidelines = NewGuidelines.NG_LimitActivity;
@@ -333,7 +333,7 @@ public class TeamUIWindow : GTWindow
 		}
 		
 		//组队
-		bGuideActivity = Guide_Model.guide_num[10];
+		bGuideActivity = Guide_Model.guide_num[(int)NewGuidelines.NG_CopyTeam];
 		if(bGuideActivity)
 		{
 			m_NewGuidelines = NewGuidelines.NG_CopyTeam;
