@@ -589,12 +589,12 @@ public class ChooseFBModel:BaseModel
 
     private void OpenBuyGoldWindow()
     {
-        GTDialogManager.OpenDialogSpecial(1308030001u, null);
+        GTDialogManager.OpenDialogSpecial(GTDialogManager.QuickBuyObject.Gold, null);
     }
 
     private void OpenBuySoulWindow()
     {
-        GTDialogManager.OpenDialogSpecial(1308030001u, null);
+        GTDialogManager.OpenDialogSpecial(GTDialogManager.QuickBuyObject.Gold, null);
     }
 
     //购买体力结果提示

@@ -364,7 +364,7 @@ public class ShengHenPanelMain : MonoBehaviour
         else
         {
             GTWindow parent_window = NGUITools.FindInParents<GTWindow>(base.gameObject);
-            GTDialogManager.OpenDialogSpecial((uint)StableGoodsId.Silver, parent_window);
+            GTDialogManager.OpenDialogSpecial(GTDialogManager.QuickBuyObject.Gold, parent_window);
         }
     }
     #endregion

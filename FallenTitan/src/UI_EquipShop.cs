@@ -681,7 +681,7 @@ public class UI_EquipShop : MonoBehaviour
     private void UpdateMaterial()
     {
         // The material held is read from the consumable bag by its fixed type id.
-        curMaterialNum = PlayerBagManager.getInstance().GetCountByIdAndBagType(1306530012u, BagType.BT_Consumable);
+        curMaterialNum = PlayerBagManager.getInstance().GetCountByIdAndBagType((uint)StableGoodsId.EquipEssence, BagType.BT_Consumable);
         Transform materialTransform = transform.Find("exchange/material/num");
         if (materialTransform != null)
         {
