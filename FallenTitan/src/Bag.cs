@@ -43,8 +43,8 @@ class Bag
 	}
 
     /// <summary>
-    /// Rebuilds the grids from a server package; the package id has to match this bag's Type. It
-    /// returns false even when every object was added.
+    /// Rebuilds the grids from a server package; the package id has to match this bag's Type, else
+    /// it returns false.
     /// </summary>
     public bool init(PBMessage.GMUserPackage userpackage)
     {
@@ -82,7 +82,7 @@ class Bag
             addObject(temobj,m_num);
         }
 
-        return false;
+        return true;
     }
 
     /// <summary>
