@@ -43,16 +43,15 @@ public class GiftBagInfo : Active
     //根据ID返回物品在包里面的位置
     public int GetObjectAtGiftPos(int objectId)
     {
-        // Returns the zero-based index of the first match. If there is no match it returns
-        // Count-1, and -1 for an empty list, so a missing id looks like the last slot.
+        // Returns the zero-based index of the first match, or -1 when there is no match.
         int count = -1;
 
         foreach (RewardObj obj in rewardObjList)
         {
             count++;
             if (objectId == obj.TypeId)
-                break;
+                return count;
         }
-        return count;
+        return -1;
     }
 }
