@@ -238,13 +238,11 @@ public class BagGridPanel : MonoBehaviour
         m_GirdList = new List<BagGrid>(); 
 		Vector3 lefTopPos = m_GridLeftTopPos;
 
-        int max_grid = LINE_COUNT * ROW_COUNT;
-        // This default is applied after max_grid is already computed, so it does not affect
-        // max_grid on this call.
         if (ROW_COUNT == 0)
         {
             ROW_COUNT = 4;
         }
+        int max_grid = LINE_COUNT * ROW_COUNT;
         
         int m_max_num_grid;
         int pageCount;
