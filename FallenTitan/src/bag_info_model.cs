@@ -1680,7 +1680,7 @@ class bag_info_model : BaseModel
         Ui_Outfit_Cloth windows = Ui_Outfit_Cloth.getinstance();
         if (windows != null)
         {
-            windows.SkipToProperty();
+            windows.GetShouldShow = Ui_Outfit_Cloth.Package.dressed;
         }
         else
         {
@@ -1694,7 +1694,7 @@ class bag_info_model : BaseModel
         Ui_Outfit_Cloth windows = Ui_Outfit_Cloth.getinstance();
         if (windows != null)
         {
-            windows.SkipToProperty();
+            windows.GetShouldShow = Ui_Outfit_Cloth.Package.clothed;
         }
         else
         {
