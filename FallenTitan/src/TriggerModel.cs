@@ -149,8 +149,8 @@ public class TriggerModel : BaseModel
             triggerNode = triggerGroupNode.FirstChild.CloneNode(true);
          	   
             triggerNode.Attributes["tr:triggerID"].Value = state.triggerID.ToString();
-            triggerNode.Attributes["tr:isEnd"].Value = state.is_end.ToString();
         }
+        triggerNode.Attributes["tr:isEnd"].Value = state.is_end.ToString();
 
         triggerGroupNode.AppendChild(triggerNode);
 
