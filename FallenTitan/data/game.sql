@@ -142,6 +142,7 @@ INSERT INTO type_fashionproperty VALUES (1,1,0,9,0,15);
 INSERT INTO type_fashionsuit VALUES ('1',1);
 INSERT INTO type_fashionsuitobject VALUES (1,1200000001);
 INSERT INTO type_fashionsuitappend VALUES (1,2,3,0,10);
+INSERT INTO type_fashionsuitappend VALUES (1,3,1501,1,0);
 INSERT INTO type_fashionsuitproperty VALUES (1,1,10,10,10);
 INSERT INTO type_forging VALUES
 (1100000001,1,100,1,0.05,60,20,1),(1100000001,2,90,2,0.1,80,40,2),(1100000001,3,80,4,0.15,100,60,3),
@@ -203,6 +204,7 @@ INSERT INTO type_skill_attribute VALUES
 INSERT INTO type_skill_cohesion VALUES (10001,10001,10002,'CC_Skill_2',2,1);
 INSERT INTO type_buff VALUES (1001,1,1,0,5,'Attack -20');
 INSERT INTO type_buff_client (id,buffid,name,show_id,structureid,propertyid,propertyvalue,propertytype,valuetype,trigger_chance,cd,keep_time,stime,effectrange,max_repeat_times) VALUES (1001,1001,'Weakened',0,1,'7','-20',0,0,10000,0,5,0,0,0);
+INSERT INTO type_buff_client (id,buffid,name,show_id,structureid,propertyid,propertyvalue,propertytype,valuetype,trigger_chance,cd,keep_time,stime,effectrange,max_repeat_times) VALUES (1501,1501,'Festive'||char(10)||'Cheer',0,1,'7','0',0,0,10000,0,0,0,0,0);
 INSERT INTO type_buff_structure VALUES (1,'AttributeChangeEff',0);
 INSERT INTO type_copy VALUES
 (1101,'Forest Edge',1,0,1,'fb_back_1101','fb_1101','fb_name_1101',0,1,'Wolves roam the edge of the forest.'),

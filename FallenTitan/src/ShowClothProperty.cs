@@ -890,7 +890,7 @@ public class ShowClothProperty : UtilityDialog
                                         int index = _str.IndexOf("\n");
                                         if (index != 0)
                                         {
-                                            append = _str.Substring(0, index - 1) + _str.Substring(index - 1, _str.Length - 1);
+                                            append = _str.Substring(0, index) + _str.Substring(index + 1);
                                         }
                                     }
                                     else

@@ -29,6 +29,8 @@ public class FashionTests
             StartPathTests.Do("click " + Page + "dragobject 0");
             StartPathTests.RunUntilShown(Details + "first/Label name: label \"[C832FF]Festival Coat\"");
             Assert.Contains(Details + "Panel show/limitedtime/Label limited: label \"nolimit\"", StartPathTests.Screen());
+            // The set's 3-piece tier names a buff whose name holds a line break; it shows in one row.
+            Assert.Contains(Details + "Panel show/suit/suit 3: label \"[959595](3outfitdetail suit 1)\n       FestiveCheer\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Details + "btn/equip");
             StartPathTests.RunUntil(() => StartPathTests.Screen().Exists(line => line.StartsWith("FTSceneManager/FTSceneMain/ui_scene_role_info_outfit_cloth_ui/")), "the role window");
             StartPathTests.RunUntil(() => !StartPathTests.Screen().Contains(Page + "dragobject 0/ico: texture 1200000001"), "the coat worn");
