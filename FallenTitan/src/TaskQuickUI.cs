@@ -304,6 +304,7 @@ public class TaskQuickUI : MonoBehaviour
     IEnumerator loadEffect(string name)
     {
         ZalveFen.GTResourceManager.GameObjectHolder holder = new ZalveFen.GTResourceManager.GameObjectHolder();
+        yield return FTSceneManager.GetManager().StartCoroutine(Helper.loadObject("effect/SceneEff/effect/3d/" + name + ".prefab", holder, gameObject));
         if (holder.obj == null)
             yield break;
         else

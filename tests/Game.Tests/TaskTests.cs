@@ -10,6 +10,16 @@ public class TaskTests
     const string City = "FTSceneManager/FTSceneMain/ui/Camera/";
     const string Window = "FTSceneManager/FTSceneMain/ui_scene_task_ui/Camera/";
 
+    // The tracker's finish effect, loaded under it when a quest is handed in.
+    static bool FinishEffectShown()
+    {
+        object quick = StartPathTests.EngineCall("UnityEngine.FrameLoop", "Find", City + "taskQuick");
+        foreach (object child in (System.Collections.IEnumerable)quick.GetType().GetProperty("transform").GetValue(quick))
+            if ((string)child.GetType().GetProperty("name").GetValue(child) == "renwu_wenzi/renwu_wenzi")
+                return true;
+        return false;
+    }
+
     [Fact]
     public void TheNewRolesQuestShowsAndIsAcceptedAndHandedIn()
     {
@@ -34,6 +44,7 @@ public class TaskTests
             // Handed in: its money reaches the role and the next quest takes its place.
             StartPathTests.Do("click " + Window + "Panel Right/Group/Btn/Button_Auto");
             StartPathTests.RunUntilShown(StartPathTests.CityHead + "ResUI/Gold/Label: label \"1,100\"");
+            StartPathTests.RunUntil(FinishEffectShown, "the tracker's finish effect");
             StartPathTests.RunUntilShown(row + "/name: label \"[FF0000]Wolves at the Gate\"");
 
             // The next quest: its go-now before accepting sends the client's note of the click, which
