@@ -72,8 +72,8 @@ class MotionEnterBattle : EnterBattle
     EnterBattle.EnterCompleteDelegate m_EnterDel;
     Character m_TriggerRole;
     /// <summary>
-    /// Plays the enter motion and delays the delegate until its end event; if the motion cannot
-    /// start the delegate fires immediately.
+    /// Plays the enter motion and delays the delegate until its end event; if there is no animator
+    /// or the motion cannot start the delegate fires immediately.
     /// </summary>
     public override void beginBattle(EnterBattle.EnterCompleteDelegate enterDel, Character triggerCh)
     {
@@ -94,6 +94,10 @@ class MotionEnterBattle : EnterBattle
                     m_TriggerRole = triggerCh;
                 }
             }
+            else
+            {
+                enterDel(triggerCh);
+            }
         }
         else
         {
@@ -104,7 +108,7 @@ class MotionEnterBattle : EnterBattle
     public override void onLoadComplete()
     {
         base.onLoadComplete();
-        if (!m_IsBattle)
+        if (!m_IsBattle && m_Owner.getAnim() != null)
         {
             // Characters not yet in battle hold the ready pose until entry starts.
             m_Owner.getAnim().gotoMotion(RoleMotionType.RMT_EnterReady);

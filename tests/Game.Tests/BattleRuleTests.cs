@@ -54,6 +54,25 @@ public class BattleRuleTests
         Assert.InRange(result.baseDamage, (int)(-damage * 1.02f), (int)(-damage * 0.98f));
     }
 
+    // A role that enters its battle with a motion but has no animator enters at once: its ready
+    // pose is skipped and the entry's completion is called with the role that set it off.
+    [Fact]
+    public void MotionEntryWithoutAnimatorCompletesAtOnce()
+    {
+        Monster monster = MakeMonster("entering", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        Monster foe = MakeMonster("foe", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        Type entryType = typeof(HitJudge).Assembly.GetType("MotionEnterBattle");
+        object entry = Activator.CreateInstance(entryType, new object[] { monster });
+        List<Character> entered = new List<Character>();
+        Action<Character> complete = entered.Add;
+        Delegate onComplete = Delegate.CreateDelegate(typeof(HitJudge).Assembly.GetType("EnterBattle+EnterCompleteDelegate"), complete.Target, complete.Method);
+
+        entryType.GetMethod("onLoadComplete").Invoke(entry, null);
+        entryType.GetMethod("beginBattle").Invoke(entry, new object[] { onComplete, foe });
+
+        Assert.Equal(new List<Character> { foe }, entered);
+    }
+
     // A ball of radius 3 around the attacker; a role's centre is half its height (1) above its feet and
     // its own radius (0.5) is taken off the distance: at 3.4 it is 2.94 away, at 3.6 it is 3.13.
     [Fact]
