@@ -181,16 +181,16 @@ class RoleBeAttackImage
        }
        else
         {
-            // Below the player the same split uses 120° and 150°, and the arrow goes at y 0.
+            // Below the player the same split uses 150° and 120°, and the arrow goes at y 0.
             if (enemy.x < player.x)
             {
                  if (player.x - enemy.x <= player.y - enemy.y)
                 {
-                    m_Object.transform.Rotate(new Vector3(0, 0, 120));
+                    m_Object.transform.Rotate(new Vector3(0, 0, 150));
                 }
                 else
                 {
-                    m_Object.transform.Rotate(new Vector3(0, 0, 150));
+                    m_Object.transform.Rotate(new Vector3(0, 0, 120));
                 }
                 m_Object.transform.localPosition = new Vector3(-25, 0, 0);
             }
@@ -198,11 +198,11 @@ class RoleBeAttackImage
             {
                 if (enemy.x - player.x <= player.y - enemy.y)
                 {
-                    m_Object.transform.Rotate(new Vector3(0, 0, -120));
+                    m_Object.transform.Rotate(new Vector3(0, 0, -150));
                 }
                 else
                 {
-                    m_Object.transform.Rotate(new Vector3(0, 0, -150));
+                    m_Object.transform.Rotate(new Vector3(0, 0, -120));
                 }
                 m_Object.transform.localPosition = new Vector3(25, 0, 0);
             }
