@@ -37,7 +37,7 @@ public class UI_Event_pause : MonoBehaviour
         {
             var _intent = (FTSceneMain.Intent)FTSceneManager.GetManager().getMainScene().mIntent;
             //没有进入战场才能暂停
-            if (BattleBase.singleton().NowType <= BATTLETYPE.BATTLE_PVE_END)
+            if (BattleBase.singleton() != null && BattleBase.singleton().NowType <= BATTLETYPE.BATTLE_PVE_END)
             {
                 // The pause is not applied here; the model answers through Pausepay, and a nonzero
                 // result shows a message instead.
