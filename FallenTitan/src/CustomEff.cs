@@ -34,8 +34,8 @@ class CustomEff : BuffEffect
 			return;
 		}
 		attackInfo.percentAddation += cap.m_Percent;
-		// The fixed value is subtracted from finalAddation, so a positive m_Fixed lowers the
-		// damage.
+		// Damage is negative here, so subtracting a positive m_Fixed makes the hit larger, as
+		// the percent part does.
 		attackInfo.finalAddation -= cap.m_Fixed;
 	}
 }
