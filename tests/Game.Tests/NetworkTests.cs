@@ -59,4 +59,63 @@ public class NetworkTests
         Assert.NotNull(received);
         Assert.Equal(1234567890123, received.time_t);
     }
+
+    // Two packets sent close together, many times over, as the client often sends them: each
+    // reaches the server, none waits in the queue for a later send to wake the send thread.
+    [Fact]
+    public void PacketsSentOneJustAfterAnotherAllReachTheServer()
+    {
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        int port = ((IPEndPoint)server.LocalEndpoint).Port;
+        long received = 0;
+        Task.Run(() =>
+        {
+            using (Socket socket = server.AcceptSocket())
+            {
+                byte[] buffer = new byte[4096];
+                int count;
+                while ((count = socket.Receive(buffer)) > 0)
+                {
+                    Interlocked.Add(ref received, count);
+                }
+            }
+        });
+
+        bool connected = false;
+        FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
+        listener.OnConnect += () => connected = true;
+        FTClientManager manager = FTClientManager.GetManager();
+        Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
+        FTGameClient client = manager.GetClient(FTClientManager.ClientId.RecordChat);
+        RunFramesUntil(() => connected);
+
+        GM_ServerTime_t message = new GM_ServerTime_t { time_t = 1234567890123 };
+        Assert.True(client.SendProtoBuf(GameMessage.GM_WEBTEST_MESSAGE, message));
+        Stopwatch watch = Stopwatch.StartNew();
+        while (Interlocked.Read(ref received) == 0 && watch.ElapsedMilliseconds < 5000)
+            Thread.Sleep(1);
+        long size = Interlocked.Read(ref received);
+        Assert.NotEqual(0, size);
+
+        System.Random random = new System.Random(71);
+        int sent = 1;
+        bool allArrived = true;
+        for (int i = 0; i < 20000 && allArrived; ++i)
+        {
+            client.SendProtoBuf(GameMessage.GM_WEBTEST_MESSAGE, message);
+            Thread.SpinWait(random.Next(1000));
+            client.SendProtoBuf(GameMessage.GM_WEBTEST_MESSAGE, message);
+            sent += 2;
+            watch.Restart();
+            while (Interlocked.Read(ref received) < sent * size && watch.ElapsedMilliseconds < 2000)
+                Thread.SpinWait(100);
+            allArrived = Interlocked.Read(ref received) == sent * size;
+        }
+
+        manager.Disconnect(FTClientManager.ClientId.RecordChat);
+        server.Stop();
+        Assert.True(allArrived, "a packet of the " + sent + " sent stayed in the queue");
+    }
+
 }

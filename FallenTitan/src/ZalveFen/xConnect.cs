@@ -572,8 +572,8 @@ namespace ZalveFen
                 }
                 else
                 {
-                    m_SendEvent.Reset();
                     m_SendEvent.WaitOne();
+                    m_SendEvent.Reset();
                 }
 
 
