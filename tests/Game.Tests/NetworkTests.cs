@@ -118,4 +118,29 @@ public class NetworkTests
         Assert.True(allArrived, "a packet of the " + sent + " sent stayed in the queue");
     }
 
+    // Connections made and closed one after another leave no send thread behind waiting for a
+    // packet that will never come.
+    [Fact]
+    public void ClosedConnectionsLeaveNoSendThreadBehind()
+    {
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        int port = ((IPEndPoint)server.LocalEndpoint).Port;
+        FTClientManager manager = FTClientManager.GetManager();
+        int threads = Process.GetCurrentProcess().Threads.Count;
+        for (int i = 0; i < 20; ++i)
+        {
+            bool connected = false;
+            FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
+            listener.OnConnect += () => connected = true;
+            Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
+            RunFramesUntil(() => connected);
+            Assert.True(connected);
+            manager.Disconnect(FTClientManager.ClientId.RecordChat);
+        }
+
+        RunFramesUntil(() => Process.GetCurrentProcess().Threads.Count < threads + 10);
+        server.Stop();
+        Assert.InRange(Process.GetCurrentProcess().Threads.Count, 0, threads + 9);
+    }
 }

@@ -132,6 +132,10 @@ namespace ZalveFen
             }
             m_Socket = null;
             m_isConnect = false;
+            if (m_SendEvent != null)
+            {
+                m_SendEvent.Set();
+            }
 
         }
 
