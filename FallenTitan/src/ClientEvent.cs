@@ -34,7 +34,7 @@ class ClientEvent
             del = d;
             if (c != null)
                 chs.Add(c);
-            mTargetName = d.Target.ToString();
+            mTargetName = d.Target != null ? d.Target.ToString() : d.Method.DeclaringType.ToString();
         }
         public string mTargetName;
         public EventDelegate del;
@@ -295,7 +295,7 @@ class ClientEvent
             }
             else
             {
-                string errorStr = "ClientEvent.sendEvent Error:" + de.del.Target.GetType().ToString()
+                string errorStr = "ClientEvent.sendEvent Error:" + de.mTargetName
                             + ",method name=" + de.del.Method
                             + " EventID:" + eve.ToString();
                 Helper.LogError(errorStr);
