@@ -255,6 +255,11 @@ public class FTGameScene : FTComponent
 	yield return FTSceneManager.GetManager().StartCoroutine(FTGameScene.SerializeXml( InputXmlType.TriggerXmlType,name,obj));
 
 	yield return FTSceneManager.GetManager().StartCoroutine(FTGameScene.SerializeXml( InputXmlType.LightXmlType,name,obj));
+
+	// The scene, its triggers and its lights are loaded (or missing): the objects it holds (its
+	// triggers too) hear so once, in play mode.
+	if (Application.isPlaying)
+	    ClientEvent.singleton().sendEvent(EventId.EnterSceneLoadXmlFinished, new EventBase());
     }
 
     /// <summary>
@@ -271,13 +276,11 @@ public class FTGameScene : FTComponent
 	GTResourceManager.ObjectHolder holder = new GTResourceManager.ObjectHolder();
 	name = FTSceneObject.m_current_factory.GetXmlName(name);
 
-	// A missing file is an expected case: the scene's own XML is loaded, and the objects it holds
-	// (its triggers too) hear so. A file that exists but fails to load only logs a warning.
+	// A missing file is an expected case: the scene's own XML is loaded. A file that exists but
+	// fails to load only logs a warning.
 	if (!System.IO.File.Exists(GTResourceManager.GetDataPath() + str_path + name + ".unity3d"))
 	{
 	    Helper.Log("failed load trigger file not exist" + GTResourceManager.GetDataPath() + str_path + name +".unity3d");
-	    if (Application.isPlaying)
-		ClientEvent.singleton().sendEvent(EventId.EnterSceneLoadXmlFinished, new EventBase());
 	    yield break;
 	}
 
@@ -306,11 +309,6 @@ public class FTGameScene : FTComponent
 	    if (o != null && o.name != "FTGroundArea")
 		yield return FTSceneManager.GetManager().StartCoroutine(o.OnLoadedXml());
 	}
-	
-	// The finished event is sent only in play mode, and only when this file loaded fully or is
-	// missing; a file that fails to load sends none.
-	if (Application.isPlaying)
-	    ClientEvent.singleton().sendEvent(EventId.EnterSceneLoadXmlFinished, new EventBase());
     }
 
     private static GameObject m_xml_room;
