@@ -132,6 +132,10 @@ namespace ZalveFen
             }
             m_Socket = null;
             m_isConnect = false;
+            if (m_SendEvent != null)
+            {
+                m_SendEvent.Set();
+            }
 
         }
 
@@ -572,8 +576,8 @@ namespace ZalveFen
                 }
                 else
                 {
-                    m_SendEvent.Reset();
                     m_SendEvent.WaitOne();
+                    m_SendEvent.Reset();
                 }
 
 
