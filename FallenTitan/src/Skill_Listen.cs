@@ -602,8 +602,7 @@ public class Skill_Listen :MonoBehaviour {
 		string name = "icon/" + typeId + ".png";
 		
 		TextureHolder holder = new TextureHolder();
-		// The coroutine is not awaited, so the texture added below may still be unloaded when the
-		// list is packed.
+		// getTextureFromPak fills the holder before its first yield, so the texture is there to add.
 		StartCoroutine(pManager.getTextureFromPak(name, holder));
 		
 		textrue_list.Add(holder.m_Texture);
