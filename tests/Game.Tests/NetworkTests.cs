@@ -21,6 +21,19 @@ public class NetworkTests
         }
     }
 
+    // The client's record-chat connection to a server on this machine, once connected.
+    static FTGameClient ConnectTo(int port)
+    {
+        bool connected = false;
+        FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
+        listener.OnConnect += () => connected = true;
+        FTClientManager manager = FTClientManager.GetManager();
+        Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
+        RunFramesUntil(() => connected);
+        Assert.True(connected);
+        return manager.GetClient(FTClientManager.ClientId.RecordChat);
+    }
+
     [Fact]
     public void PacketFramedByXConnectReachesTheHandlerOfItsCommandDecoded()
     {
@@ -41,20 +54,14 @@ public class NetworkTests
             }
         });
 
-        bool connected = false;
-        FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
-        listener.OnConnect += () => connected = true;
-        FTClientManager manager = FTClientManager.GetManager();
-        Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
-        FTGameClient client = manager.GetClient(FTClientManager.ClientId.RecordChat);
+        FTGameClient client = ConnectTo(port);
         GM_ServerTime_t received = null;
         client.RegisterMessageHandler(GameMessage.GM_WEBTEST_MESSAGE, (c, packet) => received = FTGameClient.DeserializeProtoBuf<GM_ServerTime_t>(packet));
 
-        RunFramesUntil(() => connected);
         Assert.True(client.SendProtoBuf(GameMessage.GM_WEBTEST_MESSAGE, new GM_ServerTime_t { time_t = 1234567890123 }));
         RunFramesUntil(() => received != null);
 
-        manager.Disconnect(FTClientManager.ClientId.RecordChat);
+        FTClientManager.GetManager().Disconnect(FTClientManager.ClientId.RecordChat);
         server.Stop();
         Assert.NotNull(received);
         Assert.Equal(1234567890123, received.time_t);
@@ -82,13 +89,7 @@ public class NetworkTests
             }
         });
 
-        bool connected = false;
-        FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
-        listener.OnConnect += () => connected = true;
-        FTClientManager manager = FTClientManager.GetManager();
-        Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
-        FTGameClient client = manager.GetClient(FTClientManager.ClientId.RecordChat);
-        RunFramesUntil(() => connected);
+        FTGameClient client = ConnectTo(port);
 
         GM_ServerTime_t message = new GM_ServerTime_t { time_t = 1234567890123 };
         Assert.True(client.SendProtoBuf(GameMessage.GM_WEBTEST_MESSAGE, message));
@@ -113,7 +114,7 @@ public class NetworkTests
             allArrived = Interlocked.Read(ref received) == sent * size;
         }
 
-        manager.Disconnect(FTClientManager.ClientId.RecordChat);
+        FTClientManager.GetManager().Disconnect(FTClientManager.ClientId.RecordChat);
         server.Stop();
         Assert.True(allArrived, "a packet of the " + sent + " sent stayed in the queue");
     }
@@ -126,17 +127,11 @@ public class NetworkTests
         TcpListener server = new TcpListener(IPAddress.Loopback, 0);
         server.Start();
         int port = ((IPEndPoint)server.LocalEndpoint).Port;
-        FTClientManager manager = FTClientManager.GetManager();
         int threads = Process.GetCurrentProcess().Threads.Count;
         for (int i = 0; i < 20; ++i)
         {
-            bool connected = false;
-            FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
-            listener.OnConnect += () => connected = true;
-            Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
-            RunFramesUntil(() => connected);
-            Assert.True(connected);
-            manager.Disconnect(FTClientManager.ClientId.RecordChat);
+            ConnectTo(port);
+            FTClientManager.GetManager().Disconnect(FTClientManager.ClientId.RecordChat);
         }
 
         RunFramesUntil(() => Process.GetCurrentProcess().Threads.Count < threads + 10);
