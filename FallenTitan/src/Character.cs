@@ -1570,7 +1570,7 @@ public class Character : MonoBehaviour
         // order; a blocker that does not fully absorb the hit is invoked and dropped, and
         // iteration stops at the first blocker that brings damage to zero or above. Example:
         // damage -300 with blockers 100 then 500 gives -200 after the first, which ends it, then
-        // +300 after the second, which clamps damage to 0 and keeps that blocker.
+        // +300 after the second, which clamps damage to 0 and keeps that blocker with 300 left.
         if ( damage < 0 && m_Blockers.Count != 0)
         {
             List<BlockEndDelegate> endWithBlocker = new List<BlockEndDelegate>();
@@ -1580,8 +1580,8 @@ public class Character : MonoBehaviour
                 if (damage >= 0)
                 {
                     // An exact zero uses up the blocker, so its end callback runs and it is
-                    // removed. A positive remainder means the blocker still had capacity, yet its
-                    // stored value is left as it was.
+                    // removed. A positive remainder is what the blocker has left, and it is kept
+                    // as its stored value.
                     if (damage == 0)
                     {
                         one.Key.Invoke();
@@ -1589,6 +1589,7 @@ public class Character : MonoBehaviour
                     }
                     else
                     {
+                        m_Blockers[one.Key] = damage;
                         damage = 0;
                     }
                     isBlocker = true;

@@ -73,6 +73,43 @@ public class BattleRuleTests
         Assert.Equal(new List<Character> { foe }, entered);
     }
 
+    // A role that keeps the damage it would show, as the fight screen is not up in a rule test.
+    class ShownMonster : Monster
+    {
+        public List<int> shown = new List<int>();
+        protected override void showDamage(int damage, postAttack damageInfo, Character damager)
+        {
+            shown.Add(damage);
+        }
+    }
+
+    // A shield of 100 takes all of a 60 hit and keeps 40, so a second 60 hit uses it up, 20 gets
+    // through and the shield's end is called.
+    [Fact]
+    public void DamageBlockerKeepsOnlyWhatItHasLeft()
+    {
+        ShownMonster target = new GameObject("shielded").AddComponent<ShownMonster>();
+        target.initMono();
+        target.setBaseAttri(new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        Monster hiter = MakeMonster("hiter", new PBMessage.GM_BattleRoleInfo { level = 1, maxHp = 100, hp = 100 });
+        // The scene manager, switched off as the first scene holds it, tells that no local battle runs.
+        GameObject manager = new GameObject("FTSceneManager");
+        manager.SetActive(false);
+        manager.AddComponent<FTSceneManager>();
+        int ended = 0;
+        target.addDamageBlocker(100, () => ended++);
+        postAttack hit = new postAttack();
+        hit.hitMotion = CharacterCommand.CC_None;
+        hit.baseDamage = -60;
+
+        target.beAttack(hiter, hit, hiter.gameObject);
+        target.beAttack(hiter, hit, hiter.gameObject);
+        UnityEngine.Object.DestroyImmediate(manager);
+
+        Assert.Equal(new List<int> { 0, -20 }, target.shown);
+        Assert.Equal(1, ended);
+    }
+
     // A ball of radius 3 around the attacker; a role's centre is half its height (1) above its feet and
     // its own radius (0.5) is taken off the distance: at 3.4 it is 2.94 away, at 3.6 it is 3.13.
     [Fact]
