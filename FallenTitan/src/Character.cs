@@ -746,11 +746,14 @@ public class Character : MonoBehaviour
                     if (movement <= 0)
                     {
                         m_TranslateBuff = Vector3.zero;
-                        if ( m_NetSender.bMoveing == true )
+                        if (m_NetSender != null)
                         {
-                            StopInDataToServe();
+                            if ( m_NetSender.bMoveing == true )
+                            {
+                                StopInDataToServe();
+                            }
+                            m_NetSender.bMoveing = false;
                         }
-                        m_NetSender.bMoveing = false;
                         return;
                     }
 
