@@ -23,6 +23,8 @@ namespace GameServer
         byte[] config;
 
         public int Port { get; private set; }
+        // The zip's next requests that are answered with a server error (a web server's hiccup).
+        public int ZipErrors;
 
         public void Start(ServerSettings settings, int loginPort)
         {
@@ -144,6 +146,12 @@ namespace GameServer
                     else if (!files.TryGetValue(path, out body))
                     {
                         Write(stream, "404 Not Found", null, new byte[0], 0, 0);
+                        return;
+                    }
+                    if (path == "/res.zip" && ZipErrors > 0)
+                    {
+                        ZipErrors--;
+                        Write(stream, "500 Internal Server Error", null, new byte[0], 0, 0);
                         return;
                     }
                     if (range == null || !range.StartsWith("bytes="))
