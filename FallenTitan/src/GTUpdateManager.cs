@@ -600,6 +600,7 @@ public class GTUpdateManager : MonoBehaviour
         if (size == -1 || string.IsNullOrEmpty(md5))
         {
             Helper.Log("load zip is failed");
+            m_isRequestLoad = true;
             return;
         }
         string tmpPath = GetTempFilePath(state.url, state.version, mGame);

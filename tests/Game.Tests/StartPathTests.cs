@@ -338,6 +338,26 @@ public class StartPathTests
         }
     }
 
+    // A server error on the resource zip's first request: the update asks again and the start
+    // reaches the login window.
+    [Fact]
+    public void TheUpdateAsksAgainWhenTheZipRequestFails()
+    {
+        GameServers servers = new GameServers();
+        servers.Resource.ZipErrors = 1;
+        servers.Start(new ServerSettings { gameSql = GameSql() });
+        try
+        {
+            StartPlayer(servers);
+            Assert.Equal(0, servers.Resource.ZipErrors);
+            Assert.True(File.Exists(Path.Combine(dataFolder, "persistent", "game.db")));
+        }
+        finally
+        {
+            servers.Stop();
+        }
+    }
+
     [Fact]
     public void UpdateLoginAreaRoleAndCityFollowTheServersReplies()
     {
