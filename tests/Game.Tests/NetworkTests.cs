@@ -22,13 +22,13 @@ public class NetworkTests
     }
 
     // The client's record-chat connection to a server on this machine, once connected.
-    static FTGameClient ConnectTo(int port)
+    static FTGameClient ConnectTo(int port, string host = "127.0.0.1")
     {
         bool connected = false;
         FTGameClient.NetStateListner listener = new FTGameClient.NetStateListner();
         listener.OnConnect += () => connected = true;
         FTClientManager manager = FTClientManager.GetManager();
-        Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, "127.0.0.1", port, listener));
+        Assert.True(manager.Connect(FTClientManager.ClientId.RecordChat, host, port, listener));
         RunFramesUntil(() => connected);
         Assert.True(connected);
         return manager.GetClient(FTClientManager.ClientId.RecordChat);
@@ -137,5 +137,16 @@ public class NetworkTests
         RunFramesUntil(() => Process.GetCurrentProcess().Threads.Count < threads + 10);
         server.Stop();
         Assert.InRange(Process.GetCurrentProcess().Threads.Count, 0, threads + 9);
+    }
+
+    // A server address that is IPv6 gets a socket of its own family, and the client connects.
+    [Fact]
+    public void ClientConnectsToAnIPv6Server()
+    {
+        TcpListener server = new TcpListener(IPAddress.IPv6Loopback, 0);
+        server.Start();
+        ConnectTo(((IPEndPoint)server.LocalEndpoint).Port, "::1");
+        FTClientManager.GetManager().Disconnect(FTClientManager.ClientId.RecordChat);
+        server.Stop();
     }
 }

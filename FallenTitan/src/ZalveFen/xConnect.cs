@@ -188,7 +188,7 @@ namespace ZalveFen
                 return false;
             }
             IPEndPoint endPoint = new IPEndPoint(ipAddress[0], portnumber);
-            m_Socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            m_Socket = new Socket(endPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
             try
             {
                 Log.log("begin connect to server:" + ip + " port:" + portnumber);
