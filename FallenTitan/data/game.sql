@@ -26,7 +26,7 @@ CREATE TABLE type_equipsuitobject (objectid INTEGER, equipsuitid INTEGER);
 CREATE TABLE type_fashion (id INTEGER, profession INTEGER, equipplace INTEGER, fashiongrade INTEGER);
 CREATE TABLE type_fashionfacade (id INTEGER, fashionid INTEGER, motion_group TEXT, module TEXT, material TEXT);
 CREATE TABLE type_fashionproperty (equipplace INTEGER, fashiongrade INTEGER, propertytype INTEGER, propertyid INTEGER, valuetype INTEGER, propertyvalue INTEGER);
-CREATE TABLE type_fashionsuit (fashionsuitid TEXT, fashiongrade INTEGER);
+CREATE TABLE type_fashionsuit (fashionsuitid TEXT, fashiongrade INTEGER, name TEXT);
 CREATE TABLE type_fashionsuitappend (fashionsuitid INTEGER, suitnumber INTEGER, propertyid INTEGER, propertytype INTEGER, currentpropertyvalue INTEGER);
 CREATE TABLE type_fashionsuitobject (suitid INTEGER, fashionid INTEGER);
 CREATE TABLE type_fashionsuitproperty (id INTEGER, fashionsuitid INTEGER, strength INTEGER, intellect INTEGER, stamina INTEGER);
@@ -139,7 +139,7 @@ INSERT INTO type_equip VALUES
 (1100000009,'Copper Ring',-1,6,3,2,80,3,2,-1,1,800,80,30,10,0,0,0,0,0,0,5,0,0,0,'');
 INSERT INTO type_fashion VALUES (1200000001,-1,1,1);
 INSERT INTO type_fashionproperty VALUES (1,1,0,9,0,15);
-INSERT INTO type_fashionsuit VALUES ('1',1);
+INSERT INTO type_fashionsuit VALUES ('1',1,'Festival');
 INSERT INTO type_fashionsuitobject VALUES (1,1200000001);
 INSERT INTO type_fashionsuitappend VALUES (1,2,3,0,10);
 INSERT INTO type_fashionsuitappend VALUES (1,3,1501,1,0);

@@ -799,7 +799,7 @@ public class ShowClothProperty : UtilityDialog
             {
                 while (localsuit.read())
                 {
-                    string suitname = localsuit.getByColumnName("fashionsuitid", string.Empty);
+                    string suitname = localsuit.getByColumnName("name", string.Empty);
                     Transform find = suit.transform.Find("Label suitname");
                     if (find != null)
                     {

@@ -29,6 +29,8 @@ public class FashionTests
             StartPathTests.Do("click " + Page + "dragobject 0");
             StartPathTests.RunUntilShown(Details + "first/Label name: label \"[C832FF]Festival Coat\"");
             Assert.Contains(Details + "Panel show/limitedtime/Label limited: label \"nolimit\"", StartPathTests.Screen());
+            // The set's label names the set from type_fashionsuit, with none of it worn yet.
+            Assert.Contains(Details + "Panel show/suit/Label suitname: label \"[FFA71C]Festival[1EEC1D]  (0/3)\"", StartPathTests.Screen());
             // The set's 3-piece tier names a buff whose name holds a line break; it shows in one row.
             Assert.Contains(Details + "Panel show/suit/suit 3: label \"[959595](3outfitdetail suit 1)\n       FestiveCheer\"", StartPathTests.Screen());
             StartPathTests.Do("click " + Details + "btn/equip");
